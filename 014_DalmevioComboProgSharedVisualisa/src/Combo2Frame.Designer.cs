@@ -1,0 +1,6 @@
+namespace Dalmevio.Combo.Prog.Shared.Visualisation
+{
+    partial class Combo2Frame
+    {
+    }
+}
