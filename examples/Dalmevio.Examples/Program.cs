@@ -1,0 +1,31 @@
+using System;
+using System.Linq;
+using System.Reflection;
+
+namespace Dalmevio.Examples
+{
+    /// <summary>
+    /// Runs one README example by name. Each area adds its examples as public static methods
+    /// <c>void Name(string[] args)</c> of the partial class <see cref="Examples"/>, in a file of its own.
+    /// </summary>
+    public static partial class Examples
+    {
+    }
+
+    internal static class Program
+    {
+        private static int Main(string[] args)
+        {
+            MethodInfo example = args.Length == 0 ? null : typeof(Examples).GetMethod(args[0],
+                BindingFlags.Public | BindingFlags.Static | BindingFlags.IgnoreCase, null, new[] { typeof(string[]) }, null);
+            if (example == null)
+            {
+                Console.WriteLine("usage: Dalmevio.Examples.exe <example> [args]; examples: " + string.Join(", ",
+                    typeof(Examples).GetMethods(BindingFlags.Public | BindingFlags.Static).Select(m => m.Name).OrderBy(n => n)));
+                return 1;
+            }
+            example.Invoke(null, new object[] { args.Skip(1).ToArray() });
+            return 0;
+        }
+    }
+}
