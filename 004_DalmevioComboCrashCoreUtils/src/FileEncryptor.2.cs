@@ -3,7 +3,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 
-namespace Dalmevio.Combo.CrashCore.Utils
+namespace Dalmevio.Combo.Prog.Utils
 {
     public class FileEncryptor
     {

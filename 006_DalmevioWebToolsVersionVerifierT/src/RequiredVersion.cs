@@ -27,11 +27,12 @@ namespace Dalmevio.WebTools.VersionVerifier.Tools
                     ", minimumRequiredVersion = " + minimumRequiredVersion :
                     ", versionToCompareAge = " + versionToCompareAge + ", maxVersionAge = " + maxVersionAge));
             // Both strings must have at least two dot-separated numeric parts, or Split/Parse
-            // throws.
+            // throws. An empty version of the chosen mode skips this pre-check.
             String[] clientVersionParts = clientVersion.Split('.');
-            String[] minimumVersionParts = versionToCompareAge.Split('.');
-            // A client whose major or minor part is higher than versionToCompareAge's needs no
-            // upgrade, whichever mode is chosen.
+            String compareVersion = useMinimumRequiredVersionOrAge ? minimumRequiredVersion : versionToCompareAge;
+            String[] minimumVersionParts = String.IsNullOrEmpty(compareVersion) ? clientVersionParts : compareVersion.Split('.');
+            // A client whose major or minor part is higher than that of the version of the chosen
+            // mode needs no upgrade.
             if (Int32.Parse(clientVersionParts[0]) > Int32.Parse(minimumVersionParts[0])) {
                 log.Info("Result = " + false.ToString());
                 return false;
@@ -69,7 +70,7 @@ namespace Dalmevio.WebTools.VersionVerifier.Tools
             // date.
             if (!File.Exists(dbFileName)) return DateTime.MinValue;
             String versionFileName = "version.txt";
-            using (ZipFile zip = ZipFile.Read(dbFileName, Encoding.UTF8))
+            using (ZipFile zip = ZipFile.Read(dbFileName, new ReadOptions { Encoding = Encoding.UTF8 }))
             {
                 foreach (ZipEntry e in zip)
                 {

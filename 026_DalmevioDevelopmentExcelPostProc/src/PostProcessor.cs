@@ -223,27 +223,27 @@ namespace Dalmevio.Development.ExcelPostProcessor
         {
             if (stopColumn < 0)
             {
-                // A negative stop column means every stored cell of this row, and it is worked out
-                // again for each row.
-                stopColumn = dataRow.Cells.Count - 1;
+                // A negative stop column means up to the last cell of this row, and it is worked
+                // out again for each row.
+                stopColumn = dataRow.LastCellNum - 1;
             }
 
             for (int colIndex = startColumn; colIndex <= stopColumn; colIndex++)
             {
-                // Cells is indexed by position in the row's list of existing cells, so colIndex
-                // counts stored cells rather than sheet columns.
-                if (dataRow.Cells[colIndex].CellType != CellType.String)
+                ICell cell = dataRow.GetCell(colIndex);
+
+                if (cell == null || cell.CellType != CellType.String)
                 {
                     continue;
                 }
 
-                if (dataRow.Cells[colIndex].RichStringCellValue == null)
+                if (cell.RichStringCellValue == null)
                 {
                     // Cells with no rich text value are left as they are.
                     continue;
                 }
 
-                string cellInnerText = dataRow.Cells[colIndex].RichStringCellValue.ToString();
+                string cellInnerText = cell.RichStringCellValue.ToString();
 
                 TimeSpan timeSpan;
 
@@ -253,13 +253,13 @@ namespace Dalmevio.Development.ExcelPostProcessor
                     // and then reused for every later style.
                     if (this.format < 0)
                     {
-                        this.format = this.workbook.CreateDataFormat().GetFormat("TIME_SPAN");
+                        this.format = this.workbook.CreateDataFormat().GetFormat("[h]:mm:ss");
                     }
 
                     // Cells that look the same apart from their number format share one cloned
                     // time style, so each distinct appearance gets only one new style in the
                     // workbook instead of one per converted cell.
-                    ICellStyle style = this.timeSpanCellStyles.FirstOrDefault(e => this.compareWihtoutDataFormat(e, dataRow.Cells[colIndex].CellStyle));
+                    ICellStyle style = this.timeSpanCellStyles.FirstOrDefault(e => this.compareWihtoutDataFormat(e, cell.CellStyle));
 
                     if (style == null)
                     {
@@ -267,17 +267,17 @@ namespace Dalmevio.Development.ExcelPostProcessor
 
                         // The clone keeps the cell's borders, fill, font and alignment, and only
                         // the data format is replaced afterwards.
-                        style.CloneStyleFrom(dataRow.Cells[colIndex].CellStyle);
+                        style.CloneStyleFrom(cell.CellStyle);
                         style.DataFormat = this.format;
 
                         this.timeSpanCellStyles.Add(style);
                     }
 
-                    dataRow.Cells[colIndex].CellStyle = style;
+                    cell.CellStyle = style;
                     // Spreadsheet time values are fractions of a day, so the parsed span is stored
                     // as a number and the time format makes it display as a time. For example,
                     // 36:00:00 becomes 1.5.
-                    dataRow.Cells[colIndex].SetCellValue(CalculateWhatPartOf24HoursIsGivenTime(timeSpan));
+                    cell.SetCellValue(CalculateWhatPartOf24HoursIsGivenTime(timeSpan));
                 }
             }
         }
@@ -288,7 +288,7 @@ namespace Dalmevio.Development.ExcelPostProcessor
 
             time = TimeSpan.Zero;
 
-            Regex regEx = new Regex(@"(?<=\b|^)(?<days>([0-9]{1,})?d)?[\s]*(?<hours>[0-9]{1,2}?)\:(?<minutes>[0-9]{1,2}?)\:(?<seconds>[0-9]{1,2}?)(?=\b|$)");
+            Regex regEx = new Regex(@"(?<=\b|^)((?<days>[0-9]{1,})d)?[\s]*(?<hours>[0-9]{1,2}?)\:(?<minutes>[0-9]{1,2}?)\:(?<seconds>[0-9]{1,2}?)(?=\b|$)");
 
             string[] results = regEx.GetGroupNames();
 

@@ -7,7 +7,7 @@ namespace Dalmevio.Combo.Authorization.Shared.Data
 {
     /// <summary>
     /// Merged rights for one privilege, kept as separate allow and deny sets so later merges can
-    /// still apply denials; Actions is the serialized result.
+    /// still apply denials after a round trip; Actions is the merged result.
     /// </summary>
     [DataContract]
     public class EffectiveAuthorizationDataItem
@@ -18,7 +18,9 @@ namespace Dalmevio.Combo.Authorization.Shared.Data
         [DataMember]
         public int Param1 { get; private set; }
 
+        [DataMember]
         private HashSet<int> AllowedActions { get; set; }
+        [DataMember]
         private HashSet<int> DeniedActions { get; set; }
 
         public EffectiveAuthorizationDataItem(HashSet<int> allowedActions, HashSet<int> deniedActions, int param1)
