@@ -5,7 +5,6 @@ using Dalmevio.Combo.PointData.Data;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using Dalmevio.Map.Tools;
-using Dalmevio.Combo.MapTools.Data;
 using Dalmevio.Combo.Rules.Types;
 
 namespace Dalmevio.Combo.Schedule.Types
@@ -167,11 +166,11 @@ namespace Dalmevio.Combo.Schedule.Types
 		}
 
 		/// <summary>
-		/// The eventTypes argument is not used; the whole arrival event collection is returned.
+		/// The arrival events of the given types, in collection order.
 		/// </summary>
 		public ScheduleItemConditionEventCollection GetArrivalEvents(HashSet<ScheduleItemConditionEventTypes> eventTypes)
 		{
-			return ArrivalScheduleItemCondition.EventCollection;
+			return new ScheduleItemConditionEventCollection(ArrivalScheduleItemCondition.EventCollection.GetConditionEvents(eventTypes));
 		}
 
 		/// <summary>

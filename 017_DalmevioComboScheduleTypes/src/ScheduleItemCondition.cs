@@ -1,7 +1,6 @@
 using System;
 using Dalmevio.Combo.PointData;
 using System.Xml.Serialization;
-using Dalmevio.Combo.PointData.Types;
 using System.ServiceModel;
 using Dalmevio.Combo.PointData.Data;
 using System.Runtime.Serialization;

@@ -68,12 +68,12 @@ namespace Dalmevio.Combo.Schedule.Types
 		}
 
 		/// <summary>
-		/// Pads to at least eight hex digits, then reverses byte pairs; for example 0x1234 becomes
-		/// "00001234" and then "34120000".
+		/// Pads to at least eight hex digits and to an even count, then reverses byte pairs; for
+		/// example 0x1234 becomes "00001234" and then "34120000".
 		/// </summary>
 		public string SensorMaskAsString() {
 			string mask = Convert.ToString(sensorMask, 16).ToUpper();
-			mask = mask.PadLeft(8, '0');
+			mask = mask.PadLeft(Math.Max(8, mask.Length + mask.Length % 2), '0');
 			StringBuilder sb = new StringBuilder(mask.Length);
 			for (int i = mask.Length - 1; i >= 0; i-=2) {
 				sb.Append(mask[i-1]);
