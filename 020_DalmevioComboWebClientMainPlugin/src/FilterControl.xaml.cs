@@ -15,7 +15,6 @@ namespace Dalmevio.Combo.WebClient.MainPlugin
     using Dalmevio.Controls.Wpf.Tools;
     using Dalmevio.Combo.WebClientShared.Tools;
     using Dalmevio.Combo.WebClientShared.Tools.Converters;
-    using Dalmevio.Combo.UserData.Tools;
     using Dalmevio.Development.Tools;
 
     using Dalmevio.Expression;

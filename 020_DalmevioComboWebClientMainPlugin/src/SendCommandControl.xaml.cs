@@ -174,7 +174,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin
 		private void cancelButton_Click(object sender, RoutedEventArgs e)
 		{
 			// The result is set before Close so NeedToClose handlers can read it.
-			dialogResult = DialogControlResult.No;
+			dialogResult = DialogControlResult.Cancel;
 			((ICloseable)this).Close(CloseReason.MouseClick);
 		}
 

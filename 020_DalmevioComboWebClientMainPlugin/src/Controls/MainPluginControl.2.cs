@@ -8,85 +8,40 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using Dalmevio.Combo.ComboClient3;
 using Dalmevio.Combo.ComboClient3.Customization;
-using Dalmevio.Combo.Expenses.Data;
-using Dalmevio.Combo.Expenses.Engine;
-using Dalmevio.Combo.PointData2;
 using Dalmevio.Combo.PointShared;
 using Dalmevio.Combo.PointShared.DataSource;
-using Dalmevio.Combo.Rules.Data;
-using Dalmevio.Combo.Rules.LogicParser;
-using Dalmevio.Combo.Rules.Parser;
 using Dalmevio.Combo.Rules.Types;
-using Dalmevio.Combo.ShipmentData;
 using Dalmevio.Combo.ShipmentShared;
 using Dalmevio.Combo.ShipmentShared.Interfaces;
 using Dalmevio.Combo.UserData;
-using Dalmevio.Combo.UserData.Data;
 using Dalmevio.Combo.WebClient.HistoryPlugin;
 using Dalmevio.Combo.WebClient.HistoryPlugin.Controls;
 using Dalmevio.Combo.WebClient.MainPlugin.Controls;
-using Dalmevio.Combo.WebClient.MainPlugin.Reports;
 using Dalmevio.Combo.WebClient.NearestObjectPlugin;
-using Dalmevio.Combo.WebClient.NearestObjectPlugin.Controls;
-using Dalmevio.Combo.WebClient.Plugins.Rules.Controls;
-using Dalmevio.Combo.WebClient.Plugins.Rules.ViewModel;
-using Dalmevio.Combo.WebClient.Plugins.Schedules.Controls;
-using Dalmevio.Combo.WebClient.Plugins.Schedules.ViewModel;
 using Dalmevio.Combo.WebClient.Plugins.Shipment.Views;
-using Dalmevio.Combo.WebClient.Plugins.Shipment_Old.Controls;
-using Dalmevio.Combo.WebClient.Plugins.Shipment_Old.Data;
-using Dalmevio.Combo.WebClient.Plugins.Shipment_Old.Engine;
-using Dalmevio.Combo.WebClient.Plugins.Shipment_Old.View;
-using Dalmevio.Combo.WebClient.ProgPlugin.Controls;
-using Dalmevio.Combo.WebClient.RplPlugin.Controls;
-using Dalmevio.Combo.WebClient.ScriptPlugin.Controls;
 using Dalmevio.Combo.WebClientShared.Base;
-using Dalmevio.Combo.WebClientShared.Controllers.StatusConverter;
 using Dalmevio.Combo.WebClientShared.Controls;
-using Dalmevio.Combo.WebClientShared.Controls.PointList;
 using Dalmevio.Combo.WebClientShared.Data;
 using Dalmevio.Combo.WebClientShared.Engine;
 using Dalmevio.Combo.WebClientShared.Interfaces;
 using Dalmevio.Combo.WebClientShared.Tools;
 using Dalmevio.Controls.Wpf.Data;
 using Dalmevio.Development.Collections;
-using Dalmevio.Development.Services;
 using Dalmevio.Development.Tools;
 using Dalmevio.Development.Tools.Engine;
 using Dalmevio.Development.Tools.Interfaces;
 using Dalmevio.Development.Translator;
-using Dalmevio.Expression.Elements;
-using Dalmevio.Expression.Parser;
-using Dalmevio.Expression.Processing;
 using Dalmevio.Map.MapWpfControlLibrary;
-using Dalmevio.Map.MapWpfControlLibrary.Data;
-using Dalmevio.Map.MapWpfControlLibrary.Events;
 using Dalmevio.Map.Tools;
 using System.Windows.Media;
 using Dalmevio.Combo.WebClientShared.PointOperations;
 using System.ComponentModel;
-using Dalmevio.Combo.Device.Events;
-using Dalmevio.Combo.Device.Fiscalization;
-using Dalmevio.Combo.WebClientShared.Args;
-using Dalmevio.Combo.WebClientShared.Controls.ObjList;
-using Dalmevio.Combo.Device.Data;
-using Dalmevio.Combo.WebClientService.SharedWcfService;
 using Dalmevio.Combo.WebClient.Plugins.Rules;
-using Dalmevio.Combo.WebClientShared.Controls.Rules;
-using Dalmevio.Combo.WebClient.Plugins.Shipment_Old.DataGrid;
-using Dalmevio.Combo.WebClientShared.Controls.Schedules;
-using Dalmevio.Combo.WebClientShared.Controls.PlanControl;
 using System.Runtime.CompilerServices;
-using Dalmevio.Combo.WebClient.AlarmPlugin.Controls;
 using System.Threading.Tasks;
 using System.Threading;
-using Dalmevio.Combo.ShipmentWcfServiceProxy;
 using Dalmevio.Combo.UserWcfServiceProxy;
-using Dalmevio.Combo.WebClientShared.Configurations;
-using Dalmevio.Map.MapWpfControlLibrary.ObjectImage;
-using Dalmevio.Map.MapWpfControlLibrary.ObjectImage.StateImageCollection;
 using Dalmevio.Text;
-using Dalmevio.Combo.UserData.Fuels;
 
 namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
 {
@@ -132,7 +87,8 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
             ServiceDataEngine.Instance.HistoryWayBillDataLoaded -= new ServiceDataEngine.HistoryWayBillDataLoadedEventHandler(onHistoryWayBillDataLoaded);
             ServiceDataEngine.Instance.ExceptionOccured -= new ExceptionOccuredEventHandler(onExceptionOccuredEventHandler);
             ServiceDataEngine.Instance.OnUpdateCustomLastRecsDone -= new ServiceDataEngine.OnUpdateCustomLastRecsEventHandler(OnUpdateCustomLastRecsDone);
-            ServiceDataEngine.Instance.GetTermsOfUseDone -= Instance_GetTermsOfUseDone;
+            ServiceDataEngine.Instance.GetTermsOfUseDone -= onGetTermsOfUseDone;
+            ServiceDataEngine.Instance.NearestPointsLoaded -= onNearestPointsLoaded;
 
             Settings.Instance.LockedObjsChanged -= new Settings.LockedObjsChangedEventHandler(onLockedObjsChanged);
 
@@ -341,7 +297,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
             double? image2PositionModifier;
             // New objects start with the no-connection image until their last record arrives.
             MapObjectImage mapObjectImage = new MapObjectImage(
-                MapPoint.ZeroPoint,
+                new MapPoint(0, 0),
                 ClientObjData.GetImage(ComboClientCustom.Version, objData.ObjId, ObjStates.NoConnection, false, out image2PositionModifier));
 
             // The raw value, which may be null, goes to the image. The 0.5 default below is used

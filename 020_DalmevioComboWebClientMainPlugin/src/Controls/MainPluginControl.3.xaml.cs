@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Dalmevio.Combo.WebClientShared.Base;
-using Dalmevio.Combo.WebClientShared.Args;
 using Dalmevio.Combo.WebClientShared.Data;
 using Dalmevio.Combo.WebClientShared.Tools;
 using Dalmevio.Combo.WebClientShared.Engine;
@@ -16,7 +15,6 @@ using Dalmevio.Controls.Wpf;
 using Dalmevio.Controls.Wpf.Data;
 using Dalmevio.Combo.WebClientShared.Controls;
 using Dalmevio.Controls.Wpf.Tools;
-using Dalmevio.Combo.WebClientShared.Enums;
 using System.Windows.Threading;
 using Dalmevio.Controls.Wpf.Interfaces;
 using Dalmevio.Development.Translator;
@@ -25,8 +23,6 @@ using System.ComponentModel;
 using System.Threading;
 using Dalmevio.Combo.ComboType;
 using Dalmevio.Development.Collections;
-using Dalmevio.Development.Log;
-using Dalmevio.Development.Commands;
 using Dalmevio.Combo.WebClientShared.Interfaces;
 using Dalmevio.Combo.ShipmentShared.Interfaces;
 
@@ -63,11 +59,11 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
             if (objRecDataRows != null)
                 updateClientObjDataDict(objRecDataRows.Select(o => o.ObjId));
 
-            // Invoke blocks this thread until the UI thread has run the callback at Background
+            // Invoke blocks this thread until the UI thread has applied the records at Background
             // priority.
             Dispatcher.Invoke(
                 DispatcherPriority.Background,
-                new System.Threading.SendOrPostCallback(delegate { raiseCanExecuteChanged(); }),
+                new System.Threading.SendOrPostCallback(new LastObjRecLoadContext { control = this, objRecDataRows = objRecDataRows }.ApplyRecDataRows),
                 null);
             raiseCanExecuteChanged();
         }
@@ -78,7 +74,11 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
             Dispatcher.Invoke(
                 DispatcherPriority.Background,
                 new System.Threading.SendOrPostCallback(
-                    delegate { AdditionalObjDataControl.RaiseIsNeedToDrawRulesChanged(); }),
+                    delegate
+                    {
+                        AdditionalObjDataControl.RaiseIsNeedToDrawRulesChanged();
+                        new RuleDataLoadContext { control = this, args = args }.ApplyRuleMapObjects(null);
+                    }),
                 null);
         }
 
@@ -352,7 +352,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
                 // The stop time is capped at now. For example, a stop of tomorrow 10:00 chosen at
                 // 15:00 today loads up to 15:00 today.
                 ServiceDataEngine.Instance.LoadHistoryData(
-                    ref historyRecLoaderThread,
+                    out historyRecLoaderThread,
                     o,
                     HistoryTimeSpanControl.HistoryStartTime.Value,
                     HistoryTimeSpanControl.HistoryStopTime.Value <= DateTime.Now ? HistoryTimeSpanControl.HistoryStopTime.Value : DateTime.Now,

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using Dalmevio.Development.Collections;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows;
 using Dalmevio.Combo.ComboType;
-using Dalmevio.Combo.ShipmentData;
 using Dalmevio.Combo.ShipmentShared.Data;
 using Dalmevio.Combo.ShipmentShared.Interfaces;
 using Dalmevio.Combo.WebClientShared;

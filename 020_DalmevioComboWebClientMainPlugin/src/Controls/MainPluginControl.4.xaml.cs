@@ -8,18 +8,13 @@ using System.Windows;
 using System.Windows.Controls;
 using Dalmevio.Combo.ClientData;
 using Dalmevio.Combo.Expenses.Core.ViewModel;
-using Dalmevio.Combo.Expenses.FillingsCore;
 using Dalmevio.Combo.PointShared.Data;
 using Dalmevio.Combo.PointShared.DataSource;
-using Dalmevio.Combo.ShipmentData;
-using Dalmevio.Combo.ShipmentData.Tools;
 using Dalmevio.Combo.ShipmentShared.Data;
 using Dalmevio.Combo.ShipmentShared.DataSource;
 using Dalmevio.Combo.ShipmentShared.Interfaces;
 using Dalmevio.Combo.UserData;
-using Dalmevio.Combo.WebClient.HistoryPlugin.Tools;
 using Dalmevio.Combo.WebClient.Plugins.Shipment.Views;
-using Dalmevio.Combo.WebClient.Plugins.Shipment_Old.Data;
 using Dalmevio.Combo.WebClientShared.Base;
 using Dalmevio.Combo.WebClientShared.Controls;
 using Dalmevio.Combo.WebClientShared.Data;
@@ -28,7 +23,6 @@ using Dalmevio.Combo.WebClientShared.Interfaces;
 using Dalmevio.Combo.WebClientShared.Tools;
 using Dalmevio.Controls.Wpf;
 using Dalmevio.Controls.Wpf.Data;
-using Dalmevio.Controls.Wpf.Events;
 using Dalmevio.Controls.Wpf.Interfaces;
 using Dalmevio.Controls.Wpf.Tools;
 using Dalmevio.Development.Tools;
@@ -54,7 +48,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
             {
                 if(!ServiceDataEngine.Instance.GetObjHardwareConfigurationPropertiesData(obj))
                 {
-                     iWebClient.ShowMessage(DbTranslator.Translate("Nie udało się pobrać konfiguracji z obiektu `" + obj.ObjData.Name + "`"));
+                     iWebClient.ShowMessage(DbTranslator.Translate("Nie udało się pobrać konfiguracji z obiektu `" + obj.ObjData.ObjName + "`"));
                      return;
                 }
                 var descriptionControl = new HardwareConfigDefinitionControl(obj.LastGetedObjHardwareConfigPropertiesData);
@@ -297,7 +291,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
                             try
                             {
                                 Thread t = new Thread(new ParameterizedThreadStart(ServiceDataEngine.Instance.LoadLastRecForObj));
-                                t.CurrentCulture = DbTranslator.GetThreadCulture();
+                                t.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo(DbTranslator.GetThreadCulture());
                                 t.Start(new BackgroundThreadParams(o.ObjData.ObjId, null, null));
                             }
                             catch (Exception)

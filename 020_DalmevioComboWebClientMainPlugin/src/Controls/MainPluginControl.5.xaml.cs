@@ -4,13 +4,10 @@ using Dalmevio.Combo.PointData;
 using Dalmevio.Combo.PointData.Data;
 using Dalmevio.Combo.PointShared.Data;
 using Dalmevio.Combo.PointShared.DataSource;
-using Dalmevio.Combo.ShipmentData;
 using Dalmevio.Combo.ShipmentShared.Data;
 using Dalmevio.Combo.ShipmentShared.DataSource;
 using Dalmevio.Combo.ShipmentShared.Interfaces;
 using Dalmevio.Combo.UserData;
-using Dalmevio.Combo.UserData.Tools;
-using Dalmevio.Combo.UserWcfService.Shared.DataSource;
 using Dalmevio.Combo.WebClient.MainPlugin.Tools;
 using Dalmevio.Combo.WebClientShared.Base;
 using Dalmevio.Combo.WebClientShared.Controls;
@@ -19,19 +16,13 @@ using Dalmevio.Combo.WebClientShared.Engine;
 using Dalmevio.Combo.WebClientShared.Global;
 using Dalmevio.Combo.WebClientShared.Interfaces;
 using Dalmevio.Combo.WebClientShared.Tools;
-using Dalmevio.Combo.WebClientShared.WebClientWindow;
 using Dalmevio.Controls.Wpf;
 using Dalmevio.Controls.Wpf.Data;
 using Dalmevio.Development.Collections;
-using Dalmevio.Development.Services.Common;
-using Dalmevio.Development.Services.Common.Client;
 using Dalmevio.Development.Tools;
 using Dalmevio.Development.Translator;
-using Dalmevio.Development.Wcf.DataSource;
 using Dalmevio.Map.MapWpfControlLibrary;
-using Dalmevio.Map.Services.Shared.DataSource;
 using Dalmevio.Map.Tools;
-using Dalmevio.Map.Wcf.DataSource;
 using log4net;
 using System;
 using System.Collections.Generic;
@@ -93,7 +84,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
                     // unobserved task exception is rethrown at finalization and ends the process.
                     updateTask.ContinueWith((t) =>
                     {
-                        logger.Error("error during request \"updateTask\"", updateTask.Exception);
+                        log.Error("error during request \"updateTask\"", updateTask.Exception);
                     }, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, ShipmentDataSource.Instance.FromCreationSynchronizationContext);
                 }
             }
@@ -377,7 +368,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
                                 }
                                 else
                                 {
-                                    mapStruct = comboRule.GeographicCondition.CorridorCollection.Corridors[0].MapStruct;
+                                    mapStruct = new MapLine(comboRule.GeographicCondition.CorridorCollection.Corridors[0].Points);
                                 }
 
                                 // The single-point and corridor cases were not yet tested against

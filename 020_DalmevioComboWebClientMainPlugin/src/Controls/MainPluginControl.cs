@@ -18,7 +18,6 @@ using System.Windows.Automation.Peers;
 using System.Windows.Threading;
 using Dalmevio.Combo.WebClientShared.Base;
 using Dalmevio.Combo.WebClientShared.Interfaces;
-using Dalmevio.Combo.WebClientShared.DataBase;
 using Dalmevio.Combo.UserData;
 using Dalmevio.Development.Tools;
 using Dalmevio.Map.MapWpfControlLibrary;
@@ -32,20 +31,10 @@ using Dalmevio.Combo.ClientData;
 using Dalmevio.Combo.WebClientShared.Controls;
 using Dalmevio.Combo.PointData;
 using Dalmevio.Combo.WebClientShared.Data;
-using Dalmevio.Combo.Rules.Types.Enums;
 using Dalmevio.Combo.WebClient.MainPlugin.Tools;
 using Dalmevio.Combo.Rules.Types;
 using Dalmevio.Combo.PointData;
-using Dalmevio.Combo.Reports.Types;
-using Dalmevio.Combo.WebClientShared.Services;
-using Dalmevio.Combo.ClientData.Types;
-using Dalmevio.Combo.WebClientShared.User;
-using Dalmevio.Combo.Rules.Data.DescriptionCreator;
-using Dalmevio.Development.WebServices.WebServiceProxy.Types;
-using Dalmevio.Combo.WebClientShared.WebServiceProxy;
-using Dalmevio.Development.Common;
 using Dalmevio.Text;
-using Dalmevio.Combo.PointData2;
 using Dalmevio.Combo.PointShared.DataSource;
 using System.Windows.Ink;
 using System.Windows.Documents.Serialization;
@@ -53,25 +42,13 @@ using System.Windows.Xps.Packaging;
 using System.Windows.Resources;
 using System.Windows.Xps.Serialization;
 using System.Xml.Serialization;
-using Dalmevio.Combo.WebClient.HistoryPlugin.Core;
-using Dalmevio.Combo.WebClient.ProgPlugin.DataBase;
 using Dalmevio.Combo.WebClientShared.Tools.Converters;
-using Dalmevio.Combo.WebClientShared.Interfaces.External;
 using log4net;
-using Dalmevio.Combo.WebClientShared.Control;
 using Dalmevio.Combo.ComboType;
 using System.Windows.Media.Animation;
-using Dalmevio.Map.GeoPoint;
 using System.Net;
 using System.Windows.Resources;
-using Dalmevio.Combo.WebClientShared.GoogleDirectionServer;
-using Dalmevio.Combo.WebClientShared.GoogleReverseGeocodingServer;
-using Dalmevio.Combo.Shipment.DataSource;
-using Dalmevio.Combo.Device.CommandList;
 using Dalmevio.Combo.ShipmentShared.Interfaces;
-using Dalmevio.Combo.Shipment;
-using Dalmevio.Combo.WebClient.MainPlugin.Data;
-using Dalmevio.Combo.ShipmentShared.WebServiceProxy;
 using System.Xml.Serialization;
 
 namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
@@ -79,19 +56,6 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
     public partial class MainPluginControl : WebClientPlugin, IMapControlEventListener, INotifyPropertyChanged, IMapObjectImageEventListener, IMapObjectEventListener, IMapPresenter, IShipmentDataObserver
     {
         #region Public Properties
-
-        public Boolean IsSoundEnabled { get; set; }
-        public Boolean IsTraceEnabled { get; set; }
-        public Boolean IsRuleVisualizationEnabled { get; set; }
-        public Boolean IsStateOnMapVisible { get; set; }
-        public Boolean IsSpeedZeroOnMapVisible { get; set; }
-        public Boolean IsMapObjectNameVisible { get; set; }
-        public Boolean IsFuelInfoEnabled { get; set; }
-        public Boolean IsTemperatureInfoEnabled { get; set; }
-        public Boolean IsAvgFuelInfoEnabled { get; set; }
-        public Boolean IsSelectionOnMapVisible { get; set; }
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public Boolean FollowObject
         {
@@ -150,8 +114,8 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
             set
             {
                 userData = value;
-                if (PropertyChanged != null)
-                    PropertyChanged(this, new PropertyChangedEventArgs("UserData"));
+                if (propertyChangedHandler != null)
+                    propertyChangedHandler(this, new PropertyChangedEventArgs("UserData"));
             }
         }
 

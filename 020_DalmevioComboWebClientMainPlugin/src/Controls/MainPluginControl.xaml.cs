@@ -69,7 +69,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls {
             shipmentWcfServiceAddress = getData<string>(data)[7];
             fillingsWcfServiceAddress = getData<string>(data)[10];
             showTrackFaultyAlarmAfterInitialize = (getData<bool>(data)[0]);
-            findObjName = getData<string>(data)[7];
+            findObjName = getData<string>(data)[9];
             findObjId = getData<int>(data)[0];
             findGroupName = getData<string>(data)[8];
             findGroupId = getData<int>(data)[1];

@@ -8,8 +8,6 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using Dalmevio.Map.Tools;
 using Dalmevio.Map.MapWpfControlLibrary;
-using QScheduleObjectData = Dalmevio.Combo.ClientData.QScheduleObjectData;
-using Position = Dalmevio.Combo.ClientData.Position;
 using Dalmevio.Combo.ComboType;
 using Dalmevio.Combo.ClientData;
 using Dalmevio.Combo.WebClientShared.Data;

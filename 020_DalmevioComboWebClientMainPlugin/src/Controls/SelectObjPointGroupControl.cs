@@ -13,7 +13,6 @@ using Dalmevio.Combo.PointShared.Data;
 using Dalmevio.Combo.WebClientShared.Controls;
 using Dalmevio.Combo.WebClientShared.Data;
 using Dalmevio.Combo.WebClientShared.Engine;
-using Dalmevio.Combo.UserData.Tools;
 using Dalmevio.Development.Tools;
 using Dalmevio.Combo.PointShared;
 

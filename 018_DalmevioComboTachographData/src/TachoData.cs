@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Dalmevio.Combo.Tachograph.Data
+{
+    /// <summary>One tachograph file kept by the tachograph service (its content is fetched apart, by Id).</summary>
+    [DataContract]
+    public class TachoData
+    {
+        [DataMember] public int Id { get; set; }
+        [DataMember] public int ObjId { get; set; }
+        [DataMember] public string CompanyName { get; set; }
+        [DataMember] public DateTime InsertDate { get; set; }
+        [DataMember] public int Size { get; set; }
+    }
+
+    /// <summary>Which tachograph files to list: each criterion that is set must match.</summary>
+    [DataContract]
+    public class FilterOptions
+    {
+        [DataMember] public int? ObjId { get; set; }
+        [DataMember] public string CompanyName { get; set; }
+        [DataMember] public DateTime? From { get; set; }
+        [DataMember] public DateTime? To { get; set; }
+    }
+}
