@@ -11,7 +11,6 @@ using Steema.TeeChart.WPF.Styles;
 using Dalmevio.Combo.AdminWcfServiceProxy;
 using Dalmevio.Combo.Calc.Core.Algorithms.Fuel.Custom;
 using Dalmevio.Combo.UserData;
-using Dalmevio.Combo.Calc.Core.Algorithms.Supply;
 using Dalmevio.Controls.Wpf;
 using Dalmevio.Combo.Calc.Data;
 using log4net;

@@ -152,7 +152,7 @@ namespace Dalmevio.Combo.Tachograph.WcfService
                                                                          EndpointIdentity.CreateDnsIdentity("test")));
             // The service certificate comes from embedded resources, so replacing the server
             // certificate needs a rebuilt assembly.
-            client.ClientCredentials.ServiceCertificate.DefaultCertificate = new X509Certificate2(Resources.ComboUserServiceCert);
+            client.ClientCredentials.ServiceCertificate.DefaultCertificate = new X509Certificate2(Properties.Resources.ComboUserServiceCert);
             client.ClientCredentials.UserName.UserName = String.Format("{0}\\{1}", companyName, userName);
             client.ClientCredentials.UserName.Password = password;
             instance.client = client;
@@ -167,7 +167,7 @@ namespace Dalmevio.Combo.Tachograph.WcfService
         public TachographWcfServiceProxy()
             :base()
         {
-            this.serviceAddress = @"net.tcp://192.168.116.128:8200";
+            this.serviceAddress = Resources.Resources.LocalAdress;
             this.serviceToSync = new object();
             this.loginData = new LoginData();
         }
@@ -183,7 +183,7 @@ namespace Dalmevio.Combo.Tachograph.WcfService
         {
             try
             {
-                return client.GetAll();
+                return Client.GetAll();
             }
             catch (Exception ex)
             {
@@ -206,11 +206,11 @@ namespace Dalmevio.Combo.Tachograph.WcfService
         {
             try
             {
-                client.InsertData(objid, companyName, file);
+                Client.InsertData(objid, companyName, file);
             }
             catch (Exception ex)
             {
-                log.Error("Error getting all Tachograph Data!");
+                log.Error("Error inserting Tachograph Data!");
                 processException(new ExceptionData()
                 {
                     Exception = ex,
@@ -226,7 +226,7 @@ namespace Dalmevio.Combo.Tachograph.WcfService
         {
             try
             {
-                return client.GetFiltered(filterOptions);
+                return Client.GetFiltered(filterOptions);
             }
             catch (Exception ex)
             {
@@ -247,7 +247,7 @@ namespace Dalmevio.Combo.Tachograph.WcfService
         {
             try
             {
-                return client.GetBlobFile(id);
+                return Client.GetBlobFile(id);
             }
             catch (Exception ex)
             {
@@ -269,7 +269,7 @@ namespace Dalmevio.Combo.Tachograph.WcfService
         {
             try
             {
-                return client.StartTachographSession(objId);
+                return Client.StartTachographSession(objId);
             }
             catch (Exception ex)
             {
@@ -292,7 +292,7 @@ namespace Dalmevio.Combo.Tachograph.WcfService
         {
             try
             {
-                client.StopTachographSession(objId, sessionId);
+                Client.StopTachographSession(objId, sessionId);
             }
             catch (Exception ex)
             {
@@ -312,7 +312,7 @@ namespace Dalmevio.Combo.Tachograph.WcfService
         {
             try
             {
-                return client.SendDataToTachograph(objId, sessionId, data, timeout);
+                return Client.SendDataToTachograph(objId, sessionId, data, timeout);
             }
             catch (Exception ex)
             {
@@ -335,7 +335,7 @@ namespace Dalmevio.Combo.Tachograph.WcfService
         {
             try
             {
-                return client.ReceiveDataFromTachograph(objId, sessionId, timeout);
+                return Client.ReceiveDataFromTachograph(objId, sessionId, timeout);
             }
             catch (Exception ex)
             {
@@ -356,7 +356,7 @@ namespace Dalmevio.Combo.Tachograph.WcfService
         {
             try
             {
-                return client.UpdateCardReaderStatus(cardReaderStatusData);
+                return Client.UpdateCardReaderStatus(cardReaderStatusData);
             }
             catch (Exception ex)
             {

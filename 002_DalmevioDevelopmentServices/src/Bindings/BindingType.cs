@@ -9,6 +9,9 @@ namespace Dalmevio.Development.Services.Bindings
 		OldGZip,
 		NewGzip,
 		BasicHttp,
-		BasicNetNamedPipe
+		BasicNetNamedPipe,
+		NetTcp,
+		WS,
+		Ws2007HttpWithTCPAuthentication
 	}
 }

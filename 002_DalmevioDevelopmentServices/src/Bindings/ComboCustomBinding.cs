@@ -150,6 +150,41 @@ namespace Dalmevio.Development.Services.Bindings
                         };
                         return namedBindig;
                     }
+                case BindingType.NetTcp:
+                    {
+                        NetTcpBinding tcpBinding = new NetTcpBinding(SecurityMode.Message)
+                        {
+                            SendTimeout = customBind.SendTimeout,
+                            ReceiveTimeout = customBind.ReceiveTimeout,
+                            MaxReceivedMessageSize = Int32.MaxValue, //2GB limit on message size
+                            MaxBufferSize = Int32.MaxValue
+                        };
+                        tcpBinding.Security.Message.ClientCredentialType = MessageCredentialType.UserName;
+                        if (Type.GetType("Mono.Runtime") != null)
+                        {
+                            // Mono 6.8 has no secure conversation, which message security over TCP needs
+                            tcpBinding.Security.Mode = SecurityMode.None;
+                        }
+                        setMaxQuotas(tcpBinding.ReaderQuotas);
+                        return tcpBinding;
+                    }
+                case BindingType.WS:
+                    {
+                        WSHttpBinding wsBinding = new WSHttpBinding(useHttps ? SecurityMode.TransportWithMessageCredential : SecurityMode.Message);
+                        return setWsHttpBinding(wsBinding, customBind);
+                    }
+                case BindingType.Ws2007HttpWithTCPAuthentication:
+                    {
+                        // the user is authenticated by the user service (over TCP), so no message credentials here
+                        WS2007HttpBinding ws2007Binding = new WS2007HttpBinding(useHttps ? SecurityMode.Transport : SecurityMode.None)
+                        {
+                            SendTimeout = customBind.SendTimeout,
+                            ReceiveTimeout = customBind.ReceiveTimeout,
+                            MaxReceivedMessageSize = Int32.MaxValue //2GB limit on message size
+                        };
+                        setMaxQuotas(ws2007Binding.ReaderQuotas);
+                        return ws2007Binding;
+                    }
             }
             if (useHttps)
             {
@@ -170,6 +205,27 @@ namespace Dalmevio.Development.Services.Bindings
                 customBind.Elements.Add(http);
             }
             return customBind;
+        }
+        private static Binding setWsHttpBinding(WSHttpBinding wsBinding, CustomBinding customBind)
+        {
+            wsBinding.SendTimeout = customBind.SendTimeout;
+            wsBinding.ReceiveTimeout = customBind.ReceiveTimeout;
+            wsBinding.MaxReceivedMessageSize = Int32.MaxValue; //2GB limit on message size
+            wsBinding.Security.Message.ClientCredentialType = MessageCredentialType.UserName;
+            // one message exchange per call with the service certificate known to the client (Mono 6.8 has neither
+            // security sessions nor credential negotiation)
+            wsBinding.Security.Message.EstablishSecurityContext = false;
+            wsBinding.Security.Message.NegotiateServiceCredential = false;
+            setMaxQuotas(wsBinding.ReaderQuotas);
+            return wsBinding;
+        }
+        private static void setMaxQuotas(System.Xml.XmlDictionaryReaderQuotas quotas)
+        {
+            quotas.MaxArrayLength = Int32.MaxValue;
+            quotas.MaxBytesPerRead = Int32.MaxValue;
+            quotas.MaxDepth = Int32.MaxValue;
+            quotas.MaxNameTableCharCount = Int32.MaxValue;
+            quotas.MaxStringContentLength = Int32.MaxValue;
         }
         #endregion // CreateCustomBinding
     }

@@ -58,7 +58,7 @@ namespace Dalmevio.Combo.Signal.SignalWcfServiceProxy.Services
 
       PermissiveCertificatePolicy.Enact("");
       System.ServiceModel.Channels.Binding binding = ComboCustomBinding.CreateCustomBinding(bindingType, wcfServiceAddress.Contains("https"), 5); // set binding to use so as to guarantee client and server are synchronized 
-      if (useHttps)
+      if (wcfServiceAddress.Contains("https"))
       {
         newInstance = new Signal.SignalWcfServiceProxy.SignalWcfService.SignalWcfServiceClient(binding, new EndpointAddress(new Uri(wcfServiceAddress + "/" + bindingType.ToString())));
       }
@@ -74,7 +74,9 @@ namespace Dalmevio.Combo.Signal.SignalWcfServiceProxy.Services
       // change maximumitemsinobjectgraph of dataserializer just like in the service
       foreach (var currentOperation in newInstance.Endpoint.Contract.Operations)
       {
-        currentOperation.Behaviors.Find<System.ServiceModel.Description.DataContractSerializerOperationBehavior>().MaxItemsInObjectGraph = 10000000;
+        var serializerBehavior = currentOperation.Behaviors.Find<System.ServiceModel.Description.DataContractSerializerOperationBehavior>();
+        if (serializerBehavior != null) // Mono 6.8 puts no serializer behavior on a client's operations
+          serializerBehavior.MaxItemsInObjectGraph = 10000000;
       }
 
       return newInstance;
@@ -100,7 +102,9 @@ namespace Dalmevio.Combo.Signal.SignalWcfServiceProxy.Services
       // change maximumitemsinobjectgraph of dataserializer just like in the service
       foreach (var currentOperation in instance.Endpoint.Contract.Operations)
       {
-        currentOperation.Behaviors.Find<System.ServiceModel.Description.DataContractSerializerOperationBehavior>().MaxItemsInObjectGraph = 10000000;
+        var serializerBehavior = currentOperation.Behaviors.Find<System.ServiceModel.Description.DataContractSerializerOperationBehavior>();
+        if (serializerBehavior != null) // Mono 6.8 puts no serializer behavior on a client's operations
+          serializerBehavior.MaxItemsInObjectGraph = 10000000;
       }
     }
 

@@ -1,0 +1,97 @@
+// Stand-in Signal and Tachograph WCF servers (the real ones are not in this repo), hosted on ServiceHost with the
+// product's own 002 bindings and test certificates (Certificates/*.pfx.b64: base64 text of a PKCS#12 file, made with openssl; see README).
+// Usage: mono WcfServers.exe [http base, default http://127.0.0.1:8200] [net.tcp base, default net.tcp://127.0.0.1:8201] [data file]
+// Tachograph: <http base>/Tachograph/TachographService/<Standard|NewGzip|WS|BasicHttp>; Signal: <net.tcp base>/DalmevioComboServices/NetTcp.
+using System;
+using System.Collections.Generic;
+using System.IdentityModel.Selectors;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography.X509Certificates;
+using System.ServiceModel;
+using System.ServiceModel.Description;
+using System.ServiceModel.Security;
+using Dalmevio.Combo.Signal.Data;
+using Dalmevio.Combo.Signal.SignalWcfServiceProxy.SignalWcfService;
+using Dalmevio.Combo.Tachograph.WcfService.ServiceReference;
+using Dalmevio.Development.Services.Bindings;
+using Dalmevio.Development.Services.Exceptions;
+
+namespace Dalmevio.Stubs.WcfServers
+{
+    public static class Program
+    {
+        private static readonly BindingType[] tachographBindings = { BindingType.Standard, BindingType.NewGzip, BindingType.WS, BindingType.BasicHttp };
+
+        /// <summary>Opens both services; the users ("company\user" to password) and signal types come from the data file.</summary>
+        public static List<ServiceHost> Start(string httpBase, string tcpBase, string dataFile, out TachographStandIn tachograph)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            Dictionary<string, string> users = new Dictionary<string, string>();
+            List<SignalTypeData> signalTypes = new List<SignalTypeData>();
+            foreach (string[] f in File.ReadAllLines(dataFile ?? Path.Combine(dir, "standin-data.txt")).Where(l => l.Length > 0 && l[0] != '#').Select(l => l.Split(new[] { ' ' }, 4)))
+            {
+                if (f[0] == "user")
+                    users[f[1]] = f[2];
+                else
+                    signalTypes.Add(new SignalTypeData { CompanyId = f[1] == "-" ? (int?)null : int.Parse(f[1]), Id = int.Parse(f[2]), Name = f[3] });
+            }
+            tachograph = new TachographStandIn();
+            ServiceHost tachographHost = new ServiceHost(tachograph);
+            foreach (BindingType bindingType in tachographBindings)
+                tachographHost.AddServiceEndpoint(typeof(ITachographWcfService), ComboCustomBinding.CreateCustomBinding(bindingType, false), httpBase + "/Tachograph/TachographService/" + bindingType);
+            ServiceHost signalHost = new ServiceHost(new SignalStandIn(signalTypes));
+            signalHost.AddServiceEndpoint(typeof(ISignalWcfService), ComboCustomBinding.CreateCustomBinding(BindingType.NetTcp, false), tcpBase + "/DalmevioComboServices/NetTcp");
+            open(tachographHost, Path.Combine(dir, "Certificates", "ComboUserServiceCert.pfx.b64"), users);
+            open(signalHost, Path.Combine(dir, "Certificates", "DalmevioComboServicesCert.pfx.b64"), users);
+            return new List<ServiceHost> { tachographHost, signalHost };
+        }
+
+        /// <summary>
+        /// The service certificate and the login check go in as a ServiceCredentials behavior of the description
+        /// (Mono 6.8 ignores host.Credentials set before Open).
+        /// </summary>
+        private static void open(ServiceHost host, string certificateFile, Dictionary<string, string> users)
+        {
+            ServiceCredentials credentials = new ServiceCredentials();
+            credentials.ServiceCertificate.Certificate = new X509Certificate2(Convert.FromBase64String(File.ReadAllText(certificateFile)), "stand-in");
+            credentials.UserNameAuthentication.UserNamePasswordValidationMode = UserNamePasswordValidationMode.Custom;
+            credentials.UserNameAuthentication.CustomUserNamePasswordValidator = new LoginValidator(users);
+            host.Description.Behaviors.Remove<ServiceCredentials>();
+            host.Description.Behaviors.Add(credentials);
+            host.Open();
+        }
+
+        /// <summary>A login passes when "company\user" is known with that password; else the LoginException fault.</summary>
+        private class LoginValidator : UserNamePasswordValidator
+        {
+            private readonly Dictionary<string, string> users;
+
+            public LoginValidator(Dictionary<string, string> users)
+            {
+                this.users = users;
+            }
+
+            public override void Validate(string userName, string password)
+            {
+                string known;
+                if (userName == null || !users.TryGetValue(userName, out known) || known != password)
+                    throw new FaultException<LoginException>(new LoginException("Invalid login", userName), "Invalid login", new FaultCode("LoginException"));
+            }
+        }
+
+        public static void Main(string[] args)
+        {
+            TachographStandIn tachograph;
+            List<ServiceHost> hosts = Start(args.Length > 0 ? args[0] : "http://127.0.0.1:8200", args.Length > 1 ? args[1] : "net.tcp://127.0.0.1:8201",
+                args.Length > 2 ? args[2] : null, out tachograph);
+            foreach (ServiceHost host in hosts)
+                foreach (ServiceEndpoint endpoint in host.Description.Endpoints)
+                    Console.WriteLine("listening at " + endpoint.Address);
+            Console.WriteLine("Press Enter to stop (with no console input: runs until killed).");
+            if (Console.ReadLine() == null)
+                System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+            hosts.ForEach(h => h.Abort());
+        }
+    }
+}
