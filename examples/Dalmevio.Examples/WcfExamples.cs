@@ -6,6 +6,7 @@ using System.ServiceModel.Channels;
 using System.Text;
 using Dalmevio.Combo.Signal.Data;
 using Dalmevio.Combo.Signal.SignalWcfServiceProxy.Proxies;
+using Dalmevio.Combo.Signal.SignalWcfServiceProxy.Services;
 using Dalmevio.Combo.Tachograph.Data;
 using Dalmevio.Combo.Tachograph.WcfService;
 using Dalmevio.Combo.UserData.Data;
@@ -71,6 +72,30 @@ namespace Dalmevio.Examples
                 List<SignalTypeData> types = proxy.GetSignalTypeDataList(companyId, merge);
                 Console.WriteLine("company {0}, merged with defaults: {1}: {2}", companyId, merge,
                     types == null ? "(failed)" : string.Join(", ", types.Select(t => t.Id + " " + t.Name + (t.CompanyId == null ? " (default)" : ""))));
+            }
+            proxy.Close();
+        }
+
+        /// <summary>
+        /// SignalBadLogin [http base]: a wrong password over the Standard binding (http, user name for certificate; the
+        /// proxy's own Initialize takes NetTcp, which runs without security on Mono) reaches the ExceptionOccured handler,
+        /// and is thrown when nobody listens.
+        /// </summary>
+        public static void SignalBadLogin(string[] args)
+        {
+            SignalService.InitializeService(args.Length > 0 ? args[0] : "http://127.0.0.1:8200", BindingType.Standard, "Demo", "demo", "wrong");
+            SignalWcfServiceProxy proxy = SignalWcfServiceProxy.Instance;
+            ExceptionOccuredEventHandler handler = (sender, e) => Console.WriteLine("ExceptionOccured: " + e.Source + ": " + e.Exception.Message);
+            proxy.ExceptionOccured += handler;
+            Console.WriteLine("result: " + (proxy.GetSignalTypeDataList(7, true) == null ? "null" : "signal types"));
+            proxy.ExceptionOccured -= handler;
+            try
+            {
+                proxy.GetSignalTypeDataList(7, true);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("no listener, thrown: " + e.GetType().Name + ": " + e.Message);
             }
             proxy.Close();
         }

@@ -1,7 +1,8 @@
 // Stand-in Signal and Tachograph WCF servers (the real ones are not in this repo), hosted on ServiceHost with the
 // product's own 002 bindings and test certificates (Certificates/*.pfx.b64: base64 text of a PKCS#12 file, made with openssl; see README).
 // Usage: mono WcfServers.exe [http base, default http://127.0.0.1:8200] [net.tcp base, default net.tcp://127.0.0.1:8201] [data file]
-// Tachograph: <http base>/Tachograph/TachographService/<Standard|NewGzip|WS|BasicHttp>; Signal: <net.tcp base>/DalmevioComboServices/NetTcp.
+// Tachograph: <http base>/Tachograph/TachographService/<Standard|NewGzip|WS|BasicHttp>; Signal: <net.tcp base>/DalmevioComboServices/NetTcp
+// and <http base>/DalmevioComboServices/Standard (on Mono NetTcp runs without security, so a login is checked only there).
 using System;
 using System.Collections.Generic;
 using System.IdentityModel.Selectors;
@@ -42,6 +43,7 @@ namespace Dalmevio.Stubs.WcfServers
                 tachographHost.AddServiceEndpoint(typeof(ITachographWcfService), ComboCustomBinding.CreateCustomBinding(bindingType, false), httpBase + "/Tachograph/TachographService/" + bindingType);
             ServiceHost signalHost = new ServiceHost(new SignalStandIn(signalTypes));
             signalHost.AddServiceEndpoint(typeof(ISignalWcfService), ComboCustomBinding.CreateCustomBinding(BindingType.NetTcp, false), tcpBase + "/DalmevioComboServices/NetTcp");
+            signalHost.AddServiceEndpoint(typeof(ISignalWcfService), ComboCustomBinding.CreateCustomBinding(BindingType.Standard, false), httpBase + "/DalmevioComboServices/Standard");
             open(tachographHost, Path.Combine(dir, "Certificates", "ComboUserServiceCert.pfx.b64"), users);
             open(signalHost, Path.Combine(dir, "Certificates", "DalmevioComboServicesCert.pfx.b64"), users);
             return new List<ServiceHost> { tachographHost, signalHost };

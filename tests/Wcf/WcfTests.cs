@@ -5,6 +5,7 @@ using System.Net;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using Dalmevio.Combo.Signal.SignalWcfServiceProxy.Proxies;
+using Dalmevio.Combo.Signal.SignalWcfServiceProxy.Services;
 using Dalmevio.Combo.Tachograph.Data;
 using Dalmevio.Combo.Tachograph.WcfService;
 using Dalmevio.Combo.UserData.Data;
@@ -118,6 +119,21 @@ namespace Dalmevio.Tests.Wcf
 
             proxy.Close();
             Assert.False(proxy.IsInitialized);
+        }
+
+        [Fact]
+        public void SignalBadLoginReachesExceptionOccured()
+        {
+            // the Standard binding (http) checks the login on Mono; the proxy's own Initialize takes NetTcp
+            SignalService.InitializeService(servers.HttpBase, BindingType.Standard, "Demo", "demo", "wrong");
+            List<ExceptionData> reported = new List<ExceptionData>();
+            ExceptionOccuredEventHandler handler = (s, e) => reported.Add(e);
+            SignalWcfServiceProxy proxy = SignalWcfServiceProxy.Instance;
+            proxy.ExceptionOccured += handler;
+            Assert.Null(proxy.GetSignalTypeDataList(7, true));
+            proxy.ExceptionOccured -= handler;
+            proxy.Close();
+            Assert.Contains("Invalid login", reported.Single().Exception.Message);
         }
 
         [Fact]
