@@ -16,8 +16,7 @@ namespace WcfExtensions.ServiceModel.Channels
   /// </summary>
   public enum CompressionLevel
   {
-    Normal,
-    Fast
+    Normal
   }
 
   /// <summary>

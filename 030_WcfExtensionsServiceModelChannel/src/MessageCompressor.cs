@@ -23,7 +23,7 @@ namespace WcfExtensions.ServiceModel.Channels
     public MessageCompressor(CompressionAlgorithm algorithm, CompressionLevel level)
     {
       this.algorithm = algorithm;
-      this.level = level == CompressionLevel.Fast ? System.IO.Compression.CompressionLevel.Fastest : System.IO.Compression.CompressionLevel.Optimal;
+      this.level = System.IO.Compression.CompressionLevel.Optimal;
     }
 
     public Message CompressMessage(Message message)

@@ -115,7 +115,7 @@ namespace Dalmevio.Examples
             Console.WriteLine("files of vehicle 12: " + filtered.Count + ", first: " + Encoding.ASCII.GetString(proxy.GetBlobFile(filtered[0].Id)));
             long session = proxy.StartTachographSession(12);
             Console.WriteLine("session " + session + ", card reader operations: " + string.Join(", ",
-                proxy.UpdateCardReaderStatus(new CardReaderStatusData { ObjId = 12, CardInserted = true, Time = DateTime.UtcNow }).Select(o => "serve session " + o.SessionId)));
+                proxy.UpdateCardReaderStatus(new CardReaderStatusData { ObjId = 12, CardInserted = true }).Select(o => "serve session " + o.SessionId)));
             Console.WriteLine("sent " + proxy.SendDataToTachograph(12, session, new byte[] { 0x76, 0x06 }, 1000) + " bytes, received "
                 + BitConverter.ToString(proxy.ReceiveDataFromTachograph(12, session, 1000)));
             proxy.StopTachographSession(12, session);

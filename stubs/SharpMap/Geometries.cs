@@ -20,11 +20,6 @@ namespace SharpMap.Geometries
         public double X { get; set; }
 
         public double Y { get; set; }
-
-        public override string ToString()
-        {
-            return "POINT (" + X + " " + Y + ")";
-        }
     }
 
     public class LineString : Geometry

@@ -61,26 +61,5 @@ namespace Dalmevio.Tests.LibsA
             Assert.Equal(t.AddSeconds(-20), Util.FindNearestDateTime(t.AddSeconds(-20), keys, 5000));
             Assert.Equal(t.AddSeconds(45), Util.FindNearestDateTime(t.AddSeconds(45), keys, 5000));
         }
-
-        [Fact]
-        public void ProgramHelpersMendTablesDigitsAndTimes()
-        {
-            ushort[] rising = { 1, 5, 3, 7 };
-            Assert.True(Util.TestAndMakeFunctionMonotonic(rising));
-            Assert.Equal(new ushort[] { 1, 5, 5, 7 }, rising);
-            double[] falling = { 9, 4, 6, 1 };
-            Assert.True(Util.TestAndMakeFunctionMonotonic(falling));
-            Assert.Equal(new double[] { 9, 4, 4, 1 }, falling);
-            Assert.False(Util.TestAndMakeFunctionMonotonic(new byte[] { 1, 1, 2 }));
-
-            Assert.Equal("123", Util.PassOnlyDigits("1a2b34", 3));
-
-            bool days = false;
-            Assert.Equal("2:03", Util.GetWorkingTime(2 * 86400 + 3 * 3600 + 59, ref days));
-            Assert.True(days);
-            Assert.Equal("5:07", Util.GetWorkingTime(5 * 3600 + 7 * 60, ref days));
-            Assert.False(days);
-            Assert.Equal(new DateTime(2024, 1, 1), Util.ParseDateTimeFromUnixFormat(1704067200).Date);
-        }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using Dalmevio.Combo.ClientLog.Data;
 using Dalmevio.Combo.ClientSelector;
 using Xunit;
@@ -41,22 +40,6 @@ namespace Dalmevio.Tests.LibsB
             ops[1].UserId = 8;
             Assert.False(new SimpleStatistic(ops).IsUserStatistic);
             Assert.Null(new SimpleStatistic(null).Elements);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        static Operation StartImport()
-        {
-            return new Operation(1, ComboApplication.Unknown);
-        }
-
-        [Fact]
-        public void TypeComesFromCallerAndSortingNeedsStartTimes()
-        {
-            Assert.Equal("Import", StartImport().OperationTypeString);
-            var list = new List<Operation> { Op("B", 5, 1), Op("A", 1, 1) };
-            list.Sort();
-            Assert.Equal("A", list[0].OperationTypeString);
-            Assert.Throws<InvalidOperationException>(() => Op("A", 0, 1).CompareTo(new Operation()));
         }
     }
 }

@@ -41,7 +41,6 @@ namespace Dalmevio.Tests.LibsB
             Assert.Equal(1.5 / 24, row.GetCell(1).NumericCellValue, 9);
             Assert.Equal((30 + 0.25) / 24, row.GetCell(2).NumericCellValue, 9);
             Assert.Equal(2.125, row.GetCell(3).NumericCellValue, 9);
-            // The new style shows elapsed time.
             // The new style is a time format, so the number shows as a time.
             Assert.True(DateUtil.IsCellDateFormatted(row.GetCell(3)));
         }

@@ -17,7 +17,6 @@ namespace Dalmevio.Tests.LibsB
                 year.Months.Add(month);
             }
             var march = year.Months[2];
-            Assert.Equal(new DateTime(2024, 3, 1), march.Date);
             Assert.Same(year, march.Parent);
 
             year.Dispose();

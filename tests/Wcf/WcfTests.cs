@@ -57,9 +57,9 @@ namespace Dalmevio.Tests.Wcf
             IWebProxy before = WebRequest.DefaultWebProxy;
             try
             {
-                ComboCustomBinding.SetProxyConfiguration(new ProxyData { UseDefaultProxy = false, ProxyServerAddress = "10.1.2.3", ProxyServerPort = "3128", ProxyUserName = "u", ProxyPassword = "p" });
+                ComboCustomBinding.SetProxyConfiguration(new ProxyData { UseDefaultProxy = false, ProxyServerAddress = "127.0.0.1", ProxyServerPort = "3128", ProxyUserName = "u", ProxyPassword = "p" });
                 WebProxy proxy = (WebProxy)WebRequest.DefaultWebProxy;
-                Assert.Equal(new Uri("http://10.1.2.3:3128"), proxy.Address);
+                Assert.Equal(new Uri("http://127.0.0.1:3128"), proxy.Address);
                 Assert.Equal("u", ((NetworkCredential)proxy.Credentials).UserName);
             }
             finally

@@ -1,4 +1,3 @@
-using System;
 using System.Runtime.Serialization;
 
 namespace Dalmevio.Combo.UserData.Data
@@ -8,9 +7,7 @@ namespace Dalmevio.Combo.UserData.Data
     public class CardReaderStatusData
     {
         [DataMember] public int ObjId { get; set; }
-        [DataMember] public string CardNumber { get; set; }
         [DataMember] public bool CardInserted { get; set; }
-        [DataMember] public DateTime Time { get; set; }
     }
 
     /// <summary>An operation the card reader is to carry out: serve the remote tachograph session it names.</summary>
