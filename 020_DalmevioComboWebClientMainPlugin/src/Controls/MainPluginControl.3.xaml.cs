@@ -266,6 +266,8 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void onAdditionalObjDataControlNeedToClose(object sender, CloseEventArgs e)
         {
+            // The edited data is saved first (changed and closed with OK).
+            Dispatcher.Invoke(DispatcherPriority.Input, new System.Threading.SendOrPostCallback(new AdditionalDataCloseContext { sender = sender }.SaveChangedAdditionalData), null);
             // This finds the first other control whose detailed view shows a different record,
             // matched by RecId, and closes it. If the sender has no row open, any open detailed
             // view qualifies. The sender's own record stays open.
@@ -358,7 +360,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
                     HistoryTimeSpanControl.HistoryStopTime.Value <= DateTime.Now ? HistoryTimeSpanControl.HistoryStopTime.Value : DateTime.Now,
                     this);
 
-                // LoadHistoryData fills the thread through the ref parameter. It is then kept with
+                // LoadHistoryData fills the thread through the out parameter. It is then kept with
                 // this plugin's other threads.
                 myThreads.Add(historyRecLoaderThread);
             }

@@ -8,23 +8,19 @@ using Dalmevio.Map.Tools;
 
 namespace Dalmevio.Map.MapWpfControlLibrary
 {
-    /// <summary>Criteria of an address search; follows the map's centre as the search's base place.</summary>
+    /// <summary>Criteria of an address search (a panel on the map; the search itself is the host's).</summary>
     public partial class SearchAddressParameterUserControl : UserControl, IMapControlEventListener
     {
-        public MapPoint BasePoint { get; set; }
-
         public void mapScaleChanged(int oldMapScale, int newMapScale)
         {
         }
 
         public void mapCenterGpsChanged(MapPoint oldMapCenterGps, MapPoint newMapCenterGps)
         {
-            BasePoint = newMapCenterGps;
         }
 
         public void mapCenterGpsPermanentlyChanged(MapPoint newMapCenterGps, MapPoint newMapCenterGpsWithMargin)
         {
-            BasePoint = newMapCenterGps;
         }
 
         public void mapRenderCompleted()

@@ -118,9 +118,11 @@ namespace Dalmevio.Combo.WebClientShared.Controls
         }
     }
 
-    /// <summary>Shows and edits an object's additional data (with the pictures), and its record details.</summary>
+    /// <summary>Shows and edits an object's additional data (here its licence plate; the pictures), and its record details.</summary>
     public partial class AdditionalObjDataControl : CloseableControl
     {
+        private readonly TextBox licencePlate = new TextBox();
+
         public partial class EditedObj
         {
             public ClientObjData Obj { get; set; }
@@ -148,7 +150,14 @@ namespace Dalmevio.Combo.WebClientShared.Controls
             Obj = new EditedObj { Obj = obj, AdditionalData = obj.ObjAdditionalData };
             PictureChanges = new Dictionary<int, byte[]>();
             Changed = false;
-            ShowBody(new TextBlock { Text = obj.ObjName + " " + obj.ObjAdditionalData.LicencePlate + " " + obj.ObjAdditionalData.Mark + " " + obj.ObjAdditionalData.Model });
+            licencePlate.Text = obj.ObjAdditionalData.LicencePlate;
+            ShowBody(new StackPanel { Children = { new TextBlock { Text = obj.ObjName + " " + obj.ObjAdditionalData.Mark + " " + obj.ObjAdditionalData.Model }, licencePlate } });
+        }
+
+        protected override void Accept()
+        {
+            Changed = licencePlate.Text != Obj.AdditionalData.LicencePlate;
+            Obj.AdditionalData.LicencePlate = licencePlate.Text;
         }
 
         public void RaiseIsNeedToDrawRulesChanged()
@@ -203,14 +212,6 @@ namespace Dalmevio.Combo.WebClientShared.Controls
             HistoryStartTime = null;
             HistoryStopTime = null;
             from.SelectedDate = to.SelectedDate = DateTime.Today;
-        }
-
-        /// <summary>Closes with the span picked (what the OK button does).</summary>
-        public void Accept(DateTime start, DateTime stop)
-        {
-            HistoryStartTime = start;
-            HistoryStopTime = stop;
-            Close(DialogControlResult.OK);
         }
     }
 

@@ -133,8 +133,6 @@ namespace Dalmevio.Combo.WebClientShared.Data
     public partial class StatusData
     {
         public int StatusId { get; set; }
-
-        public string StatusName { get; set; }
     }
 
     public partial class StatusTransitionData
@@ -146,9 +144,6 @@ namespace Dalmevio.Combo.WebClientShared.Data
 
     public partial class CostAccountData
     {
-        public int AccountId { get; set; }
-
-        public string AccountName { get; set; }
     }
 
     /// <summary>A point found near a base place (an object's position or a place on the map), with its marker images.</summary>

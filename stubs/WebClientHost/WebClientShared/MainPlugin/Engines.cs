@@ -1,7 +1,7 @@
 // Stand-ins for the web-client shell's user data engine, summary data source and input data source
 // (Dalmevio.Combo.WebClientShared, not in this repository; the user service behind them is not here either): the
-// user data engine compares, every check, the groups and objects the user is granted (UserData, set by the host in
-// place of the user service) with those of the check before and tells what changed.
+// user data engine compares, every check, the groups and objects the user is granted (the groups and objects of the
+// engine's ServiceData, in place of the user service) with those of the check before and tells what changed.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,49 +27,43 @@ namespace Dalmevio.Combo.WebClientShared.Engine
         private List<int> lastObjIds;
         private Timer timer;
 
-        public UserDataEngine()
-        {
-            GrantedGroupIds = new List<int>();
-            GrantedObjIds = new List<int>();
-        }
-
         public static UserDataEngine Instance
         {
             get { return instance; }
         }
 
-        public LoginData LoginData { get; private set; }
-
-        public string Address { get; private set; }
-
         public int CheckFrequency { get; private set; }
 
         /// <summary>Groups and objects the user service grants the user now.</summary>
-        public List<int> GrantedGroupIds { get; set; }
+        private List<int> grantedGroupIds()
+        {
+            return ServiceDataEngine.Instance.Data.Groups.Select(g => g.GroupId).ToList();
+        }
 
-        public List<int> GrantedObjIds { get; set; }
+        private List<int> grantedObjIds()
+        {
+            return ServiceDataEngine.Instance.Data.Objs.Keys.ToList();
+        }
 
         public void Initialize(LoginData loginData, string address, string bindingType, int checkFrequency)
         {
-            LoginData = loginData;
-            Address = address;
             CheckFrequency = checkFrequency;
         }
 
         /// <summary>Checks now and then every CheckFrequency seconds.</summary>
         public void Start()
         {
-            lastGroupIds = GrantedGroupIds.ToList();
-            lastObjIds = GrantedObjIds.ToList();
+            lastGroupIds = grantedGroupIds();
+            lastObjIds = grantedObjIds();
             timer = new Timer(delegate { CheckUserData(); }, null, TimeSpan.FromSeconds(Math.Max(1, CheckFrequency)), TimeSpan.FromSeconds(Math.Max(1, CheckFrequency)));
         }
 
         /// <summary>Tells what the user is granted now and what changed since the last check.</summary>
-        public void CheckUserData()
+        private void CheckUserData()
         {
             try
             {
-                List<int> groups = GrantedGroupIds.ToList(), objs = GrantedObjIds.ToList();
+                List<int> groups = grantedGroupIds(), objs = grantedObjIds();
                 List<int> oldGroups = lastGroupIds ?? new List<int>(), oldObjs = lastObjIds ?? new List<int>();
                 lastGroupIds = groups;
                 lastObjIds = objs;
@@ -106,16 +100,12 @@ namespace Dalmevio.Combo.WebClientShared.Data
     /// <summary>An input a group's devices have.</summary>
     public partial class InputData
     {
-        public int InputId { get; set; }
-
         public string InputName { get; set; }
     }
 
     /// <summary>A hardware configuration a group's devices may have.</summary>
     public partial class HardwareConfigData
     {
-        public int ConfigId { get; set; }
-
         public string ConfigName { get; set; }
     }
 

@@ -174,11 +174,8 @@ namespace Dalmevio.Combo.WebClientShared.Engine
 
         public RulesDataSource RulesDataSource { get; private set; }
 
-        public bool IsStarted { get; private set; }
-
         public void Start()
         {
-            IsStarted = true;
             raise(InternetConnectionChanged, h => h(this, true));
         }
 
@@ -293,12 +290,6 @@ namespace Dalmevio.Combo.WebClientShared.Engine
             run("UpdateObjHtmlData", () => raise(OnUpdateObjXmlStatusDone, h => h(objs.Where(o => o != null && Data.XmlStatuses.ContainsKey(o.ObjData.ObjId)).Select(o => Data.XmlStatuses[o.ObjData.ObjId]).ToList())));
         }
 
-        /// <summary>What an object asks of the plug-ins (e.g. to show its shipments).</summary>
-        public void RequestFromObj(ClientObjData obj, object request)
-        {
-            raise(ObjHadRequest, h => h(obj, request));
-        }
-
         #endregion
 
         #region records
@@ -373,12 +364,6 @@ namespace Dalmevio.Combo.WebClientShared.Engine
             foreach (KeyValuePair<int, List<ComboDeviceModes>> pair in connectedObjs)
                 Data.ConnectedObjs[pair.Key] = pair.Value;
             raise(ConnectedObjsChanged, h => h(this, connectedObjs));
-        }
-
-        /// <summary>The alarms of the objects were confirmed (by this or another client).</summary>
-        public void ConfirmAlarms(List<int> objIds)
-        {
-            raise(AlarmConfirmed, h => h(this, objIds));
         }
 
         public void SuspendAlarms(int objId, string comment, DateTime suspendedTo)

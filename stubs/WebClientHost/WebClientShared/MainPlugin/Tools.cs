@@ -62,12 +62,6 @@ namespace Dalmevio.Combo.WebClientShared.Tools
                 if (operations.ContainsKey(plugin))
                     operations[plugin].RemoveAll(o => o.Contains(part));
         }
-
-        public static List<string> GetOperations(WebClientPlugin plugin)
-        {
-            lock (operations)
-                return operations.ContainsKey(plugin) ? operations[plugin].ToList() : new List<string>();
-        }
     }
 
     /// <summary>Groups of the user, as the engine holds them.</summary>
@@ -119,12 +113,6 @@ namespace Dalmevio.Combo.WebClientShared.Tools
         public void AddData(int objId, ClientObjData obj)
         {
             lock (objs) objs[objId] = obj;
-        }
-
-        public ClientObjData GetData(int objId)
-        {
-            ClientObjData obj;
-            lock (objs) return objs.TryGetValue(objId, out obj) ? obj : null;
         }
     }
 
