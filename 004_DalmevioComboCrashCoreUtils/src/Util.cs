@@ -267,7 +267,7 @@ public static bool CzyAdresIPv4JestPoprawny(string adres)
 bool ret = true;
 if(adres == "0.0.0.0")
 return true;
-if(Regex.IsMatch(adres, @"^([0-2]*[0-9]*[0-9])(\.([0-2]*[0-9]*[0-9])){3}$"))
+if(Regex.IsMatch(adres, @"^([0-2]*[0-9]*[0-9])(\.([0-2]*[0-9]*[0-9])){3}(:[0-9]{1,5})?$"))
 {
 string[] adresy = adres.Split('.');
 if(int.Parse(adresy[0]) > 255 || int.Parse(adresy[1]) > 255 || int.Parse(adresy[2]) > 255 || int.Parse(adresy[3].Split(':')[0]) > 255)

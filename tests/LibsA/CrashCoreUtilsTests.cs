@@ -47,6 +47,15 @@ namespace Dalmevio.Tests.LibsA
         }
 
         [Fact]
+        public void AcceptsAnIpAddressWithOrWithoutAPort()
+        {
+            Assert.True(Util.CzyAdresIPv4JestPoprawny("127.0.0.1:5000"));
+            Assert.True(Util.CzyAdresIPv4JestPoprawny("127.0.0.1"));
+            Assert.False(Util.CzyAdresIPv4JestPoprawny("127.0.0.300:5000"));
+            Assert.False(Util.CzyAdresIPv4JestPoprawny("127.0.1:5000"));
+        }
+
+        [Fact]
         public void FindsTheNearestTimestampWithinTheGap()
         {
             DateTime t = new DateTime(2024, 5, 1, 12, 0, 0);
