@@ -47,7 +47,7 @@ namespace Dalmevio.Combo.Prog.Shared.Utils
             string filename = (string)destination;
 
             DeviceImageData devImageData = (DeviceImageData)o[0];
-            string Version = devImageData.ShortDeviceVersion;
+            string Version = devImageData.ShortDeviceVersion?.ToString();
 
 
             //check for enough space

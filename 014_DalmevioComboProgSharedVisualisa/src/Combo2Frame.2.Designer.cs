@@ -1528,24 +1528,24 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // fuelChartControl
             // 
             this.fuelChartControl.DeviceImageData = null;
-            this.fuelChartControl.DigitalSondMask = ((uint)(255u));
-            this.fuelChartControl.Fuel1ConfigCanExpanderCharacteristicDescriptor = ((uint)(64u));
-            this.fuelChartControl.Fuel1ConfigCanExpanderDescriptor = ((uint)(16u));
-            this.fuelChartControl.FuelInfo1Address = ((uint)(230u));
-            this.fuelChartControl.FuelInfo2Address = ((uint)(238u));
+            this.fuelChartControl.DigitalSondMask = ((int)(255u));
+            this.fuelChartControl.Fuel1ConfigCanExpanderCharacteristicDescriptor = ((int)(64u));
+            this.fuelChartControl.Fuel1ConfigCanExpanderDescriptor = ((int)(16u));
+            this.fuelChartControl.FuelInfo1Address = ((int)(230u));
+            this.fuelChartControl.FuelInfo2Address = ((int)(238u));
             resources.ApplyResources(this.fuelChartControl, "fuelChartControl");
             this.fuelChartControl.Name = "fuelChartControl";
             this.fuelChartControl.NewDelBtnEnabled = true;
             this.fuelChartControl.Tank = ((Dalmevio.Combo.Prog.Utils.FuelConsts.TankType)(0));
-            this.fuelChartControl.Tank1HighVoltageAddress = ((uint)(0u));
-            this.fuelChartControl.Tank1LowVoltageAddress = ((uint)(0u));
-            this.fuelChartControl.Tank1MaxAddress = ((uint)(0u));
-            this.fuelChartControl.Tank1TabAddress = ((uint)(0u));
+            this.fuelChartControl.Tank1HighVoltageAddress = ((int)(0u));
+            this.fuelChartControl.Tank1LowVoltageAddress = ((int)(0u));
+            this.fuelChartControl.Tank1MaxAddress = ((int)(0u));
+            this.fuelChartControl.Tank1TabAddress = ((int)(0u));
             this.fuelChartControl.Tank1Voltage = ((double)(0D));
-            this.fuelChartControl.Tank2HighVoltageAddress = ((uint)(0u));
-            this.fuelChartControl.Tank2LowVoltageAddress = ((uint)(0u));
-            this.fuelChartControl.Tank2MaxAddress = ((uint)(0u));
-            this.fuelChartControl.Tank2TabAddress = ((uint)(0u));
+            this.fuelChartControl.Tank2HighVoltageAddress = ((int)(0u));
+            this.fuelChartControl.Tank2LowVoltageAddress = ((int)(0u));
+            this.fuelChartControl.Tank2MaxAddress = ((int)(0u));
+            this.fuelChartControl.Tank2TabAddress = ((int)(0u));
             this.fuelChartControl.Tank2Voltage = ((double)(0D));
             this.fuelChartControl.Title = "Kalibracja";
             this.fuelChartControl.VoltageDegree = ((double)(1D));

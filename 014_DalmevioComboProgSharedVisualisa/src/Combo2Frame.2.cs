@@ -3,10 +3,8 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using log4net;
 using Dalmevio.Combo.Prog.Data;
-using Dalmevio.Combo.Prog.Statistics;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Combo.Prog.XmlData;
-using Dalmevio.Combo.SerialPortReseter;
 using Dalmevio.Development.Translator;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation

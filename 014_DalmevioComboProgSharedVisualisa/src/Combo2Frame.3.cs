@@ -9,6 +9,7 @@ using Dalmevio.Combo.Prog.Shared.Communications;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
+using Dalmevio.Combo.Prog.Shared.Properties;
 using Dalmevio.Development.Translator;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
@@ -109,6 +110,26 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
       if (this.readingInput)
         ((Combo2Device) this.currentDevice).EnableInputsReading();
       this.UserDemandState = ComboBaseForm.UserDemand.NONE;
+    }
+
+    /// <summary>
+    /// The write itself: the settings shown are put into the image (tab pages first, then the
+    /// mapping, EDW and fuel controls), the image is rebuilt from its bytes and written to the
+    /// device. Runs on the UI thread, because it reads the controls.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void SaveCycle(Combo2DeviceImageData c2id)
+    {
+      this.SaveKomunikacja(c2id);
+      this.SaveWejscia(c2id);
+      this.SaveKonfiguracja(c2id);
+      this.SaveStatus(c2id);
+      DeviceImageData did = c2id;
+      this.entriesMapping.WriteSettings(ref did);
+      this.edwControl.GetEdwSettings(ref did);
+      this.fuelChartControl.WriteToDeviceImage(ref did);
+      this.deviceData.DeviceImageData = new Combo2DeviceImageData(did.ToBytes());
+      this.currentDevice.SetDeviceData(this.deviceData);
     }
 
     /// <summary>
@@ -457,8 +478,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
       {
         ((Combo2Device) this.currentDevice).GpsGsm = this.rdb_statusgps.Checked;
         this.txb_in_voltage.BackColor = Color.LightGreen;
-        ((ToolStripItem) this.status_strip.Items["tsl_devicestatus"]).Text = DbTranslator.Translate("LANG_CONNECTED_WITH_DEVICE", (string) null, (List<string>) null);
-        ((ToolStripItem) this.status_strip.Items["tsl_devicestatus"]).BackColor = Color.LightGreen;
+        ((ToolStripItem) this.status_strip.Items["connection"]).Text = DbTranslator.Translate("LANG_CONNECTED_WITH_DEVICE", (string) null, (List<string>) null);
+        ((ToolStripItem) this.status_strip.Items["connection"]).BackColor = Color.LightGreen;
         // A reconnect leaves DISCONNECTED, so the state chosen below is not skipped by the guard
         // in the lost-link branch.
         if (this.state == ComboBaseForm.State.DISCONNECTED)
@@ -473,7 +494,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.state = ComboBaseForm.State.REMOTE;
             this.tmr_status.Interval = 3000;
           }
-          else if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_fuel"])
+          else if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_calibration"])
           {
             this.state = ComboBaseForm.State.FUEL;
             this.tmr_status.Interval = 1500;
@@ -486,13 +507,13 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.state = ComboBaseForm.State.TILT;
             this.currentDevice.CancelAction = true;
           }
-          else if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_play"])
+          else if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_diagnostic"])
           {
             this.tmr_status.Interval = 3000;
             this.state = ComboBaseForm.State.PLAY;
             this.currentDevice.CancelAction = false;
           }
-          else if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_gpsgsm"])
+          else if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_statusgps"])
           {
             this.tmr_status.Interval = 300;
             this.state = ComboBaseForm.State.GPS_GSM;
@@ -533,8 +554,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         this.state = ComboBaseForm.State.DISCONNECTED;
         this.txb_in_voltage.Text = string.Empty;
         this.txb_in_voltage.BackColor = Color.Red;
-        ((ToolStripItem) this.status_strip.Items["tsl_devicestatus"]).Text = DbTranslator.Translate("LANG_NOT_CONNECTED", (string) null, (List<string>) null);
-        ((ToolStripItem) this.status_strip.Items["tsl_devicestatus"]).BackColor = Color.Red;
+        ((ToolStripItem) this.status_strip.Items["connection"]).Text = DbTranslator.Translate("LANG_NOT_CONNECTED", (string) null, (List<string>) null);
+        ((ToolStripItem) this.status_strip.Items["connection"]).BackColor = Color.Red;
         this.EnableControls(this.tbc_properties, false);
         // Starts local device detection after the controls are disabled, so no edits are made
         // while the link is down.

@@ -281,9 +281,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 ComboMemoryAccessValidator.MemoryInitializer = new Combo2SIMMemMapInitializer();
             }
 
-            // When no platform file types are configured, the database menu is hidden for every
-            // role.
-            if (comboPlatformFileTypes == null)
+            // When nothing subscribes to SaveToDb, the database menu is hidden for every role.
+            if (SaveToDb == null)
             {
                 bazaDanychToolStripMenuItem.Visible = false;
             }
@@ -304,9 +303,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 grp_konfiguracjazaawansowane.Visible = false;
                 grp_komunikacjazaawansowane.Visible = false;
                 grp_rstatuszaawansowane.Visible = false;
-                grp_rstatuswyjsc.EnableSubControls(false);
-                grp_rstatuszaawansowane.EnableSubControls(false);
-                grp_zdaneurzadzenia.EnableSubControls(false);
+                Util.EnableSubControls(grp_rstatuswyjsc, false);
+                Util.EnableSubControls(grp_rstatuszaawansowane, false);
+                Util.EnableSubControls(grp_zdaneurzadzenia, false);
 
                 grp_gps_napiecia.Visible = false;
                 entriesMapping.Visible = false;
@@ -331,9 +330,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 grp_konfiguracjazaawansowane.Visible = true;
                 grp_komunikacjazaawansowane.Visible = true;
                 grp_rstatuszaawansowane.Visible = true;
-                grp_rstatuswyjsc.EnableSubControls(false);
-                grp_rstatuszaawansowane.EnableSubControls(false);
-                grp_zdaneurzadzenia.EnableSubControls(false);
+                Util.EnableSubControls(grp_rstatuswyjsc, false);
+                Util.EnableSubControls(grp_rstatuszaawansowane, false);
+                Util.EnableSubControls(grp_zdaneurzadzenia, false);
 
                 grp_gps_napiecia.Visible = true;
                 entriesMapping.Visible = true;
@@ -470,7 +469,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             ChooseTank ct = new ChooseTank();
             // With no arguments, the choice is limited by configuration bits. A cleared bit 0 or
             // bit 1 of byte 230 enables tank 1 or tank 2, and a cleared bit 1 of byte 238 enables
-            // the AdBlue tank. A missing image counts as all bits cleared, so every choice is
+            // tanks 1 and 2 together. A missing image counts as all bits cleared, so every choice is
             // offered.
             if (args == null)
             {
@@ -479,20 +478,20 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 if ((extConfig & 0x01) == 0)
                 {
-                    ct.Defacto1Enabled = true;
+                    ct.Tank1Enabled = true;
                 }
 
                 if ((ademOptions & 0x02) == 0)
                 {
-                    ct.Adblue1Enabled = true;
+                    ct.Tank12Enabled = true;
                 }
 
                 if ((extConfig & 0x02) == 0)
                 {
-                    ct.Defacto2Enabled = true;
+                    ct.Tank2Enabled = true;
                 }
 
-                if(!(ct.Defacto1Enabled || ct.Defacto2Enabled || ct.Adblue1Enabled))
+                if(!(ct.Tank1Enabled || ct.Tank2Enabled || ct.Tank12Enabled))
                 {
                     return false;
                 }
@@ -502,9 +501,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // With arguments, every tank is offered and the form is locked for calibration.
                 // The main menu is disabled and tab changes are redirected to the calibration
                 // guard. Only fuelChartControl_OnEndCharacteristic restores them.
-                ct.Defacto2Enabled = true;
-                ct.Defacto1Enabled = true;
-                ct.Adblue1Enabled = true;
+                ct.Tank2Enabled = true;
+                ct.Tank1Enabled = true;
+                ct.Tank12Enabled = true;
                 menu_main.Enabled = false;
                 // The normal handler is removed before the guard is added, so that only one of the
                 // two handles tab changes.
@@ -517,18 +516,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 return false;
             }
             
-            // When several flags are set, tank 1 wins over AdBlue, and AdBlue wins over tank 2.
-            if (ct.Defacto1)
+            // When several flags are set, tank 1 wins over tanks 1+2, and tanks 1+2 win over tank 2.
+            if (ct.Tank1)
             {
-                fuelChartControl.Tank = FuelConsts.TankType.ONE;
+                fuelChartControl.Tank = FuelConsts.TankType.TANK1;
             }
-            else if (ct.Adblue1)
+            else if (ct.Tank12)
             {
-                fuelChartControl.Tank = FuelConsts.TankType.TWO_ONE;
+                fuelChartControl.Tank = FuelConsts.TankType.DOUBLE;
             }
-            else if (ct.Defacto2)
+            else if (ct.Tank2)
             {
-                fuelChartControl.Tank = FuelConsts.TankType.TWO;
+                fuelChartControl.Tank = FuelConsts.TankType.TANK2;
             }
             else
             {
@@ -553,19 +552,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
         /// <summary>
         /// Active only during calibration. Selecting the calibration tab focuses the chart. Any
-        /// other tab shows a message and forces selection to "Tab_Main". The tab keys must match
-        /// the page names used in the designer.
+        /// other tab shows a message and forces the selection back to the calibration tab.
         /// </summary>
         private void tbc_properties_SelectedIndexChanged_Calibration(object sender, EventArgs e)
         {
-            if (tbc_properties.SelectedTab == tbc_properties.TabPages["Tab_calibration"])
+            if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_calibration"])
             {
                 fuelChartControl.Focus();
             }
             else
             {
                 MessageBox.Show(DbTranslator.Translate("NIe możesz przejść na stronę główną.", null, null));
-                tbc_properties.SelectedTab = tbc_properties.TabPages["Tab_Main"];
+                tbc_properties.SelectedTab = tbc_properties.TabPages["tbp_calibration"];
             }
         }
 

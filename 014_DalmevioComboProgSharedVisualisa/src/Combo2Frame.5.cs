@@ -3,10 +3,8 @@ using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.Devices.Built_In;
 using Dalmevio.Combo.Prog.Shared.Utils;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
-using Dalmevio.Combo.Prog.Statistics.Utils;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Development.Translator;
 using System;
@@ -16,8 +14,6 @@ using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Dalmevio.Combo.Prog.Statistics;
-using Dalmevio.Combo.Prog.Shared.Runtime;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
@@ -340,10 +336,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                             // The tank is reset first and then each option overrides it in turn,
                             // so if several options were set the last one checked (tank2) wins; if
                             // none is set the tank stays none.
-                            fuelChartControl.Tank = FuelConsts.TankType.none;
-                            fuelChartControl.Tank = chooseTank.Tank1 ? FuelConsts.TankType.tank1 : fuelChartControl.Tank;
-                            fuelChartControl.Tank = chooseTank.Tank12 ? FuelConsts.TankType.decreasingTank12 : fuelChartControl.Tank;
-                            fuelChartControl.Tank = chooseTank.Tank2 ? FuelConsts.TankType.tank2 : fuelChartControl.Tank;
+                            fuelChartControl.Tank = FuelConsts.TankType.NONE;
+                            fuelChartControl.Tank = chooseTank.Tank1 ? FuelConsts.TankType.TANK1 : fuelChartControl.Tank;
+                            fuelChartControl.Tank = chooseTank.Tank12 ? FuelConsts.TankType.DOUBLE : fuelChartControl.Tank;
+                            fuelChartControl.Tank = chooseTank.Tank2 ? FuelConsts.TankType.TANK2 : fuelChartControl.Tank;
                             // Curves for tanks the user did not choose are cleared, so only the
                             // selected curve is carried into the device image.
                             image.DeviceChartData.tank2 = chooseTank.Tank2 ? image.DeviceChartData.tank2 : null;
@@ -359,7 +355,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     };
 
 
-                    tbc_properties.SelectedTab = tbc_properties.TabPages["tbp_fuel"];
+                    tbc_properties.SelectedTab = tbc_properties.TabPages["tbp_calibration"];
                 }
                 else if (image2 is Dalmevio.Combo.Prog.Shared.DeviceData.DeviceImageData)
                 {
@@ -429,17 +425,17 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             ValidateControls();
             // Leaving the diagnostics tab while input diagnostics are selected switches the choice
             // back to outputs.
-            if (rdb_dgn_inputs.Checked && (tbc_properties.SelectedTab != tbc_properties.TabPages["tbp_diagnostics"]))
+            if (rdb_dgn_inputs.Checked && (tbc_properties.SelectedTab != tbc_properties.TabPages["tbp_diagnostic"]))
             {
                 rdb_dgn_output.Checked = true;
             }
-            if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_fuel"])
+            if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_calibration"])
             {
                 fuelChartControl.Focus();
 
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
             }
-            else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_communication"])
+            else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_comm"])
             {
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
             }
@@ -654,10 +650,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void saveIntoDeviceToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The database save is only queued; it is taken only when no other user request is
-            // pending.
-            if (userDemand == UserDemand.None)
-                userDemand = UserDemand.DbSave;
+            // Writing a file into the device is only queued; it is taken only when no other user
+            // request is pending.
+            if (userDemand == UserDemand.NONE)
+                userDemand = UserDemand.WRITE_FILE_INTO_DEVICE;
         }
 
         #endregion

@@ -7,8 +7,6 @@ using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
-using Dalmevio.Combo.Prog.Shared.FileStorage;
-using Dalmevio.Combo.Prog.Shared.Strings;
 using Dalmevio.Combo.Prog.Shared.Utils;
 using Dalmevio.Combo.Prog.Utils;
 
@@ -57,7 +55,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 this.EnableControls(tbc_properties, true);
                 this.UpdateStatusStrip(status_strip, deviceData);
             }
-            this.SetUserAnalogData();
             if (DeviceManager.instance().CurrentDeviceChanged != null)
             {
                 DeviceManager.instance().CurrentDeviceChanged(
@@ -89,7 +86,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // Service-technician users may only view an image: both write-to-device menu items are
             // hidden, and for software type 400 the communication tab is removed as well. The
             // check on ShortDeviceVersion guards the null case, where the tab stays.
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.SERVICE_TECH))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
             {
                 if (data.ShortDeviceVersion != null)
                 {
@@ -171,18 +168,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 grp_dgn_outputsettings.Enabled = true;
                 grp_dgn_inputsettings.Enabled = false;
-                if (this.UserDemandState == UserDemand.CONNECT)
+                if (this.UserDemandState == UserDemand.NONE)
                 {
-                    this.UserDemandState = UserDemand.DGN_OUT_READ;
+                    this.UserDemandState = UserDemand.DISABLE_INPUTS;
                 }
             }
             else
             {
                 grp_dgn_outputsettings.Enabled = false;
                 grp_dgn_inputsettings.Enabled = true;
-                if (this.UserDemandState == UserDemand.CONNECT)
+                if (this.UserDemandState == UserDemand.NONE)
                 {
-                    this.UserDemandState = UserDemand.DGN_IN_READ;
+                    this.UserDemandState = UserDemand.ENABLE_INPUTS;
                 }
             }
         }

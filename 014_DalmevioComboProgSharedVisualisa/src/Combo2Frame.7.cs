@@ -1,14 +1,9 @@
 using System;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Utils;
-using Dalmevio.Combo.Prog.Utils.Communication;
-using Dalmevio.Combo.Prog.Utils.FormControl;
 using log4net;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.Devices.Combo2Device;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
-using Configurator.mapping;
-using Dalmevio.Combo.Prog.SharedXml;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {

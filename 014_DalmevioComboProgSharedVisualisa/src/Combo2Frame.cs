@@ -361,6 +361,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			// This Click handler is attached in code, not only in the designer. A second
 			// subscription to the same item would open the handler twice per click.
 			oProgramieToolStripMenuItem.Click += oProgramieToolStripMenuItem_Click;
+			odczytajIZapiszDoPlikuToolStripMenuItem.Click += odczytajIZapiszDoPlikuToolStripMenuItem_Click;
 			// Translation runs last, so it covers every control and menu item created and
 			// configured above.
 			TranslateForm();

@@ -57,7 +57,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             Icon = Resources._32x32;
 
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Master))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
             {
                 // For this program type, the role marker in the licensed title is replaced by the
                 // application name.

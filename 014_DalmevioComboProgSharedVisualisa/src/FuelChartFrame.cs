@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Dalmevio.Combo.Prog.Data.Data;
+using FuelChart = Dalmevio.Combo.Prog.Data.Data.FuelChart;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Utils;
@@ -19,7 +19,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     /// </summary>
     public class FuelChartFrame : Form, IDeviceForm
     {
-        protected DeviceData.DeviceData deviceData;
+        protected DeviceData.DeviceData deviceData = new DeviceData.DeviceData();
 
         private System.ComponentModel.IContainer components;
         private MenuStrip menu_main;
@@ -178,13 +178,13 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // If several tanks are ticked, the first match wins in the order tank 1, tank 12, tank
             // 2.
             if (ct.Tank1)
-                fuelChartControl.Tank = FuelConsts.TankType.TANK_1;
+                fuelChartControl.Tank = FuelConsts.TankType.TANK1;
 
             else if (ct.Tank12)
-                fuelChartControl.Tank = FuelConsts.TankType.TANK_12;
+                fuelChartControl.Tank = FuelConsts.TankType.DOUBLE;
 
             else if (ct.Tank2)
-                fuelChartControl.Tank = FuelConsts.TankType.TANK_2;
+                fuelChartControl.Tank = FuelConsts.TankType.TANK2;
 
             //если вообще ни один не был выбран - сваливаем
             if (ct.Tank1 == false && ct.Tank2 == false && ct.Tank12 == false)
@@ -280,11 +280,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 Text = Path.GetFileName(openImageFileDialog.FileName);
                 // The image must be assigned before the curve is read from it and written back.
                 fuelChartControl.DeviceImageData = dat;
+                deviceData.DeviceImageData = dat;
 
                 fuelChartControl.ReadCharacteristicFromImage();
                 fuelChartControl.WriteCharacteristicToDeviceImage();
 
-                string ver = dat.ShortDeviceVersion;
+                string ver = dat.ShortDeviceVersion?.ToString();
             }
 
             catch (Exception ex)
@@ -372,6 +373,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 ct1.ShowDialog();
 
                 fuelChartControl.DeviceImageData = data;
+                deviceData.DeviceImageData = data;
 
                 fuelChartControl.ReadCharacteristicFromImage();
                 fuelChartControl.WriteCharacteristicToDeviceImage();

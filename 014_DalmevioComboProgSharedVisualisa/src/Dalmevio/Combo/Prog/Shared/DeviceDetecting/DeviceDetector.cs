@@ -5,7 +5,6 @@ using Dalmevio.Combo.Prog.Shared.Communications;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using log4net;
 using Dalmevio.Combo.Prog.Shared.Visualisation;
-using Dalmevio.Combo.Prog.Shared.Visualisation.Detecting;
 using Dalmevio.Combo.Prog.Shared.Utils;
 using Dalmevio.Development.Translator;
 using Dalmevio.Combo.Prog.Shared.DeviceData;

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Threading;
 using Dalmevio.Combo.Prog.Utils;
 using System.Diagnostics;
-using Dalmevio.Combo.Prog.SharedXml;
-using Dalmevio.Combo.Prog.SharedXml.Visualisation;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using log4net;
 using System.Runtime.CompilerServices;
@@ -16,7 +14,6 @@ using Dalmevio.Combo.Prog.Shared.Visualisation;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Properties;
 using Dalmevio.Controls.General;
-using System.Windows.Forms.Integration;
 namespace Dalmevio.Combo.Prog.Shared.Devices
 {
 	/// <summary>
@@ -959,20 +956,12 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
 				}
 				IDeviceForm deviceForm = (IDeviceForm)Activator.CreateInstance(type);
 				// A new form instance is created on every call. Motor frames get the manager
-				// directly, and tree-view windows are given the loaded schema and the manager
-				// before being returned.
+				// directly. (No device type is registered with a WPF tree-view window, and naming
+				// WPF types here would stop every detection where WPF is absent, so that branch is
+				// not built.)
 				if (deviceForm is ComboISRMotorFrame)
 				{
 					(deviceForm as ComboISRMotorFrame).DeviceManagerInstance = DeviceManager.instance();
-				}
-				else if (deviceForm is TreeViewPresenterWindow)
-				{
-					Tree configTree = TreeTools.LoadSchema();
-					(deviceForm as TreeViewPresenterWindow).SetConfigTree(configTree, false);
-					(deviceForm as TreeViewPresenterWindow).DeviceManager = DeviceManager.instance();
-					// Lets a WPF window opened from a Windows Forms application receive keyboard
-					// input when shown modelessly.
-					ElementHost.EnableModelessKeyboardInterop(deviceForm as TreeViewPresenterWindow);
 				}
 				return deviceForm;
 			}

@@ -1,0 +1,72 @@
+using System;
+
+namespace Dalmevio.Combo.Prog.Shared.DeviceData
+{
+    /// <summary>
+    /// What a device tells about itself: hardware version x100 (130 is 1.30), software type (200,
+    /// 300, 400, 100 or 0), software version x100, loader version x10, release date (MinValue when
+    /// none) and serial number.
+    /// </summary>
+    [Serializable]
+    public class DeviceVersionData
+    {
+        public int HardwareVersion { get; set; }
+        public int SoftwareType { get; set; }
+        public int SoftwareVersion { get; set; }
+        public int LoaderVersion { get; set; }
+        public DateTime RelaseDate { get; set; }
+        public int SerialNumber { get; set; }
+
+        public DeviceVersionData()
+        {
+            RelaseDate = DateTime.MinValue;
+        }
+
+        public DeviceVersionData(ShortDeviceVersionData shortVersion, int serialNumber) : this()
+        {
+            if (shortVersion != null)
+            {
+                HardwareVersion = shortVersion.HardwareVersion;
+                SoftwareType = shortVersion.SoftwareType;
+            }
+            SerialNumber = serialNumber;
+        }
+
+        public DeviceVersionData(int hardwareVersion, int softwareType, int softwareVersion, int loaderVersion, DateTime relaseDate, int serialNumber)
+        {
+            HardwareVersion = hardwareVersion;
+            SoftwareType = softwareType;
+            SoftwareVersion = softwareVersion;
+            LoaderVersion = loaderVersion;
+            RelaseDate = relaseDate;
+            SerialNumber = serialNumber;
+        }
+
+        public int GetHardwareVersion() { return HardwareVersion; }
+        public int GetSoftwareType() { return SoftwareType; }
+        public int GetSoftwareVersion() { return SoftwareVersion; }
+        public int GetLoaderVersion() { return LoaderVersion; }
+        public DateTime GetRelaseDate() { return RelaseDate; }
+        public int GetSerialNumber() { return SerialNumber; }
+
+        public ShortDeviceVersionData GetShortDeviceVersionData()
+        {
+            return new ShortDeviceVersionData(HardwareVersion, SoftwareType);
+        }
+
+        /// <summary>
+        /// 0 when both name the same device: same type, software version and serial number.
+        /// </summary>
+        public int CompareTo(DeviceVersionData other)
+        {
+            if (other == null)
+                return 1;
+            int ret = GetShortDeviceVersionData().CompareTo(other.GetShortDeviceVersionData());
+            if (ret == 0)
+                ret = SoftwareVersion.CompareTo(other.SoftwareVersion);
+            if (ret == 0)
+                ret = SerialNumber.CompareTo(other.SerialNumber);
+            return ret;
+        }
+    }
+}

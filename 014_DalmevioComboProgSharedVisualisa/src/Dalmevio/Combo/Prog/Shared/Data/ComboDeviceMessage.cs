@@ -1,0 +1,50 @@
+using Dalmevio.Combo.Prog.Shared.Configuration;
+using Dalmevio.Development.Translator;
+
+namespace Dalmevio.Combo.Prog.Shared.Data
+{
+    /// <summary>
+    /// Messages, titles and file-dialog filters shown by the program's windows, translated in the
+    /// thread's culture. The filters are "text|*.ext" pairs as FileDialog.Filter requires.
+    /// </summary>
+    public class ComboDeviceMessage
+    {
+        private static readonly ComboDeviceMessage instance = new ComboDeviceMessage();
+
+        public static ComboDeviceMessage Instance
+        {
+            get { return instance; }
+        }
+
+        private static string T(string key)
+        {
+            return DbTranslator.Translate(key, null, null);
+        }
+
+        public string TitleWithLicense
+        {
+            get { return Settings.ApplicationName + ComboProgConfiguration.USER_ROLE_TITLE + " (" + T("licencja") + ")"; }
+        }
+
+        public string AutomaticDeviceDetection { get { return T("Automatyczne wykrywanie urządzenia"); } }
+        public string LoadingData { get { return T("Trwa odczyt danych. Proszę czekać..."); } }
+        public string SavingData { get { return T("Trwa zapis danych. Proszę czekać..."); } }
+        public string SavingOutput { get { return T("Trwa ustawianie wyjść. Proszę czekać..."); } }
+        public string ClosingConnection { get { return T("Trwa zamykanie połączenia..."); } }
+        public string ActionCancelledByUser { get { return T("Przerwane przez użytkownika."); } }
+        public string ErrorApnName { get { return T("Niepoprawna nazwa APN."); } }
+        public string ErrorApnPassword { get { return T("Niepoprawne hasło APN."); } }
+        public string ErrorCompanyId { get { return T("Niepoprawny numer firmy."); } }
+        public string ErrorDevicePassword { get { return T("Hasło urządzenia musi mieć 4 cyfry."); } }
+        public string ErrorIpPort { get { return T("Niepoprawny adres IP:port (np. 192.168.1.10:5000)."); } }
+        public string ErrorPhoneNumber { get { return T("Niepoprawny numer telefonu (np. +48600100200)."); } }
+
+        // File-dialog filters: full lists for the advanced role, short ones for the others.
+        public string AllDeviceFullOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo;*.kchar;*.fuel|" + T("Wszystkie pliki") + "|*.*"; } }
+        public string AllDeviceShortOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo;*.fuel"; } }
+        public string FullOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo;*.kchar|" + T("Charakterystyki paliwa") + "|*.fuel"; } }
+        public string ShortOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo"; } }
+        public string FullSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo|" + T("Konfiguracja z charakterystyką paliwa") + "|*.kchar"; } }
+        public string ShortSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo"; } }
+    }
+}

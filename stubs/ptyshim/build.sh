@@ -1,0 +1,3 @@
+#!/bin/sh
+# Builds ptyshim.so beside this script.
+cd "$(dirname "$0")" && gcc -shared -fPIC -o ptyshim.so ptyshim.c -ldl

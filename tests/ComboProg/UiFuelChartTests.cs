@@ -1,0 +1,66 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Dalmevio.Combo.Prog.Data.Data.FuelChart;
+using Dalmevio.Combo.Prog.Shared.DeviceData;
+using Dalmevio.Combo.Prog.Shared.Devices;
+using Dalmevio.Combo.Prog.Shared.Utils;
+using Dalmevio.Combo.Prog.Shared.Visualisation;
+using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
+using Xunit;
+
+namespace Dalmevio.Tests.ComboProg
+{
+    [Collection("ComboProg UI")]
+    public class UiFuelChartTests
+    {
+        public UiFuelChartTests()
+        {
+            Ui.Start();
+            Ui.Reset();
+        }
+
+        [Fact]
+        public void AFuelChartFileOpensTheFuelChartWindowWhichSavesItsCurveAs()
+        {
+            string opened = Path.Combine(Ui.Dir, "tank.fuel");
+            string saved = Path.Combine(Ui.Dir, "tank-saved.fuel");
+            File.Delete(saved);
+            FuelPointInfo[] points = { new FuelPointInfo(0.5, 0), new FuelPointInfo(2.5, 40), new FuelPointInfo(4.5, 80) };
+            DeviceImageData image = new DeviceImageData();
+            image.DeviceChartData = new DeviceChartData { tank1 = points };
+            new FileSerializer().Serialize(opened, image);
+
+            int chosen = 0;
+            Ui.Dialogs[typeof(ChooseTank)] = f =>
+            {
+                chosen++;
+                ((ChooseTank)f).Tank1 = true;
+                f.DialogResult = DialogResult.OK;
+            };
+            // Main window, file tab: Open.
+            Ui.NextFile = opened;
+            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
+            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is FuelChartFrame
+                && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "fuel chart window not opened");
+            FuelChartFrame window = (FuelChartFrame)DeviceManager.instance().CurrentWindow;
+            Assert.Equal(1, chosen);
+
+            // File > Save as: the window asks for the tank of the curve (its new-characteristic
+            // callback) and saves the curve.
+            Ui.NextFile = saved;
+            Ui.Post(() => Ui.Click(window, "zapiszJakoToolStripMenuItem_Click"));
+            Assert.True(Ui.WaitFor(() => File.Exists(saved) && !Application.OpenForms.OfType<Form>().Any(f => f.Modal), 20000), "not saved");
+            Assert.Equal(2, chosen);
+            DeviceChartData chart = (DeviceChartData)new FileSerializer().Deserialize(saved);
+            // The curve goes through the device's 256-step table, so its points are that table's:
+            // the same span of voltage and fuel.
+            Assert.True(chart.tank1.Length > 1, "no curve saved");
+            Assert.Equal(0.0, chart.tank1.Min(p => p.YVal), 1);
+            Assert.Equal(80.0, chart.tank1.Max(p => p.YVal), 0);
+
+            Ui.Post(() => Ui.Click(window, "zakonczToolStripMenuItem_Click"));
+            Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null));
+        }
+    }
+}
