@@ -532,7 +532,7 @@ return hexBytes;
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-public static void EnableSubControls(System.Windows.Forms.Control c, bool val)
+public static void EnableSubControls(this System.Windows.Forms.Control c, bool val)
 {
 foreach (System.Windows.Forms.Control ctr in c.Controls)
 {

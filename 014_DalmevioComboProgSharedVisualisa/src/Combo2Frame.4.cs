@@ -303,9 +303,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 grp_konfiguracjazaawansowane.Visible = false;
                 grp_komunikacjazaawansowane.Visible = false;
                 grp_rstatuszaawansowane.Visible = false;
-                Util.EnableSubControls(grp_rstatuswyjsc, false);
-                Util.EnableSubControls(grp_rstatuszaawansowane, false);
-                Util.EnableSubControls(grp_zdaneurzadzenia, false);
+                grp_rstatuswyjsc.EnableSubControls(false);
+                grp_rstatuszaawansowane.EnableSubControls(false);
+                grp_zdaneurzadzenia.EnableSubControls(false);
 
                 grp_gps_napiecia.Visible = false;
                 entriesMapping.Visible = false;
@@ -330,9 +330,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 grp_konfiguracjazaawansowane.Visible = true;
                 grp_komunikacjazaawansowane.Visible = true;
                 grp_rstatuszaawansowane.Visible = true;
-                Util.EnableSubControls(grp_rstatuswyjsc, false);
-                Util.EnableSubControls(grp_rstatuszaawansowane, false);
-                Util.EnableSubControls(grp_zdaneurzadzenia, false);
+                grp_rstatuswyjsc.EnableSubControls(false);
+                grp_rstatuszaawansowane.EnableSubControls(false);
+                grp_zdaneurzadzenia.EnableSubControls(false);
 
                 grp_gps_napiecia.Visible = true;
                 entriesMapping.Visible = true;

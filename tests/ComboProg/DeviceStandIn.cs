@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
-using Dalmevio.Combo.Prog.Shared.Communications;
-using Xunit;
 
 namespace Dalmevio.Tests.ComboProg
 {
@@ -39,22 +35,6 @@ namespace Dalmevio.Tests.ComboProg
                 }
             };
             process.BeginOutputReadLine();
-        }
-
-        /// <summary>Starts a listening link and the stand-in that connects to it.</summary>
-        public static DeviceStandIn Tcp(string args, out TCPIPComunication link)
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            link = new TCPIPComunication(port);
-            ManualResetEvent connected = new ManualResetEvent(false);
-            link.Connected += (s, e) => connected.Set();
-            link.TryToConnect();
-            DeviceStandIn device = new DeviceStandIn("--tcp " + port + " " + args);
-            Assert.True(connected.WaitOne(30000), "the stand-in did not connect");
-            return device;
         }
 
         public void Send(string line)

@@ -5,15 +5,15 @@ using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Utils;
 using Dalmevio.Combo.Prog.Shared.Visualisation;
-using Dalmevio.Controls.General;
 using Xunit;
 
 namespace Dalmevio.Tests.ComboProg
 {
     /// <summary>
     /// The Combo2 window on a device detected over TCP/IP (the stand-in device): read, write, files,
-    /// super tilt, About, and a field the window refuses. (Over TCP/IP the window polls no status,
-    /// so status, diagnostics and fuel calibration are in UiSerialTests.)
+    /// super tilt, and a field the window refuses. (About goes through the same DeviceManager call
+    /// as the main window's, in UiMainWindowTests. Over TCP/IP the window polls no status, so
+    /// status, diagnostics and fuel calibration are in UiSerialTests.)
     /// </summary>
     [Collection("ComboProg UI")]
     public class UiCombo2Tests
@@ -164,7 +164,7 @@ namespace Dalmevio.Tests.ComboProg
         }
 
         [Fact]
-        public void SuperTiltEnableAndAboutGoThroughTheWindow()
+        public void SuperTiltIsEnabledThroughTheWindow()
         {
             using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 120 --sw 200"))
             {
@@ -172,15 +172,6 @@ namespace Dalmevio.Tests.ComboProg
                 SuperTiltControl tilt = C<SuperTiltControl>(w, "superTiltControl");
                 Ui.Post(() => Ui.Call(tilt, "tiltEnableDevice_Click", tilt, System.EventArgs.Empty));
                 Assert.True(device.WaitFor("super tilt enabled", 20000));
-
-                string product = null;
-                Ui.Dialogs[typeof(AboutDialog)] = f =>
-                {
-                    product = ((AboutDialog)f).FullProductName;
-                    f.Close();
-                };
-                Ui.Post(() => C<ToolStripMenuItem>(w, "oProgramieToolStripMenuItem").PerformClick());
-                Assert.True(Ui.WaitFor(() => product != null && !Application.OpenForms.OfType<AboutDialog>().Any()));
                 UiDetectTests.CloseAndStop(w);
             }
         }

@@ -42,7 +42,7 @@ namespace Dalmevio.Tests.ComboProg
             }
             Directory.CreateDirectory(Dir);
             File.Delete(Settings.FileName);
-            Settings.Reload();
+            typeof(Settings).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             ManualResetEvent ready = new ManualResetEvent(false);
             thread = new Thread(() =>
             {

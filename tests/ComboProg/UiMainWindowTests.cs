@@ -52,7 +52,7 @@ namespace Dalmevio.Tests.ComboProg
             {
                 Settings.Instance.UserRole = "Technician";
                 Settings.Instance.Save();
-                Settings.Reload();
+                typeof(Settings).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
                 DeviceDetectorForm technician = Ui.Get(() => new DeviceDetectorForm());
                 Assert.Equal(Settings.ApplicationName + " - Technician", technician.Text);
                 Assert.Equal(ComboDeviceMessage.Instance.AllDeviceShortOpenFilesExtensions, Ui.Field<OpenFileDialog>(technician, "openFileDialog").Filter);

@@ -46,12 +46,6 @@ namespace Dalmevio.Combo.Prog.Shared.Configuration
             }
         }
 
-        /// <summary>Drops the loaded settings, so the next Instance reads the file again.</summary>
-        public static void Reload()
-        {
-            instance = null;
-        }
-
         private static Settings Load()
         {
             if (File.Exists(FileName))
