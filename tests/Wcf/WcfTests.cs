@@ -19,6 +19,13 @@ using Xunit;
 
 namespace Dalmevio.Tests.Wcf
 {
+    /// <summary>The proxy test changes the program-wide default web proxy: nothing else runs beside it.</summary>
+    [CollectionDefinition("Default web proxy", DisableParallelization = true)]
+    public class DefaultWebProxyCollection
+    {
+    }
+
+    [Collection("Default web proxy")]
     public class BindingTests
     {
         [Fact]
