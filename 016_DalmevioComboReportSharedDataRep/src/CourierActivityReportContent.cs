@@ -11,10 +11,7 @@ namespace Dalmevio.Combo.Report.Shared.Data.Reports
         protected CourierActivityReportContent(ComboReport report, string rdlcFilePath, string subreportRdlcFilePath, string footer, ComboUserData userData)
             : base(report, rdlcFilePath, footer, userData)
         {
-            SubreportRdlcFilePath = subreportRdlcFilePath;
             GEH.GenericExceptionHandler.Instance.Callstack(System.Reflection.MethodInfo.GetCurrentMethod(), report, rdlcFilePath, subreportRdlcFilePath, footer, userData);
         }
-
-        public string SubreportRdlcFilePath { get; private set; }
     }
 }

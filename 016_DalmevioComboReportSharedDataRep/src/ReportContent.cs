@@ -14,19 +14,7 @@ namespace Dalmevio.Combo.Report.Shared.Data.Reports
     {
         protected ReportContent(ComboReport report, string rdlcFilePath, string footer, ComboUserData userData)
         {
-            Report = report;
-            RdlcFilePath = rdlcFilePath;
-            Footer = footer;
-            UserData = userData;
         }
-
-        public ComboReport Report { get; private set; }
-
-        public string RdlcFilePath { get; private set; }
-
-        public string Footer { get; private set; }
-
-        public ComboUserData UserData { get; private set; }
 
         /// <summary>
         /// A report definition names the assemblies of its code modules with their full names (version included). Each

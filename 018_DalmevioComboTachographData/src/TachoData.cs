@@ -9,18 +9,14 @@ namespace Dalmevio.Combo.Tachograph.Data
     {
         [DataMember] public int Id { get; set; }
         [DataMember] public int ObjId { get; set; }
-        [DataMember] public string CompanyName { get; set; }
         [DataMember] public DateTime InsertDate { get; set; }
         [DataMember] public int Size { get; set; }
     }
 
-    /// <summary>Which tachograph files to list: each criterion that is set must match.</summary>
+    /// <summary>Which tachograph files to list: those of the vehicle, or all when it is not set.</summary>
     [DataContract]
     public class FilterOptions
     {
         [DataMember] public int? ObjId { get; set; }
-        [DataMember] public string CompanyName { get; set; }
-        [DataMember] public DateTime? From { get; set; }
-        [DataMember] public DateTime? To { get; set; }
     }
 }

@@ -18,12 +18,10 @@ namespace WcfExtensions.ServiceModel.Channels
     private const string BodyName = "CompressedBody";
 
     private readonly CompressionAlgorithm algorithm;
-    private readonly System.IO.Compression.CompressionLevel level;
 
     public MessageCompressor(CompressionAlgorithm algorithm, CompressionLevel level)
     {
       this.algorithm = algorithm;
-      this.level = System.IO.Compression.CompressionLevel.Optimal;
     }
 
     public Message CompressMessage(Message message)
@@ -34,7 +32,7 @@ namespace WcfExtensions.ServiceModel.Channels
       byte[] data;
       using (MemoryStream buffer = new MemoryStream())
       {
-        using (GZipStream zip = new GZipStream(buffer, level, true))
+        using (GZipStream zip = new GZipStream(buffer, System.IO.Compression.CompressionLevel.Optimal, true))
         using (XmlDictionaryWriter writer = XmlDictionaryWriter.CreateBinaryWriter(zip))
         {
           writer.WriteStartElement(BodyName, Namespace);

@@ -1,21 +1,17 @@
 // Stand-in admin and video WCF servers (the real ones are not in this repo), hosted with the product's 002 bindings and
-// the stand-in test certificate of stubs/WcfServers (DalmevioComboServicesCert.pfx.b64).
+// the stand-in test certificate and login check of stubs/WcfServers (DalmevioComboServicesCert.pfx.b64, StandInHost.cs).
 // Usage: mono AdminVideoServers.exe [base address, default http://127.0.0.1:8740] [binding type, default
 // Ws2007HttpWithTCPAuthentication] [data folder, default AdminVideoData/ beside the program: admin.xml and recordings/].
 // The admin service answers at <base>/AdminService/<binding type>, the video service at <base>/VideoService/<binding type>.
 using System;
 using System.Collections.Generic;
-using System.IdentityModel.Selectors;
 using System.IO;
 using System.Linq;
-using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
-using System.ServiceModel.Description;
-using System.ServiceModel.Security;
 using System.Xml.Linq;
 using Dalmevio.Combo.AdminWcfServiceProxy;
 using Dalmevio.Development.Services.Bindings;
-using Dalmevio.Development.Services.Exceptions;
+using Dalmevio.Stubs.WcfServers;
 using Dalmevio.Video.ServiceProxy;
 
 namespace Dalmevio.Stubs.AdminVideoServers
@@ -34,36 +30,12 @@ namespace Dalmevio.Stubs.AdminVideoServers
             };
         }
 
-        /// <summary>The certificate and the login check go in as a ServiceCredentials behavior (Mono ignores host.Credentials).</summary>
         private static ServiceHost open(object service, Type contract, string address, BindingType bindingType, Dictionary<string, string> users)
         {
             ServiceHost host = new ServiceHost(service);
             host.AddServiceEndpoint(contract, ComboCustomBinding.CreateCustomBinding(bindingType, false), address);
-            ServiceCredentials credentials = new ServiceCredentials();
-            credentials.ServiceCertificate.Certificate = new X509Certificate2(Convert.FromBase64String(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Certificates", "DalmevioComboServicesCert.pfx.b64"))), "stand-in");
-            credentials.UserNameAuthentication.UserNamePasswordValidationMode = UserNamePasswordValidationMode.Custom;
-            credentials.UserNameAuthentication.CustomUserNamePasswordValidator = new LoginValidator(users);
-            host.Description.Behaviors.Remove<ServiceCredentials>();
-            host.Description.Behaviors.Add(credentials);
-            host.Open();
+            StandInHost.Open(host, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Certificates", "DalmevioComboServicesCert.pfx.b64"), users);
             return host;
-        }
-
-        private class LoginValidator : UserNamePasswordValidator
-        {
-            private readonly Dictionary<string, string> users;
-
-            public LoginValidator(Dictionary<string, string> users)
-            {
-                this.users = users;
-            }
-
-            public override void Validate(string userName, string password)
-            {
-                string known;
-                if (userName == null || !users.TryGetValue(userName, out known) || known != password)
-                    throw new FaultException<LoginException>(new LoginException("Invalid login", userName), "Invalid login", new FaultCode("LoginException"));
-            }
         }
 
         public static void Main(string[] args)
@@ -71,13 +43,7 @@ namespace Dalmevio.Stubs.AdminVideoServers
             List<ServiceHost> hosts = Start(args.Length > 0 ? args[0] : "http://127.0.0.1:8740",
                 (BindingType)Enum.Parse(typeof(BindingType), args.Length > 1 ? args[1] : "Ws2007HttpWithTCPAuthentication"),
                 args.Length > 2 ? args[2] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AdminVideoData"));
-            foreach (ServiceHost host in hosts)
-                foreach (ServiceEndpoint endpoint in host.Description.Endpoints)
-                    Console.WriteLine("listening at " + endpoint.Address);
-            Console.WriteLine("Press Enter to stop (with no console input: runs until killed).");
-            if (Console.ReadLine() == null)
-                System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
-            hosts.ForEach(h => h.Abort());
+            StandInHost.Run(hosts);
         }
     }
 }

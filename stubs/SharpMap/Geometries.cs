@@ -17,28 +17,28 @@ namespace SharpMap.Geometries
             Y = y;
         }
 
-        public double X { get; set; }
+        public double X { get; private set; }
 
-        public double Y { get; set; }
+        public double Y { get; private set; }
     }
 
     public class LineString : Geometry
     {
         public LineString(IEnumerable<Point> vertices)
         {
-            Vertices = vertices.ToList();
+            this.vertices = vertices.ToList();
         }
 
-        public List<Point> Vertices { get; private set; }
+        private readonly List<Point> vertices;
 
         public int NumPoints
         {
-            get { return Vertices.Count; }
+            get { return vertices.Count; }
         }
 
         public Point Point(int n)
         {
-            return Vertices[n];
+            return vertices[n];
         }
     }
 
@@ -55,21 +55,21 @@ namespace SharpMap.Geometries
         public Polygon(LinearRing exteriorRing, IEnumerable<LinearRing> interiorRings)
         {
             ExteriorRing = exteriorRing;
-            InteriorRings = interiorRings.ToList();
+            this.interiorRings = interiorRings.ToList();
         }
+
+        private readonly List<LinearRing> interiorRings;
 
         public LinearRing ExteriorRing { get; private set; }
 
-        public List<LinearRing> InteriorRings { get; private set; }
-
         public int NumInteriorRing
         {
-            get { return InteriorRings.Count; }
+            get { return interiorRings.Count; }
         }
 
         public LinearRing InteriorRing(int n)
         {
-            return InteriorRings[n];
+            return interiorRings[n];
         }
     }
 

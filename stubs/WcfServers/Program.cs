@@ -5,18 +5,13 @@
 // and <http base>/DalmevioComboServices/Standard (on Mono NetTcp runs without security, so a login is checked only there).
 using System;
 using System.Collections.Generic;
-using System.IdentityModel.Selectors;
 using System.IO;
 using System.Linq;
-using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
-using System.ServiceModel.Description;
-using System.ServiceModel.Security;
 using Dalmevio.Combo.Signal.Data;
 using Dalmevio.Combo.Signal.SignalWcfServiceProxy.SignalWcfService;
 using Dalmevio.Combo.Tachograph.WcfService.ServiceReference;
 using Dalmevio.Development.Services.Bindings;
-using Dalmevio.Development.Services.Exceptions;
 
 namespace Dalmevio.Stubs.WcfServers
 {
@@ -44,42 +39,9 @@ namespace Dalmevio.Stubs.WcfServers
             ServiceHost signalHost = new ServiceHost(new SignalStandIn(signalTypes));
             signalHost.AddServiceEndpoint(typeof(ISignalWcfService), ComboCustomBinding.CreateCustomBinding(BindingType.NetTcp, false), tcpBase + "/DalmevioComboServices/NetTcp");
             signalHost.AddServiceEndpoint(typeof(ISignalWcfService), ComboCustomBinding.CreateCustomBinding(BindingType.Standard, false), httpBase + "/DalmevioComboServices/Standard");
-            open(tachographHost, Path.Combine(dir, "Certificates", "ComboUserServiceCert.pfx.b64"), users);
-            open(signalHost, Path.Combine(dir, "Certificates", "DalmevioComboServicesCert.pfx.b64"), users);
+            StandInHost.Open(tachographHost, Path.Combine(dir, "Certificates", "ComboUserServiceCert.pfx.b64"), users);
+            StandInHost.Open(signalHost, Path.Combine(dir, "Certificates", "DalmevioComboServicesCert.pfx.b64"), users);
             return new List<ServiceHost> { tachographHost, signalHost };
-        }
-
-        /// <summary>
-        /// The service certificate and the login check go in as a ServiceCredentials behavior of the description
-        /// (Mono 6.8 ignores host.Credentials set before Open).
-        /// </summary>
-        private static void open(ServiceHost host, string certificateFile, Dictionary<string, string> users)
-        {
-            ServiceCredentials credentials = new ServiceCredentials();
-            credentials.ServiceCertificate.Certificate = new X509Certificate2(Convert.FromBase64String(File.ReadAllText(certificateFile)), "stand-in");
-            credentials.UserNameAuthentication.UserNamePasswordValidationMode = UserNamePasswordValidationMode.Custom;
-            credentials.UserNameAuthentication.CustomUserNamePasswordValidator = new LoginValidator(users);
-            host.Description.Behaviors.Remove<ServiceCredentials>();
-            host.Description.Behaviors.Add(credentials);
-            host.Open();
-        }
-
-        /// <summary>A login passes when "company\user" is known with that password; else the LoginException fault.</summary>
-        private class LoginValidator : UserNamePasswordValidator
-        {
-            private readonly Dictionary<string, string> users;
-
-            public LoginValidator(Dictionary<string, string> users)
-            {
-                this.users = users;
-            }
-
-            public override void Validate(string userName, string password)
-            {
-                string known;
-                if (userName == null || !users.TryGetValue(userName, out known) || known != password)
-                    throw new FaultException<LoginException>(new LoginException("Invalid login", userName), "Invalid login", new FaultCode("LoginException"));
-            }
         }
 
         public static void Main(string[] args)
@@ -87,13 +49,7 @@ namespace Dalmevio.Stubs.WcfServers
             TachographStandIn tachograph;
             List<ServiceHost> hosts = Start(args.Length > 0 ? args[0] : "http://127.0.0.1:8200", args.Length > 1 ? args[1] : "net.tcp://127.0.0.1:8201",
                 args.Length > 2 ? args[2] : null, out tachograph);
-            foreach (ServiceHost host in hosts)
-                foreach (ServiceEndpoint endpoint in host.Description.Endpoints)
-                    Console.WriteLine("listening at " + endpoint.Address);
-            Console.WriteLine("Press Enter to stop (with no console input: runs until killed).");
-            if (Console.ReadLine() == null)
-                System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
-            hosts.ForEach(h => h.Abort());
+            StandInHost.Run(hosts);
         }
     }
 }

@@ -30,9 +30,7 @@ namespace Dalmevio.Stubs.WcfServers
 
         public List<TachoData> GetFiltered(FilterOptions options)
         {
-            return files.Where(f => (options.ObjId == null || f.ObjId == options.ObjId)
-                && (options.CompanyName == null || f.CompanyName == options.CompanyName)
-                && (options.From == null || f.InsertDate >= options.From) && (options.To == null || f.InsertDate <= options.To)).ToList();
+            return files.Where(f => options.ObjId == null || f.ObjId == options.ObjId).ToList();
         }
 
         public byte[] GetBlobFile(int id)
@@ -45,7 +43,7 @@ namespace Dalmevio.Stubs.WcfServers
 
         public void InsertData(int objid, string companyName, byte[] dataFile)
         {
-            TachoData data = new TachoData { Id = files.Count + 1, ObjId = objid, CompanyName = companyName, InsertDate = DateTime.UtcNow, Size = dataFile.Length };
+            TachoData data = new TachoData { Id = files.Count + 1, ObjId = objid, InsertDate = DateTime.UtcNow, Size = dataFile.Length };
             files.Add(data);
             blobs[data.Id] = dataFile;
         }
@@ -82,7 +80,7 @@ namespace Dalmevio.Stubs.WcfServers
             if (!cardReaderStatusData.CardInserted)
                 return new List<CardReaderOperation>();
             return sessions.Where(s => s.Value.Key == cardReaderStatusData.ObjId)
-                .Select(s => new CardReaderOperation { ObjId = s.Value.Key, SessionId = s.Key }).ToList();
+                .Select(s => new CardReaderOperation { SessionId = s.Key }).ToList();
         }
 
         public void RemoteLog(int objId, string operation, string severity, string message)

@@ -178,7 +178,7 @@ namespace Dalmevio.Tests.ComboProg
                 int n = 0;
                 Ui.Dialogs[typeof(AddPointForm)] = f =>
                 {
-                    ((AddPointForm)f).FuelVoltage = points[n][0];
+                    Ui.Field<NumericUpDown>(f, "nud_voltage").Value = (decimal)points[n][0];
                     ((AddPointForm)f).FuelLevel = points[n][1];
                     n++;
                     f.DialogResult = DialogResult.OK;

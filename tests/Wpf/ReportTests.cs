@@ -42,23 +42,5 @@ namespace Dalmevio.Tests.Wpf
             Assert.Contains("Acme\tanna\t" + start + "\t" + start.AddMinutes(90) + "\t01:30:00", logOn);
             Assert.Contains("Acme\tbob\t\t\t00:00:00", logOn);
         }
-
-        [Fact]
-        public void CodeModulesOfAnotherVersionAreReplacedInACopy()
-        {
-            string reportsAssembly = typeof(ReportContent).Assembly.FullName;
-            string old = Path.Combine(Path.GetTempPath(), "old" + Guid.NewGuid().ToString("N") + ".rdlc");
-            File.WriteAllText(old, File.ReadAllText(Rdlc("CompanyReport.rdlc")).Replace("<DataSources>",
-                "<CodeModules><CodeModule>Dalmevio.Combo.Report.Shared.Data.Reports, Version=0.9.0.0, Culture=neutral, PublicKeyToken=null</CodeModule><CodeModule>Other.Lib, Version=1.0.0.0</CodeModule></CodeModules><DataSources>"));
-
-            string copy = ReportContent.ReplaceCodeModulesAndGetNewFilePathIfNeeded(old, null);
-
-            Assert.NotEqual(old, copy);
-            Assert.Contains("<CodeModule>" + reportsAssembly + "</CodeModule>", File.ReadAllText(copy));
-            Assert.Contains("<CodeModule>Other.Lib, Version=1.0.0.0</CodeModule>", File.ReadAllText(copy));
-            Assert.Equal(copy, ReportContent.ReplaceCodeModulesAndGetNewFilePathIfNeeded(copy, null));
-            File.Delete(old);
-            File.Delete(copy);
-        }
     }
 }

@@ -7,11 +7,8 @@ namespace Dalmevio.Combo.Rules.Types
     /// <summary>Kinds of rule.</summary>
     public enum RuleTypes
     {
-        Speed,
         Corridor,
         GeographicArea,
-        Time,
-        Input,
     }
 
     /// <summary>What a rule applies to.</summary>

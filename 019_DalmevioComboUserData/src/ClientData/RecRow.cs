@@ -73,7 +73,6 @@ namespace Dalmevio.Combo.ClientData
     {
         [DataMember] public int ObjId { get; set; }
         [DataMember] public long RecId { get; set; }
-        [DataMember] public DateTime AlarmTime { get; set; }
         [DataMember] public string Description { get; set; }
     }
 

@@ -14,7 +14,6 @@ namespace Dalmevio.Combo.UserData.Data
     [DataContract]
     public class CardReaderOperation
     {
-        [DataMember] public int ObjId { get; set; }
         [DataMember] public long SessionId { get; set; }
     }
 }

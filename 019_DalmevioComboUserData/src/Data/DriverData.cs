@@ -8,8 +8,5 @@ namespace Dalmevio.Combo.UserData
     [DataContract]
     public partial class DriverData
     {
-        [DataMember] public int DriverId { get; set; }
-        [DataMember] public int CompanyId { get; set; }
-        [DataMember] public string DriverName { get; set; }
     }
 }

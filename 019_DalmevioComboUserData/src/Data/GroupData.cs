@@ -18,8 +18,6 @@ namespace Dalmevio.Combo.UserData
     /// <summary>Values of GroupData.GroupType.</summary>
     public static class GroupTypes
     {
-        public const int GRP_USER = 0;
         public const int GRP_WORK = 1;
-        public const int GRP_OTHER = 2;
     }
 }

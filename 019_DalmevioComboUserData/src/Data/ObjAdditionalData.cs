@@ -17,7 +17,6 @@ namespace Dalmevio.Combo.UserData
         [DataMember] public string VIN { get; set; }
         [DataMember] public string Color { get; set; }
         [DataMember] public string OtherInfo { get; set; }
-        [DataMember] public int ProductionYear { get; set; }
         /// <summary>A VehicleType value.</summary>
         [DataMember] public int ObjectType { get; set; }
     }

@@ -45,11 +45,6 @@ namespace Dalmevio.Development.Tools
             return new XElement("Settings", Key2Value.Select(p => new XElement("Item", new XAttribute("Key", p.Key), p.Value ?? string.Empty)));
         }
 
-        public string ToXml()
-        {
-            return ToXElement().ToString();
-        }
-
         public static SettingsContainer FromXElement(XElement root)
         {
             SettingsContainer container = new SettingsContainer();

@@ -20,7 +20,7 @@ namespace Dalmevio.Video.ServiceProxy
     }
 
     /// <summary>Client of the video service at an address, over one of the product's bindings, as a company user.</summary>
-    public class VideoServiceProxy : IDisposable
+    public class VideoServiceProxy
     {
         private ChannelFactory<IVideoWcfService> factory;
         private IVideoWcfService service;
@@ -50,12 +50,6 @@ namespace Dalmevio.Video.ServiceProxy
         public Recorder GetAvailableRecordings(string publishingPoint)
         {
             return service.GetAvailableRecordings(publishingPoint);
-        }
-
-        public void Dispose()
-        {
-            if (factory != null)
-                factory.Abort();
         }
     }
 }

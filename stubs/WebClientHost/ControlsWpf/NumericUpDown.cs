@@ -7,11 +7,6 @@ namespace Dalmevio.Controls.Wpf
 {
     public partial class NumericUpDown : TextBox
     {
-        public NumericUpDown()
-        {
-            Value = 0;
-        }
-
         public double Value
         {
             get

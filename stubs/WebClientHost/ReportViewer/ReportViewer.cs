@@ -57,18 +57,13 @@ namespace Microsoft.Reporting.WinForms
 
         public bool EnableHyperlinks { get; set; }
 
-        public PermissionSet SandboxPermissions { get; private set; }
-
+        // The stand-in runs no code of the report definition, so it sets up no sandbox.
         public void SetBasePermissionsForSandboxAppDomain(PermissionSet permissions)
         {
-            SandboxPermissions = permissions;
         }
-
-        public List<System.Security.Policy.StrongName> FullTrustModules { get; } = new List<System.Security.Policy.StrongName>();
 
         public void AddFullTrustModuleInSandboxAppDomain(System.Security.Policy.StrongName assemblyName)
         {
-            FullTrustModules.Add(assemblyName);
         }
 
         /// <summary>One line per data set row: the values of the data set's fields, tab separated.</summary>
@@ -116,11 +111,9 @@ namespace Microsoft.Reporting.WinForms
 
         public ZoomMode ZoomMode { get; set; }
 
-        public DisplayMode DisplayMode { get; private set; }
-
+        // The text view has one layout.
         public void SetDisplayMode(DisplayMode mode)
         {
-            DisplayMode = mode;
         }
 
         public void RefreshReport()

@@ -66,7 +66,6 @@ namespace Dalmevio.Map.MapWpfControlLibrary
 
         public MapControl()
         {
-            ContextMenuGroups = new List<ContextMenuGroup>();
             Configuration = new MapConfiguration();
             CenterGps = new MapPoint(0, 0);
             ContextMenuInvocationGps = new ClientMapPoint(0, 0);
@@ -76,22 +75,14 @@ namespace Dalmevio.Map.MapWpfControlLibrary
 
         public List<IMapControlEventListener> Listeners { get { lock (listeners) return listeners.ToList(); } }
 
-        public List<ContextMenuGroup> ContextMenuGroups { get; private set; }
-
         public MapConfiguration Configuration { get; private set; }
 
         public MapPoint CenterGps { get; private set; }
 
         public int Scale { get; private set; }
 
-        public Thickness MapMargin { get; set; }
-
         /// <summary>Where the user opened the context menu.</summary>
         public ClientMapPoint ContextMenuInvocationGps { get; set; }
-
-        public MapObjectImage TracedMapObject { get; private set; }
-
-        public bool IsMapShown { get; private set; }
 
         public void AddMapObjects(IEnumerable<MapObject> objects)
         {
@@ -118,7 +109,6 @@ namespace Dalmevio.Map.MapWpfControlLibrary
 
         public void ShowMap()
         {
-            IsMapShown = true;
         }
 
         public void ShowToolTips(bool show)
@@ -137,7 +127,6 @@ namespace Dalmevio.Map.MapWpfControlLibrary
 
         public void AddContextMenuGroup(ContextMenuGroup contextMenuGroup)
         {
-            ContextMenuGroups.Add(contextMenuGroup);
         }
 
         public ClientMapPoint GetContextMenuInvocationGps()
@@ -162,7 +151,7 @@ namespace Dalmevio.Map.MapWpfControlLibrary
 
         public Thickness GetMapMargin()
         {
-            return MapMargin;
+            return new Thickness();
         }
 
         public void SetCenterGps(MapPoint gps)
@@ -204,7 +193,6 @@ namespace Dalmevio.Map.MapWpfControlLibrary
 
         public void TraceMapObject(MapObjectImage mapObjectImage, Thickness margin, bool trace, bool animate)
         {
-            TracedMapObject = trace ? mapObjectImage : null;
             if (trace && mapObjectImage != null && mapObjectImage.Gps != null)
                 SetCenterGps(mapObjectImage.Gps);
         }

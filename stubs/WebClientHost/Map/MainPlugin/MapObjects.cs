@@ -25,12 +25,8 @@ namespace Dalmevio.Map.MapWpfControlLibrary
 
         public object Tag { get; set; }
 
-        /// <summary>How many times the object asked to be drawn again.</summary>
-        public int UpdateCount { get; private set; }
-
         public void updateUI()
         {
-            UpdateCount++;
         }
     }
 
@@ -182,30 +178,21 @@ namespace Dalmevio.Map.MapWpfControlLibrary
         public BitmapSource Image { get; set; }
     }
 
-    /// <summary>A marked place (a search result or its base point) that tells its listener about the mouse.</summary>
+    /// <summary>A marked place (a search result or its base point).</summary>
     public partial class MapObjectDestinationPoint : MapObjectAggregatableObject
     {
         public MapObjectDestinationPoint(MapPoint gps, int radius, Brush radiusBrush, BitmapImageWrapper bitmapImageWrapper, string text, IMapObjectDestinationPointEventListener listener)
         {
             Gps = gps;
-            Radius = radius;
-            RadiusBrush = radiusBrush;
             BitmapImageWrapper = bitmapImageWrapper;
             Text = text;
-            Listener = listener;
         }
 
         public MapPoint Gps { get; set; }
 
-        public int Radius { get; set; }
-
-        public Brush RadiusBrush { get; set; }
-
         public BitmapImageWrapper BitmapImageWrapper { get; set; }
 
         public string Text { get; set; }
-
-        public IMapObjectDestinationPointEventListener Listener { get; set; }
     }
 
     /// <summary>Items the map adds to its context menu.</summary>
@@ -227,9 +214,6 @@ namespace Dalmevio.Map.MapWpfControlLibrary
 
     public partial class MapViewDescriptor
     {
-        public MapPoint CenterGps { get; set; }
-
-        public int Scale { get; set; }
     }
 
     public partial class AdministrativeAreaDescription

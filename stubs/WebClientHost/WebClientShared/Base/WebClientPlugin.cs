@@ -20,10 +20,6 @@ namespace Dalmevio.Combo.WebClientShared.Base
         protected IWebClient iWebClient;
         protected IMapControl iMapControl;
 
-        public WebClientPlugin()
-        {
-        }
-
         public virtual WebClientPluginType PluginType
         {
             get { return WebClientPluginType.MainPlugin; }

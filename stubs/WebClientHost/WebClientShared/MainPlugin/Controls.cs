@@ -141,9 +141,6 @@ namespace Dalmevio.Combo.WebClientShared.Controls
         /// <summary>The record whose details are open (null: none).</summary>
         public RecRow SelectedRowForDetailedControl { get; set; }
 
-        /// <summary>How many times the control was asked to draw the rules again.</summary>
-        public int RulesRedrawCount { get; private set; }
-
         public void Load(ComboUserData userData, ClientObjData obj, Dictionary<int, byte[]> pictures)
         {
             UserData = userData;
@@ -162,7 +159,6 @@ namespace Dalmevio.Combo.WebClientShared.Controls
 
         public void RaiseIsNeedToDrawRulesChanged()
         {
-            RulesRedrawCount++;
         }
 
         public void CloseDetailedControl()
@@ -288,7 +284,6 @@ namespace Dalmevio.Combo.WebClientShared.Controls
         public InputDefinitionControl(int objId, List<InputData> groupInputs, string objInputs)
         {
             ObjId = objId;
-            GroupInputs = groupInputs;
             RedefinedInputs = text.Text = objInputs;
             ShowBody(new StackPanel { Children = { new ListBox { ItemsSource = groupInputs, DisplayMemberPath = "InputName" }, text } });
         }
@@ -299,8 +294,6 @@ namespace Dalmevio.Combo.WebClientShared.Controls
         }
 
         public int ObjId { get; private set; }
-
-        public List<InputData> GroupInputs { get; private set; }
 
         /// <summary>The inputs as the user defined them.</summary>
         public string RedefinedInputs { get; set; }
@@ -320,7 +313,6 @@ namespace Dalmevio.Combo.WebClientShared.Controls
         public HardwareConfigDefinitionControl(int objId, List<HardwareConfigData> groupConfigs, string objConfig, string selectionQuestion, string question)
         {
             ObjId = objId;
-            GroupConfigs = groupConfigs;
             RedefinedHardwareConfigData = text.Text = objConfig;
             ShowBody(new StackPanel { Children = { new TextBlock { Text = question }, new ListBox { ItemsSource = groupConfigs, DisplayMemberPath = "ConfigName" }, text } });
         }
@@ -331,8 +323,6 @@ namespace Dalmevio.Combo.WebClientShared.Controls
         }
 
         public int ObjId { get; private set; }
-
-        public List<HardwareConfigData> GroupConfigs { get; private set; }
 
         public string RedefinedHardwareConfigData { get; set; }
     }
@@ -371,11 +361,8 @@ namespace Dalmevio.Combo.WebClientShared.Controls
     /// <summary>Details of an object shown in a list item.</summary>
     public partial class ClientObjDetailsControl : UserControl
     {
-        public DateTime LastUpdate { get; private set; }
-
         public void UpdateData(bool force)
         {
-            LastUpdate = DateTime.Now;
             ClientObjData obj = DataContext as ClientObjData;
             if (obj != null)
                 obj.RaiseLastRecChanged();

@@ -120,14 +120,11 @@ namespace Dalmevio.Combo.WebClientShared.Data
         {
             ObjId = objId;
             Param1 = param1;
-            Param2 = param2;
         }
 
         public int ObjId { get; private set; }
 
         public object Param1 { get; private set; }
-
-        public object Param2 { get; private set; }
     }
 
     public partial class StatusData

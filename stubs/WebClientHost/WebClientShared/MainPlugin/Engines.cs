@@ -86,11 +86,8 @@ namespace Dalmevio.Combo.WebClientShared.DataSource
     {
         public static readonly SummaryDataSource Instance = new SummaryDataSource();
 
-        public bool IsStarted { get; private set; }
-
         public void Start()
         {
-            IsStarted = true;
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-ins for the web-client's other plug-ins that MainPlugin opens (alarms, history, rules, shipments, nearest
-// objects, expenses; none is in this repository): plug-ins that keep the positional data they are started with.
+// objects, expenses; none is in this repository): plug-ins that list the positional data they are started with.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,21 +17,15 @@ using Dalmevio.Controls.Wpf.Interfaces;
 
 namespace Dalmevio.Combo.WebClientShared.Base
 {
-    /// <summary>A child plug-in: keeps its opener and the data it was started with, and lists it.</summary>
+    /// <summary>A child plug-in: lists the data it was started with.</summary>
     public partial class ChildPluginStandIn : WebClientPlugin
     {
         public ChildPluginStandIn(WebClientPlugin parentPlugin)
         {
-            ParentPlugin = parentPlugin;
         }
-
-        public WebClientPlugin ParentPlugin { get; private set; }
-
-        public List<object> Data { get; private set; }
 
         protected override void loadData(List<object> data)
         {
-            Data = data;
             Content = new ListBox { ItemsSource = data };
         }
     }
@@ -78,10 +72,7 @@ namespace Dalmevio.Combo.WebClient.Plugins.Rules
     {
         public RulesPluginControl(WebClientPlugin parentPlugin, RuleScopes scope) : base(parentPlugin)
         {
-            Scope = scope;
         }
-
-        public RuleScopes Scope { get; private set; }
     }
 }
 
@@ -115,11 +106,8 @@ namespace Dalmevio.Combo.WebClient.Plugins.Shipment.Views
 
         public ClientShipmentItem Item { get; private set; }
 
-        public bool AreCommentsVisible { get; private set; }
-
         public void SetCommentsVisibility(bool visible)
         {
-            AreCommentsVisible = visible;
         }
 
         public void LoadData(IWebClient iWebClient, ClientShipmentItem item, bool readOnly, List<StatusData> statuses, List<CostAccountData> accounts, List<ClientObjData> objs,

@@ -151,15 +151,11 @@ namespace Dalmevio.Combo.WebClientShared.PointOperations
             this.pointDataSource = pointDataSource;
         }
 
-        /// <summary>The point whose plan is shown (null: the map is shown).</summary>
-        public ClientComboPoint ShownPoint { get; private set; }
-
         public void ShowPointOnPlan(ComboUserData userData, int pointId, bool showAll, bool usePreviousPlanIfPossible, object tag)
         {
             ClientComboPoint point = pointDataSource.GetPointById(pointId, true, true);
             if (point == null)
                 return;
-            ShownPoint = point;
             iMapControl.SetCenterGps(new MapPoint(point.PointLon, point.PointLat));
             if (PlanShowed != null)
                 PlanShowed(this);
@@ -167,7 +163,6 @@ namespace Dalmevio.Combo.WebClientShared.PointOperations
 
         public void Clear()
         {
-            ShownPoint = null;
         }
     }
 }

@@ -401,7 +401,7 @@ namespace Dalmevio.Combo.WebClientShared.Engine
                     previous = rec;
                 }
                 raise(HistoryTrackLoaded, h => h(this, objId, tracks, from, to));
-                List<AlarmDataRow> alarms = recs.Where(r => r.IsAlarm).Select(r => new AlarmDataRow { ObjId = objId, RecId = r.RecId, AlarmTime = r.RecTime }).ToList();
+                List<AlarmDataRow> alarms = recs.Where(r => r.IsAlarm).Select(r => new AlarmDataRow { ObjId = objId, RecId = r.RecId }).ToList();
                 List<ClientShipment> wayBills = Data.Shipments.Where(s => s.ObjId == objId).ToList();
                 raise(HistoryDataLoaded, h => h(this, objId, recs, tracks, alarms, wayBills, from, to, userState));
             });

@@ -1,6 +1,6 @@
 // Stand-in for the web-client shell (the host program, not in this repository): it starts plug-ins with itself and
-// the map, shows their controls in its workspace and dialogs in modal windows, keeps the active plug-in, the sounds
-// asked for and the service error states, and knows the logged-in user.
+// the map, shows their controls in its workspace and dialogs in modal windows, keeps the active plug-in and the
+// messages shown, and knows the logged-in user.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,8 +34,6 @@ namespace Dalmevio.Combo.WebClientShared
             UserData = userData;
             Workspace = new Grid();
             Messages = new List<string>();
-            SoundsPlayed = new List<SoundType>();
-            ServiceErrors = new Dictionary<WebClientPlugin, ExceptionData>();
             IsHistoryGroupLoaded = true;
             TaskSchedulerFromSynchronizationContext = SynchronizationContext.Current != null ? TaskScheduler.FromCurrentSynchronizationContext() : TaskScheduler.Default;
             Globals.IWebClient = this;
@@ -47,10 +45,6 @@ namespace Dalmevio.Combo.WebClientShared
         public Grid Workspace { get; private set; }
 
         public List<string> Messages { get; private set; }
-
-        public List<SoundType> SoundsPlayed { get; private set; }
-
-        public Dictionary<WebClientPlugin, ExceptionData> ServiceErrors { get; private set; }
 
         public WebClientPlugin ActivePlugin { get; private set; }
 
@@ -163,17 +157,14 @@ namespace Dalmevio.Combo.WebClientShared
 
         public void PlaySound(SoundType soundType)
         {
-            SoundsPlayed.Add(soundType);
         }
 
         public void ShowServiceErrorState(WebClientPlugin plugin, ExceptionData exceptionData)
         {
-            ServiceErrors[plugin] = exceptionData;
         }
 
         public void HideServiceErrorState(WebClientPlugin plugin)
         {
-            ServiceErrors.Remove(plugin);
         }
 
         /// <summary>Loads the objects of the user again (the engine hands them to the plug-ins).</summary>

@@ -182,20 +182,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
         public event SaveToDbEventHandler SaveToDb;
 
-        public void ShowMessage(string text)
-        {
-            MessageBox.Show(this, text, DbTranslator.Translate("Komunikat:"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-        }
-
-        public DeviceVersionData GetDeviceVersionData()
-        {
-            if (deviceData != null && deviceData.DeviceVersionData != null)
-            {
-                return deviceData.DeviceVersionData;
-            }
-            return currentDevice == null ? null : currentDevice.DeviceVersionData;
-        }
-
         public void ShowWindow()
         {
             Visible = true;

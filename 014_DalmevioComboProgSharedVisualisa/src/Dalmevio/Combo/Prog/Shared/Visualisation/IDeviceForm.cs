@@ -12,15 +12,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     {
         event SaveToDbEventHandler SaveToDb;
 
-        void ShowMessage(string text);
-
         void SetDevice(Device dev);
 
-        void DisableDbAccess(bool val);
-
         void OpenImage(DeviceImageData data);
-
-        DeviceVersionData GetDeviceVersionData();
 
         #region IWindow
         void ShowWindow();

@@ -8,19 +8,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     /// <summary>
     /// The one "please wait" window of the program, with the text and progress of the running
     /// operation. Its static members may be called from any thread: they are carried out on the UI
-    /// thread of the main window. Closing it by hand raises LoadingFormClosing, so the operation can
-    /// be cancelled.
+    /// thread of the main window.
     /// </summary>
     public class LoadingDataInfoForm : Form
     {
-        public static event FormClosingEventHandler LoadingFormClosing;
-
         private static LoadingDataInfoForm form;
         private static readonly object sync = new object();
 
         private readonly Label lbl_text;
         private readonly ProgressBar progressBar;
-        private bool closingByProgram;
 
         private LoadingDataInfoForm(string text)
         {
@@ -33,13 +29,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             progressBar = new ProgressBar { Location = new Point(12, 56), Size = new Size(336, 20), Style = ProgressBarStyle.Marquee };
             Controls.Add(lbl_text);
             Controls.Add(progressBar);
-            FormClosing += (s, e) =>
-            {
-                if (!closingByProgram && LoadingFormClosing != null)
-                {
-                    LoadingFormClosing(this, e);
-                }
-            };
         }
 
         /// <summary>Runs the action on the UI thread of the main window (at once when already there).</summary>
@@ -128,7 +117,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     if (form != null)
                     {
-                        form.closingByProgram = true;
                         form.Close();
                         form.Dispose();
                         form = null;

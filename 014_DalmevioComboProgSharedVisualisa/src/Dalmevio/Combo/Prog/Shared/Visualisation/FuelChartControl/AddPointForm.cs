@@ -42,7 +42,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
         public double FuelVoltage
         {
             get { return (double)nud_voltage.Value; }
-            set { nud_voltage.Value = (decimal)value; }
         }
 
         public double FuelLevel
