@@ -562,6 +562,16 @@ return true;
 /// Members that the device configuration program calls.
 
 /// 
+/// Writes the text (an xml image) to the file, creating its directory.
+/// 
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static void SaveFile(string text, string path)
+{
+System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+System.IO.File.WriteAllText(path, text);
+}
+
+/// 
 /// Makes the table monotonic in place, following the direction from its first to its last value:
 /// a value that goes back is set to the one before it. Returns true when a value was changed.
 /// 
@@ -593,6 +603,41 @@ if (ctr is System.Windows.Forms.CheckBox)
 ((System.Windows.Forms.CheckBox)ctr).Checked = val;
 CheckSubCheckBoxes(ctr, val);
 }
+}
+
+/// 
+/// Keeps the digits of the text, at most maxLength of them.
+/// 
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static string PassOnlyDigits(string text, int maxLength)
+{
+System.Text.StringBuilder builder = new System.Text.StringBuilder();
+foreach (char ch in text ?? "")
+{
+if (char.IsDigit(ch) && builder.Length < maxLength)
+builder.Append(ch);
+}
+return builder.ToString();
+}
+
+/// 
+/// Working time given in seconds as "days:hours" from one day on (days = true), else as "hours:minutes" (days = false).
+/// 
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static string GetWorkingTime(long seconds, ref bool days)
+{
+TimeSpan time = TimeSpan.FromSeconds(seconds);
+days = time.TotalDays >= 1;
+return days ? string.Format("{0}:{1:00}", (long)time.TotalDays, time.Hours) : string.Format("{0}:{1:00}", time.Hours, time.Minutes);
+}
+
+/// 
+/// Date of a Unix time (seconds since 1970-01-01 UTC).
+/// 
+[MethodImpl(MethodImplOptions.NoInlining)]
+public static DateTime ParseDateTimeFromUnixFormat(long seconds)
+{
+return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(seconds);
 }
 }
 }
