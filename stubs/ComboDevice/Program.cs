@@ -16,7 +16,7 @@ using Dalmevio.Combo.Prog.Shared.Communications;
 
 namespace Dalmevio.Stubs.ComboDevice
 {
-    public static class Program
+    public static partial class Program
     {
         const string Usage = "ComboDevice --hw <hardware> --sw <software type> (--tcp <port> | --port <serial device>)\n" +
             "  [--swversion 100] [--loader 10] [--serial 1] [--mute] [--busy] [--firmware-out firmware-received.bin]\n" +
@@ -27,7 +27,7 @@ namespace Dalmevio.Stubs.ComboDevice
             "stdin: 'inputs <mask>' sets the active inputs (sent at once while the program reads inputs).";
 
         static readonly Dictionary<string, string> options = new Dictionary<string, string>();
-        static readonly byte[] memory = new byte[4096];
+        static readonly byte[] memory = new byte[65536];
         static Stream link;
         static readonly object writeLock = new object();
         static int inputs;
@@ -230,13 +230,42 @@ namespace Dalmevio.Stubs.ComboDevice
                     return new byte[] { 1 };
                 }
                 default:
-                    return null;
+                {
+                    Func<byte[], byte[]> answer;
+                    return typeCommands != null && typeCommands.TryGetValue(command, out answer) ? answer(data) : null;
+                }
             }
+        }
+
+        /// <summary>Commands of single device types: the files beside this one register them from
+        /// their static field initializers (so no initializer here, which could run after theirs).</summary>
+        static Dictionary<byte, Func<byte[], byte[]>> typeCommands;
+
+        /// <summary>Status blocks of single device types, registered the same way.</summary>
+        static Dictionary<byte, Func<byte[]>> typeStatus;
+
+        static bool RegisterStatus(byte kind, Func<byte[]> block)
+        {
+            if (typeStatus == null)
+                typeStatus = new Dictionary<byte, Func<byte[]>>();
+            typeStatus[kind] = block;
+            return true;
+        }
+
+        static bool Register(byte command, Func<byte[], byte[]> answer)
+        {
+            if (typeCommands == null)
+                typeCommands = new Dictionary<byte, Func<byte[], byte[]>>();
+            typeCommands[command] = answer;
+            return true;
         }
 
         /// <summary>The status blocks as the program's DeviceData classes read them.</summary>
         static byte[] Status(byte kind)
         {
+            Func<byte[]> typeBlock;
+            if (typeStatus != null && typeStatus.TryGetValue(kind, out typeBlock))
+                return typeBlock();
             if (kind == ComboFrame.STATUS_GPS_GSM)
             {
                 byte[] op = new byte[16];
