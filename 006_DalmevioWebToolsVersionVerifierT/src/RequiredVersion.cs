@@ -31,13 +31,14 @@ namespace Dalmevio.WebTools.VersionVerifier.Tools
             String[] clientVersionParts = clientVersion.Split('.');
             String compareVersion = useMinimumRequiredVersionOrAge ? minimumRequiredVersion : versionToCompareAge;
             String[] minimumVersionParts = String.IsNullOrEmpty(compareVersion) ? clientVersionParts : compareVersion.Split('.');
-            // A client whose major or minor part is higher than that of the version of the chosen
-            // mode needs no upgrade.
+            // A client whose major part is higher than that of the version of the chosen mode, or
+            // whose minor part is higher under the same major part, needs no upgrade.
             if (Int32.Parse(clientVersionParts[0]) > Int32.Parse(minimumVersionParts[0])) {
                 log.Info("Result = " + false.ToString());
                 return false;
             }
-            if (Int32.Parse(clientVersionParts[1]) > Int32.Parse(minimumVersionParts[1])) {
+            if (Int32.Parse(clientVersionParts[0]) == Int32.Parse(minimumVersionParts[0]) &&
+                Int32.Parse(clientVersionParts[1]) > Int32.Parse(minimumVersionParts[1])) {
                 log.Info("Result = " + false.ToString());
                 return false;
             }

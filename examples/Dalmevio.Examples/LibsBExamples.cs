@@ -121,16 +121,19 @@ namespace Dalmevio.Examples
             Stream result = new PostProcessor().ConvertDates(input);
             if (result == null)
             {
-                Console.WriteLine("not converted (see the log)");
+                Console.WriteLine("not converted");
                 return;
             }
             result.Position = 0;
-            IRow first = new HSSFWorkbook(result).GetSheetAt(0).GetRow(0);
-            foreach (ICell cell in first.Cells)
+            ISheet sheet = new HSSFWorkbook(result).GetSheetAt(0);
+            foreach (IRow row in sheet)
             {
-                Console.WriteLine("column " + cell.ColumnIndex + ": " + (cell.CellType == CellType.Numeric
-                    ? cell.NumericCellValue.ToString("0.######") + " days, format " + cell.CellStyle.GetDataFormatString()
-                    : "text \"" + cell.StringCellValue + "\" (left as is)"));
+                foreach (ICell cell in row.Cells)
+                {
+                    Console.WriteLine("row " + row.RowNum + " column " + cell.ColumnIndex + ": " + (cell.CellType == CellType.Numeric
+                        ? cell.NumericCellValue.ToString("0.######") + " days, format " + cell.CellStyle.GetDataFormatString()
+                        : "text \"" + cell + "\" (left as is)"));
+                }
             }
         }
 

@@ -98,9 +98,9 @@ namespace Dalmevio.Examples
             data.SortUsingData(headers, args.Skip(1).Select(h => !h.EndsWith("-")).ToArray());
             Console.WriteLine(data.Data.Count + " rows, " + data.Geometries.Count + " geometries");
             Console.Write(data);
-            if (data.HasHeader("POP"))
+            if (data.Data.Count > 0)
             {
-                Console.WriteLine("first row: NAME " + data.GetDataAsString(0, "NAME") + ", POP " + data.GetDataAsInt32(0, "POP") + ", AREA " + data.GetDataAsDouble(0, "AREA"));
+                Console.WriteLine("first row: " + string.Join(", ", data.DataHeaders.Select(h => h + " " + data.GetDataConvertedToString(0, h))));
             }
         }
 

@@ -23,7 +23,7 @@ namespace Dalmevio.Tests.LibsA
 
             string fromStream = FileEncryptor.fileEncrypt(new MemoryStream(content), path + ".2");
             byte[] decrypted = ((MemoryStream)FileEncryptor.fileDecryptToStream(fromStream)).ToArray();
-            Assert.Equal(content, new ArraySegment<byte>(decrypted, 0, content.Length));
+            Assert.Equal(content, decrypted);
         }
 
         [Fact]

@@ -16,6 +16,8 @@ namespace Dalmevio.Tests.LibsA
             Assert.False(RequiredVersion.MustBeUpgraded(true, "3.1.9010.100", "3.1.9010.0", 0, null));
             // A higher minor part needs no upgrade, whatever its build date.
             Assert.False(RequiredVersion.MustBeUpgraded(true, "3.2.1.0", "3.1.9010.0", 0, null));
+            // Under a lower major part a higher minor part decides nothing.
+            Assert.True(RequiredVersion.MustBeUpgraded(true, "3.5.8000.0", "4.0.9000.0", 0, null));
             Assert.False(RequiredVersion.MustBeUpgraded(true, "3.1.9000.0", "", 0, null));
 
             Assert.True(RequiredVersion.MustBeUpgraded(false, "3.1.9000.0", null, 30, "3.1.9050.0"));

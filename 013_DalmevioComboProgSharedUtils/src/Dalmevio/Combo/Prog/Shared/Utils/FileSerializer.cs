@@ -54,18 +54,13 @@ namespace Dalmevio.Combo.Prog.Shared.Utils
             {
                 throw new ArgumentException("invalidSettingsFile");
             }
-            byte[] xml;
             using (Stream stream = FileEncryptor.fileDecryptToStream((string)src))
             {
-                xml = ((MemoryStream)stream).ToArray();
+                XmlReader reader = XmlReader.Create(stream);
+                reader.MoveToContent();
+                Type type = reader.LocalName == typeof(DeviceChartData).Name ? typeof(DeviceChartData) : typeof(DeviceImageData);
+                return new XmlSerializer(type).Deserialize(reader);
             }
-            // The decrypted buffer may carry zero bytes after the document.
-            int length = Array.IndexOf(xml, (byte)0);
-            MemoryStream ms = new MemoryStream(xml, 0, length < 0 ? xml.Length : length);
-            XmlReader reader = XmlReader.Create(ms);
-            reader.MoveToContent();
-            Type type = reader.LocalName == typeof(DeviceChartData).Name ? typeof(DeviceChartData) : typeof(DeviceImageData);
-            return new XmlSerializer(type).Deserialize(reader);
         }
     }
 }
