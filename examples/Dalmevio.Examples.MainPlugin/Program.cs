@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Threading;
 using Dalmevio.Combo.ClientData;
 using Dalmevio.Combo.Device;
 using Dalmevio.Combo.PointShared.Data;
@@ -45,6 +46,8 @@ namespace Dalmevio.Examples.MainPlugin
 
             MapControl map = new MapControl();
             WebClientShell shell = new WebClientShell(map, login, user);
+            // The history and alarm plug-ins' group is loaded (they are in the shell's assembly here).
+            shell.IsHistoryGroupLoaded = true;
             MainPluginControl plugin = new MainPluginControl();
             // Positional data, read by type and index: bools (track-faulty alarm, auto-centre), the login, the service
             // addresses (user, history, rules, prog, talk, schedules, reports, shipment, group to find, object to find,
@@ -58,8 +61,12 @@ namespace Dalmevio.Examples.MainPlugin
                 services.Objs.Values.ToList(), new Dictionary<int, ObjAdditionalData>(services.AdditionalData),
                 user, services.Groups.ToList(), new List<DriverData>(),
             };
-            // CallPlugin calls plugin.Initialize(shell, map, data), then shows the plug-in.
+            // CallPlugin calls plugin.Initialize(shell, map, data), then shows the plug-in. The plug-in holds back new
+            // records until the last records of its objects are loaded: the dispatcher runs until that load ends.
+            DispatcherFrame lastRecsLoaded = new DispatcherFrame();
+            ServiceDataEngine.Instance.ProcessingFinished += (sender, operation) => { if (operation == "LoadLastRecData") lastRecsLoaded.Continue = false; };
             shell.CallPlugin(plugin, data, true);
+            Dispatcher.PushFrame(lastRecsLoaded);
 
             // What the servers push while the plug-in runs: the van is connected, gets its way bill's item as its current
             // one and sends a record (live tracking); the user right-clicks the map near the depot (nearest points).
@@ -67,7 +74,7 @@ namespace Dalmevio.Examples.MainPlugin
             ShipmentDataSource.Instance.SetCurrentShipmentItem(null, van.ObjId, bill, bill.Items[0], false);
             ServiceDataEngine.Instance.PushRecords(new List<RecRow> { new RecRow { RecInfo = new RecInfo { ObjId = van.ObjId, RecId = 1, RecTime = DateTime.Now },
                 GpsLongitude = 21000000, GpsLatitude = 52230000, IsGpsValid = true, Speed = 40 } });
-            map.ContextMenuInvocationGps = new ClientMapPoint(21000000, 52230000);
+            map.OpenContextMenu(new ClientMapPoint(21000000, 52230000));
             Console.WriteLine("Observed objects: " + plugin.GetClientObjData().Count);
         }
     }

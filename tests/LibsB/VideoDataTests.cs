@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization;
+using Dalmevio.Development.Collections;
 using Dalmevio.Video.Data;
 using Xunit;
 
@@ -19,6 +21,30 @@ namespace Dalmevio.Tests.LibsB
             p.ActualElement = 1;
             Assert.Equal(26, p.TotalTime);
             Assert.Equal("rtsp://127.0.0.1/b", p.Elements[p.ActualElement].Url);
+        }
+
+        // As the main plug-in's list handler reads the events: old items leave the map and lose their state, new ones join.
+        [Fact]
+        public void ObservableListClearNamesTheRemovedItemsAndSortMovesNoneOutOrIn()
+        {
+            var list = new ObservableList<string>();
+            var onMap = new List<string>();
+            int left = 0;
+            list.CollectionChanged += (s, e) =>
+            {
+                foreach (string item in e.OldItems ?? new string[0]) { onMap.Remove(item); left++; }
+                foreach (string item in e.NewItems ?? new string[0]) onMap.Add(item);
+            };
+            list.AddRange(new[] { "c", "a", "b" });
+
+            list.Sort((x, y) => string.CompareOrdinal(x, y));
+            Assert.Equal(new[] { "a", "b", "c" }, list.ToArray());
+            Assert.Equal(0, left);
+            Assert.Equal(3, onMap.Count);
+
+            list.Clear();
+            Assert.Empty(list);
+            Assert.Empty(onMap);
         }
 
         [Fact]

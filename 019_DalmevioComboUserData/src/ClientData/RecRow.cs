@@ -92,10 +92,4 @@ namespace Dalmevio.Combo.ClientData
         [DataMember] public string Group { get; set; }
         [DataMember] public string Status { get; set; }
     }
-
-    public static class Constants
-    {
-        /// <summary>Pack URI prefix of the nearest-objects plug-in's images.</summary>
-        public const string NEAREST_OBJECT_PLUGIN_URL = "pack://application:,,,/Dalmevio.Combo.WebClient.NearestObjectPlugin;component/Images/";
-    }
 }

@@ -472,7 +472,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
             ClientObjData obj = (sender as FrameworkElement).Tag as ClientObjData;
             // Buttons are told apart by their element Name, so renaming them in XAML breaks this
             // dispatch.
-            if (sender is ToggleButton && (sender as ToggleButton).Name == "expandButton")
+            if (sender is ToggleButton && (sender as ToggleButton).Name == "expandAllButton")
             {
                 ToggleButton tb = sender as ToggleButton;
                 // IsChecked.Value throws if the toggle is ever in its indeterminate state.

@@ -314,7 +314,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
                 libNavClient.Close();
                 ProgressManager.RemoveOperation(this, findNearestPointsOperationName);
                 //menuitems enabling
-                menuItems.ForEach(i => i.IsEnabled = true);
+                Dispatcher.BeginInvoke(new Action(() => menuItems.ForEach(i => i.IsEnabled = true)));
             });
         }
 

@@ -84,7 +84,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
             {
                 BitmapImage uriSource = new BitmapImage();
                 uriSource.BeginInit();
-                uriSource.UriSource = new Uri(global::Dalmevio.Combo.ClientData.Constants.NEAREST_OBJECT_PLUGIN_URL + "Dalmevio.Combo.WebClient.NearestObjectPlugin.Nearest_Objects_City.png", UriKind.RelativeOrAbsolute);
+                uriSource.UriSource = new Uri("pack://application:,,,/Dalmevio.Combo.WebClient.MainPlugin;component/src/Controls/Images/FormIcons/ToolBarMarks.png", UriKind.RelativeOrAbsolute);
                 uriSource.EndInit();
                 // A frozen bitmap is immutable and can be shared across threads and across every
                 // marker that uses it.
@@ -362,7 +362,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
         void IMapObjectDestinationPointEventListener.MouseLeftButtonDown(MapObjectDestinationPoint mapObjectDestinationPoint)
         {
             searchResultListBox.SelectedItem = null;
-            searchResultListBox.SelectedItem = mapObjectDestinationPoint.Tag;
+            searchResultListBox.SelectedItem = data.Find(r => r.NavigationAddress == mapObjectDestinationPoint.Tag);
             searchResultListBox.ScrollIntoView(searchResultListBox.SelectedItem);
         }
 

@@ -225,7 +225,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
         /// <param name="obj">Obiekt znaleziony</param>
         private void objectFoundEventHandler(object obj)
         {
-            if (isObjTabSelected() && (obj is ClientObjData))
+            if (isObjTabSelected() && (obj is ClientComboPointGroup))
             {
                 pointGroupToAdd.SelectedItem = obj;
                 pointGroupToAdd.ScrollIntoView(pointGroupToAdd.SelectedItem);

@@ -32,19 +32,6 @@ namespace Dalmevio.Development.Collections
             return toRemove.Count;
         }
 
-        /// <summary>Puts the items in the order of the comparison (moving items, so observers see moves).</summary>
-        public static void Sort<T>(this ObservableList<T> list, Comparison<T> comparison)
-        {
-            List<T> sorted = list.ToList();
-            sorted.Sort(comparison);
-            for (int i = 0; i < sorted.Count; i++)
-            {
-                int from = list.IndexOf(sorted[i]);
-                if (from != i)
-                    list.Move(from, i);
-            }
-        }
-
         public static void ForEach<T>(this ObservableList<T> list, Action<T> action)
         {
             foreach (T item in list.ToList())

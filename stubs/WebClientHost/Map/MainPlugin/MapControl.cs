@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Input;
 using Dalmevio.Map.Tools;
 
@@ -125,8 +126,22 @@ namespace Dalmevio.Map.MapWpfControlLibrary
             lock (listeners) listeners.Remove(listener);
         }
 
+        /// <summary>The map's context menu: the items of every group added, in their order.</summary>
+        public ContextMenu ContextMenu { get; private set; }
+
         public void AddContextMenuGroup(ContextMenuGroup contextMenuGroup)
         {
+            ContextMenu = ContextMenu ?? new ContextMenu();
+            foreach (MenuItem item in contextMenuGroup.MenuItems)
+                ContextMenu.Items.Add(item);
+        }
+
+        /// <summary>What a right click on the map does: keeps where it was made and opens the context menu.</summary>
+        public void OpenContextMenu(ClientMapPoint gps)
+        {
+            ContextMenuInvocationGps = gps;
+            if (ContextMenu != null)
+                ContextMenu.IsOpen = true;
         }
 
         public ClientMapPoint GetContextMenuInvocationGps()
@@ -230,9 +245,9 @@ namespace Dalmevio.Map.MapWpfControlLibrary
 
         public string Address { get; set; }
 
-        public NavigationAddress ToNavigationAddress()
+        public NavigationAddress ToNavigationAddress(string name = null)
         {
-            return new NavigationAddress { Gps = Gps, Address = Address };
+            return new NavigationAddress { Gps = Gps, Address = Address, Name = name };
         }
     }
 }

@@ -337,6 +337,15 @@ namespace Dalmevio.Map.MapWpfControlLibrary
 
         public string Address { get; set; }
 
+        /// <summary>Name of the place; phone, e-mail and web address known of it (the geocoder here knows none).</summary>
+        public string Name { get; set; }
+
+        public string Phone { get; set; }
+
+        public string EMail { get; set; }
+
+        public string WWW { get; set; }
+
         public object Tag { get; set; }
 
         public MultiMapPolygon MultiMapPolygon { get; set; }

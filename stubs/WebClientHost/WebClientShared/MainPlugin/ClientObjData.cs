@@ -57,6 +57,45 @@ namespace Dalmevio.Combo.WebClientShared.Data
         public bool IsOffline { get; set; }
     }
 
+    /// <summary>What the object list shows of an object's state: its image and its name.</summary>
+    public partial class ObjStateView
+    {
+        public BitmapSource Icon { get; set; }
+
+        public string Description { get; set; }
+    }
+
+    /// <summary>Fuel icons of the object list (by change and by amount of the saving).</summary>
+    public partial class FuelView
+    {
+        public FuelSaveView Save { get; set; }
+    }
+
+    public partial class FuelSaveView
+    {
+        public BitmapSource IconByChange { get; set; }
+
+        public BitmapSource IconByAmount { get; set; }
+    }
+
+    /// <summary>Temperature icons of the object list (cargo space and evaporator).</summary>
+    public partial class TemperatureView
+    {
+        public BitmapSource IconCarrier { get; set; }
+
+        public BitmapSource IconEvapor { get; set; }
+    }
+
+    /// <summary>How late the object's last record is: one of the three holds.</summary>
+    public partial class DelayStateView
+    {
+        public bool Okay { get; set; }
+
+        public bool Warning { get; set; }
+
+        public bool Critical { get; set; }
+    }
+
     public partial class ClientObjData : INotifyPropertyChanged
     {
         /// <summary>Records kept per object.</summary>
@@ -76,6 +115,8 @@ namespace Dalmevio.Combo.WebClientShared.Data
         private readonly List<RecRow> recs = new List<RecRow>();
         private DateTime lastReceived = DateTime.MinValue;
         private bool expanded;
+        private ClientShipment currentShipment;
+        private AdditionalObjDataControl additionalObjDataControl;
 
         public ClientObjData(ObjData objData, ObjAdditionalData objAdditionalData, MapObjectImage mapObjectImage)
         {
@@ -125,7 +166,15 @@ namespace Dalmevio.Combo.WebClientShared.Data
 
         public ObjXmlStatus ObjXmlStatus { get; set; }
 
-        public ClientShipment CurrentShipment { get; set; }
+        public ClientShipment CurrentShipment
+        {
+            get { return currentShipment; }
+            set
+            {
+                currentShipment = value;
+                raise("CurrentShipment");
+            }
+        }
 
         public int CurrentShipmentId { get; set; }
 
@@ -174,7 +223,12 @@ namespace Dalmevio.Combo.WebClientShared.Data
         /// <summary>The device has no GPRS modem (only a SIM card for SMS).</summary>
         public bool IsOnlySimCardDevice { get; set; }
 
-        public AdditionalObjDataControl AdditionalObjDataControl { get; set; }
+        /// <summary>The additional-data dialog the object was last loaded into, else its own (made when first asked for).</summary>
+        public AdditionalObjDataControl AdditionalObjDataControl
+        {
+            get { return additionalObjDataControl ?? (additionalObjDataControl = new AdditionalObjDataControl()); }
+            set { additionalObjDataControl = value; }
+        }
 
         public bool CanUpdateLastSwitchOffBeginRec { get; set; }
 
@@ -242,6 +296,8 @@ namespace Dalmevio.Combo.WebClientShared.Data
             ClientObjDataRecManager.OnRecAdded(this, rec);
             UpdateMapObjectImage(false);
             raise("LastRec");
+            raise("ObjState");
+            raise("DelayState");
         }
 
         /// <summary>Shows the object's current state on its image (a new image when asked to reload it).</summary>
@@ -279,6 +335,32 @@ namespace Dalmevio.Combo.WebClientShared.Data
             }
         }
 
+        /// <summary>The state of the last record, as the object's image shows it.</summary>
+        public ObjStateView ObjState
+        {
+            get
+            {
+                double? modifier;
+                return new ObjStateView { Icon = GetImage(ComboClientCustom.Version, ObjData.ObjId, State, false, out modifier), Description = State.ToString() };
+            }
+        }
+
+        /// <summary>A record here carries no fuel reading, so there is no fuel icon.</summary>
+        public FuelView Fuel { get { return new FuelView { Save = new FuelSaveView() }; } }
+
+        /// <summary>A record here carries no temperature reading, so there is no temperature icon.</summary>
+        public TemperatureView Temperature { get { return new TemperatureView(); } }
+
+        /// <summary>The last record came within DisconnectionTimeout (Okay), within twice that (Warning), else or never (Critical).</summary>
+        public DelayStateView DelayState
+        {
+            get
+            {
+                double late = LastRec != null ? (DateTime.Now - LastRec.RecTime).TotalMilliseconds : double.MaxValue;
+                return new DelayStateView { Okay = late < DisconnectionTimeout, Warning = late >= DisconnectionTimeout && late < 2.0 * DisconnectionTimeout, Critical = late >= 2.0 * DisconnectionTimeout };
+            }
+        }
+
         /// <summary>
         /// A connected object that sent nothing for DisconnectionTimeout goes offline; true when its state changed
         /// (its image then has to be drawn again).
@@ -292,6 +374,8 @@ namespace Dalmevio.Combo.WebClientShared.Data
             GprsState = GprsState.Disconnected;
             NewState = new ObjStateInfo { IsOffline = true };
             UpdateMapObjectImage(true);
+            raise("ObjState");
+            raise("DelayState");
             return true;
         }
 

@@ -145,6 +145,7 @@ namespace Dalmevio.Combo.WebClientShared.Controls
         {
             UserData = userData;
             Obj = new EditedObj { Obj = obj, AdditionalData = obj.ObjAdditionalData };
+            obj.AdditionalObjDataControl = this;
             PictureChanges = new Dictionary<int, byte[]>();
             Changed = false;
             licencePlate.Text = obj.ObjAdditionalData.LicencePlate;

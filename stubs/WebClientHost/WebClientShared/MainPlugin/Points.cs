@@ -209,7 +209,7 @@ namespace Dalmevio.Combo.WebClientShared.Data
                     BaseMapPoint = basePoint,
                     TargetMapPoint = p.Gps,
                     Distance = Distance(basePoint, p.Gps),
-                    NavigationAddress = libNavClient.GeoDecodeExtended(p.Gps).ToNavigationAddress(),
+                    NavigationAddress = libNavClient.GeoDecodeExtended(p.Gps).ToNavigationAddress(p.Point.PointName),
                     BaseImageWrapper = baseImage,
                     TargetSelectedImageWrapper = new BitmapImageWrapper(null),
                     TargetNotSelectedImageWrapper = new BitmapImageWrapper(null),

@@ -34,7 +34,8 @@ namespace Dalmevio.Combo.WebClientShared
             UserData = userData;
             Workspace = new Grid();
             Messages = new List<string>();
-            IsHistoryGroupLoaded = true;
+            Sounds = new List<SoundType>();
+            ServiceErrors = new Dictionary<WebClientPlugin, ExceptionData>();
             TaskSchedulerFromSynchronizationContext = SynchronizationContext.Current != null ? TaskScheduler.FromCurrentSynchronizationContext() : TaskScheduler.Default;
             Globals.IWebClient = this;
         }
@@ -45,6 +46,12 @@ namespace Dalmevio.Combo.WebClientShared
         public Grid Workspace { get; private set; }
 
         public List<string> Messages { get; private set; }
+
+        /// <summary>The sounds played, in order.</summary>
+        public List<SoundType> Sounds { get; private set; }
+
+        /// <summary>The service error each plug-in shows (none: no error).</summary>
+        public Dictionary<WebClientPlugin, ExceptionData> ServiceErrors { get; private set; }
 
         public WebClientPlugin ActivePlugin { get; private set; }
 
@@ -58,6 +65,7 @@ namespace Dalmevio.Combo.WebClientShared
 
         public Settings Configuration { get { return Settings.Instance; } }
 
+        /// <summary>False until the host has loaded the history and alarm plug-ins' group and says so.</summary>
         public bool IsHistoryGroupLoaded { get; set; }
 
         public List<WebClientPlugin> PluginsToCloseAfterReload
@@ -129,6 +137,7 @@ namespace Dalmevio.Combo.WebClientShared
             plugins.Add(plugin);
             plugin.NeedToClose += onPluginNeedToClose;
             plugin.Initialize(this, MapControl, parameters);
+            ShowControl(plugin);
             plugin.ShownByShell();
             if (activate)
                 ActivePlugin = plugin;
@@ -141,6 +150,7 @@ namespace Dalmevio.Combo.WebClientShared
             plugin.IsClearingStarted = true;
             plugin.IsClosed = true;
             plugins.Remove(plugin);
+            CloseControl(plugin);
             if (ActivePlugin == plugin)
                 ActivePlugin = plugins.LastOrDefault();
         }
@@ -157,14 +167,17 @@ namespace Dalmevio.Combo.WebClientShared
 
         public void PlaySound(SoundType soundType)
         {
+            Sounds.Add(soundType);
         }
 
         public void ShowServiceErrorState(WebClientPlugin plugin, ExceptionData exceptionData)
         {
+            ServiceErrors[plugin] = exceptionData;
         }
 
         public void HideServiceErrorState(WebClientPlugin plugin)
         {
+            ServiceErrors.Remove(plugin);
         }
 
         /// <summary>Loads the objects of the user again (the engine hands them to the plug-ins).</summary>
