@@ -83,7 +83,7 @@ namespace Dalmevio.Map.MapWpfControlLibrary
         public int Scale { get; private set; }
 
         /// <summary>Where the user opened the context menu.</summary>
-        public ClientMapPoint ContextMenuInvocationGps { get; set; }
+        public ClientMapPoint ContextMenuInvocationGps { get; private set; }
 
         public void AddMapObjects(IEnumerable<MapObject> objects)
         {
