@@ -13,8 +13,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     public class ComboSTSIMFrame : ComboBaseForm { }
     public partial class ComboSTSIM151Frame : ComboBaseForm { }
     public partial class AccelerometerDeviceFrame : ComboBaseForm { }
-    /// <summary>No file of this window is in the repository.</summary>
-    public partial class ComboMotoGuardFrame : ComboBaseForm { }
 
     // DeviceDetector.OpenFile hands these windows their XML configurations; until the windows come
     // in, such a file is refused.

@@ -1,0 +1,79 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Dalmevio.Combo.Prog.Shared.DeviceData;
+using Dalmevio.Combo.Prog.Shared.Devices;
+using Dalmevio.Combo.Prog.Shared.Utils;
+using Dalmevio.Combo.Prog.Shared.Visualisation;
+using Xunit;
+
+namespace Dalmevio.Tests.ComboProg
+{
+    /// <summary>The MotoGuard window and the PersonalGps device, detected over TCP/IP (the stand-in device).</summary>
+    [Collection("ComboProg UI")]
+    public class UiOtherDevicesTests
+    {
+        public UiOtherDevicesTests()
+        {
+            Ui.Start();
+            Ui.Reset();
+        }
+
+        private static void Idle(Form w)
+        {
+            Assert.True(Ui.WaitFor(() => Ui.Field<DeviceData>(w, "deviceData") != null
+                && Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand") == ComboBaseForm.UserDemand.NONE
+                && !Ui.Field<System.ComponentModel.BackgroundWorker>(w, "backgroundWorker").IsBusy, 40000), "the window's request did not finish");
+        }
+
+        [Fact]
+        public void AMotoGuardOpensItsWindowThatReadsSavesAndWritesItsConfiguration()
+        {
+            string saved = Path.Combine(Ui.Dir, "motoguard-saved.combo");
+            string readSaved = Path.Combine(Ui.Dir, "motoguard-read.combo");
+            File.Delete(saved);
+            File.Delete(readSaved);
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 111 --sw 200 --swversion 123"))
+            {
+                Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is ComboMotoGuardFrame
+                    && ((Form)DeviceManager.instance().CurrentWindow).Visible, 40000), "MotoGuard window not opened");
+                Form w = (Form)DeviceManager.instance().CurrentWindow;
+                Idle(w);
+                Assert.True(device.WaitFor("read 0 128"));
+                StatusStrip strip = Ui.Field<StatusStrip>(w, "status_strip");
+                Assert.True(Ui.WaitFor(() => strip.Items["hard"].Text == "1.11" && strip.Items["vsoft"].Text == "1.23"));
+
+                Ui.NextFile = saved;
+                Ui.Post(() => Ui.Click(w, "zapiszJakoToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => File.Exists(saved) && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "not saved");
+                Assert.Equal(111, ((DeviceImageData)new FileSerializer().Deserialize(saved)).ShortDeviceVersion.HardwareVersion);
+
+                Ui.NextFile = readSaved;
+                Ui.Post(() => Ui.Click(w, "odczytajIZapiszDoPlikuToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => File.Exists(readSaved)), "read configuration not saved");
+
+                Ui.NextFile = saved;
+                Ui.Post(() => Ui.Click(w, "saveIntoDeviceToolStripMenuItem_Click"));
+                Assert.True(device.WaitFor("write 0 128", 20000), "file not written into the device");
+                Ui.NextFile = null;
+                Idle(w);
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        [Fact]
+        public void APersonalGpsHasNoWindowAndTheDetectorSaysSo()
+        {
+            Ui.ClearMessages();
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 1300 --sw 200"))
+            {
+                string noWindow = Dalmevio.Development.Translator.DbTranslator.Translate("LogError: DeviceManager. Dictionary has no visualisation pair for this type.");
+                Assert.NotNull(Ui.WaitForMessage(m => m == noWindow, 40000));
+                Assert.Null(DeviceManager.instance().CurrentWindow);
+                // As coded, the detection dialog stays open with the device kept as current.
+                Ui.Do(() => DeviceManager.instance().CurrentDevice = null);
+                Ui.Reset();
+            }
+        }
+    }
+}
