@@ -42,7 +42,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // Service users lose the main settings tab, the configuration read and write items and
             // the file menu.
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Service))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
             {
                 tabControl.TabPages.Remove(tbp_main);
                 odczytajKonfiguracjeToolStripMenuItem.Visible = false;
@@ -407,7 +407,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // The filters set here replace the translated filters from TranslateForm each time
             // settings are loaded.
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Free))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Normal))
             {
                 this.saveSettingsFileDialog.Filter = "333BF9C9FC8859FBCBEAC33219B913C2";
                 this.openSettingsFileDialog.Filter = "433A0F6F18275812953DCDDFD9D03913";

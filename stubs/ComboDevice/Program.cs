@@ -23,7 +23,7 @@ namespace Dalmevio.Stubs.ComboDevice
             "  status: [--fuel1 n] [--fuel2 n] [--in-voltage n] [--gps-voltage n] [--aerial-voltage n] [--add-voltage n]\n" +
             "  [--temperature n] [--gps-fix 0/1] [--satellites n] [--lat deg] [--lon deg] [--speed km/h] [--gsm-signal 0-31]\n" +
             "  [--gsm-registered 0/1] [--operator text] [--tilt-state 0/1/2] [--tilt-flags n] [--tilt-speed n]\n" +
-            "  [--tilt x,y,z,accidentX,accidentY,accidentZ (mg)]\n" +
+            "  [--tilt x,y,z,accidentX,accidentY,accidentZ (mg)] [--axes x,y,z (mg, an accelerometer's axes)]\n" +
             "stdin: 'inputs <mask>' sets the active inputs (sent at once while the program reads inputs).";
 
         static readonly Dictionary<string, string> options = new Dictionary<string, string>();

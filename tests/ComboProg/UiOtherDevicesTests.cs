@@ -75,5 +75,26 @@ namespace Dalmevio.Tests.ComboProg
                 Ui.Reset();
             }
         }
+
+        /// <summary>
+        /// The accelerometer's window gives its file dialogs hidden-string tokens as filters, which
+        /// FileDialog refuses: the window is not made and the detector shows the message of that failure.
+        /// </summary>
+        [Fact]
+        public void AnAccelerometerStopsAtItsHiddenFileFilters()
+        {
+            Ui.ClearMessages();
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 1070 --sw 0"))
+            {
+                // DeviceManager shows the message of the exception that creating the window threw.
+                string thrown = new System.Reflection.TargetInvocationException(null).Message;
+                Assert.NotNull(Ui.WaitForMessage(m => m == thrown, 40000));
+                // The cause: a hidden token given to FileDialog.Filter.
+                Assert.Contains("filter", Assert.Throws<System.Reflection.TargetInvocationException>(() => Ui.Do(() => new AccelerometerDeviceFrame())).InnerException.Message);
+                Assert.Null(DeviceManager.instance().CurrentWindow);
+                Ui.Do(() => DeviceManager.instance().CurrentDevice = null);
+                Ui.Reset();
+            }
+        }
     }
 }

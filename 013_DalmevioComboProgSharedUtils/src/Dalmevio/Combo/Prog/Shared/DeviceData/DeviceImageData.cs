@@ -27,6 +27,9 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
 
         public DeviceChartData DeviceChartData { get; set; }
 
+        /// <summary>A recorder's memory kept with the image (the accelerometer's data files).</summary>
+        public byte[] RegisterData { get; set; }
+
         public DeviceImageData()
         {
             image = new byte[IMAGE_SIZE];

@@ -31,6 +31,7 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string SavingData { get { return T("Trwa zapis danych. Proszę czekać..."); } }
         public string SavingOutput { get { return T("Trwa ustawianie wyjść. Proszę czekać..."); } }
         public string ClosingConnection { get { return T("Trwa zamykanie połączenia..."); } }
+        public string ActionCancelledByUser { get { return T("Operacja przerwana przez użytkownika."); } }
         public string ErrorApnName { get { return T("Niepoprawna nazwa APN."); } }
         public string ErrorApnPassword { get { return T("Niepoprawne hasło APN."); } }
         public string ErrorCompanyId { get { return T("Niepoprawny numer firmy."); } }

@@ -4,7 +4,6 @@ using Dalmevio.Combo.Prog.Shared.Communications;
 // DeviceManager registers, with their name, base and the constructor detection creates them with.
 namespace Dalmevio.Combo.Prog.Shared.Devices
 {
-    public class AccelerometerDevice : Device { public AccelerometerDevice(int a, Communication c) : base(a, c) { } }
     public class PersonalGpsDevice : Device { public PersonalGpsDevice(int a, Communication c) : base(a, c) { } }
     public class ComboGprsDevice : Device { public ComboGprsDevice(int a, Communication c) : base(a, c) { } }
     public class ComboGprsX25Device : ComboGprsDevice { public ComboGprsX25Device(int a, Communication c) : base(a, c) { } }

@@ -29,6 +29,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             progressBar = new ProgressBar { Location = new Point(12, 56), Size = new Size(336, 20), Style = ProgressBarStyle.Marquee };
             Controls.Add(lbl_text);
             Controls.Add(progressBar);
+            FormClosing += (s, e) =>
+            {
+                if (LoadingFormClosing != null)
+                    LoadingFormClosing(s, e);
+            };
         }
 
         /// <summary>Runs the action on the UI thread of the main window (at once when already there).</summary>
@@ -124,5 +129,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 }
             });
         }
+
+        /// <summary>Raised when the window closes (the user may close it to cancel the operation).</summary>
+        public static event FormClosingEventHandler LoadingFormClosing;
     }
 }

@@ -12,7 +12,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     public partial class ComboGprsFrame : ComboBaseForm { }
     public class ComboSTSIMFrame : ComboBaseForm { }
     public partial class ComboSTSIM151Frame : ComboBaseForm { }
-    public partial class AccelerometerDeviceFrame : ComboBaseForm { }
 
     // DeviceDetector.OpenFile hands these windows their XML configurations; until the windows come
     // in, such a file is refused.
