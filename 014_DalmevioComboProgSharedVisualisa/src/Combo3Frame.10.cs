@@ -6,20 +6,10 @@ using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
-using Dalmevio.Combo.Prog.Shared.Xml;
 using System.Xml.Serialization;
 using Dalmevio.Combo.Prog.Shared;
-using Dalmevio.Combo.Prog.Shared.Data.Db;
-using Dalmevio.Combo.Prog.Shared.Data.Db.Entities;
-using Dalmevio.Combo.Prog.Shared.Data.Dao;
-using Dalmevio.Combo.Prog.Shared.Exceptions;
 using Dalmevio.Combo.Prog.Shared.Utils;
 using log4net;
-using TaskManager;
-using TaskManager.CancellationTask;
-using XmlData;
-using Dalmevio.Development.DbTranslator;
-using Dalmevio.Combo.SerialPortReseter;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {

@@ -1,11 +1,6 @@
 using Dalmevio.Combo.Prog.Data;
-using Dalmevio.Combo.Prog.Shared.Database;
-using Dalmevio.Combo.Prog.Shared.Helpers;
-using Dalmevio.Combo.Prog.Shared.Helpers.Mediator;
-using Dalmevio.Combo.Prog.Shared.Settings;
 using Dalmevio.Combo.Prog.Utils;
 using log4net;
-using SharedXml;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

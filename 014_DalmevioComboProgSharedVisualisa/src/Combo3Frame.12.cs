@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Shared.Communications;
 using Dalmevio.Combo.Prog.Shared.Configuration;
-using Dalmevio.Combo.Prog.Shared.Controlers.Menu;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Firmware;
@@ -14,7 +13,6 @@ using Dalmevio.Combo.Prog.Shared.Utils.Serialization;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Combo.Prog.XmlData.Combo3;
-using Dalmevio.Combo.Prog.XmlData.DeviceData;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {

@@ -2,14 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using Dalmevio.Combo.Prog.Data;
-using Dalmevio.Combo.Prog.Shared.Control;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.Properties;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Combo.Prog.XmlData.Combo3;
-using Combo3Bin2Xml;
-using Tachograph;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {

@@ -2,14 +2,10 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Dalmevio.Combo.Prog.Shared.Communication;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Combo.Prog.XmlData.Combo3;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.Orders;
-using Dalmevio.Combo.Prog.Shared.Visualisation.ControlsMediators;
-using Dalmevio.Combo.Prog.Shared.Visualisation.Controls;
 using Dalmevio.Development.Translator;
 using log4net;
 

@@ -9,27 +9,17 @@ using log4net;
 
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Development.Translator;
-using Dalmevio.Utils.SystemUtils;
-using Dalmevio.Utils.Windows.Forms.Controls.ReadingProgress;
 
-using Dalmevio.Combo.Prog.Communication;
-using Dalmevio.Combo.Prog.Configuration;
 
-using Dalmevio.Combo.Prog.Data.Combo3;
 
-using Dalmevio.Combo.Prog.Devices;
-using Dalmevio.Combo.Prog.Devices.Updater;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Communications;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.StatusChecker;
 using Dalmevio.Combo.Prog.Shared.Utils;
 using Dalmevio.Combo.Prog.Shared.Visualisation;
-using Dalmevio.Combo.Prog.Shared.Visualisation.ConfigurationControl;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
-using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl;
 
 using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Combo.Prog.XmlData.Combo3;

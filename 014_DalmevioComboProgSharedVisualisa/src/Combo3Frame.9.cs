@@ -5,22 +5,14 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Threading;
 using Dalmevio.Combo.Prog.XmlData;
-using Dalmevio.Combo.Prog.SharedXml.Combo3;
 using Dalmevio.Combo.Prog.Shared.Communications;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.XmlData.Combo3;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using Combo3Bin2XmlConverter;
 using Dalmevio.Combo.Prog.Utils;
-using Dalmevio.Combo.Prog.Shared.SharedXml;
-using Dalmevio.Combo.Prog.Shared.Validation;
 using System.Drawing;
-using Dalmevio.Combo.Prog.Shared.Translation;
-using Dalmevio.Combo.Prog.Shared.Locations;
 using Dalmevio.Combo.Prog.Shared.Configuration;
-using Dalmevio.Combo.Prog.XmlData.Common;
-using Dalmevio.Combo.Prog.Shared.Presentation;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation {
     public partial class Combo3Frame : ComboBaseForm, ICanFuelControlMediator, ICanEdwControlMediator, ICardReaderControlMediator {

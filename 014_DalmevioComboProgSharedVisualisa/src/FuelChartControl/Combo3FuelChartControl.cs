@@ -50,7 +50,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
         CharacteristicType characteristicType;
 
         private FuelSourceEnum fuelSource;
-        private FuelConsts.TankType tankType = FuelConsts.TankType.none;
+        private FuelConsts.TankType tankType = FuelConsts.TankType.NONE;
         private String title = DbTranslator.Translate(@"Fuel level from voltage");
         private String xTitle = DbTranslator.Translate(@"Voltage [V]");
         private String xTitleCan = DbTranslator.Translate(@"Speed [ADC]");
@@ -85,7 +85,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
                 if (state == State.NEW)
                     return;
 
-                Tank = FuelConsts.TankType.none;
+                Tank = FuelConsts.TankType.NONE;
 
                 if (deviceData != null)
                 {
@@ -116,7 +116,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
         {
             set
             {
-                if (value == FuelSourceEnum.can)
+                if (value == FuelSourceEnum.Can)
                     showAlternateChart.Text = DbTranslator.Translate(@"Fuel view");
                 else
                     showAlternateChart.Text = DbTranslator.Translate(@"Voltage view");
@@ -141,13 +141,13 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
 
                 switch (tankType)
                 {
-                    case FuelConsts.TankType.first:
+                    case FuelConsts.TankType.TANK1:
                         title = DbTranslator.Translate(@"Fuel level from voltage (high tank)");
                         break;
-                    case FuelConsts.TankType.second:
+                    case FuelConsts.TankType.TANK2:
                         title = DbTranslator.Translate(@"Fuel level from voltage (low tank)");
                         break;
-                    case FuelConsts.TankType.difference:
+                    case FuelConsts.TankType.DOUBLE:
                         title = DbTranslator.Translate(@"Fuel level from voltage (high tank - low tank)");
                         break;
                     default:
@@ -195,7 +195,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
         {
             set
             {
-                if (FuelSource != FuelSourceEnum.can)
+                if (FuelSource != FuelSourceEnum.Can)
                     tank1Voltage = value * voltageDegree;
                 else
                     tank1Voltage = value;
@@ -211,7 +211,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
         {
             set
             {
-                if (FuelSource != FuelSourceEnum.can)
+                if (FuelSource != FuelSourceEnum.Can)
                     tank2Voltage = value * voltageDegree;
                 else
                     tank2Voltage = value;
@@ -242,7 +242,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
         /// </summary>
         void Instance_OnFuelVoltageValueAdded(FuelVoltageValueInfo newValue, FuelVoltageValueInfo first, bool canBeNewPointAdded)
         {
-            voltageInTimeCurve.AddPoint(new PointPair((newValue.DateTime - first.DateTime).TotalSeconds, newValue.Value));
+            voltageInTimeCurve.AddPoint(new PointPair((newValue.Time - first.Time).TotalSeconds, newValue.Voltage));
         }
 
         private void TranslateControl()
@@ -337,7 +337,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
 
             InitGraphPane(zgc.GraphPane, Title, yTitle, new Axis.ScaleTitleEventHandler(XAxis_ScaleTitleEvent));
 
-            InitGraphPane(voltageGraphControl.GraphPane, "", FuelSource == FuelSourceEnum.can ? DbTranslator.Translate(@"Voltage [CAN]") : DbTranslator.Translate(@"Voltage [V]"), new Axis.ScaleTitleEventHandler(XAxis_ScaleTitleEvent2));
+            InitGraphPane(voltageGraphControl.GraphPane, "", FuelSource == FuelSourceEnum.Can ? DbTranslator.Translate(@"Voltage [CAN]") : DbTranslator.Translate(@"Voltage [V]"), new Axis.ScaleTitleEventHandler(XAxis_ScaleTitleEvent2));
 
             InitFuelLevelVoltage();
             InitCharacteristicCurve();
@@ -355,7 +355,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
 
         private void InitVoltageInTimeCurve()
         {
-            voltageInTimeCurve = voltageGraphControl.GraphPane.AddCurve(FuelSource == FuelSourceEnum.can ? DbTranslator.Translate(@"Voltage [CAN] vs. time") : DbTranslator.Translate(@"Voltage [V] vs. time"), new PointPairList(), Color.Gray, SymbolType.Circle);
+            voltageInTimeCurve = voltageGraphControl.GraphPane.AddCurve(FuelSource == FuelSourceEnum.Can ? DbTranslator.Translate(@"Voltage [CAN] vs. time") : DbTranslator.Translate(@"Voltage [V] vs. time"), new PointPairList(), Color.Gray, SymbolType.Circle);
             voltageInTimeCurve.Line.Fill = new Fill(Color.White, Color.Gray, 45F);
             voltageInTimeCurve.Symbol.Fill = new Fill(Color.Red);
             voltageInTimeCurve.Symbol.Size = 3;
@@ -408,7 +408,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
 
         private string XAxis_ScaleTitleEvent(Axis axis)
         {
-            if (FuelSource == FuelSourceEnum.can)
+            if (FuelSource == FuelSourceEnum.Can)
                 return xTitleCan;
             else
                 return xTitle;
@@ -501,7 +501,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
                 {
                     fuelLevelPointer.IsVisible = true;
 
-                    if (tankType == FuelConsts.TankType.first)
+                    if (tankType == FuelConsts.TankType.TANK1)
                     {
                         double currentFuelLevel = getCurrentFuelLevel(characteristicCurve, tank1Voltage);
                         voltageValueLabel.Text = DbTranslator.Translate(@"Voltage") + tank1Voltage.ToString("F3") + "  " + DbTranslator.Translate(@"Fuel level") + " "
@@ -527,7 +527,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
                 fuelLevelPointer.IsVisible = false;
                 fuelVoltageAcc.IsVisible = true;
 
-                if (tankType == FuelConsts.TankType.first)
+                if (tankType == FuelConsts.TankType.TANK1)
                 {
                     FuelResultsManager.Instance.AddFuelVoltage(tank1Voltage);
 
@@ -543,7 +543,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
                     zgc.AxisChange();
                     zgc.Refresh();
                 }
-                else if (tankType == FuelConsts.TankType.second)
+                else if (tankType == FuelConsts.TankType.TANK2)
                 {
                     FuelResultsManager.Instance.AddFuelVoltage(tank2Voltage);
 
@@ -559,7 +559,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
                     zgc.AxisChange();
                     zgc.Refresh();
                 }
-                else if (tankType == FuelConsts.TankType.difference)
+                else if (tankType == FuelConsts.TankType.DOUBLE)
                 {
                     // In the difference mode the value recorded is tank1 minus tank2, so it can be
                     // negative. The axis minimum is still clamped to 0 in SetTmpCurvePosition.
@@ -768,21 +768,21 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
         /// </summary>
         public void WriteToXmlDeviceData(Combo3DeviceData deviceData)
         {
-            if (Tank == FuelConsts.TankType.first)
+            if (Tank == FuelConsts.TankType.TANK1)
             {
                 deviceData.CalibrationData.FuelCan1 = calibrationData.FuelCan1;
                 deviceData.CalibrationData.FuelMaxADC1 = calibrationData.FuelMaxADC1;
                 deviceData.CalibrationData.FuelMinADC1 = calibrationData.FuelMinADC1;
                 Array.Copy(calibrationData.FuelTable1, deviceData.CalibrationData.FuelTable1, calibrationData.FuelTable1.Length);
             }
-            else if (Tank == FuelConsts.TankType.second)
+            else if (Tank == FuelConsts.TankType.TANK2)
             {
                 deviceData.CalibrationData.FuelCan2 = calibrationData.FuelCan2;
                 deviceData.CalibrationData.FuelMaxADC2 = calibrationData.FuelMaxADC2;
                 deviceData.CalibrationData.FuelMinADC2 = calibrationData.FuelMinADC2;
                 Array.Copy(calibrationData.FuelTable2, deviceData.CalibrationData.FuelTable2, calibrationData.FuelTable2.Length);
             }
-            tankType = FuelConsts.TankType.none;
+            tankType = FuelConsts.TankType.NONE;
 
             Init();
         }
@@ -797,12 +797,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
             double minAdc, maxAdc;
             List<FuelPointInfo> pointsList = ToFuelPointInfoList(characteristicCurve, out minAdc, out maxAdc);
 
-            if (Tank == FuelConsts.TankType.first)
+            if (Tank == FuelConsts.TankType.TANK1)
             {
                 calibrationData.FuelMaxADC1 = (int)maxAdc;
                 calibrationData.FuelMinADC1 = (int)minAdc;
             }
-            else if (Tank == FuelConsts.TankType.second)
+            else if (Tank == FuelConsts.TankType.TANK2)
             {
                 calibrationData.FuelMaxADC2 = (int)maxAdc;
                 calibrationData.FuelMinADC2 = (int)minAdc;
@@ -882,13 +882,13 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
                 //а можно прочитать из образа устройства
                 ReadCharacteristicFromImage();
 
-                if (Tank == FuelConsts.TankType.first)
+                if (Tank == FuelConsts.TankType.TANK1)
                     image.DeviceChartData.tank1 = GetPoints(characteristicCurve);
 
-                if (Tank == FuelConsts.TankType.second)
+                if (Tank == FuelConsts.TankType.TANK2)
                     image.DeviceChartData.tank2 = GetPoints(characteristicCurve);
 
-                if (Tank == FuelConsts.TankType.difference)
+                if (Tank == FuelConsts.TankType.DOUBLE)
                     image.DeviceChartData.tank12 = GetPoints(characteristicCurve);
             }
         }
@@ -912,21 +912,21 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
 
                 PointPairList list = null;
 
-                if (tankType == FuelConsts.TankType.first)
+                if (tankType == FuelConsts.TankType.TANK1)
                 {
                     if (calibrationData.FuelCan1 == 0)
                         return;
 
                     list = ReadPointsFromImage();
                 }
-                else if (tankType == FuelConsts.TankType.second)
+                else if (tankType == FuelConsts.TankType.TANK2)
                 {
                     if (calibrationData.FuelCan2 == 0)
                         return;
 
                     list = ReadPointsFromImage();
                 }
-                else if (tankType == FuelConsts.TankType.difference)
+                else if (tankType == FuelConsts.TankType.DOUBLE)
                 {
                     if (calibrationData.FuelCan1 == 0)
                         return;
@@ -973,7 +973,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
             double minAdc;
             int maxData;
 
-            if (Tank == FuelConsts.TankType.first)
+            if (Tank == FuelConsts.TankType.TANK1)
             {
                 maxAdc = calibrationData.FuelMaxADC1Converted;
                 minAdc = calibrationData.FuelMinADC1Converted;
@@ -1052,7 +1052,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
 
             SetControlEnabled(btn_write, true);
 
-            if (tankType == FuelConsts.TankType.none && OnTypeDefinedNeed != null)
+            if (tankType == FuelConsts.TankType.NONE && OnTypeDefinedNeed != null)
                 OnTypeDefinedNeed(this, null);
 
             WriteCharacteristicToDeviceImage();
@@ -1446,7 +1446,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
             {
                 voltageGraphControl.Visible = false;
                 zgc.Visible = true;
-                showAlternateChart.Text = FuelSourceEnum.can == FuelSource ? DbTranslator.Translate(@"Fuel view") : DbTranslator.Translate(@"Voltage view");
+                showAlternateChart.Text = FuelSourceEnum.Can == FuelSource ? DbTranslator.Translate(@"Fuel view") : DbTranslator.Translate(@"Voltage view");
             }
             chart1 = !chart1;
         }

@@ -65,6 +65,8 @@ namespace Dalmevio.Combo.Prog.Data.Data.FuelChart
         public void AddFuelVoltage(double voltage)
         {
             FuelVoltageValues.Add(new FuelVoltageValueInfo(voltage, DateTime.Now));
+            if (OnFuelVoltageValueAdded != null)
+                OnFuelVoltageValueAdded(FuelVoltageValues[FuelVoltageValues.Count - 1], FuelVoltageValues[0], true);
         }
 
         public void AddFuelPointInfo(double x, double y)
@@ -89,5 +91,10 @@ namespace Dalmevio.Combo.Prog.Data.Data.FuelChart
         {
             FuelVoltageValues.Clear();
         }
+    
+        /// <summary>A voltage was added; first is the first voltage of the calibration.</summary>
+        public delegate void OnFuelVoltageValueAddedHandler(FuelVoltageValueInfo newValue, FuelVoltageValueInfo first, bool canBeNewPointAdded);
+
+        public event OnFuelVoltageValueAddedHandler OnFuelVoltageValueAdded;
     }
 }

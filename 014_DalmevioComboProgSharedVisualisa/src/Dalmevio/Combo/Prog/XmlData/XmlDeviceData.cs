@@ -1,27 +1,5 @@
 using System;
 
-namespace Dalmevio.Combo.Prog.XmlData.Combo3
-{
-    /// <summary>XML configuration of a Combo3 device (its window, Combo3Frame, comes in under its own issue).</summary>
-    [Serializable]
-    public class Combo3DeviceData
-    {
-    }
-
-    public enum AccelerationState { Off, Supervision, On, Forbidden }
-
-    /// <summary>Super-tilt (accelerometer) readings of a Combo3 device.</summary>
-    public class Combo3AccelerationData
-    {
-        public bool IsAccelerometerConnected;
-        public double MomentaryAccelerationX, MomentaryAccelerationY, MomentaryAccelerationZ;
-        public double AccidentAccelerationX, AccidentAccelerationY, AccidentAccelerationZ;
-        public double AccidentSpeed;
-        public bool AccidentInclination, AccidentX, AccidentY, AccidentZ, Blocked, Ignition, TowingX, TowingY;
-        public AccelerationState SystemState;
-    }
-}
-
 namespace Dalmevio.Combo.Prog.XmlData.ComboCan
 {
     /// <summary>XML configuration of a ComboCan device (its window comes in under its own issue).</summary>

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Dalmevio.Combo.Prog.Data.Data.FuelChart;
 
 namespace Dalmevio.Combo.Prog.Shared.DeviceData
@@ -13,5 +15,17 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
         public FuelPointInfo[] tank1;
         public FuelPointInfo[] tank2;
         public FuelPointInfo[] tank12;
+
+        /// <summary>The lowest and highest reading among the points of the tanks.</summary>
+        public double FuelAdcMin { get { return Points().Select(p => p.XVal).DefaultIfEmpty().Min(); } }
+        public double FuelAdcMax { get { return Points().Select(p => p.XVal).DefaultIfEmpty().Max(); } }
+
+        public List<FuelPointInfo> Tank1Values { get { return tank1 == null ? null : new List<FuelPointInfo>(tank1); } }
+        public List<FuelPointInfo> Tank2Values { get { return tank2 == null ? null : new List<FuelPointInfo>(tank2); } }
+
+        private IEnumerable<FuelPointInfo> Points()
+        {
+            return (tank1 ?? new FuelPointInfo[0]).Concat(tank2 ?? new FuelPointInfo[0]);
+        }
     }
 }

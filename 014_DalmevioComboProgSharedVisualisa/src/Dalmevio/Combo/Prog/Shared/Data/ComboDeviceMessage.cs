@@ -45,5 +45,7 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string ShortOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo"; } }
         public string FullSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo|" + T("Konfiguracja z charakterystyką paliwa") + "|*.kchar"; } }
         public string ShortSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo"; } }
+            public string ErrorPort { get { return T("Niepoprawny port (1-65535)."); } }
+        public string ErrorPrefix { get { return T("Niepoprawny prefiks."); } }
     }
 }

@@ -49,5 +49,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
             get { return (double)nud_level.Value; }
             set { nud_level.Value = (decimal)value; }
         }
+    
+        /// <summary>The reading is a CAN value instead of a voltage for the CAN source.</summary>
+        public void SetSource(Dalmevio.Combo.Prog.Utils.FuelSourceEnum source)
+        {
+            Controls[0].Text = DbTranslator.Translate(source == Dalmevio.Combo.Prog.Utils.FuelSourceEnum.Can ? "Wartość CAN" : "Napięcie [V]");
+        }
     }
 }
