@@ -853,7 +853,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			// is closed, so no read runs on a closed link.
 			tmr_status.Stop();
 			WaitForEndAsyncReadStatus();
-			DeviceManager.instance().DeviceDetectorForm.ShowWindow(clear: true);
+			DeviceManager.instance().DeviceDetectorForm.ShowWindow(true);
 			DeviceManager.instance().CurrentWindow = null;
 			DeviceManager.instance().CurrentDevice = null;
 			if (currentDevice != null && currentDevice.Communication != null)

@@ -19,7 +19,6 @@ using System.Text.RegularExpressions;
 
 
 using log4net;
-using Dalmevio.Combo.Prog.Shared.DeviceData.Parameters;
 
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation

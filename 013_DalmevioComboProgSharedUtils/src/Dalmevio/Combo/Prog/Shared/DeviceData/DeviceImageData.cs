@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.Xml.Serialization;
 
@@ -12,6 +14,7 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
     /// </summary>
     [Serializable]
     [XmlInclude(typeof(Combo2DeviceImageData))]
+    [XmlInclude(typeof(OpenComboDeviceImageData)), XmlInclude(typeof(OCSSIMDeviceImageData))]
     public class DeviceImageData
     {
         /// <summary>Size of the configuration memory in bytes.</summary>
@@ -108,6 +111,33 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
             byte[] text = Encoding.ASCII.GetBytes(value ?? "");
             for (int i = 0; i < length; i++)
                 image[address + i] = i < text.Length ? text[i] : (byte)0;
+        }
+
+        /// <summary>The members of an enum whose bits are set at the address (bit n: the n-th member).</summary>
+        protected T[] GetFlags<T>(int address) where T : Enum
+        {
+            List<T> ret = new List<T>();
+            foreach (T member in Enum.GetValues(typeof(T)))
+            {
+                if (GetBit(address, Convert.ToInt32(member)))
+                    ret.Add(member);
+            }
+            return ret.ToArray();
+        }
+
+        /// <summary>Sets the bits of the given members at the address and clears the others.</summary>
+        protected void SetFlags<T>(int address, T[] members) where T : Enum
+        {
+            image[address] = 0;
+            foreach (T member in members ?? new T[0])
+                SetBit(address, Convert.ToInt32(member), true);
+        }
+
+        /// <summary>Latitude and longitude (4 bytes each, signed, millionths of a degree) as text.</summary>
+        protected string GetCoordinates(int address)
+        {
+            return (BitConverter.ToInt32(image, address) / 1e6).ToString("0.000000", CultureInfo.InvariantCulture) + " "
+                + (BitConverter.ToInt32(image, address + 4) / 1e6).ToString("0.000000", CultureInfo.InvariantCulture);
         }
     }
 }

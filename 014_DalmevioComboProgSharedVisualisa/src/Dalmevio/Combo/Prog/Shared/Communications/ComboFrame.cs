@@ -22,6 +22,7 @@ namespace Dalmevio.Combo.Prog.Shared.Communications
     ///                       by itself whenever its inputs change
     /// FIRMWARE_START size(4), FIRMWARE_BLOCK offset(4) bytes, FIRMWARE_END sum(4) -> 1 ok / 0 not
     /// SUPER_TILT_ENABLE  -> 1
+    /// GPRS_CONNECT ip(4) port(2) -> 1 (the device connects to that server over GPRS)
     /// </code>
     /// </summary>
     public static class ComboFrame
@@ -41,6 +42,7 @@ namespace Dalmevio.Combo.Prog.Shared.Communications
         public const byte FIRMWARE_BLOCK = 0x0A;
         public const byte FIRMWARE_END = 0x0B;
         public const byte SUPER_TILT_ENABLE = 0x0C;
+        public const byte GPRS_CONNECT = 0x4C;
         public const byte REFUSED = 0x7F;
 
         public const byte STATUS_GENERAL = 0;
