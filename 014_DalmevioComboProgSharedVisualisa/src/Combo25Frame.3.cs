@@ -10,7 +10,7 @@ using Dalmevio.Combo.Prog.Data;
 using Dalmevio.Combo.Prog.Data.Data.FuelChart;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Data;
-using Dalmevio.Combo.Prog.Shared.Data.ComboCarData;
+using static Dalmevio.Combo.Prog.Shared.Data.ComboCarData;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.DeviceData.Data.Enums;
 using Dalmevio.Combo.Prog.Shared.Devices;

@@ -129,13 +129,13 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // Fuel 1 without Fuel 2 means CAN measurement only: the tank-1 chart is locked and the
             // CAN tab is enabled.
-            if (checkedOptions.Contains(ComboCarData.CanExpanderOption.Paliwo1) && !checkedOptions.Contains(ComboCarData.CanExpanderOption.Paliwo2))
+            if (checkedOptions.Contains(ComboCarData.CanExpanderOption.FUEL_1) && !checkedOptions.Contains(ComboCarData.CanExpanderOption.FUEL_2))
             {
                 //Jeżeli jest aktywny tylko 1 zbiornik, to pokaż tylko 1 zbiornik i blokuj tankowanie
                 ((Combo26DeviceImageData)deviceData.DeviceImageData).SetPaliwo1PomiarCanExpanderICharakterystyka(false);
                 EnableCanExpander(true, true);
             }
-            else if (checkedOptions.Contains(ComboCarData.CanExpanderOption.Paliwo1) && checkedOptions.Contains(ComboCarData.CanExpanderOption.Paliwo2))
+            else if (checkedOptions.Contains(ComboCarData.CanExpanderOption.FUEL_1) && checkedOptions.Contains(ComboCarData.CanExpanderOption.FUEL_2))
             {
                 //Paliwo 1 pomiar przez CAN Expander i Charakterystyka
                 

@@ -96,6 +96,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
         private void DeviceDetectorForm_Load(object sender, EventArgs e)
         {
+            InitComboCarData();
             checkInstallationFilesToSend();
         }
 

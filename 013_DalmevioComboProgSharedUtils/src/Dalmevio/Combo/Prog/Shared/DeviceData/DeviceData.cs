@@ -24,6 +24,12 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
         /// <summary>Filled by a GPS/GSM status read, null otherwise.</summary>
         public GsmStatusData GsmStatus { get; set; }
 
+        /// <summary>Filled by a CAN expander status read, null otherwise.</summary>
+        public DeviceCanExpanderData DeviceCanExpanderData { get; set; }
+
+        /// <summary>Filled by a CAN translator status read, null otherwise.</summary>
+        public DeviceCanTranslatorData DeviceCanTranslatorData { get; set; }
+
         public DeviceData()
         {
         }
@@ -82,6 +88,34 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
             SignalLevel = b[12];
             Registered = b[13] != 0;
             Operator = System.Text.Encoding.ASCII.GetString(b, 14, 16).TrimEnd('\0');
+        }
+    }
+
+    /// <summary>
+    /// What the CAN expander reads from the vehicle. On the wire (CAN expander status block): 0 fuel
+    /// in litres (2), 2 fuel in percent, 3 distance in km (4), 7 engine rotations per minute (2).
+    /// </summary>
+    public class DeviceCanExpanderData
+    {
+        public int Fuel, FuelPercent, Distance, Rotation;
+
+        public DeviceCanExpanderData(byte[] b)
+        {
+            Fuel = b[0] | (b[1] << 8);
+            FuelPercent = b[2];
+            Distance = BitConverter.ToInt32(b, 3);
+            Rotation = b[7] | (b[8] << 8);
+        }
+    }
+
+    /// <summary>State of the CAN translator: 0 alarm (1 when the vehicle's alarm is on).</summary>
+    public class DeviceCanTranslatorData
+    {
+        public bool Alarm;
+
+        public DeviceCanTranslatorData(byte[] b)
+        {
+            Alarm = b[0] != 0;
         }
     }
 }

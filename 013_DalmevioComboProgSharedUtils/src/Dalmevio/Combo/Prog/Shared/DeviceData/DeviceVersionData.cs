@@ -68,5 +68,11 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
                 ret = SerialNumber.CompareTo(other.SerialNumber);
             return ret;
         }
-    }
+    
+        /// <summary>Version x100 of the CAN expander the device carries, null when none is known.</summary>
+        public int? CanExapnderVersion { get; set; }
+
+        /// <summary>Version x100 of the CAN translator the device carries, null when none is known.</summary>
+        public int? CanTranslatorVersion { get; set; }
+}
 }

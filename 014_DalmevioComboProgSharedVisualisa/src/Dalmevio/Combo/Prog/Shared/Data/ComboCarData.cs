@@ -1,16 +1,52 @@
 using System.Collections.Generic;
-using System.Xml.Linq;
 
 namespace Dalmevio.Combo.Prog.Shared.Data
 {
     /// <summary>
-    /// The car database the CAN-reading windows choose vehicles from: the car names (CarData) and
-    /// their XML descriptions (XmlCarData), loaded by ProgDbTools.
+    /// One car of the car database that the CAN windows choose vehicles from (loaded by
+    /// ProgDbTools): its type, marque and model, and for the CAN expander and the CAN translator the
+    /// table file it needs (a descriptor, the key of CanExpanderFiles / CanTranslatorFiles), the car
+    /// ID bytes written with it, the lowest module version it needs and the options it offers.
     /// </summary>
-    public static class ComboCarData
+    public class ComboCarData
     {
-        public static List<string> CarData;
+        /// <summary>What a CAN expander can read from a car.</summary>
+        public enum CanExpanderOption { FUEL_1, FUEL_2, ROTATION }
 
-        public static List<XElement> XmlCarData;
+        /// <summary>A function a CAN translator offers for a car.</summary>
+        public class CanTranslatorOption
+        {
+            public string Name { get; set; }
+
+            public override string ToString()
+            {
+                return Name;
+            }
+        }
+
+        public static List<ComboCarData> CarData;
+
+        public static List<ComboCarData> XmlCarData;
+
+        /// <summary>CAN expander tables (256 bytes) by descriptor.</summary>
+        public static Dictionary<string, byte[]> CanExpanderFiles;
+
+        /// <summary>CAN translator tables (256 bytes) by descriptor.</summary>
+        public static Dictionary<string, byte[]> CanTranslatorFiles;
+
+        public string CarType { get; set; }
+        public string CarMarque { get; set; }
+        public string CarModel { get; set; }
+
+        public string CanExpanderDataDescriptor { get; set; }
+        public byte[] CanExpanderCarIdBytes { get; set; }
+        public string CanExpanderVersion { get; set; }
+        public List<CanExpanderOption> CanExpanderOptions { get; set; }
+
+        public string CanTranslatorDataDescriptor { get; set; }
+        public byte[] CanTranslatorCarIdBytes { get; set; }
+        public byte[] CanTranslatorData { get; set; }
+        public string CanTranslatorVersion { get; set; }
+        public List<CanTranslatorOption> CanTranslatorOptions { get; set; }
     }
 }

@@ -28,6 +28,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             grp_analogRotations = new GroupBox { Location = new Point(8, 130), Size = new Size(400, 40), Text = DbTranslator.Translate("Obroty analogowe") };
             Controls.Add(grp_analogRotations);
+            grp_analogRotations.Controls.Add(chb_edwRotation);
         }
 
         public int EDWTabAddress { get; set; }
@@ -68,5 +69,23 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 image.image[EDWTabAddress + i] = (byte)values[i].Value;
             }
         }
-    }
+    
+        /// <summary>Ticked while the CAN expander gives the EDW the engine rotations (its ROTATION option).</summary>
+        private readonly CheckBox chb_edwRotation = new CheckBox { Location = new Point(8, 16), Size = new Size(380, 20), AutoCheck = false, Text = DbTranslator.Translate("Obroty z CAN expandera") };
+
+        public bool IsEDWRotationEnabled
+        {
+            get { return chb_edwRotation.Checked; }
+        }
+
+        public void EnableEdwRotationRotationCheckBox()
+        {
+            chb_edwRotation.Checked = true;
+        }
+
+        public void DisableEdwRotationCheckBox()
+        {
+            chb_edwRotation.Checked = false;
+        }
+}
 }
