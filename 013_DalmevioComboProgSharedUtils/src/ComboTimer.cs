@@ -53,5 +53,6 @@ namespace Dalmevio.Combo.Prog.Shared.Utils
         public const string LoadingDataTask = "LoadingDataTask";
         public const string DetectDeviceMethodTask = "DetectDeviceMethodTask";
         public const string CheckUnknownDeviceTask = "CheckUnknownDeviceTask";
+        public const string Combo25LoadingDataTask = "Combo25LoadingDataTask";
     }
 }

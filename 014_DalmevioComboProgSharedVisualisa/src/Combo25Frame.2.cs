@@ -6,16 +6,9 @@ using log4net;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
-using Dalmevio.Combo.Prog.Shared.Visualisation.Controls.USB;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl;
 using Dalmevio.Combo.Prog.Shared.Data;
-using Dalmevio.Combo.Prog.Shared.Data.Controls;
-using Dalmevio.Combo.Prog.Shared.Data.Validation;
-using Dalmevio.Combo.Prog.Statistics.Charts;
-using Dalmevio.Combo.Prog.Shared.ConfigDataManagement;
-using XmlData.v1_0;
-using SharedXml.v1_0;
 using Dalmevio.Combo.Prog.Shared.DeviceData.MemoryAccessValidation;
 using Dalmevio.Combo.Prog.Data;
 
@@ -143,7 +136,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             c2id.SetGprsEnabled(chb_allow_gprs.Checked);
             c2id.SetRoaming(chb_roaming_gprs.Checked);
-            c2id.SetContinou(chb_continous_gprs.Checked);
+            c2id.SetContinous(chb_continous_gprs.Checked);
             // When a fixed APN is set, InitKomunikacja fills this box with
             // Constants.StringValue.None; that text is not written back, so the stored APN name
             // stays untouched.
@@ -425,7 +418,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             #endregion
 
             #region Database
-            if (fz == null)//Projekt nie będzie miał tych możliwości.
+            if (SaveToDb == null)//Projekt nie będzie miał tych możliwości.
             {
                 bazaDanychToolStripMenuItem.Visible = false;
             }
@@ -434,7 +427,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // User role hides advanced groups and editing, and for software type 400 also removes
             // the communication tab. Roles other than User and Administrator leave visibility as
             // it was.
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.User))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Normal))
             {
                 grp_zkonfiguacja.Visible = false;
                 grp_zkomunikacja.Visible = false;
@@ -458,7 +451,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 }
                 odczytajIZapiszDoPlikuToolStripMenuItem.Visible = false;
             }
-            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Administrator))
+            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
             {
                 grp_zkonfiguacja.Visible = true;
                 grp_zkomunikacja.Visible = true;

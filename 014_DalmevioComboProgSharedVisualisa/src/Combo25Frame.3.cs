@@ -12,7 +12,6 @@ using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Data;
 using static Dalmevio.Combo.Prog.Shared.Data.ComboCarData;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
-using Dalmevio.Combo.Prog.Shared.DeviceData.Data.Enums;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Utils;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
@@ -105,7 +104,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [ExcludeFromCodeCoverage]
         private void tbc_properties_SelectedIndexChanged_Calibration(object sender, EventArgs e)
         {
-            if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_skalowanie_paliwa"])
+            if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_calibration"])
             {
                 fuelChartControl.Focus();
             }
@@ -181,15 +180,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 if (cht.Tank1 == true)
                 {
-                    fuelChartControl.Tank = FuelConsts.TankType.TANK_1;
+                    fuelChartControl.Tank = FuelConsts.TankType.TANK1;
                 }
                 else if (cht.Tank12 == true)
                 {
-                    fuelChartControl.Tank = FuelConsts.TankType.TANK_1_AND_2;
+                    fuelChartControl.Tank = FuelConsts.TankType.DOUBLE;
                 }
                 else if (cht.Tank2 == true)
                 {
-                    fuelChartControl.Tank = FuelConsts.TankType.TANK_2;
+                    fuelChartControl.Tank = FuelConsts.TankType.TANK2;
                 }
                 else
                 {
@@ -274,7 +273,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 if (this.deviceData != null && this.deviceData.DeviceVersionData != null &&
                     this.deviceData.DeviceVersionData.GetSoftwareType() == 0x190)
                 {
-                    if (Dalmevio.Combo.Prog.Shared.Configuration.ComboProgConfiguration.CheckUserRole(Configuration.ComboProgConfiguration.UserRoleType.Superadmin))
+                    if (Dalmevio.Combo.Prog.Shared.Configuration.ComboProgConfiguration.CheckUserRole(Configuration.ComboProgConfiguration.UserRoleType.Advanced))
                     {
                         ret = ValidateCommunicationControls();
                         if (!ret)
@@ -503,7 +502,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // The super-tilt operator numbers are checked only for a Superadmin, with the same
                 // empty-or-digits rule.
-                if (Dalmevio.Combo.Prog.Shared.Configuration.ComboProgConfiguration.CheckUserRole(Configuration.ComboProgConfiguration.UserRoleType.Superadmin))
+                if (Dalmevio.Combo.Prog.Shared.Configuration.ComboProgConfiguration.CheckUserRole(Configuration.ComboProgConfiguration.UserRoleType.Advanced))
                 {
                     if ((!Regex.IsMatch(this.txb_superTiltOperatorPhoneNumber.Text, "^([0-9])*$") && (this.txb_superTiltOperatorPhoneNumber.Text.Length > 0)))
                     {
@@ -715,9 +714,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                             // flag is set; if several were set the last one checked, TANK_2, wins.
                             this.fuelChartControl.Tank = FuelConsts.TankType.NONE;
 
-                            this.fuelChartControl.Tank = charactTank.Tank1 ? FuelConsts.TankType.TANK_1 : this.fuelChartControl.Tank;
-                            this.fuelChartControl.Tank = charactTank.Tank12 ? FuelConsts.TankType.TANK_1_AND_2 : this.fuelChartControl.Tank;
-                            this.fuelChartControl.Tank = charactTank.Tank2 ? FuelConsts.TankType.TANK_2 : this.fuelChartControl.Tank;
+                            this.fuelChartControl.Tank = charactTank.Tank1 ? FuelConsts.TankType.TANK1 : this.fuelChartControl.Tank;
+                            this.fuelChartControl.Tank = charactTank.Tank12 ? FuelConsts.TankType.DOUBLE : this.fuelChartControl.Tank;
+                            this.fuelChartControl.Tank = charactTank.Tank2 ? FuelConsts.TankType.TANK2 : this.fuelChartControl.Tank;
 
                             // The characteristics of tanks not chosen in the dialog are cleared,
                             // so only the chosen tank's curve is written into the image.
@@ -734,7 +733,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         }
                     }
 
-                    this.tbc_properties.SelectedTab = this.tbc_properties.TabPages["tbp_skalowanie_paliwa"];
+                    this.tbc_properties.SelectedTab = this.tbc_properties.TabPages["tbp_calibration"];
                 }
                 else if (objectToLoad is DeviceImageData)
                 {

@@ -8,7 +8,6 @@ using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Data;
 using log4net;
-using Dalmevio.Combo.Prog.Shared.Visualisation.Mapping.Combo25;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
@@ -179,9 +178,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // Only records the request when none is pending. A click during another request is
             // dropped.
-            if (UserDemandState == UserDemand.None)
+            if (UserDemandState == UserDemand.NONE)
             {
-                UserDemandState = UserDemand.SavingDataToFile;
+                UserDemandState = UserDemand.WRITE_FILE_INTO_DEVICE;
             }
         }
 
@@ -256,21 +255,21 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 grp_dgn_outputsettings.Enabled = true;
                 grp_dgn_inputsettings.Enabled = false;
-                if (UserDemandState == UserDemand.None)
+                if (UserDemandState == UserDemand.NONE)
                 {
                     // A new request is stored only when none is pending. If one is pending, this
                     // switch is not queued, and the enabled groups can then disagree with what the
                     // device was last asked to do.
-                    this.UserDemandState = Combo25Frame.UserDemand.SwitchOutput;
+                    this.UserDemandState = Combo25Frame.UserDemand.DISABLE_INPUTS;
                 }
             }
             else
             {
                 grp_dgn_outputsettings.Enabled = false;
                 grp_dgn_inputsettings.Enabled = true;
-                if (UserDemandState == UserDemand.None)
+                if (UserDemandState == UserDemand.NONE)
                 {
-                    this.UserDemandState = Combo25Frame.UserDemand.CheckInput;
+                    this.UserDemandState = Combo25Frame.UserDemand.ENABLE_INPUTS;
                 }
             }
         }
@@ -282,7 +281,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // Output changes are ignored while another request is pending. The same check also
             // stops a box changed by code during that time from being sent as a new output
             // command.
-            if (UserDemandState != UserDemand.None) { return; }
+            if (UserDemandState != UserDemand.NONE) { return; }
             LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.SavingOutput, true);
             CheckBox cb = (CheckBox)sender;
             try
@@ -544,7 +543,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // A memory dump is loaded from the device and then shown read-only. Otherwise the
             // controls stay editable and the status strip shows the data already held.
-            if (lastState == ComboBaseForm.State.DeviceMemoryDump)
+            if (lastState == ComboBaseForm.State.READ_DEVICE_SETTINGS)
             {
                 ReadDeviceSettings();
                 EnableControls(tbc_properties, false);

@@ -9,7 +9,6 @@ using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
-using Dalmevio.Combo.Prog.Shared.DeviceImage;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
 using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl;
 using Dalmevio.Combo.Prog.Shared.Communications;
@@ -38,7 +37,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // A file editor gets no save-to-device menu items. For V6 software the communication
             // tab is removed as well, and Contains keeps a second open from removing it twice.
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.FileEditor))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
             {
                 if ((data.ShortDeviceVersion != null) &&
                     (data.ShortDeviceVersion.SoftwareType == ShortDeviceVersionData.SOFTWARE_TYPE_V6) &&
@@ -65,7 +64,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             if (deviceData.DeviceVersionData == null)
             {
-                deviceData.DeviceVersionData = new DeviceVersionData(data.ShortDeviceVersion);
+                deviceData.DeviceVersionData = new DeviceVersionData(data.ShortDeviceVersion, 0);
             }
 
             edwControl.DeviceImage = deviceData.DeviceImageData;
@@ -126,7 +125,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // The SuperTilt and CAN expander states only update their own controls and skip
                 // the fuel, voltage and GPS/GSM fields.
-                if (state == State.SuperTilt)
+                if (state == State.SUPERTILT)
                 {
                     superTiltControl.InitSuperTiltData(((Combo25DeviceData)data).SuperTiltData);
                     return;
@@ -167,7 +166,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         tb_pojemnosc1.Text = Convert.ToDecimal(image.GetFuel1Max()).ToString();
                         // Only the Developer role sees the low and high tank voltages in volts;
                         // every other role sees the not-available text.
-                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Developer))
+                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                         {
                             tb_minnapieciezbiornik1.Text = Convert.ToDecimal(image.GetLow1Level() * fuelVoltageDegree).ToString("F") ?? "";
                             tb_maxnapieciezbiornik1.Text = Convert.ToDecimal(image.GetHigh1Level() * fuelVoltageDegree).ToString("F") ?? "";
@@ -189,7 +188,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                         tb_poziompaliwa2.Text = Convert.ToDouble(voltage).ToString("F") ?? "";
                         tb_pojemnosczbiornik2.Text = Convert.ToDecimal(image.GetFuel2Max()).ToString();
-                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Developer))
+                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                         {
                             tb_minnapieciezbiornik2.Text = Convert.ToDecimal(image.GetLow2Level() * fuelVoltageDegree).ToString("F") ?? "";
                             tb_maxnapieciezbiornik2.Text = Convert.ToDecimal(image.GetHigh2Level() * fuelVoltageDegree).ToString("F") ?? "";
@@ -224,7 +223,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         return;
                     }
 
-                    if (state == State.SuperTilt)
+                    if (state == State.SUPERTILT)
                     {
                         superTiltControl.InitSuperTiltData(((Combo25DeviceData)data).SuperTiltData);
                         return;
@@ -262,7 +261,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                             tb_poziompaliwa1.Text = Convert.ToDouble(voltage).ToString("F") ?? "";
                             tb_pojemnosc1.Text = Convert.ToDecimal(image.GetFuel1Max()).ToString();
-                            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Developer))
+                            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                             {
                                 tb_minnapieciezbiornik1.Text = Convert.ToDecimal(image.GetLow1Level() * fuelVoltageDegree).ToString("F") ?? "";
                                 tb_maxnapieciezbiornik1.Text = Convert.ToDecimal(image.GetHigh1Level() * fuelVoltageDegree).ToString("F") ?? "";
@@ -284,7 +283,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                             tb_poziompaliwa2.Text = Convert.ToDouble(voltage).ToString("F") ?? "";
                             tb_pojemnosczbiornik2.Text = Convert.ToDecimal(image.GetFuel2Max()).ToString();
-                            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Developer))
+                            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                             {
                                 tb_minnapieciezbiornik2.Text = Convert.ToDecimal(image.GetLow2Level() * fuelVoltageDegree).ToString("F") ?? "";
                                 tb_maxnapieciezbiornik2.Text = Convert.ToDecimal(image.GetHigh2Level() * fuelVoltageDegree).ToString("F") ?? "";
@@ -309,17 +308,17 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override DeviceData ReadAsyncDeviceSettings()
+        protected override DeviceData.DeviceData ReadAsyncDeviceSettings()
         {
             LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, false);
 
             IAsyncResult asyncBeginRet = tryBeginInvoke((Action)delegate
             {
                 InitStatusAsync(null);
-                grp_gsm.DeviceImageData = (Combo25DeviceImageData)DeviceManager.instance().GetCurrentDevice().Config.DeviceImageData;
+                LoadingDataInfoForm.Display = true;
             });
-            // Block until the UI thread has cleared the status view and taken the GSM image, so
-            // the worker never reads while those controls are still being reset.
+            // Block until the UI thread has cleared the status view and shown the loading form,
+            // so the worker never reads while those controls are still being reset.
             WaitHandle.WaitAll(new WaitHandle[] { asyncBeginRet.AsyncWaitHandle });
 
             // Input reading is paused for the whole settings read and turned back on afterwards,
@@ -348,9 +347,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // State CheckIfReady only comes from TCP/IP polling, so a failure here is taken as
                 // a lost link and the form is closed; any other failure just leaves the tab
                 // controls disabled.
-                if (state == State.CheckIfReady)
+                if (state == State.REMOTE)
                 {
-                    state = State.CheckIfReady;
+                    state = State.REMOTE;
                     DeviceManager.instance().LogMessage("Communication was disconnected while checking for any incoming message");
                     this.Close();
                 }
@@ -362,7 +361,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
 
             // Clearing the demand lets the next timer tick pick a polling state again.
-            UserDemandState = UserDemand.None;
+            UserDemandState = UserDemand.NONE;
 
             return deviceData;
         }
@@ -370,10 +369,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void SaveAsyncDeviceSettings()
         {
-            LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, false);
+            LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.SavingData, false);
             IAsyncResult asyncBeginRet = tryBeginInvoke((Action)delegate 
             { 
-                grp_gsm.DeviceImageData = (Combo25DeviceImageData)DeviceManager.instance().GetCurrentDevice().Config.DeviceImageData;
+                LoadingDataInfoForm.Display = true;
             });
             WaitHandle.WaitAll(new WaitHandle[] { asyncBeginRet.AsyncWaitHandle });
 
@@ -389,17 +388,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 DeviceManager.instance().CheckDeviceFormType(this.GetType(), currentDevice);
                 deviceData = currentDevice.GetDeviceData();
 
-                var c2id = (Combo25DeviceImageData)deviceData.DeviceImageData;
-                // did stays null, so SetDataToImage always gets only the read image and no second
-                // one.
-                DeviceImageData did = null;
-                
-                // The GSM group is written back on the UI thread, and the worker waits for it
-                // before calling UpdateControls.
+                // SaveCycle reads the form's controls, so it runs on the UI thread; the worker
+                // waits for it before refreshing the controls from the data written.
                 asyncBeginRet = tryBeginInvoke((Action)delegate
                 {
-                    grp_gsm.SetDataToImage(c2id, did);
-                    grp_gsm.SetStatisticData(this);
+                    SaveCycle((Combo25DeviceImageData)deviceData.DeviceImageData);
                 });
                 WaitHandle.WaitAll(new WaitHandle[] { asyncBeginRet.AsyncWaitHandle });
 
@@ -412,9 +405,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 EnableControls(tbc_properties, false);
                 DeviceManager.instance().LogError(ex);
 
-                if (state == State.CheckIfReady)
+                if (state == State.REMOTE)
                 {
-                    state = State.CheckIfReady;
+                    state = State.REMOTE;
                     DeviceManager.instance().LogMessage("Communication was disconnected while checking for any incoming message");
                     this.Close();
                 }
@@ -425,7 +418,28 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 ((Combo25Device)currentDevice).EnableInputsReading();
             }
 
-            UserDemandState = UserDemand.None;       
+            UserDemandState = UserDemand.NONE;       
+        }
+
+        /// <summary>
+        /// The write itself: the settings shown are put into the image (tab pages first, then the
+        /// mapping, EDW, fuel chart and CAN expander controls), the image is rebuilt from its bytes
+        /// and written to the device.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SaveCycle(Combo25DeviceImageData c2id)
+        {
+            SaveKomunikacja(c2id);
+            SaveWejscia(c2id);
+            SaveKonfiguracja(c2id);
+            SaveStatus(c2id);
+            DeviceImageData did = c2id;
+            entriesMapping.WriteSettings(ref did);
+            edwControl.GetEdwSettings(ref did);
+            fuelChartControl.WriteToDeviceImage(ref did);
+            canExpanderControl.GetCanExpanderData(ref did);
+            deviceData.DeviceImageData = new Combo25DeviceImageData(did.ToBytes());
+            currentDevice.SetDeviceData(deviceData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -433,7 +447,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             ret = null;
 
-            if (state == State.FuelStatus)
+            if (state == State.FUEL)
             {
                 ret = ((Combo25Device)currentDevice).GetFuelStatusDeviceData();
                 return true;
@@ -443,12 +457,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 ret = ((Combo25Device)currentDevice).GetCanExpanderStatusDeviceData();
                 return true;
             }
-            else if (state == State.GpsGsmStatus)
+            else if (state == State.GPS_GSM)
             {
                 ret = ((Combo25Device)currentDevice).GetGpsGsmStatus();
                 return true;
             }
-            else if (state == State.InputsStatus)
+            else if (state == State.PLAY)
             {
                 // Blocking for 5000 ms keeps the worker busy, so ticks on this tab, every 250 ms,
                 // start no new read until the sleep ends.
@@ -457,12 +471,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 ret = null;
                 return true;
             }
-            else if (state == State.SuperTilt)
+            else if (state == State.SUPERTILT)
             {
                 ret = ((Combo25Device)currentDevice).GetSuperTiltData();
                 return true;
             }
-            else if (state == State.CheckIfReady)
+            else if (state == State.REMOTE)
             {
                 // IsReady is only called to keep the TCP/IP link exercised; if it throws, the
                 // catch in the read or save path sees state CheckIfReady and closes the form.
@@ -481,37 +495,37 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             ret = null;
 
-            if (UserDemandState == UserDemand.WriteFileIntoDevice)
+            if (UserDemandState == UserDemand.WRITE_FILE_INTO_DEVICE)
             {
                 WriteFileIntoDevice(tbc_properties);
                 return true;
             }
-            else if (UserDemandState == UserDemand.EnableTillt)
+            else if (UserDemandState == UserDemand.ENABLE_TILT)
             {
                 EnableTilt(tbc_properties);
                 return true;
             }
-            else if (UserDemandState == UserDemand.ReadAsync)
+            else if (UserDemandState == UserDemand.READ_DEVICE)
             {
                 ret = ReadAsyncDeviceSettings();
                 return true;
             }
-            else if (UserDemandState == UserDemand.SaveAsync)
+            else if (UserDemandState == UserDemand.SAVE_DEVICE)
             {
                 SaveAsyncDeviceSettings();
                 return true;
             }
-            else if (UserDemandState == UserDemand.ReadAndExportToFile)
+            else if (UserDemandState == UserDemand.READ_AND_SAVE_FILE)
             {
                 ReadAndSaveToFile(tbc_properties);
                 return true;
             }
-            else if (UserDemandState == UserDemand.InputsReadingEnabled)
+            else if (UserDemandState == UserDemand.ENABLE_INPUTS)
             {
                 EnableInputsReading();
                 return true;
             }
-            else if (UserDemandState == UserDemand.InputsReadingDisabled)
+            else if (UserDemandState == UserDemand.DISABLE_INPUTS)
             {
                 DisableInputsReading();
                 return true;
@@ -538,33 +552,33 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     ((Combo25Device)currentDevice).GpsGsm = false;
                 }
 
-                if (status_strip.Items.ContainsKey("status_1"))
+                if (status_strip.Items.ContainsKey("connection"))
                 {
-                    status_strip.Items["status_1"].Text = DbTranslator.Translate("ПОДКЛЮЧЕНО", null, null);
-                    status_strip.Items["status_1"].BackColor = Color.LightGreen;
+                    status_strip.Items["connection"].Text = DbTranslator.Translate("ПОДКЛЮЧЕНО", null, null);
+                    status_strip.Items["connection"].BackColor = Color.LightGreen;
                 }
 
                 txb_in_voltage.BackColor = Color.LightGreen;
 
                 // Reconnecting clears DeviceDisconnected, so the next drop shows the error again.
-                if (state == State.DeviceDisconnected)
+                if (state == State.DISCONNECTED)
                 {
-                    state = State.None;
+                    state = State.NONE;
                 }
 
-                if (UserDemandState == UserDemand.None)
+                if (UserDemandState == UserDemand.NONE)
                 {
                     // On a TCP/IP connection this branch always wins over the selected tab, so no
                     // fuel, GPS or CAN expander polling happens there; only the readiness check
                     // runs every 3000 ms.
                     if (currentDevice.Communication is TCPIPComunication)
                     {
-                        state = State.CheckIfReady;
+                        state = State.REMOTE;
                         tmr_status.Interval = 3000;
                     }
                     else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_status"])
                     {
-                        state = State.FuelStatus;
+                        state = State.FUEL;
                         tmr_status.Interval = 1500;
                         // The fuel and CAN expander tabs set CancelAction to true, while the
                         // GPS/GSM, inputs and SuperTilt tabs set it to false; a new tab branch has
@@ -580,26 +594,26 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_statusgps"])
                     {
                         tmr_status.Interval = 1000;
-                        state = State.GpsGsmStatus;
+                        state = State.GPS_GSM;
                         currentDevice.CancelAction = false;
                     }
-                    else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_inputsstatus"])
+                    else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_diagnostic"])
                     {
                         tmr_status.Interval = 250;
-                        state = State.InputsStatus;
+                        state = State.PLAY;
                         currentDevice.CancelAction = false;
                         InitInputsStability(null);
                     }
                     else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_superTilt"])
                     {
                         tmr_status.Interval = 200;
-                        state = State.SuperTilt;
+                        state = State.SUPERTILT;
                         currentDevice.CancelAction = false;
                     }
                     else
                     {
                         tmr_status.Interval = 1000;
-                        state = State.None;
+                        state = State.NONE;
                     }
                 }
 
@@ -614,22 +628,22 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 // A drop during the TCP/IP readiness check closes the window at once instead of
                 // showing the disconnected state and starting device detection.
-                if (state == State.CheckIfReady)
+                if (state == State.REMOTE)
                 {
                     DeviceManager.instance().LogMessage("Communication was disconnected while checking for any incoming message");
                     this.Close();
                     return;
                 }
-                else if (state != State.DeviceDisconnected)
+                else if (state != State.DISCONNECTED)
                 {
                     // lastState keeps the state from before the drop.
                     lastState = state;
-                    state = State.DeviceDisconnected;
+                    state = State.DISCONNECTED;
 
                     txb_in_voltage.Text = "Connection Error";
                     txb_in_voltage.BackColor = Color.Red;
-                    status_strip.Items["status_1"].Text = DbTranslator.Translate("В_подключено", null, null);
-                    status_strip.Items["status_1"].BackColor = Color.Red;
+                    status_strip.Items["connection"].Text = DbTranslator.Translate("В_подключено", null, null);
+                    status_strip.Items["connection"].BackColor = Color.Red;
 
                     EnableControls(tbc_properties, false);
                     DetectDeviceForm.DetectDevice(currentDevice);

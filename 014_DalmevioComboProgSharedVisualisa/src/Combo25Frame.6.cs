@@ -5,14 +5,7 @@ using System.Drawing;
 using System.Media;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Data;
-using Dalmevio.Combo.Prog.Data.DataSetCombo3TableAdapters;
-using Dalmevio.Combo.Prog.Data.ValueConverters;
-using Dalmevio.Combo.Prog.Data.Visualisation;
-using Dalmevio.Combo.Prog.Shared.Profiles;
-using Dalmevio.Combo.Prog.Statistics;
 using Dalmevio.Combo.Prog.Utils;
-using Dalmevio.Combo.Prog.Utils.Registry;
-using Dalmevio.Combo.Prog.Utils.Validation;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
 
 #endregion
@@ -1590,7 +1583,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             resources.ApplyResources(this.fuelChartControl, "fuelChartControl");
             this.fuelChartControl.Name = "fuelChartControl";
             this.fuelChartControl.NewDelBtnEnabled = true;
-            this.fuelChartControl.Tank = Dalmevio.Combo.Prog.Utils.FuelConsts.TankType.with2Sond;
+            this.fuelChartControl.Tank = Dalmevio.Combo.Prog.Utils.FuelConsts.TankType.DOUBLE;
             this.fuelChartControl.Tank1HighVoltageAddress = 0;
             this.fuelChartControl.Tank1LowVoltageAddress = 0;
             this.fuelChartControl.Tank1MaxAddress = 0;

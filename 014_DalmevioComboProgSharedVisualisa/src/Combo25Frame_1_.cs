@@ -3,8 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 using Dalmevio.Combo.Prog.Data;
-using Dalmevio.Combo.Prog.SharedXml.Xml;
-using Dalmevio.Combo.Prog.Statistics;
 using Dalmevio.Development.Translator;
 using Dalmevio.Combo.Prog.Utils;
 using log4net;

@@ -1,14 +1,8 @@
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Data;
-using Dalmevio.Combo.Prog.Core.Errors;
-using Dalmevio.Combo.Prog.Core;
-using Dalmevio.Combo.Prog.Core.Helpers;
 using System.Xml.Serialization;
 using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Development.Translator;
-using Dalmevio.Combo.Prog.XmlData.Methods;
-using Dalmevio.Combo.Prog.XmlData.EventArguments;
-using Dalmevio.Combo.Prog.Statistics.Shared;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {

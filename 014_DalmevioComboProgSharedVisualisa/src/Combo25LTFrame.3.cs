@@ -41,8 +41,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
         DeviceManager.instance().LogError(e);
         // A failure while in SE_CONNECTING (the TCP/IP mode) means the link is gone, so the window
         // logs the message and closes instead of staying open with disabled tabs.
-        if (state == State.SE_CONNECTING) {
-          state = State.SE_CONNECTING;
+        if (state == State.REMOTE) {
+          state = State.REMOTE;
           DeviceManager.instance().LogMessage("Komunikacja zerwana. Uruchom program ponownie.");
           Close();
         }
@@ -52,14 +52,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
       }
       // Returning to UD_BLOCK lets the status timer choose the next polling mode from the selected
       // tab.
-      UserDemandState = UserDemand.UD_BLOCK;
+      UserDemandState = UserDemand.NONE;
       return deviceData;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override void SaveAsyncDeviceSettings() {
-      // Same sequence as ReadAsyncDeviceSettings, but the status controls are filled first.
-      LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData);
+      // Same sequence as ReadAsyncDeviceSettings, with the settings shown written in between.
+      LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.SavingData);
       IAsyncResult iar = tryBeginInvoke(() => LoadingDataInfoForm.ShowPM());
       System.Threading.WaitHandle.WaitAll(new System.Threading.WaitHandle[] { iar.AsyncWaitHandle });
 
@@ -70,17 +70,17 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
       try {
         DeviceManager.instance().CheckDeviceFormType(GetType(), currentDevice);
         deviceData = currentDevice.GetDeviceData();
-        // InitStatus touches controls, so it runs on the UI thread. It is waited on so the status
-        // fields are set before UpdateControls fills the remaining tabs.
-        iar = tryBeginInvoke(() => InitStatus(deviceData));
+        // SaveCycle reads the controls, so it runs on the UI thread. It is waited on so the data
+        // written is what UpdateControls then shows.
+        iar = tryBeginInvoke(() => SaveCycle((DeviceData.Combo25LTDeviceImageData)deviceData.DeviceImageData));
         System.Threading.WaitHandle.WaitAll(new System.Threading.WaitHandle[] { iar.AsyncWaitHandle });
         UpdateControls(deviceData);
         EnableControls(tbc_properties, true);
       } catch (Exception e) {
         EnableControls(tbc_properties, false);
         DeviceManager.instance().LogError(e);
-        if (state == State.SE_CONNECTING) {
-          state = State.SE_CONNECTING;
+        if (state == State.REMOTE) {
+          state = State.REMOTE;
           DeviceManager.instance().LogMessage("Komunikacja zerwana. Uruchom program ponownie.");
           Close();
         }
@@ -88,29 +88,42 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
       if (readingInput) {
         currentDevice.EnableInputsReading();
       }
-      UserDemandState = UserDemand.UD_BLOCK;
+      UserDemandState = UserDemand.NONE;
+    }
+
+    /// <summary>
+    /// The write itself: the settings shown are put into the image (tab pages, then the input
+    /// mapping), the image is rebuilt from its bytes and written to the device.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void SaveCycle(DeviceData.Combo25LTDeviceImageData c2id) {
+      SaveKomunikacja(c2id);
+      SaveWejscia(c2id);
+      SaveKonfiguracja(c2id);
+      SaveStatus(c2id);
+      DeviceData.DeviceImageData did = c2id;
+      entriesMapping.WriteSettings(ref did);
+      deviceData.DeviceImageData = new DeviceData.Combo25LTDeviceImageData(did.ToBytes());
+      currentDevice.SetDeviceData(deviceData);
     }
 
     /// <summary>
     /// Maps the current polling state to the request sent to the device. Every branch reports the
-    /// demand as handled. MODE_SUPERTILT returns no data, and SE_CONNECTING only calls IsReady.
+    /// demand as handled. REMOTE (the TCP/IP check) only calls IsReady.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override bool HandleProgramStateDemand(out Object ret) {
       ret = null;
-      if (state == State.MODE_INIT_STATUS) {
+      if (state == State.GPS_GSM) {
         ret = ((Combo25LTDevice)currentDevice).GetGpsGsmStatus();
         return true;
       } else {
-        if (state == State.MODE_SUPERTILT) {
-          ret = null;
-          return true;
-        } else {
-          if (state == State.SE_GPSGSM) {
+        {
+          if (state == State.SUPERTILT) {
             ret = ((Combo25LTDevice)currentDevice).GetSuperTiltData();
             return true;
           } else {
-            if (state == State.SE_CONNECTING) {
+            if (state == State.REMOTE) {
               currentDevice.IsReady();
               ret = null;
               return true;
@@ -126,31 +139,31 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     protected override bool HandleUserDemand(out Object ret) {
       ret = null;
-      if (UserDemandState == UserDemand.UD_WRITE_DEVICE) {
+      if (UserDemandState == UserDemand.WRITE_FILE_INTO_DEVICE) {
         WriteFileIntoDevice(tbc_properties);
         return true;
       }
-      if (UserDemandState == UserDemand.UD_WRITE_TILT) {
+      if (UserDemandState == UserDemand.ENABLE_TILT) {
         EnableTilt(tbc_properties);
         return true;
       }
-      if (UserDemandState == UserDemand.UD_READ) {
+      if (UserDemandState == UserDemand.READ_DEVICE) {
         ret = ReadAsyncDeviceSettings();
         return true;
       }
-      if (UserDemandState == UserDemand.UD_SAVE) {
+      if (UserDemandState == UserDemand.SAVE_DEVICE) {
         SaveAsyncDeviceSettings();
         return true;
       }
-      if (UserDemandState == UserDemand.UD_READSAVE) {
+      if (UserDemandState == UserDemand.READ_AND_SAVE_FILE) {
         ReadAndSaveToFile(tbc_properties);
         return true;
       }
-      if (UserDemandState == UserDemand.UD_ENABLE_INPUTS_READING) {
+      if (UserDemandState == UserDemand.ENABLE_INPUTS) {
         EnableInputsReading();
         return true;
       }
-      if (UserDemandState == UserDemand.UD_DISABLE_INPUTS_READING) {
+      if (UserDemandState == UserDemand.DISABLE_INPUTS) {
         DisableInputsReading();
         return true;
       }
@@ -201,7 +214,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
     private void SaveKomunikacja(DeviceData.Combo25LTDeviceImageData c2id) {
       c2id.SetGprsEnabled(chb_allow_gprs.Checked);
       c2id.SetRoaming(chb_roaming_gprs.Checked);
-      c2id.SetContinou(chb_continous_gprs.Checked);
+      c2id.SetContinous(chb_continous_gprs.Checked);
       c2id.SetApnPass(txb_apn_password.Text);
       c2id.SetPhoneNum(txb_apn_telephone.Text);
       c2id.SetApnUser(txb_apn_user.Text);
@@ -332,31 +345,31 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
           ((Combo25LTDevice)currentDevice).GpsGsm = false;
         }
         txb_in_voltage.BackColor = System.Drawing.Color.LightGreen;
-        status_strip.Items["stat_info0"].Text = DbTranslator.Translate("Połączony");
-        status_strip.Items["stat_info0"].BackColor = System.Drawing.Color.LightGreen;
-        if (state == State.MODE_DISCONNECTED) {
-          state = State.MODE_DETECTION;
+        status_strip.Items["connection"].Text = DbTranslator.Translate("Połączony");
+        status_strip.Items["connection"].BackColor = System.Drawing.Color.LightGreen;
+        if (state == State.DISCONNECTED) {
+          state = State.PLAY;
         }
         // The mode is changed only when no user demand is pending, so a read or write in progress
         // is not redirected. TCP/IP links poll every 3 s; other links poll every 1 s, and the mode
         // depends on the open tab.
-        if (userDemand == UserDemand.UD_BLOCK) {
+        if (userDemand == UserDemand.NONE) {
           if (currentDevice.Communication is TCPIPComunication) {
             tmr_status.Interval = 3 * 1000;
-            state = State.SE_CONNECTING;
+            state = State.REMOTE;
           } else {
-            if (tbc_properties.SelectedTab == tbc_properties.TabPages["tcp_gpsgsm"]) {
+            if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_statusgps"]) {
               tmr_status.Interval = 1 * 1000;
-              state = State.MODE_INIT_STATUS;
+              state = State.GPS_GSM;
               currentDevice.CancelAction = false;
             } else {
-              if (tbc_properties.SelectedTab == tbc_properties.TabPages["tcp_device3"]) {
+              if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_superTilt"]) {
                 tmr_status.Interval = 1 * 1000;
-                state = State.MODE_SUPERTILT;
+                state = State.SUPERTILT;
                 currentDevice.CancelAction = false;
               } else {
                 tmr_status.Interval = 1 * 1000;
-                state = State.MODE_DETECTION;
+                state = State.PLAY;
                 currentDevice.CancelAction = false;
               }
             }
@@ -367,19 +380,19 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
           backgroundWorker.RunWorkerAsync();
         }
       } else {
-        if (state == State.SE_CONNECTING) {
+        if (state == State.REMOTE) {
           DeviceManager.instance().LogMessage("Komunikacja zerwana. Uruchom program ponownie.");
           Close();
         } else {
           // Runs once per loss of connection. The previous state is kept in lastState, the status
           // is shown red, and device detection starts.
-          if (state != State.MODE_DISCONNECTED) {
+          if (state != State.DISCONNECTED) {
             lastState = state;
-            state = State.MODE_DISCONNECTED;
+            state = State.DISCONNECTED;
             txb_in_voltage.Text = "";
             txb_in_voltage.BackColor = System.Drawing.Color.Red;
-            status_strip.Items["stat_info0"].Text = DbTranslator.Translate("Rozłączony");
-            status_strip.Items["stat_info0"].BackColor = System.Drawing.Color.Red;
+            status_strip.Items["connection"].Text = DbTranslator.Translate("Rozłączony");
+            status_strip.Items["connection"].BackColor = System.Drawing.Color.Red;
             EnableControls(tbc_properties, false);
             DetectDeviceForm.DetectDevice(currentDevice);
           }
@@ -396,7 +409,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
           return;
         }
         // In SE_GPSGSM the worker returns super-tilt data, so only the tilt control is refreshed.
-        if (state == State.SE_GPSGSM) {
+        if (state == State.SUPERTILT) {
           superTiltControl.InitSuperTiltData(((DeviceData.Combo25LTDeviceData)data).SuperTiltData);
         } else {
           DeviceData.Combo25LTDeviceData c2dd = (DeviceData.Combo25LTDeviceData)data;
@@ -461,7 +474,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
       if (data.DeviceVersionData.GetSoftwareType() == 400) {
         DeviceData.MemoryAccessValidation.ComboMemoryAccessValidator.MemoryInitializer = new DeviceData.MemoryAccessValidation.Combo25LTSIMMemMapInitializer();
       }
-      if (ds_data == null) {
+      if (SaveToDb == null) {
         bazaDanychToolStripMenuItem.Visible = false;
       }
       if (data.DeviceVersionData.GetSoftwareType() == 200) {
@@ -470,7 +483,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
       // UR_USER_1 sees the extended groups, the full file filters and writing into the device.
       // UR_USER_2 gets the reduced set, and for software type 400 also loses the communication
       // tab.
-      if (Configuration.ComboProgConfiguration.CheckUserRole(Configuration.ComboProgConfiguration.UserRoleType.UR_USER_1)) {
+      if (Configuration.ComboProgConfiguration.CheckUserRole(Configuration.ComboProgConfiguration.UserRoleType.Advanced)) {
         grp_zdanedodatkowe.Visible = true;
         grp_zkomunikacjaustawienia.Visible = true;
         Util.EnableSubControls(grp_zstatuswyjsc, false);
@@ -484,7 +497,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
         advancedSettingsGroup.Visible = true;
         superTiltControl.tiltAdvancedGroup.Visible = true;
         odczytajIZapiszDoPlikuToolStripMenuItem.Visible = false;
-      } else if (Configuration.ComboProgConfiguration.CheckUserRole(Configuration.ComboProgConfiguration.UserRoleType.UR_USER_2)) {
+      } else if (Configuration.ComboProgConfiguration.CheckUserRole(Configuration.ComboProgConfiguration.UserRoleType.Normal)) {
           if (data.DeviceVersionData.GetSoftwareType() == 400) {
             tbc_properties.TabPages.Remove(tbp_comm);
           }

@@ -133,7 +133,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // other devices are always checked.
                 if (deviceData != null && deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetSoftwareType() == 0x190)
                 {
-                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Developer))
+                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                     {
                         ret = ValidateCommunicationControls();
 
@@ -308,7 +308,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // The operator phone numbers are checked only for the Developer role. For other
                 // roles they pass whatever they contain.
-                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Developer))
+                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                 {
                     /* telephone */
                     if (Regex.IsMatch(txb_superTiltOperatorPhoneNumber.Text, "^[\\d]{1,21}$") == false && txb_superTiltOperatorPhoneNumber.Text.Length > 0)
@@ -541,7 +541,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 ((Combo25LTDevice)currentDevice).GpsGsm = false;
 
                 /* soft developer only */
-                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Developer))
+                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                 {
                     grp_daneRozszerzoneUrzadzenia.Visible = true;
                 }
@@ -585,9 +585,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // Only a request made while idle is recorded. A request already pending is not
             // replaced.
-            if (userDemand == UserDemand.None)
+            if (userDemand == UserDemand.NONE)
             {
-                userDemand = UserDemand.DownloadRegisters;
+                userDemand = UserDemand.WRITE_FILE_INTO_DEVICE;
             }
         }
 
@@ -723,7 +723,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
 
             // In Imitate state the settings are read but the controls stay disabled.
-            if (lastState == State.Imitate)
+            if (lastState == State.READ_DEVICE_SETTINGS)
             {
                 ReadDeviceSettings();
                 EnableControls(this.tbc_properties, false);

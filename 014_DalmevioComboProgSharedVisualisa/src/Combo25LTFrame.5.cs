@@ -21,7 +21,7 @@ public partial class Combo25LTFrame : ComboBaseForm
         deviceData.DeviceImageData.ShortDeviceVersion = data.ShortDeviceVersion;
         deviceData.DeviceImageData.DeviceStatisticData = data.DeviceStatisticData;
         deviceData.DeviceImageData.DeviceVersion = data.DeviceVersion;
-        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Service))
+        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
         {
             // Software type 400 images lose the communication tab for the service role; the
             // Contains check keeps a second open from removing a tab already gone.
@@ -81,18 +81,18 @@ public partial class Combo25LTFrame : ComboBaseForm
             grp_dgn_inputsettings.Enabled = false;
             // Only moves the request when idle, so a measurement already in progress is not
             // overwritten by switching between input and output mode.
-            if (base.UserDemandState == UserDemand.Idle)
+            if (base.UserDemandState == UserDemand.NONE)
             {
-                base.UserDemandState = UserDemand.MessureOutputs;
+                base.UserDemandState = UserDemand.DISABLE_INPUTS;
             }
         }
         else
         {
             grp_dgn_outputsettings.Enabled = false;
             grp_dgn_inputsettings.Enabled = true;
-            if (base.UserDemandState == UserDemand.Idle)
+            if (base.UserDemandState == UserDemand.NONE)
             {
-                base.UserDemandState = UserDemand.MessureInputs;
+                base.UserDemandState = UserDemand.ENABLE_INPUTS;
             }
         }
     }

@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
-using Dalmevio.Combo.Prog.Utils.Helpers;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.XmlData;
-using Dalmevio.Combo.Prog.DataCalculators.Independent;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {

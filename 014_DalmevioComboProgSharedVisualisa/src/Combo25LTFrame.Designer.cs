@@ -1,9 +1,6 @@
 using System;
-using Dalmevio.Combo.Prog.Shared.Data.Spec.v25;
-using Dalmevio.Combo.Prog.Shared.Visualisation.Diagnostic;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Shared.Data;
-using Dalmevio.Combo.Prog.Shared.Helpers.Database;
 using Dalmevio.Combo.Prog.Shared.Visualisation;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation

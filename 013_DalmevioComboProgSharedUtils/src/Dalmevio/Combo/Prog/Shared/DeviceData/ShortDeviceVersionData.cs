@@ -8,6 +8,9 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
     [Serializable]
     public class ShortDeviceVersionData
     {
+        /// <summary>Software type of the SIM devices.</summary>
+        public const int SOFTWARE_TYPE_V6 = 400;
+
         public int HardwareVersion { get; set; }
         public int SoftwareType { get; set; }
 

@@ -47,6 +47,8 @@ namespace Dalmevio.Combo.Prog.Shared.Communications
         public const byte STATUS_FUEL = 1;
         public const byte STATUS_GPS_GSM = 2;
         public const byte STATUS_SUPER_TILT = 3;
+        /// <summary>COMBO 2.5: DeviceCanExpanderData, then 9 the expander's version x100 (2; 0 when none).</summary>
+        public const byte STATUS_CAN_EXPANDER = 4;
 
         /// <summary>Largest data part of a READ, WRITE or FIRMWARE_BLOCK.</summary>
         public const int BLOCK_SIZE = 128;

@@ -11,8 +11,6 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
     public class ComboMotoGuardDevice : Device { public ComboMotoGuardDevice(int a, Communication c) : base(a, c) { } }
     public class ComboMotoGuard111Device : Device { public ComboMotoGuard111Device(int a, Communication c) : base(a, c) { } }
     public class ComboMotoGuard112Device : Device { public ComboMotoGuard112Device(int a, Communication c) : base(a, c) { } }
-    public class Combo25Device : Device { public Combo25Device(int a, Communication c) : base(a, c) { } }
-    public class Combo25LTDevice : Device { public Combo25LTDevice(int a, Communication c) : base(a, c) { } }
     public class Combo26Device : Device { public Combo26Device(int a, Communication c) : base(a, c) { } }
     public class Combo26LTDevice : Device { public Combo26LTDevice(int a, Communication c) : base(a, c) { } }
     public class Combo3Device : Device { public Combo3Device(int a, Communication c) : base(a, c) { } }

@@ -23,6 +23,11 @@ namespace Dalmevio.Combo.Prog.Shared.Properties
         public static Image productNameIcon { get { return Blank(); } }
         public static Image companyNameIcon { get { return Blank(); } }
 
+        // Input state lamps: grey (not read), green (stable), red (unstable).
+        public static Bitmap szary2 { get { return Blank(); } }
+        public static Bitmap zielony2 { get { return Blank(); } }
+        public static Bitmap czerwony2 { get { return Blank(); } }
+
         public static string TryToReestablishConnection
         {
             get { return DbTranslator.Translate("Połączenie z urządzeniem zostało przerwane. Okno zostanie zamknięte, połącz się ponownie.", null, null); }

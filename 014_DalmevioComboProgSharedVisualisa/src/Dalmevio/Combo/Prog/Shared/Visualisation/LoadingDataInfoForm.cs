@@ -124,5 +124,16 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 }
             });
         }
-    }
+    
+        /// <summary>Prepares the window with the text; ShowPM shows it.</summary>
+        public static void ShowForm(string text)
+        {
+            ShowForm(text, false);
+        }
+
+        public static void ShowPM()
+        {
+            Display = true;
+        }
+}
 }

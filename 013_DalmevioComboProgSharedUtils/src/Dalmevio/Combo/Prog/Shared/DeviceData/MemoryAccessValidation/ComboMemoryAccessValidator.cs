@@ -25,4 +25,24 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData.MemoryAccessValidation
     public class Combo2SIMMemMapInitializer : ComboMemMapInitializer
     {
     }
+
+    /// <summary>COMBO 2.5 with software type 200.</summary>
+    public class Combo25MemMapInitializer : ComboMemMapInitializer
+    {
+    }
+
+    /// <summary>COMBO 2.5 with software type 400 (SIM).</summary>
+    public class Combo25SIMMemMapInitializer : ComboMemMapInitializer
+    {
+    }
+
+    /// <summary>COMBO 2.5 LT with software type 200.</summary>
+    public class Combo25LTMemMapInitializer : ComboMemMapInitializer
+    {
+    }
+
+    /// <summary>COMBO 2.5 LT with software type 400 (SIM).</summary>
+    public class Combo25LTSIMMemMapInitializer : ComboMemMapInitializer
+    {
+    }
 }

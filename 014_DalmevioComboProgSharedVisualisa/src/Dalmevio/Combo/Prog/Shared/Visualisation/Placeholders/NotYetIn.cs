@@ -5,8 +5,6 @@ using System;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
-    public partial class Combo25Frame : ComboBaseForm { }
-    public partial class Combo25LTFrame : ComboBaseForm { }
     public partial class Combo26Frame : ComboBaseForm { }
     public partial class Combo26LTFrame : ComboBaseForm { }
     public partial class ComboGprsFrame : ComboBaseForm { }
