@@ -382,6 +382,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // them again anywhere else would make each click run the handler twice.
             superTiltControl.OnEnableSuperTilt += new EventHandler(titltEnableDevice_Click);
             this.oProgramieToolStripMenuItem.Click += new EventHandler(oProgramieToolStripMenuItem_Click);
+            odczytajIZapiszDoPlikuToolStripMenuItem.Click += odczytajIZapiszDoPlikuToolStripMenuItem_Click;
             TerminateApplication();
         }
 

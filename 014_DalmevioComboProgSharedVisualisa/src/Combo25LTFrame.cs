@@ -283,6 +283,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // The About item's Click handler is attached here in the constructor. If the designer
             // code also attaches the same handler, it will run twice on each click.
             this.oProgramieToolStripMenuItem.Click += new EventHandler(this.oProgramieToolStripMenuItem_Click);
+            odczytajIZapiszDoPlikuToolStripMenuItem.Click += odczytajIZapiszDoPlikuToolStripMenuItem_Click;
             // The Super Tilt page is created by the designer code but hidden by default by taking
             // it out of the tab control. It is not destroyed, so it can be shown again with
             // TabPages.Add.

@@ -136,9 +136,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl
         /// <summary>Whether the tank capacity is entered here.</summary>
         public bool IsAutoCapacityVisible
         {
-            get { return txb_tankCapacity.Visible; }
-            set { lbl_tankCapacity.Visible = txb_tankCapacity.Visible = value; }
+            get { return autoCapacityVisible; }
+            set { autoCapacityVisible = lbl_tankCapacity.Visible = txb_tankCapacity.Visible = value; }
         }
+
+        private bool autoCapacityVisible = true;
 
         /// <summary>True while the expander is on and reads a tank.</summary>
         public bool IsFuelOptionChecked
@@ -224,7 +226,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl
             image.SetBytes(CanExpanderTableAddress, ComboCarData.CanExpanderFiles[car.CanExpanderDataDescriptor].Take(256).ToArray());
             image.SetBytes(CanExpanderCarIdBytesAdress, car.CanExpanderCarIdBytes);
             int capacity;
-            if (fuel1 && txb_tankCapacity.Visible && int.TryParse(txb_tankCapacity.Text, out capacity))
+            if (fuel1 && autoCapacityVisible && int.TryParse(txb_tankCapacity.Text, out capacity))
                 image.SetLong(FuelMaxAddress1, capacity);
         }
 
@@ -260,7 +262,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl
             {
                 error = DbTranslator.Translate("Samochód wymaga nowszego oprogramowania CAN expandera: ") + car.CanExpanderVersion;
             }
-            else if (CheckedOptions().Contains(ComboCarData.CanExpanderOption.FUEL_1) && txb_tankCapacity.Visible
+            else if (CheckedOptions().Contains(ComboCarData.CanExpanderOption.FUEL_1) && autoCapacityVisible
                 && (!int.TryParse(txb_tankCapacity.Text, out capacity) || capacity < 1 || capacity > 65535))
             {
                 error = DbTranslator.Translate("Niepoprawna pojemność zbiornika.");
