@@ -99,5 +99,88 @@ namespace Dalmevio.Tests.ComboProg
                 UiDetectTests.CloseAndStop(w);
             }
         }
+
+        /// <summary>
+        /// COMBO 2.5 on a pty: on the diagnostic tab a changed input is shown at once, its lamp red
+        /// until the input has held for DeviceInputCache.StableTime, then green.
+        /// </summary>
+        [Fact]
+        public void Combo25InputLampTurnsGreenOnlyOnceTheInputHolds()
+        {
+            using (UiSerialTests.Line line = new UiSerialTests.Line())
+            using (DeviceStandIn device = line.Device("--hw 122 --sw 200"))
+            {
+                Ui.Do(() =>
+                {
+                    ComboBox port = Ui.Field<ComboBox>(Ui.Main, "cmb_port");
+                    port.Items.Add(line.Com);
+                    port.SelectedItem = line.Com;
+                });
+                Ui.Post(() => Ui.Click(Ui.Main, "btn_serialDetect_Click"));
+                Combo25Frame w = Opened<Combo25Frame>();
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
+                    C<TextBox>(w, "txb_device_password").Text = "1234";
+                    C<TabControl>(w, "tbc_properties").SelectedTab = C<TabPage>(w, "tbp_diagnostic");
+                    C<RadioButton>(w, "rdb_dgn_inputs").Checked = true;
+                });
+                Assert.True(device.WaitFor("inputs reading on", 20000), "inputs reading not started");
+                PictureBox attack = C<PictureBox>(w, "attackInputPicture");
+                Assert.True(Ui.WaitFor(() => attack.Image == Ui.Field<System.Drawing.Bitmap>(w, "green")), "a steady input is not green");
+                device.Send("inputs " + (1 << (int)Combo25Device.DeviceInput.Attack));
+                Assert.True(Ui.WaitFor(() => C<CheckBox>(w, "chb_dgn_in_attack").Checked), "input not shown");
+                Assert.Same(Ui.Field<System.Drawing.Bitmap>(w, "red"), Ui.Get(() => attack.Image));
+                Assert.True(Ui.WaitFor(() => attack.Image == Ui.Field<System.Drawing.Bitmap>(w, "green")), "the held input did not turn green");
+                Ui.Post(() => Ui.Click(w, "zakonczToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
+            }
+        }
+
+        /// <summary>
+        /// COMBO 2.5 CAN expander tab: a car that needs a newer expander than the device's is
+        /// refused; a fitting one is written with its table, car ID, options and tank 1 read over
+        /// CAN with the capacity given, and comes back on the next read.
+        /// </summary>
+        [Fact]
+        public void Combo25CanExpanderWritesAFittingCarAndRefusesOneNeedingNewerFirmware()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 122 --sw 200 --can-version 105"))
+            {
+                Combo25Frame w = Opened<Combo25Frame>();
+                var can = C<Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl.CanExpanderControl>(w, "canExpanderControl");
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
+                    C<TextBox>(w, "txb_device_password").Text = "1234";
+                    can.CanExpanderEnabled = true;
+                    Ui.Field<ComboBox>(can, "cmb_marque").SelectedItem = "Volkswagen";
+                    Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                });
+                Assert.NotNull(Ui.WaitForMessage(m => m.EndsWith(": 1.10")));
+                Assert.Equal(ComboBaseForm.UserDemand.NONE, Ui.Get(() => Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand")));
+
+                Ui.Do(() =>
+                {
+                    Ui.Field<ComboBox>(can, "cmb_marque").SelectedItem = "Skoda";
+                    Ui.Field<CheckedListBox>(can, "clb_options").SetItemChecked(0, true);
+                    Ui.Field<TextBox>(can, "txb_tankCapacity").Text = "70";
+                });
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(device.WaitFor("write 0 128"), "nothing written");
+                Ui.Do(() => can.CanExpanderEnabled = false);
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => can.CanExpanderEnabled), "the expander is not on after the read");
+                DeviceImageData image = Ui.Get(() => Ui.Field<DeviceData>(w, "deviceData").DeviceImageData);
+                Assert.Equal(2, image.GetByte(2016) & 2);
+                Assert.Equal(new byte[] { 1, 1 }, image.GetBytes(184, 185));
+                Assert.Equal(1 << (int)Dalmevio.Combo.Prog.Shared.Data.ComboCarData.CanExpanderOption.FUEL_1, image.GetByte(250));
+                Assert.Equal(1 | 16, image.GetByte(230) & (1 | 16 | 64));
+                Assert.Equal(70, image.GetLong(224));
+                Assert.Equal(255, image.GetByte(512 + 255));
+                Assert.Equal("Skoda", Ui.Get(() => (string)Ui.Field<ComboBox>(can, "cmb_marque").SelectedItem));
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
     }
 }
