@@ -570,7 +570,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             ValidateControls();
             // Leaving the diagnostic tab while inputs are selected switches back to outputs. This
-            // fires rdb_dgn_output_CheckedChanged, which may queue a SwitchOutput request.
+            // fires rdb_dgn_output_CheckedChanged, which may queue a DISABLE_INPUTS request.
             if (rdb_dgn_inputs.Checked & tbc_properties.SelectedTab != tbc_properties.TabPages["tbp_diagnostic"])
             {
                 rdb_dgn_output.Checked = true;

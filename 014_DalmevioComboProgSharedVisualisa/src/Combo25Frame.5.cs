@@ -344,7 +344,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 EnableControls(tbc_properties, false);
                 DeviceManager.instance().LogError(ex);
 
-                // State CheckIfReady only comes from TCP/IP polling, so a failure here is taken as
+                // State REMOTE only comes from TCP/IP polling, so a failure here is taken as
                 // a lost link and the form is closed; any other failure just leaves the tab
                 // controls disabled.
                 if (state == State.REMOTE)
@@ -479,7 +479,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             else if (state == State.REMOTE)
             {
                 // IsReady is only called to keep the TCP/IP link exercised; if it throws, the
-                // catch in the read or save path sees state CheckIfReady and closes the form.
+                // catch in the read or save path sees state REMOTE and closes the form.
                 currentDevice.IsReady();
                 ret = null;
                 return true;
@@ -560,7 +560,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 txb_in_voltage.BackColor = Color.LightGreen;
 
-                // Reconnecting clears DeviceDisconnected, so the next drop shows the error again.
+                // Reconnecting clears DISCONNECTED, so the next drop shows the error again.
                 if (state == State.DISCONNECTED)
                 {
                     state = State.NONE;

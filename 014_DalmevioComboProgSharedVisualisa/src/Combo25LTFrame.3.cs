@@ -39,7 +39,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
       } catch (Exception e) {
         EnableControls(tbc_properties, false);
         DeviceManager.instance().LogError(e);
-        // A failure while in SE_CONNECTING (the TCP/IP mode) means the link is gone, so the window
+        // A failure while in REMOTE (the TCP/IP mode) means the link is gone, so the window
         // logs the message and closes instead of staying open with disabled tabs.
         if (state == State.REMOTE) {
           state = State.REMOTE;
@@ -50,7 +50,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
       if (readingInput) {
         currentDevice.EnableInputsReading();
       }
-      // Returning to UD_BLOCK lets the status timer choose the next polling mode from the selected
+      // Returning to NONE lets the status timer choose the next polling mode from the selected
       // tab.
       UserDemandState = UserDemand.NONE;
       return deviceData;
@@ -191,7 +191,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
       // fraction, so the stored count is the whole part of value / inputTimeDegree.
       c2id.SetInputTime((Int32)(Convert.ToDouble(nud_czasreakcjinawejscia.Value) / inputTimeDegree));
       // Saving the configuration always writes the super-tilt flag as off. Enabling it goes
-      // through the separate UD_WRITE_TILT demand.
+      // through the separate ENABLE_TILT demand.
       c2id.SetSuperTilt(false);
     }
 
@@ -408,7 +408,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
         if (data == null) {
           return;
         }
-        // In SE_GPSGSM the worker returns super-tilt data, so only the tilt control is refreshed.
+        // In SUPERTILT the worker returns super-tilt data, so only the tilt control is refreshed.
         if (state == State.SUPERTILT) {
           superTiltControl.InitSuperTiltData(((DeviceData.Combo25LTDeviceData)data).SuperTiltData);
         } else {

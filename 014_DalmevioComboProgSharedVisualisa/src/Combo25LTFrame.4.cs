@@ -722,7 +722,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 this.tbc_properties.SelectedIndexChanged -= new EventHandler(this.tbc_properties_SelectedIndexChanged);
             }
 
-            // In Imitate state the settings are read but the controls stay disabled.
+            // In READ_DEVICE_SETTINGS state the settings are read but the controls stay disabled.
             if (lastState == State.READ_DEVICE_SETTINGS)
             {
                 ReadDeviceSettings();
