@@ -15,6 +15,7 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
     [Serializable]
     [XmlInclude(typeof(Combo2DeviceImageData))]
     [XmlInclude(typeof(OpenComboDeviceImageData)), XmlInclude(typeof(OCSSIMDeviceImageData))]
+    [XmlInclude(typeof(Combo25DeviceImageData)), XmlInclude(typeof(Combo25LTDeviceImageData))]
     public class DeviceImageData
     {
         /// <summary>Size of the configuration memory in bytes.</summary>

@@ -132,5 +132,16 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
         /// <summary>Raised when the window closes (the user may close it to cancel the operation).</summary>
         public static event FormClosingEventHandler LoadingFormClosing;
+
+        /// <summary>Prepares the window with the text; ShowPM shows it.</summary>
+        public static void ShowForm(string text)
+        {
+            ShowForm(text, false);
+        }
+
+        public static void ShowPM()
+        {
+            Display = true;
+        }
     }
 }
