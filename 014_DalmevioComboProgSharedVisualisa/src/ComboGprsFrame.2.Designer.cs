@@ -980,7 +980,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             resources.ApplyResources(this.fuelChartControl, "fuelChartControl");
             this.fuelChartControl.Name = "fuelChartControl";
             this.fuelChartControl.NewDelBtnEnabled = true;
-            this.fuelChartControl.Tank = Dalmevio.Combo.Prog.Utils.FuelConsts.TankType.Tank1;
+            this.fuelChartControl.Tank = Dalmevio.Combo.Prog.Utils.FuelConsts.TankType.TANK1;
             this.fuelChartControl.Tank1HighVoltageAddress = 0;
             this.fuelChartControl.Tank1LowVoltageAddress = 0;
             this.fuelChartControl.Tank1MaxAddress = 0;

@@ -3,26 +3,17 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
-using Combo3Bin2XmlConverter;
-using Dalmevio.Combo.Prog.Data.Data;
 using Dalmevio.Combo.Prog.Data.Data.FuelChart;
-using Dalmevio.Combo.Prog.Data.Entities;
 using Dalmevio.Combo.Prog.Shared.Communications;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.DeviceData.MemoryAccessValidation;
-using Dalmevio.Combo.Prog.Shared.DeviceData.Messaging.Messages;
-using Dalmevio.Combo.Prog.Shared.DeviceData.Versioning;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.Exceptions;
-using Dalmevio.Combo.Prog.Shared.Exporting;
-using Dalmevio.Combo.Prog.Shared.Statistics.Data;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Development.Translator;
 using log4net;
-using Dalmevio.Combo.Prog.Shared.Communications.Bluetooth;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
@@ -219,28 +210,28 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // Returning from Disconnected goes through Start so the state machine resumes from
                 // the beginning rather than from lastState.
-                if (state == State.Disconnected)
+                if (state == State.DISCONNECTED)
                 {
-                    state = State.Start;
+                    state = State.NONE;
                 }
 
                 // Polling mode is chosen only when no user request is pending; otherwise the state
                 // set by the request is left for the background worker.
-                if (userDemand == UserDemand.UD_None)
+                if (userDemand == UserDemand.NONE)
                 {
                     // Over TCP/IP the form cannot poll, so it marks CANNOT_COMMUNICATE and slows
                     // the timer to 3 s; if the link later drops in that state the form closes
                     // instead of waiting for reconnection.
                     if (currentDevice.Communication is Communications.TCPIPComunication)
                     {
-                        state = State.CANNOT_COMMUNICATE;
+                        state = State.REMOTE;
 						tmr_status.Interval = 3000;
                     }
                     else
                     {
                         if (tbc_properties.SelectedTab == tbc_properties.TabPages[Strings.STATUS_TAB_NAME])
                         {
-                            state = State.REFRESH_FUEL_STATE;
+                            state = State.FUEL;
                             tmr_status.Interval = 1500;
 
                             //jeżeli okno statusu jest otwarte to nie zajmuj się kopiowaniem palety
@@ -249,14 +240,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         else if (tbc_properties.SelectedTab == tbc_properties.TabPages[Strings.SETTINGS_TAB_NAME])
                         {
                             tmr_status.Interval = 1000;
-                            state = State.DONT_REFRESH_FUEL_STATE;
+                            state = State.NONE;
                             //pozwól odczytać informacje konfiguracyjne
                             currentDevice.CancelAction = false;
                         }
                         else
                         {
                             tmr_status.Interval = 1000;
-                            state = State.Start;
+                            state = State.NONE;
                             //pozwól odczytać informacje konfiguracyjne
                             currentDevice.CancelAction = false;
                         }
@@ -272,7 +263,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             else
             {
-                if (state == State.CANNOT_COMMUNICATE)
+                if (state == State.REMOTE)
                 {
                     DeviceManager.instance().LogMessage("TEXT_CHECK_COM_PORT");
                     Close();
@@ -281,10 +272,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     // The disconnect handling runs once per drop: lastState is saved and controls
                     // are disabled only on the first tick after the connection is lost.
-                    if (state != State.Disconnected)
+                    if (state != State.DISCONNECTED)
                     {
                         lastState = state;
-                        state = State.Disconnected;
+                        state = State.DISCONNECTED;
                         txb_in_voltage.Text = "-";
                         txb_in_voltage.BackColor = Color.Red;
                         if (status_strip.Items[Strings.CONNECTED_DEVICE_LABEL] != null)
@@ -346,7 +337,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 
                 // Calibration voltages are shown only to advanced users; others see the
                 // not-restricted text in both fields.
-                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.RT_Advanced))
+                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                 {
                     tb_minnapieciezbiornik1.Text = Convert.ToDecimal(c2id.GetLow1Level() * fuelVoltageDegree).ToString("f2") ?? "";
                     tb_maxnapieciezbiornik1.Text = Convert.ToDecimal(c2id.GetHigh1Level() * fuelVoltageDegree).ToString("f2") ?? "";
@@ -431,8 +422,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
         private void InitKonfiguracja(DeviceData.DeviceData data)
         {
-            // Without ix the database menu has no target, so it is hidden.
-            if (ix == null)
+            // Without a SaveToDb subscriber the database menu has no target, so it is hidden.
+            if (saveToDbHandler == null)
             {
                 bazaDanychToolStripMenuItem.Visible = false;
             }
@@ -450,7 +441,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // Technicians get the short file filters and cannot write to the device; the 3-SIM
             // variant also hides its communication and GPRS groups.
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.RT_Technician))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
             {
                 if (data.DeviceVersionData.GetSoftwareType() == (int)ComboProgConfiguration.SoftwareType.Combo2GPRS3Sim)
                 {
@@ -471,7 +462,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 saveIntoDeviceToolStripMenuItem.Visible = false;
                 odczytajIZapiszDoPlikuToolStripMenuItem.Visible = false;
             }
-            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.RT_Advanced))
+            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
             {
                 Util.EnableSubControls(grp_rstatuswyjsc, false);
                 Util.EnableSubControls(grp_rstatuszaawansowane, false);
@@ -582,7 +573,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         private bool fuelChartControl_OnNewCharacteristic(object sender, object[] args)
         {
             fuelChartControl.DeviceImageData = deviceData.DeviceImageData;
-            fuelChartControl.Tank = FuelConsts.TankType.Tank1;
+            fuelChartControl.Tank = FuelConsts.TankType.TANK1;
             if (args != null)
             {
                 menu_main.Enabled = false;

@@ -82,7 +82,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // stays true. All other devices are always checked.
                 if (deviceData != null && deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetSoftwareType() == 300)
                 {
-                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.User))
+                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Normal))
                     {
                         ret = ValidateCommunicationControls();
                         if (!ret)
@@ -363,10 +363,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                             // Tank is reset first. Each later line keeps the previous value unless
                             // its option is chosen. If more than one option is set, the last one
                             // checked, Second, wins.
-                            fuelChartControl.Tank = FuelConsts.TankType.None;
-                            fuelChartControl.Tank = tankSelectForm.Tank1 ? FuelConsts.TankType.First : fuelChartControl.Tank;
-                            fuelChartControl.Tank = tankSelectForm.Tank12 ? FuelConsts.TankType.FirstAndSecond : fuelChartControl.Tank;
-                            fuelChartControl.Tank = tankSelectForm.Tank2 ? FuelConsts.TankType.Second : fuelChartControl.Tank;
+                            fuelChartControl.Tank = FuelConsts.TankType.NONE;
+                            fuelChartControl.Tank = tankSelectForm.Tank1 ? FuelConsts.TankType.TANK1 : fuelChartControl.Tank;
+                            fuelChartControl.Tank = tankSelectForm.Tank12 ? FuelConsts.TankType.DOUBLE : fuelChartControl.Tank;
+                            fuelChartControl.Tank = tankSelectForm.Tank2 ? FuelConsts.TankType.TANK2 : fuelChartControl.Tank;
                             // Tables for tanks that were not chosen are dropped, so only the
                             // selected tank's table goes into the image.
                             tmpDeviceImageData.DeviceChartData.tank1 = (tankSelectForm.Tank1 ? tmpDeviceImageData.DeviceChartData.tank1 : null);
@@ -439,7 +439,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void button1_Click(object sender, EventArgs e)
         {
-            deviceData.DeviceImageData.GetBytes2(1280, 1535);
+            deviceData.DeviceImageData.GetBytes(1280, 1535);
         }
 
         /// <summary>
@@ -600,8 +600,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void saveIntoDeviceToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (userDemand == UserDemand.NoDemand)
-                userDemand = UserDemand.RunUploadActionThread;
+            if (userDemand == UserDemand.NONE)
+                userDemand = UserDemand.WRITE_FILE_INTO_DEVICE;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -618,7 +618,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void zapiszDoBazyDanychToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (saveToDatabaseCallback != null)
+            if (saveToDbHandler != null)
             {
                 var deviceImageData = (ComboGprsDeviceImageData)deviceData.DeviceImageData;
                 SaveKomunikacja(deviceImageData);
@@ -635,7 +635,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     deviceData.DeviceImageData = new ComboGprsDeviceImageData(tempDeviceImageData.ToBytes());
                 }
-                saveToDatabaseCallback(deviceData.DeviceImageData, deviceData.DeviceVersionData);
+                saveToDbHandler(deviceData.DeviceImageData, deviceData.DeviceVersionData);
             }
         }
 
@@ -650,15 +650,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 grp_dgn_outputsettings.Enabled = true;
                 grp_dgn_inputsettings.Enabled = false;
-                if (UserDemandState == UserDemand.NoDemand)
-                    UserDemandState = UserDemand.RunDeleteImportFiles;
+                if (UserDemandState == UserDemand.NONE)
+                    UserDemandState = UserDemand.DISABLE_INPUTS;
             }
             else
             {
                 grp_dgn_outputsettings.Enabled = false;
                 grp_dgn_inputsettings.Enabled = true;
-                if (UserDemandState == UserDemand.NoDemand)
-                    UserDemandState = UserDemand.RunDownloadThread;
+                if (UserDemandState == UserDemand.NONE)
+                    UserDemandState = UserDemand.ENABLE_INPUTS;
             }
         }
 

@@ -9,9 +9,7 @@ using System.Runtime.CompilerServices;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Communications;
 using Dalmevio.Combo.Prog.Shared.Data;
-using QueryDb_DataTableAdapters;
 using Dalmevio.Combo.Prog.Utils;
-using Dalmevio.Development.DbTranslator;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
@@ -74,7 +72,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
         }
 
-        public event SaveToDbEventHandler SaveToDb { [MethodImpl(MethodImplOptions.NoInlining)]add { ix = (SaveToDbEventHandler)Delegate.Combine(ix, value); } [MethodImpl(MethodImplOptions.NoInlining)]remove { ix = (SaveToDbEventHandler)Delegate.Remove(ix, value); } }
+        public new event SaveToDbEventHandler SaveToDb { [MethodImpl(MethodImplOptions.NoInlining)]add { saveToDbHandler = (SaveToDbEventHandler)Delegate.Combine(saveToDbHandler, value); } [MethodImpl(MethodImplOptions.NoInlining)]remove { saveToDbHandler = (SaveToDbEventHandler)Delegate.Remove(saveToDbHandler, value); } }
 
         /// <summary>
         /// Attaches the form to a live device and wires its events. A device of any other type
@@ -107,7 +105,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // If the form was left mid-read, the read starts again and the controls stay disabled
             // until it finishes.
-            if (this.lastState == State.WorkAsync_ReadDeviceSettings)
+            if (this.lastState == State.READ_DEVICE_SETTINGS)
             {
                 ReadDeviceSettings();
                 EnableControls(tbc_properties, false);
@@ -160,7 +158,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // Operators cannot write to the device or read it into a file. For software type 400
             // the communication group is hidden as well.
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Operator) == true)
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.OPERATOR) == true)
             {
                 if (data.ShortDeviceVersion.SoftwareType == 400)
                 {
@@ -220,11 +218,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override DeviceData ReadAsyncDeviceSettings()
+        protected override DeviceData.DeviceData ReadAsyncDeviceSettings()
         {
             LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, false);
 
-            IAsyncResult ar = tryBeginInvoke(new Action(iy));
+            IAsyncResult ar = tryBeginInvoke(new Action(() => LoadingDataInfoForm.Display = true));
 
             // Blocks the worker until the queued UI action has run, so nothing below reads the
             // device while that action is still pending.
@@ -253,9 +251,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // Shuts the form only when it is already preparing to close; otherwise the
                 // controls stay disabled after a failure.
-                if (this.state == State.PrepareToClose)
+                if (this.state == State.REMOTE)
                 {
-                    this.state = State.PrepareToClose;
+                    this.state = State.REMOTE;
                     DeviceManager.instance().LogMessage("Problem z komunikacją nie jest możliwy odczyt sterownika wszywanego!");
                     Close();
                 }
@@ -266,7 +264,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             if (readingInput == true)
                 ((ComboGprsDevice)this.currentDevice).EnableInputsReading();
 
-            this.UserDemandState = UserDemand.NoDemand;
+            this.UserDemandState = UserDemand.NONE;
 
             return deviceData;
         }
@@ -278,7 +276,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, false);
 
-                IAsyncResult ar = tryBeginInvoke(new Action(iz));
+                IAsyncResult ar = tryBeginInvoke(new Action(() => LoadingDataInfoForm.Display = true));
 
                 WaitHandle.WaitAll(new WaitHandle[] { ar.AsyncWaitHandle });
 
@@ -289,11 +287,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 DeviceManager.instance().CheckDeviceFormType(this.GetType(), this.currentDevice);
                 deviceData = currentDevice.GetDeviceData();
-                ComboGprsDeviceImageData img = (ComboGprsDeviceImageData)deviceData.DeviceImageData;
-                DeviceVersionData data = null;
+                // The image is filled from the controls and written on the UI thread; the worker
+                // waits for it before the controls are refreshed from the written image.
                 IAsyncResult ar2 = tryBeginInvoke(new Action(delegate()
                 {
-                    data = DeviceManager.instance().GetVersion(this.currentDevice);
+                    ReadDeviceImageInvoke((ComboGprsDeviceImageData)deviceData.DeviceImageData);
                 }));
 
                 WaitHandle.WaitAll(new WaitHandle[] { ar2.AsyncWaitHandle });
@@ -306,9 +304,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 EnableControls(tbc_properties, false);
                 DeviceManager.instance().LogError(ex);
 
-                if (this.state == State.PrepareToClose)
+                if (this.state == State.REMOTE)
                 {
-                    this.state = State.PrepareToClose;
+                    this.state = State.REMOTE;
                     DeviceManager.instance().LogMessage("Problem z komunikacją nie jest możliwy zapis danych do sterownika wszywanego!");
                     Close();
                 }
@@ -320,7 +318,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 if (readingInput == true)
                     ((ComboGprsDevice)this.currentDevice).EnableInputsReading();
 
-                this.UserDemandState = UserDemand.NoDemand;
+                this.UserDemandState = UserDemand.NONE;
             }
         }
 
@@ -333,19 +331,19 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             ret = null;
 
-            if (this.state == State.AsyncoperationReadStatus)
+            if (this.state == State.FUEL)
             {
                 ret = ((ComboGprsDevice)currentDevice).GetFuelStatusDeviceData();
                 return true;
             }
-            else if (this.state == State.WorkAsync_CONNECTING_BLUE)
+            else if (this.state == State.PLAY)
             {
                 // While connecting, the poll waits 5 s instead of querying the device.
                 System.Threading.Thread.Sleep(5000);
                 ret = null;
                 return true;
             }
-            else if (this.state == State.PrepareToClose)
+            else if (this.state == State.REMOTE)
             {
                 currentDevice.IsReady();
                 ret = null;
@@ -366,32 +364,32 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             ret = null;
 
-            if (this.UserDemandState == UserDemand.WriteToDevice)
+            if (this.UserDemandState == UserDemand.WRITE_FILE_INTO_DEVICE)
             {
                 WriteFileIntoDevice(tbc_properties);
                 return true;
             }
-            else if (this.UserDemandState == UserDemand.ReadFromDevice)
+            else if (this.UserDemandState == UserDemand.READ_DEVICE)
             {
                 ret = ReadAsyncDeviceSettings();
                 return true;
             }
-            else if (this.UserDemandState == UserDemand.SaveToDevice)
+            else if (this.UserDemandState == UserDemand.SAVE_DEVICE)
             {
                 SaveAsyncDeviceSettings();
                 return true;
             }
-            else if (this.UserDemandState == UserDemand.ReadAndSaveToFile)
+            else if (this.UserDemandState == UserDemand.READ_AND_SAVE_FILE)
             {
                 ReadAndSaveToFile(tbc_properties);
                 return true;
             }
-            else if (this.UserDemandState == UserDemand.LifikRead)
+            else if (this.UserDemandState == UserDemand.ENABLE_INPUTS)
             {
                 EnableInputsReading();
                 return true;
             }
-            else if (this.UserDemandState == UserDemand.LifikStop)
+            else if (this.UserDemandState == UserDemand.DISABLE_INPUTS)
             {
                 DisableInputsReading();
                 return true;

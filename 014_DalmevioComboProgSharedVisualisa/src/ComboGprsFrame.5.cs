@@ -5,20 +5,11 @@ using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Data;
 using log4net;
 using Dalmevio.Combo.Prog.Utils;
-using Dalmevio.Combo.Prog.Shared.Events;
-using Dalmevio.Combo.SerialPortReseter;
-using System.Windows;
-using Microsoft.Win32;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
     public partial class ComboGprsFrame : ComboBaseForm
     {
-        // Tab diag
-        private TabControl tbc_properties;
-        private TabPage tbp_diagnostic;
-        private RadioButton rdb_dgn_output;
-
         /// <summary>
         /// Input readings are polled only while the diagnostic tab is shown and the output option
         /// is not selected, so both this handler and the tab-change handler recompute the same
@@ -36,7 +27,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
         private void UpdateControlsInvoke(DeviceData.DeviceData data)
         {
-            base.UpdateControls(data);
+            this.UpdateControls(data);
         }
 
         private delegate void InitInputsDelegateHandler(ComboGprsDevice.DeviceInput[] acticeInputs);

@@ -7,7 +7,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     using System.Runtime.CompilerServices;
     using System.Runtime.Versioning;
     using System.Windows.Forms;
-    using Dalmevio.Combo.Prog.Data.DataTypes;
 
     public partial class ComboGprsFrame : ComboBaseForm
     {
@@ -204,6 +203,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             base.Visible = false;
             base.Icon = Dalmevio.Combo.Prog.Shared.Properties.Resources._32x32;
             this.oProgramieToolStripMenuItem.Click += new EventHandler(base.oProgramieToolStripMenuItem_Click);
+            this.odczytajIZapiszDoPlikuToolStripMenuItem.Click += new EventHandler(base.odczytajIZapiszDoPlikuToolStripMenuItem_Click);
             this.TranslateForm();
         }
     }

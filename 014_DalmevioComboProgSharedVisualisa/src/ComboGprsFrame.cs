@@ -3,9 +3,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
 	using System.Runtime.CompilerServices;
 	using log4net;
 	using Dalmevio.Combo.Prog.Data;
-	using Dalmevio.Combo.Prog.Statistics;
 	using Dalmevio.Combo.Prog.Utils;
-	using Dalmevio.Combo.Prog.XmlData;
 	using Dalmevio.Development.Translator;
 
 	public partial class ComboGprsFrame : ComboBaseForm {

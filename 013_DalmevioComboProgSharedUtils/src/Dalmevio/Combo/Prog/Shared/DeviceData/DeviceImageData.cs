@@ -12,6 +12,7 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
     /// </summary>
     [Serializable]
     [XmlInclude(typeof(Combo2DeviceImageData))]
+    [XmlInclude(typeof(ComboGprsDeviceImageData)), XmlInclude(typeof(ComboGprsX25DeviceImageData))]
     public class DeviceImageData
     {
         /// <summary>Size of the configuration memory in bytes.</summary>

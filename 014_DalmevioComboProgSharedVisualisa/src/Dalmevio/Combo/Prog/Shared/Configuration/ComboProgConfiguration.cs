@@ -44,5 +44,12 @@ namespace Dalmevio.Combo.Prog.Shared.Configuration
             UserRoleType current;
             return Enum.TryParse(Settings.Instance.UserRole, false, out current) && current == role;
         }
+
+        /// <summary>Software types (the device's version) that the windows tell apart.</summary>
+        public enum SoftwareType
+        {
+            Combo2GPRS2 = 200,
+            Combo2GPRS3Sim = 400
+        }
     }
 }

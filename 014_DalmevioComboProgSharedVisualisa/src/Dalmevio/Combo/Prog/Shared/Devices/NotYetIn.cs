@@ -6,8 +6,6 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
 {
     public class AccelerometerDevice : Device { public AccelerometerDevice(int a, Communication c) : base(a, c) { } }
     public class PersonalGpsDevice : Device { public PersonalGpsDevice(int a, Communication c) : base(a, c) { } }
-    public class ComboGprsDevice : Device { public ComboGprsDevice(int a, Communication c) : base(a, c) { } }
-    public class ComboGprsX25Device : ComboGprsDevice { public ComboGprsX25Device(int a, Communication c) : base(a, c) { } }
     public class ComboMotoGuardDevice : Device { public ComboMotoGuardDevice(int a, Communication c) : base(a, c) { } }
     public class ComboMotoGuard111Device : Device { public ComboMotoGuard111Device(int a, Communication c) : base(a, c) { } }
     public class ComboMotoGuard112Device : Device { public ComboMotoGuard112Device(int a, Communication c) : base(a, c) { } }

@@ -1,0 +1,96 @@
+using System.Linq;
+using System.Windows.Forms;
+using Dalmevio.Combo.Prog.Shared.Configuration;
+using Dalmevio.Combo.Prog.Shared.DeviceData;
+using Dalmevio.Combo.Prog.Shared.Devices;
+using Dalmevio.Combo.Prog.Shared.Visualisation;
+using Xunit;
+
+namespace Dalmevio.Tests.ComboProg
+{
+    /// <summary>
+    /// The ComboGprs, ComboSTSIM and ComboSTSIM151 windows on the stand-in device detected over
+    /// TCP/IP: read, change, write and read back, and the rules of their own.
+    /// </summary>
+    [Collection("ComboProg UI")]
+    public class UiGprsStsimTests
+    {
+        public UiGprsStsimTests()
+        {
+            Ui.Start();
+            Ui.Reset();
+        }
+
+        internal static T Opened<T>() where T : ComboBaseForm
+        {
+            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is T
+                && ((Form)DeviceManager.instance().CurrentWindow).Visible, 40000), typeof(T).Name + " not opened");
+            T window = (T)DeviceManager.instance().CurrentWindow;
+            Idle(window);
+            return window;
+        }
+
+        internal static void Idle(ComboBaseForm window)
+        {
+            Assert.True(Ui.WaitFor(() => Ui.Field<DeviceData>(window, "deviceData") != null
+                && Ui.Field<ComboBaseForm.UserDemand>(window, "userDemand") == ComboBaseForm.UserDemand.NONE
+                && !Ui.Field<System.ComponentModel.BackgroundWorker>(window, "backgroundWorker").IsBusy, 40000), "the window's request did not finish");
+        }
+
+        private static T C<T>(Form w, string name)
+        {
+            return Ui.Field<T>(w, name);
+        }
+
+        private static void Request(ComboBaseForm w, string handler)
+        {
+            Ui.Post(() => Ui.Click(w, handler));
+            System.Threading.Thread.Sleep(300);
+            Idle(w);
+        }
+
+        /// <summary>
+        /// The password and address patterns of the GPRS window are hidden strings (not decoded),
+        /// so its communication fields never pass the check: the write runs with validation off.
+        /// </summary>
+        [Fact]
+        public void GprsWrittenConfigurationComesBackOnTheNextRead()
+        {
+            Settings.Instance.ValidateData = false;
+            try
+            {
+                using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 105 --sw 200"))
+                {
+                    ComboGprsFrame w = Opened<ComboGprsFrame>();
+                    Assert.IsType<ComboGprsX25DeviceImageData>(Ui.Field<DeviceData>(w, "deviceData").DeviceImageData);
+                    Ui.Do(() =>
+                    {
+                        C<TextBox>(w, "txb_apn_name").Text = "gprs.test";
+                        C<NumericUpDown>(w, "nud_czasreakcjinawejscia").Value = 500;
+                        C<CheckBox>(w, "chb_alarmwedss").Checked = true;
+                    });
+                    Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                    Assert.True(device.WaitFor("write 0 128"), "nothing written");
+
+                    Ui.Do(() =>
+                    {
+                        C<TextBox>(w, "txb_apn_name").Text = "";
+                        C<CheckBox>(w, "chb_alarmwedss").Checked = false;
+                    });
+                    Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                    Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_apn_name").Text == "gprs.test"));
+                    Ui.Do(() =>
+                    {
+                        Assert.True(C<CheckBox>(w, "chb_alarmwedss").Checked);
+                        Assert.Equal(500m, C<NumericUpDown>(w, "nud_czasreakcjinawejscia").Value);
+                    });
+                    UiDetectTests.CloseAndStop(w);
+                }
+            }
+            finally
+            {
+                Settings.Instance.ValidateData = true;
+            }
+        }
+    }
+}
