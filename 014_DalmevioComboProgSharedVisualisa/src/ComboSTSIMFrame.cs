@@ -19,7 +19,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     using System.Windows.Forms;
     using System.Xml.Serialization;
     using System.Text.RegularExpressions;
-    using Dalmevio.Combo.Prog.SharedXml;
     using System.Threading;
 
     public class ComboSTSIMFrame : ComboBaseForm
@@ -308,7 +307,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             if (SaveToDb == null)
                 bazaDanychToolStripMenuItem.Visible = false;
 
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.operator_role))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.OPERATOR))
             {
                 if (data.DeviceVersionData.GetSoftwareType() == 300)
                 {
@@ -317,9 +316,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 Util.EnableSubControls(grp_czasReakcji, false);
                 Util.EnableSubControls(grp_ustawieniaSms, false);
                 grp_daneRozszerzoneUrzadzenia.Visible = false;
-                // Removing this page shifts the positions of the later tabs. The tick handler and
-                // the tab-change handler compare tabs by index, so this changes which page each
-                // index refers to.
                 tbc_properties.TabPages.Remove(tbp_wejscia);
                 grp_ustawieniaZaawansowane.Visible = false;
                 saveIntoDeviceToolStripMenuItem.Visible = false;
@@ -328,7 +324,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 saveImageFileDialog.Filter = ComboDeviceMessage.Instance.ShortLTFilesExtensions;
                 odczytajIZapiszDoPlikuToolStripMenuItem.Visible = false;
             }
-            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.configurator))
+            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
             {
                 Util.EnableSubControls(grp_czasReakcji, true);
                 Util.EnableSubControls(grp_ustawieniaSms, true);
@@ -386,7 +382,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
         /// <summary>
         /// Polling tick. While connected it picks the next background state and tick interval from
-        /// the selected tab: 300 ms for statistics, 1000 ms for diagnostics, 100 ms for inputs and
+        /// the selected tab: 300 ms for statistics, 100 ms for inputs (the diagnostic tab) and
         /// 500 ms otherwise. The worker starts only when it is idle, so ticks never stack. On
         /// disconnect it runs the disconnect branch once and keeps the previous state in lastState.
         /// </summary>
@@ -407,40 +403,34 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // Returning from a lost connection resumes from idle instead of staying in the
                 // disconnected state.
-                if (state == State.disconnected)
-                    state = State.idle;
+                if (state == State.DISCONNECTED)
+                    state = State.NONE;
                 // Over TCP/IP with no pending user request, the tick slows to 3 s and switches to
                 // the update state. A later lost connection in that state closes the window.
-                if (userDemand == UserDemand.delay)
+                if (userDemand == UserDemand.NONE)
                     if (currentDevice.Communication is TCPIPComunication)
                     {
                         tmr_status.Interval = 3000;
-                        state = State.updateIPDevice;
+                        state = State.REMOTE;
                     }
-                // Tabs are compared by position. The designer adds konfiguracja, wejscia, status
-                // and diagnostic in that order, and removed pages shift the rest down.
-                if (tbc_properties.TabPages[2] == tbc_properties.SelectedTab)
+                // Tabs are compared as pages: the parameters and diagnostic pages may be removed,
+                // which shifts the positions of the others.
+                if (tbp_status == tbc_properties.SelectedTab)
                 {
                     tmr_status.Interval = 300;
-                    state = State.readStatisticData;
+                    state = State.GPS_GSM;
                     currentDevice.CancelAction = false;
                 }
-                else if (tbc_properties.SelectedTab == tbc_properties.TabPages[4])
-                {
-                    tmr_status.Interval = 1000;
-                    state = State.executeDiagnostic;
-                    currentDevice.CancelAction = false;
-                }
-                else if (tbc_properties.SelectedTab == tbc_properties.TabPages[3])
+                else if (tbc_properties.SelectedTab == tbp_diagnostic)
                 {
                     tmr_status.Interval = 100;
-                    state = State.readInputsData;
+                    state = State.NONE;
                     currentDevice.CancelAction = false;
                 }
                 else
                 {
                     tmr_status.Interval = 500;
-                    state = State.idle;
+                    state = State.NONE;
                     currentDevice.CancelAction = false;
                 }
                 if (backgroundWorker.IsBusy == false)
@@ -450,7 +440,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 // A connection lost during the update state ends the window instead of waiting for
                 // the device to come back.
-                if (state == State.updateIPDevice)
+                if (state == State.REMOTE)
                 {
                     DeviceManager.instance().LogMessage(@"Nie można połączyć się z urządzeniem");
                     Close();
@@ -458,10 +448,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 }
                 // This guard makes the disconnect handling (red status, disabled controls, device
                 // detection) run only on the first tick after the connection drops.
-                if (state != State.disconnected)
+                if (state != State.DISCONNECTED)
                 {
                     lastState = state;
-                    state = State.disconnected;
+                    state = State.DISCONNECTED;
 
                     status_strip.Items[connection.Name].Text = DbTranslator.Translate(@"Brak połączenia");
                     status_strip.Items[connection.Name].BackColor = Color.Red;
@@ -670,7 +660,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // hides it.
                 if (deviceData != null && deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetSoftwareType() == 300)
                 {
-                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.configurator))
+                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                         ret = ValidateCommunicationControls();
                     if (ret == false)
                         lastTabPage = tbp_konfiguracja;
@@ -874,8 +864,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         }
 
         /// <summary>
-        /// Runs validation on every tab switch. Entering the inputs tab (index 3) requests input
-        /// reading. Leaving it for any tab other than index 4 requests that input reading stop.
+        /// Runs validation on every tab switch. Entering the diagnostic (inputs) tab requests input
+        /// reading. Leaving it requests that input reading stop.
         /// Both requests are made only when no other user request is pending.
         /// </summary>
         protected override void tbc_properties_SelectedIndexChanged(object sender, EventArgs e)
@@ -885,14 +875,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
             }
-            if (tbc_properties.SelectedTab == tbc_properties.TabPages[3])
+            if (tbc_properties.SelectedTab == tbp_diagnostic)
             {
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
-                if (UserDemandState == UserDemand.delay)
-                    UserDemandState = UserDemand.enableInputsReading;
+                if (UserDemandState == UserDemand.NONE)
+                    UserDemandState = UserDemand.ENABLE_INPUTS;
             }
-            else if (tbc_properties.SelectedTab != tbc_properties.TabPages[4] && lastTabPage == tbc_properties.TabPages[3] && UserDemandState == UserDemand.delay)
-                UserDemandState = UserDemand.disableInputsReading;
+            else if (lastTabPage == tbp_diagnostic && UserDemandState == UserDemand.NONE)
+                UserDemandState = UserDemand.DISABLE_INPUTS;
 
             tabChanged = true;
             lastTabPage = tbc_properties.SelectedTab;
@@ -904,11 +894,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         /// </summary>
         private void saveIntoDeviceToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.userDemand == UserDemand.delay)
-                userDemand = UserDemand.writeFile;
+            if (this.userDemand == UserDemand.NONE)
+                userDemand = UserDemand.WRITE_FILE_INTO_DEVICE;
         }
 
-        public event SaveToDbEventHandler SaveToDb;
+        public new event SaveToDbEventHandler SaveToDb;
 
         protected void currentDevice_OnEntriesChanged(ComboSTSIMDevice.DeviceInput[] activeInputs)
         {
@@ -979,7 +969,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 tbc_properties.SelectedIndexChanged -= tbc_properties_SelectedIndexChanged;
             }
 
-            if (lastState == State.stateFromFile)
+            if (lastState == State.READ_DEVICE_SETTINGS)
             {
                 ReadDeviceSettings();
                 EnableControls(tbc_properties, false);
@@ -1025,7 +1015,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             if (deviceData.DeviceVersionData == null)
                 deviceData.DeviceVersionData = new DeviceVersionData(data.ShortDeviceVersion, 0);
 
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.operator_role) == true)
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.OPERATOR) == true)
             {
                 if (data.ShortDeviceVersion != null && data.ShortDeviceVersion.SoftwareType == 400)
                 {
@@ -1097,9 +1087,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // A failed read during the update state closes the window, as a lost connection
                 // does in the tick handler.
-                if (state == State.updateIPDevice)
+                if (state == State.REMOTE)
                 {
-                    state = State.updateIPDevice;
+                    state = State.REMOTE;
                     DeviceManager.instance().LogMessage("Nie można połączyć z urządzeniem");
                     this.Close();
                 }
@@ -1108,7 +1098,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             if (readingInput)
                 ((ComboSTSIMDevice)currentDevice).EnableInputsReading();
 
-            UserDemandState = UserDemand.delay;
+            UserDemandState = UserDemand.NONE;
             return deviceData;
         }
 
@@ -1162,9 +1152,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 EnableControls(tbc_properties, false);
                 DeviceManager.instance().LogError(ex);
 
-                if (state == State.updateIPDevice)
+                if (state == State.REMOTE)
                 {
-                    state = State.updateIPDevice;
+                    state = State.REMOTE;
                     DeviceManager.instance().LogMessage("Nie można połączyć z urządzeniem");
                     this.Close();
                 }
@@ -1173,7 +1163,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             if (readingInput)
                 ((ComboSTSIMDevice)currentDevice).EnableInputsReading();
 
-            UserDemandState = UserDemand.delay;
+            UserDemandState = UserDemand.NONE;
         }
 
         /// <summary>
@@ -1184,12 +1174,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             ret = null;
 
-            if (state == State.readStatisticData)
+            if (state == State.GPS_GSM)
             {
                 ret = ((ComboSTSIMDevice)currentDevice).GetGpsGsmStatus();
                 return true;
             }
-            if (state == State.executeDiagnostic)
+            if (state == State.PLAY)
             {
                 ret = null;
                 return true;
@@ -1206,33 +1196,33 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         protected override bool HandleUserDemand(out object ret)
         {
             ret = null;
-            if (UserDemandState == UserDemand.writeFile)
+            if (UserDemandState == UserDemand.WRITE_FILE_INTO_DEVICE)
             {
                 WriteFileIntoDevice(tbc_properties);
                 return true;
             }
 
-            if (UserDemandState == UserDemand.readConfig)
+            if (UserDemandState == UserDemand.READ_DEVICE)
             {
                 ret = ReadAsyncDeviceSettings();
                 return true;
             }
-            if (UserDemandState == UserDemand.saveConfig)
+            if (UserDemandState == UserDemand.SAVE_DEVICE)
             {
                 SaveAsyncDeviceSettings();
                 return true;
             }
-            if (UserDemandState == UserDemand.readAndSaveDetails)
+            if (UserDemandState == UserDemand.READ_AND_SAVE_FILE)
             {
                 ReadAndSaveToFile(tbc_properties);
                 return true;
             }
-            if (UserDemandState == UserDemand.enableInputsReading)
+            if (UserDemandState == UserDemand.ENABLE_INPUTS)
             {
                 EnableInputsReading();
                 return true;
             }
-            if (UserDemandState == UserDemand.disableInputsReading)
+            if (UserDemandState == UserDemand.DISABLE_INPUTS)
             {
                 DisableInputsReading();
                 return true;

@@ -92,5 +92,111 @@ namespace Dalmevio.Tests.ComboProg
                 Settings.Instance.ValidateData = true;
             }
         }
+
+        [Fact]
+        public void GprsRefusesAnApnNameLongerThan32Characters()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 103 --sw 400"))
+            {
+                ComboGprsFrame w = Opened<ComboGprsFrame>();
+                Ui.Do(() => C<TextBox>(w, "txb_apn_name").Text = new string('a', 33));
+                Ui.Do(() => Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click"));
+                Ui.Do(() =>
+                {
+                    Assert.Equal(ComboBaseForm.UserDemand.NONE, Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand"));
+                    Assert.NotEqual("", Ui.Field<ErrorProvider>(w, "errorProvider").GetError(C<TextBox>(w, "txb_apn_name")));
+                    Assert.Equal(C<TabPage>(w, "tbp_ustawienia"), C<TabControl>(w, "tbc_properties").SelectedTab);
+                });
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        [Fact]
+        public void StsimWrittenConfigurationComesBackOnTheNextRead()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 150 --sw 300"))
+            {
+                ComboSTSIMFrame w = Opened<ComboSTSIMFrame>();
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "urzadzenieNumerTelefonu").Text = "+48600100";
+                    C<TextBox>(w, "urzadzenieHaslo").Text = "1234";
+                    C<NumericUpDown>(w, "urzadzenieCzasReakcjiStacyjka").Value = 200;
+                    C<NumericUpDown>(w, "urzadzenieIloscPowtorzenSMSCzujnikWypadku").Value = 3;
+                });
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(device.WaitFor("write 0 128"), "nothing written");
+
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "urzadzenieNumerTelefonu").Text = "";
+                    C<NumericUpDown>(w, "urzadzenieCzasReakcjiStacyjka").Value = 0;
+                });
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => C<TextBox>(w, "urzadzenieNumerTelefonu").Text == "+48600100"));
+                Ui.Do(() =>
+                {
+                    Assert.Equal("1234", C<TextBox>(w, "urzadzenieHaslo").Text);
+                    Assert.Equal(200m, C<NumericUpDown>(w, "urzadzenieCzasReakcjiStacyjka").Value);
+                    Assert.Equal(3m, C<NumericUpDown>(w, "urzadzenieIloscPowtorzenSMSCzujnikWypadku").Value);
+                });
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        /// <summary>Reaction times are kept in 50 ms steps: another value is marked and not written.</summary>
+        [Fact]
+        public void StsimRefusesAReactionTimeOffThe50MsStep()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 150 --sw 100"))
+            {
+                ComboSTSIMFrame w = Opened<ComboSTSIMFrame>();
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "urzadzenieNumerTelefonu").Text = "+48600100";
+                    C<TextBox>(w, "urzadzenieHaslo").Text = "1234";
+                    C<NumericUpDown>(w, "urzadzenieCzasReakcjiWypadek").Value = 230;
+                });
+                Ui.Do(() => Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click"));
+                Ui.Do(() =>
+                {
+                    Assert.Equal(ComboBaseForm.UserDemand.NONE, Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand"));
+                    Assert.NotEqual("", Ui.Field<ErrorProvider>(w, "errorProvider").GetError(C<NumericUpDown>(w, "urzadzenieCzasReakcjiWypadek")));
+                });
+                System.Threading.Thread.Sleep(1000);
+                Assert.False(device.WaitFor("write 0 128", 100));
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        /// <summary>
+        /// The operator role on software type 300: no communication group, no parameters page, no
+        /// writing a file into the device; the phone number is then not checked.
+        /// </summary>
+        [Fact]
+        public void StsimOperatorOnSoftware300SeesNoCommunicationOrParameters()
+        {
+            Settings.Instance.UserRole = "OPERATOR";
+            try
+            {
+                using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 150 --sw 300"))
+                {
+                    ComboSTSIMFrame w = Opened<ComboSTSIMFrame>();
+                    Ui.Do(() =>
+                    {
+                        Assert.False(C<GroupBox>(w, "grp_komunikacja").Visible);
+                        Assert.False(C<TabControl>(w, "tbc_properties").TabPages.Contains(C<TabPage>(w, "tbp_wejscia")));
+                        Assert.False(C<ToolStripMenuItem>(w, "saveIntoDeviceToolStripMenuItem").Visible);
+                    });
+                    Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                    Assert.True(device.WaitFor("write 0 128"), "the operator's write was refused");
+                    UiDetectTests.CloseAndStop(w);
+                }
+            }
+            finally
+            {
+                Settings.Instance.UserRole = "Normal";
+            }
+        }
     }
 }

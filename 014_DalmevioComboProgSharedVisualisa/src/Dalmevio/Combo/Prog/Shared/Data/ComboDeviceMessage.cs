@@ -45,5 +45,8 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string ShortOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo"; } }
         public string FullSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo|" + T("Konfiguracja z charakterystyką paliwa") + "|*.kchar"; } }
         public string ShortSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo"; } }
+        // One filter for both dialogs (the windows of the LT and ST SIM devices).
+        public string FullLTFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo;*.kchar|" + T("Wszystkie pliki") + "|*.*"; } }
+        public string ShortLTFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo"; } }
     }
 }

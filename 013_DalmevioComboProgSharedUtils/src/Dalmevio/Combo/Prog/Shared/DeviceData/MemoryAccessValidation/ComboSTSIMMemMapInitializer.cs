@@ -1,0 +1,12 @@
+namespace Dalmevio.Combo.Prog.Shared.DeviceData.MemoryAccessValidation
+{
+    /// <summary>COMBO ST SIM with software type 300.</summary>
+    public class ComboSTSIMMemMapInitializer : ComboMemMapInitializer
+    {
+    }
+
+    /// <summary>COMBO ST SIM with another software type (ST).</summary>
+    public class ComboSTMemMapInitializer : ComboMemMapInitializer
+    {
+    }
+}
