@@ -538,9 +538,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             nud_gps_sleep.Minimum           = decimal.Zero;
             nud_gps_sleep.Maximum           = new decimal(255);
 
-            // The range matches a one-byte device count: at most 255 steps of inputTimeDegree.
+            // The range matches a one-byte device count: 0 to 255 steps of inputTimeDegree (a
+            // minimum of 1 was stored as 0 steps, which then could not be shown).
             nud_czasreakcjinawejscia.Maximum = (decimal)(255 * inputTimeDegree);
-            nud_czasreakcjinawejscia.Minimum = decimal.One;
+            nud_czasreakcjinawejscia.Minimum = decimal.Zero;
             nud_czasreakcjinawejscia.Increment = (decimal)inputTimeDegree;
 
             nud_czasrejstracjibezzaplonu.Minimum = decimal.Zero;
