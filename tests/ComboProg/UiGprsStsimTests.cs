@@ -198,5 +198,39 @@ namespace Dalmevio.Tests.ComboProg
                 Settings.Instance.UserRole = "Normal";
             }
         }
+
+        /// <summary>On a serial line: detection, the live GPS/GSM status and the inputs the device reports.</summary>
+        [Fact]
+        public void StsimOnASerialLineShowsGpsGsmAndInputs()
+        {
+            Assert.True(System.IO.File.ReadAllText("/proc/self/maps").Contains("ptyshim.so"), "run the tests with LD_PRELOAD=<repo>/stubs/ptyshim/ptyshim.so (see README)");
+            using (UiSerialTests.Line line = new UiSerialTests.Line())
+            using (DeviceStandIn device = line.Device("--hw 150 --sw 300 --gps-fix 1 --satellites 7 --gsm-signal 20 --gsm-registered 1 --operator Plus"))
+            {
+                Ui.Do(() =>
+                {
+                    ComboBox port = Ui.Field<ComboBox>(Ui.Main, "cmb_port");
+                    port.Items.Add(line.Com);
+                    port.SelectedItem = line.Com;
+                });
+                Ui.Post(() => Ui.Click(Ui.Main, "btn_serialDetect_Click"));
+                ComboSTSIMFrame w = Opened<ComboSTSIMFrame>();
+                TabControl tabs = C<TabControl>(w, "tbc_properties");
+                Ui.Do(() => tabs.SelectedTab = C<TabPage>(w, "tbp_status"));
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(C<GpsControl>(w, "grp_gps"), "txb_satellites").Text == "7"), "no GPS status");
+                Ui.Do(() => C<RadioButton>(w, "rdb_statusgsm").Checked = true);
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(C<GsmControl>(w, "grp_gsm"), "txb_operator").Text == "Plus"), "no GSM status");
+
+                Ui.Do(() => tabs.SelectedTab = C<TabPage>(w, "tbp_diagnostic"));
+                Assert.True(device.WaitFor("inputs reading on", 20000), "inputs reading not started");
+                device.Send("inputs 5");
+                Assert.True(Ui.WaitFor(() => C<CheckBox>(w, "chb_dgn_powerDown").Checked && C<CheckBox>(w, "chb_dgn_in_signal").Checked
+                    && !C<CheckBox>(w, "chb_dgn_in_ignition").Checked), "inputs not shown");
+                Ui.Do(() => tabs.SelectedTab = C<TabPage>(w, "tbp_status"));
+                Assert.True(device.WaitFor("inputs reading off", 20000));
+                Ui.Post(() => Ui.Click(w, "zakonczToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
+            }
+        }
     }
 }
