@@ -16,6 +16,8 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
     [XmlInclude(typeof(Combo2DeviceImageData))]
     [XmlInclude(typeof(OpenComboDeviceImageData)), XmlInclude(typeof(OCSSIMDeviceImageData))]
     [XmlInclude(typeof(Combo25DeviceImageData)), XmlInclude(typeof(Combo25LTDeviceImageData))]
+    [XmlInclude(typeof(ComboGprsDeviceImageData)), XmlInclude(typeof(ComboGprsX25DeviceImageData))]
+    [XmlInclude(typeof(ComboSTSIMDeviceImageData))]
     public class DeviceImageData
     {
         /// <summary>Size of the configuration memory in bytes.</summary>
