@@ -860,6 +860,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         private System.Windows.Forms.GroupBox grp_commway;
         private System.Windows.Forms.Button btn_serialDetect;
         private System.Windows.Forms.TextBox tb_timeout;
+        private System.Windows.Forms.Label lbl_timeout;
         private System.Windows.Forms.TextBox txb_password;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ErrorProvider errorProvider;
@@ -931,6 +932,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.txb_password = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.tb_timeout = new System.Windows.Forms.TextBox();
+            this.lbl_timeout = new System.Windows.Forms.Label();
             this.grp_commway = new System.Windows.Forms.GroupBox();
             this.errorProvider = new System.Windows.Forms.ErrorProvider(this.components);
             this.menuStrip = new System.Windows.Forms.MenuStrip();
@@ -1156,6 +1158,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.tb_timeout.Name = "tb_timeout";
             this.tb_timeout.TextChanged += new System.EventHandler(this.tb_timeout_TextChanged);
             // 
+            // lbl_timeout
+            // 
+            resources.ApplyResources(this.lbl_timeout, "lbl_timeout");
+            this.lbl_timeout.Name = "lbl_timeout";
+            // 
             // grp_commway
             // 
             resources.ApplyResources(this.grp_commway, "grp_commway");
@@ -1206,6 +1213,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.Controls.Add(this.btn_ok);
             this.Controls.Add(this.menuStrip);
             this.Controls.Add(this.tb_timeout);
+            this.Controls.Add(this.lbl_timeout);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.MainMenuStrip = this.menuStrip;
             this.MaximizeBox = false;

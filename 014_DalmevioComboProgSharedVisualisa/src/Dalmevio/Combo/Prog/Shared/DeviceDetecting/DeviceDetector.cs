@@ -233,7 +233,7 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceDetecting
                     else if (!noMessage)
                     {
                         continueSearch = (System.Windows.Forms.DialogResult.Yes ==
-                            DeviceManager.instance().AskYesNoQuestion("T-no_combo_connected"));
+                            DeviceManager.instance().AskYesNoQuestion(DbTranslator.Translate("T-no_combo_connected", null, null)));
                     }
                 }
             }
@@ -242,7 +242,7 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceDetecting
                 if (!noMessage)
                 {
                     continueSearch = (System.Windows.Forms.DialogResult.Yes ==
-                        DeviceManager.instance().AskYesNoQuestion("T-no_combo_connected"));
+                        DeviceManager.instance().AskYesNoQuestion(DbTranslator.Translate("T-no_combo_connected", null, null)));
                 }
             }
             finally
