@@ -20,7 +20,7 @@ namespace Dalmevio.Stubs.ComboDevice
     {
         const string Usage = "ComboDevice --hw <hardware> --sw <software type> (--tcp <port> | --port <serial device>)\n" +
             "  [--swversion 100] [--loader 10] [--serial 1] [--mute] [--busy] [--firmware-out firmware-received.bin]\n" +
-            "  status: [--fuel1 n] [--fuel2 n] [--in-voltage n] [--gps-voltage n] [--aerial-voltage n] [--add-voltage n]\n" +
+            "  status: [--fuel1 n] [--fuel2 n] [--in-voltage V] [--gps-voltage n] [--aerial-voltage n] [--add-voltage n]\n" +
             "  [--temperature n] [--gps-fix 0/1] [--satellites n] [--lat deg] [--lon deg] [--speed km/h] [--gsm-signal 0-31]\n" +
             "  [--gsm-registered 0/1] [--operator text] [--tilt-state 0/1/2] [--tilt-flags n] [--tilt-speed n]\n" +
             "  [--tilt x,y,z,accidentX,accidentY,accidentZ (mg)]\n" +
@@ -285,7 +285,7 @@ namespace Dalmevio.Stubs.ComboDevice
                     ret.AddRange(ComboFrame.Word(int.Parse(v, CultureInfo.InvariantCulture)));
                 return ret.ToArray();
             }
-            return ComboFrame.Join(ComboFrame.Word(Num("fuel1", 0)), ComboFrame.Word(Num("fuel2", 0)), ComboFrame.Word(Num("in-voltage", 0)),
+            return ComboFrame.Join(ComboFrame.Word(Num("fuel1", 0)), ComboFrame.Word(Num("fuel2", 0)), ComboFrame.Word((int)Math.Round(Real("in-voltage") * 4096 / 30)),
                 ComboFrame.Word(Num("gps-voltage", 0)), ComboFrame.Word(Num("aerial-voltage", 0)), ComboFrame.Word(Num("add-voltage", 0)),
                 new byte[] { (byte)Num("temperature", 0), (byte)inputs });
         }

@@ -60,6 +60,23 @@ namespace Dalmevio.Tests.ComboProg
             using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 120 --sw 200"))
             {
                 Combo2Frame w = Opened();
+                // Every tab, group, label and menu item, the super tilt and fuel chart controls
+                // and the chart's titles show words; the status strip fits the window.
+                Ui.Do(() =>
+                {
+                    UiMainWindowTests.AssertShowsWords(w);
+                    foreach (string tab in new[] { "tbp_statusgps", "tbp_diagnostic", "tbp_superTilt" })
+                    {
+                        UiMainWindowTests.AssertShowsWords(C<TabPage>(w, tab));
+                    }
+                    ZedGraph.GraphPane pane = Ui.Field<ZedGraph.ZedGraphControl>(C<Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl.FuelChartControl>(w, "fuelChartControl"), "zgc").GraphPane;
+                    foreach (string title in new[] { pane.Title.Text, pane.XAxis.Title.Text, pane.YAxis.Title.Text })
+                    {
+                        UiMainWindowTests.AssertWord("", title);
+                    }
+                    StatusStrip strip = C<StatusStrip>(w, "status_strip");
+                    Assert.True(strip.Items.Cast<ToolStripItem>().All(i => i.Bounds.Right <= strip.ClientSize.Width), "status strip cut off");
+                });
                 Ui.Do(() =>
                 {
                     C<TextBox>(w, "txb_apn_name").Text = "internet.test";

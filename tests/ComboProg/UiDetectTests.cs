@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Visualisation;
+using Dalmevio.Development.Translator;
 using Xunit;
 
 namespace Dalmevio.Tests.ComboProg
@@ -65,10 +66,13 @@ namespace Dalmevio.Tests.ComboProg
         public void ADeviceThatDoesNotAnswerAndAnUnregisteredOneGetTheDetectorsMessages()
         {
             // No answer at all: the search goes on under the detector's "searching" dialog, no
-            // window opens; closing the dialog ends the search.
+            // window opens; closing the dialog ends the search. (Posted in the program's culture,
+            // as a click on its own thread runs.)
+            DbTranslator.SetThreadCulture(Dalmevio.Combo.Prog.Shared.Configuration.ComboProgConfiguration.CURRENTCULTUREID);
             using (DeviceStandIn mute = ConnectTcp("--hw 120 --sw 200 --mute"))
             {
                 Assert.True(Ui.WaitFor(() => Application.OpenForms.OfType<DetectDeviceForm>().Any(f => f.Visible), 30000), "no searching dialog");
+                Ui.Do(() => UiMainWindowTests.AssertShowsWords(Application.OpenForms.OfType<DetectDeviceForm>().First()));
                 Thread.Sleep(3000);
                 Assert.Null(DeviceManager.instance().CurrentWindow);
                 Ui.Do(() => Application.OpenForms.OfType<DetectDeviceForm>().First().Close());
@@ -77,12 +81,14 @@ namespace Dalmevio.Tests.ComboProg
             }
             // Answers its version but is not ready: the detector asks whether to go on (No).
             Ui.ClearMessages();
-            Ui.Answer = text => text == "T-no_combo_connected" ? "No" : null;
+            string noDevice = DbTranslator.Translate("T-no_combo_connected");
+            UiMainWindowTests.AssertWord("", noDevice);
+            Ui.Answer = text => text == noDevice ? "No" : null;
             try
             {
                 using (DeviceStandIn busy = ConnectTcp("--hw 120 --sw 200 --busy"))
                 {
-                    Assert.NotNull(Ui.WaitForMessage(m => m == "T-no_combo_connected", 40000));
+                    Assert.NotNull(Ui.WaitForMessage(m => m == noDevice, 40000));
                     Assert.True(Ui.WaitFor(() => !Application.OpenForms.OfType<DetectDeviceForm>().Any()));
                     Assert.Null(DeviceManager.instance().CurrentWindow);
                     Ui.Do(() => Ui.Click(Ui.Main, "tcpipDisconnect_Click"));
@@ -97,7 +103,8 @@ namespace Dalmevio.Tests.ComboProg
             Ui.ClearMessages();
             using (DeviceStandIn unknown = ConnectTcp("--hw 999 --sw 0 --serial 5"))
             {
-                Assert.NotNull(Ui.WaitForMessage(m => m.StartsWith("T-bad_hardware_version HW: 9.99 / SW: 0.00 / SN: 5"), 40000));
+                Assert.NotNull(Ui.WaitForMessage(m => m == DbTranslator.Translate("T-bad_hardware_version") + " HW: 9.99 / SW: 0.00 / SN: 5", 40000));
+                UiMainWindowTests.AssertWord("", DbTranslator.Translate("T-bad_hardware_version"));
                 Assert.True(Ui.WaitFor(() => !Application.OpenForms.OfType<DetectDeviceForm>().Any()));
                 Assert.Null(DeviceManager.instance().CurrentWindow);
                 Ui.Do(() => Ui.Click(Ui.Main, "tcpipDisconnect_Click"));

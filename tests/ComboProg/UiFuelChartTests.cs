@@ -7,6 +7,8 @@ using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Utils;
 using Dalmevio.Combo.Prog.Shared.Visualisation;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
+using Dalmevio.Combo.Prog.Shared.Configuration;
+using Dalmevio.Development.Translator;
 using Xunit;
 
 namespace Dalmevio.Tests.ComboProg
@@ -38,13 +40,16 @@ namespace Dalmevio.Tests.ComboProg
                 ((ChooseTank)f).Tank1 = true;
                 f.DialogResult = DialogResult.OK;
             };
-            // Main window, file tab: Open.
+            // Main window, file tab: Open, posted in the program's culture (a click on its own
+            // thread runs in it; a posted call runs in the poster's).
+            DbTranslator.SetThreadCulture(ComboProgConfiguration.CURRENTCULTUREID);
             Ui.NextFile = opened;
             Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
             Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is FuelChartFrame
                 && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "fuel chart window not opened");
             FuelChartFrame window = (FuelChartFrame)DeviceManager.instance().CurrentWindow;
             Assert.Equal(1, chosen);
+            Ui.Do(() => UiMainWindowTests.AssertShowsWords(window));
 
             // File > Save as: the window asks for the tank of the curve (its new-characteristic
             // callback) and saves the curve.

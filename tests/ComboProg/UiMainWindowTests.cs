@@ -1,5 +1,7 @@
 using System.Drawing;
+using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Data;
@@ -35,6 +37,32 @@ namespace Dalmevio.Tests.ComboProg
             }
         }
 
+        /// <summary>A shown text is words: not the control's name, nor a translation key.</summary>
+        internal static void AssertWord(string name, string text)
+        {
+            text = text ?? "";
+            Assert.False(name != "" && text == name || text.EndsWith(".Text") || Regex.IsMatch(text, @"^(T-)?\w*_[\w-]*$"), name + " shows " + text);
+        }
+
+        private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            return items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem ? Items(((ToolStripDropDownItem)i).DropDownItems) : new ToolStripItem[0]));
+        }
+
+        /// <summary>The window, each of its controls (hidden tabs too) and menu items show words.</summary>
+        internal static void AssertShowsWords(Control parent)
+        {
+            AssertWord(parent.Name, parent.Text);
+            foreach (Control c in parent.Controls)
+            {
+                foreach (ToolStripItem item in c is ToolStrip ? Items(((ToolStrip)c).Items) : new ToolStripItem[0])
+                {
+                    AssertWord(item.Name, item.Text);
+                }
+                AssertShowsWords(c);
+            }
+        }
+
         [Fact]
         public void MainWindowOpensLaidOutWithTheTitleOfTheRoleInTheSettings()
         {
@@ -47,6 +75,17 @@ namespace Dalmevio.Tests.ComboProg
                 {
                     AssertLaidOut(page);
                 }
+                AssertShowsWords(Ui.Main);
+                // The TCP/IP status box holds the detector's longest status.
+                TextBox status = Ui.Field<TextBox>(Ui.Main, "tcpipStatus");
+                Assert.True(TextRenderer.MeasureText("Trwa próba połączenia do urządzenia", status.Font).Width < status.Width);
+                // The password label and box show only while the password box is checked.
+                CheckBox password = Ui.Field<CheckBox>(Ui.Main, "chb_passwordNeeded");
+                Label label = Ui.Field<Label>(Ui.Main, "label1");
+                Assert.False(password.Checked || label.Visible || Ui.Field<TextBox>(Ui.Main, "txb_password").Visible);
+                password.Checked = true;
+                Assert.True(label.Visible && Ui.Field<TextBox>(Ui.Main, "txb_password").Visible);
+                password.Checked = false;
             });
             try
             {
@@ -76,6 +115,7 @@ namespace Dalmevio.Tests.ComboProg
             string product = null;
             Ui.Dialogs[typeof(AboutDialog)] = f =>
             {
+                AssertShowsWords(f);
                 product = ((AboutDialog)f).FullProductName;
                 f.Close();
             };

@@ -117,12 +117,12 @@ namespace Dalmevio.Tests.ComboProg
         public void LiveStatusShowsTheDevicesValuesAndGpsGsm()
         {
             using (Line line = new Line())
-            using (DeviceStandIn device = line.Device("--hw 120 --sw 200 --temperature -7 --in-voltage 2400 --gps-fix 1 --satellites 9 --lat 52.25 --lon 21.5 --gsm-signal 23 --gsm-registered 1 --operator Orange"))
+            using (DeviceStandIn device = line.Device("--hw 120 --sw 200 --temperature -7 --in-voltage 12.5 --gps-fix 1 --satellites 9 --lat 52.25 --lon 21.5 --gsm-signal 23 --gsm-registered 1 --operator Orange"))
             {
                 Combo2Frame w = Detect(line);
                 Tab(w, "tbp_status");
                 Assert.True(Ui.WaitFor(() => C<TextBox>(w, "tb_temp").Text == "-7"), "no status");
-                Assert.Equal((2400 * 7.32421875E-06).ToString("0.00"), Ui.Get(() => C<TextBox>(w, "txb_in_voltage").Text));
+                Assert.Equal(12.50m, Ui.Get(() => decimal.Parse(C<TextBox>(w, "txb_in_voltage").Text)));
 
                 Tab(w, "tbp_statusgps");
                 Ui.Do(() => C<RadioButton>(w, "rdb_statusgps").Checked = true);

@@ -18,7 +18,9 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
 
         public int GetFuelLevel1() { return GetStatusWord(0); }
         public int GetFuelLevel2() { return GetStatusWord(2); }
-        public int GetInVoltage() { return GetStatusWord(4); }
+        /// <summary>The input voltage word counts steps of 30 V / 4096 (7.32 mV); the window's factor
+        /// takes thousandths of a step, so 12-24 V is 1638-3277 steps.</summary>
+        public int GetInVoltage() { return GetStatusWord(4) * 1000; }
         public int GetGPSVoltage() { return GetStatusWord(6); }
         public int GetGpsAerialVoltage() { return GetStatusWord(8); }
         public int GetAdditionalVoltage() { return GetStatusWord(10); }
