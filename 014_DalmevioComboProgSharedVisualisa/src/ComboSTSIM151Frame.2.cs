@@ -1,13 +1,5 @@
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
-    using ComboSharedXml;
-    using Dalmevio.Combo.Prog.Data.Controllers.Constants;
-    using Dalmevio.Combo.Prog.Data.Entities;
-    using Dalmevio.Combo.Prog.Data.Lam1;
-    using Dalmevio.Combo.Prog.Shared;
-    using Dalmevio.Combo.Prog.Shared.Device.Configuration.Common;
-    using Dalmevio.Combo.Prog.Shared.Reader;
-    using Dalmevio.Combo.Prog.Shared.Writer;
     using Dalmevio.Combo.Prog.Utils;
     using Dalmevio.Development.Translator;
     using System.Collections.Generic;

@@ -136,7 +136,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 chb_dgn_in_signal.Visible = false;
             }
 
-            if(jt == null)
+            if(SaveToDb == null)
             {
                 bazaDanychToolStripMenuItem.Visible = false;
             }
@@ -145,7 +145,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // Only the User and Admin roles change the controls. For any other role, the controls
             // keep their current state.
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.User))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.OPERATOR))
             {
                 Util.EnableSubControls(grp_czasReakcji, false);
                 Util.EnableSubControls(grp_ustawieniaSms, false);
@@ -160,7 +160,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 saveImageFileDialog.Filter = ComboDeviceMessage.Instance.ShortLTFilesExtensions;
                 odczytajIZapiszDoPlikuToolStripMenuItem.Visible = false;
             }
-            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Admin))
+            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
             {
                 Util.EnableSubControls(grp_czasReakcji, true);
                 Util.EnableSubControls(grp_ustawieniaSms, true);
@@ -399,6 +399,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             edwEntriesList.SelectedIndexChanged += Com_SelectedIndexChanged;
             edwEntriesList.SelectedIndex = 0;
+        }
+
+        /// <summary>The delay list follows the chosen EDW entry.</summary>
+        private void Com_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            InitEdwTimeList();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,6 +1,5 @@
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
-    using global::Combo3Bin2XmlConverter;
     using Dalmevio.Combo.Prog.Shared.Communications;
     using Dalmevio.Combo.Prog.Shared.Configuration;
     using Dalmevio.Combo.Prog.Shared.Data;
@@ -21,7 +20,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     using System.Threading;
     using System.Windows.Forms;
     using System.Xml.Serialization;
-    using ToolStripRenderers;
     using Dalmevio.Development.Translator;
 
     public partial class ComboSTSIM151Frame : ComboBaseForm
@@ -41,19 +39,19 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     ((ComboSTSIM151Device) this.currentDevice).GpsGsm = false;
                 }
-                this.status_strip.Items["status_connection"].Text = DbTranslator.Translate("połączono", null, null);
-                this.status_strip.Items["status_connection"].BackColor = Color.LightGreen;
+                this.status_strip.Items["connection"].Text = DbTranslator.Translate("połączono", null, null);
+                this.status_strip.Items["connection"].BackColor = Color.LightGreen;
                 // A link that comes back after a disconnect resumes with a plain data read rather
                 // than the state saved in lastState.
-                if (this.state == State.disconnecting)
+                if (this.state == State.DISCONNECTED)
                 {
-                    this.state = State.readData;
+                    this.state = State.NONE;
                 }
-                if (base.UserDemandState == UserDemand.none)
+                if (base.UserDemandState == UserDemand.NONE)
                 {
                     // An empty update field is taken to mean the settings have not been read yet.
                     // The settings are read and the tick ends, so no polling starts on this tick.
-                    if (this.status_strip.Items["status_update"].Text.Trim() == "")
+                    if (this.status_strip.Items["connection"].Text.Trim() == "")
                     {
                         base.ReadDeviceSettings();
                         return;
@@ -64,7 +62,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     if (this.currentDevice.Communication is TCPIPComunication)
                     {
                         this.tmr_status.Interval = 0xbb8;
-                        this.state = State.close;
+                        this.state = State.REMOTE;
                     }
                 }
                 // Each tab gets its own polling state and interval: CAN and device1 at 300 ms,
@@ -74,37 +72,37 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 if (this.tbp_can == this.tbc_properties.SelectedTab)
                 {
                     this.tmr_status.Interval = 300;
-                    this.state = State.can;
+                    this.state = State.CAN;
                     this.currentDevice.CancelAction = false;
                     if (!this.backgroundWorker.IsBusy)
                     {
                         this.backgroundWorker.RunWorkerAsync();
                     }
                 }
-                else if (this.tbc_properties.TabPages["tbp_device1"] == this.tbc_properties.SelectedTab)
+                else if (this.tbc_properties.TabPages["tbp_status"] == this.tbc_properties.SelectedTab)
                 {
                     this.tmr_status.Interval = 300;
-                    this.state = State.device;
+                    this.state = State.GPS_GSM;
                     this.currentDevice.CancelAction = false;
                     if (!this.backgroundWorker.IsBusy)
                     {
                         this.backgroundWorker.RunWorkerAsync();
                     }
                 }
-                else if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_device2"])
+                else if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_diagnostic"])
                 {
                     this.tmr_status.Interval = 0x3e8;
-                    this.state = State.response;
+                    this.state = State.PLAY;
                     this.currentDevice.CancelAction = false;
                     if (!this.backgroundWorker.IsBusy)
                     {
                         this.backgroundWorker.RunWorkerAsync();
                     }
                 }
-                else if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_statistics"])
+                else if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_superTilt"])
                 {
                     this.tmr_status.Interval = 100;
-                    this.state = State.statistics;
+                    this.state = State.SUPERTILT;
                     this.currentDevice.CancelAction = false;
                     if (!this.backgroundWorker.IsBusy)
                     {
@@ -114,7 +112,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 else
                 {
                     this.tmr_status.Interval = 0x3e8;
-                    this.state = State.readData;
+                    this.state = State.NONE;
                     this.currentDevice.CancelAction = false;
                     if (!this.backgroundWorker.IsBusy)
                     {
@@ -126,7 +124,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 // A lost link while in the close state ends the window instead of opening the
                 // device search dialog.
-                if (this.state == State.close)
+                if (this.state == State.REMOTE)
                 {
                     DeviceManager.instance().LogMessage("Próba odczytu urządzenia zakończona niepowodzeniem, proszę wcisnąć przycisk [OK], aby zamknąć program");
                     base.Close();
@@ -135,12 +133,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // The disconnecting state makes this branch run once per outage. Without the
                 // check, every tick would open another device search dialog. The state before the
                 // drop is kept in lastState.
-                if (this.state != State.disconnecting)
+                if (this.state != State.DISCONNECTED)
                 {
                     this.lastState = this.state;
-                    this.state = State.disconnecting;
-                    this.status_strip.Items["status_update"].Text = DbTranslator.Translate("wywoływanie dialogu\nodszukiwania urządzeń", null, null);
-                    this.status_strip.Items["status_update"].BackColor = Color.Red;
+                    this.state = State.DISCONNECTED;
+                    this.status_strip.Items["connection"].Text = DbTranslator.Translate("wywoływanie dialogu\nodszukiwania urządzeń", null, null);
+                    this.status_strip.Items["connection"].BackColor = Color.Red;
                     base.EnableControls(this.tbc_properties, false);
                     DetectDeviceForm.DetectDevice(this.currentDevice);
                 }
@@ -158,7 +156,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 }
                 // In the statistics state only the tilt data is refreshed, and the GPS, GSM and
                 // device panels keep their last values.
-                if (this.state == State.statistics)
+                if (this.state == State.SUPERTILT)
                 {
                     this.superTiltControl.InitSuperTiltData(((ComboSTSIM151DeviceData) data).SuperTiltData);
                     return;
@@ -353,7 +351,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // serviceman role. Every other type always checks them.
                 if (((this.deviceData != null) && (this.deviceData.DeviceVersionData != null)) && (this.deviceData.DeviceVersionData.GetSoftwareType() == 300))
                 {
-                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.serviceman))
+                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                     {
                         ret = this.ValidateCommunicationControls();
                         if (!ret)
@@ -667,28 +665,28 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // Leaving a tab validates it, so its error icons stay visible after the switch.
             this.ValidateControls();
-            if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_konfiguracja"])
+            if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_diagnostic"])
             {
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
                 // A request is set only when none is pending, so it never overwrites a request the
                 // user already made.
-                if (base.UserDemandState == UserDemand.none)
+                if (base.UserDemandState == UserDemand.NONE)
                 {
-                    base.UserDemandState = UserDemand.readExtendedConfiguration;
+                    base.UserDemandState = UserDemand.ENABLE_INPUTS;
                 }
             }
-            else if ((this.tbc_properties.SelectedTab != this.tbc_properties.TabPages["tbp_config"]) && (this.lastTabPage == this.tbc_properties.TabPages["tbp_config"]))
+            else if ((this.tbc_properties.SelectedTab != this.tbc_properties.TabPages["tbp_diagnostic"]) && (this.lastTabPage == this.tbc_properties.TabPages["tbp_diagnostic"]))
             {
-                if (base.UserDemandState == UserDemand.none)
+                if (base.UserDemandState == UserDemand.NONE)
                 {
-                    base.UserDemandState = UserDemand.readExtendedData;
+                    base.UserDemandState = UserDemand.DISABLE_INPUTS;
                 }
             }
-            if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_device1"])
+            if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_status"])
             {
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
             }
-            else if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_device2"])
+            else if (this.tbc_properties.SelectedTab == this.tbc_properties.TabPages["tbp_diagnostic"])
             {
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
             }
@@ -702,9 +700,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // The write is queued only when no other request is pending. A click while a request
             // is pending does nothing.
-            if (base.UserDemandState == UserDemand.none)
+            if (base.UserDemandState == UserDemand.NONE)
             {
-                base.UserDemandState = UserDemand.writeExtendedConfiguration;
+                base.UserDemandState = UserDemand.WRITE_FILE_INTO_DEVICE;
             }
         }
 

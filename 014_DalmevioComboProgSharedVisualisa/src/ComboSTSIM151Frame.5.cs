@@ -5,21 +5,15 @@ using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Data;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.PortConnecting;
-using System.Windows.Forms.Integration;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Utils;
-using Dalmevio.Combo.Prog.Xml.Helpers;
-using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Combo.Prog.Shared.Utils;
 using Dalmevio.Combo.Prog.Shared.Communications;
 using Dalmevio.Combo.Prog.Shared.Data;
-using Dalmevio.Combo.Prog.Shared.DeviceLog;
-using Dalmevio.Combo.Prog.Shared.ConfigurationData;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation {
     public partial class ComboSTSIM151Frame : ComboBaseForm {
-        public event SaveToDbEventHandler SaveToDb;
+        public new event SaveToDbEventHandler SaveToDb;
 
         #region Delegates
 
@@ -31,13 +25,13 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
                 chb_dgn_in_ignition.Checked = false;
                 chb_dgn_powerDown.Checked = false;
                 chb_dgn_in_signal.Checked = false;
-                if (inputs.Contains(ComboSTSIMDevice.DeviceInput.PowerDown)) {
+                if (inputs.Contains(ComboSTSIMDevice.DeviceInput.POWER_DOWN)) {
                     chb_dgn_powerDown.Checked = true;
                 }
-                if (inputs.Contains(ComboSTSIMDevice.DeviceInput.Ignition)) {
+                if (inputs.Contains(ComboSTSIMDevice.DeviceInput.IGNITION)) {
                     chb_dgn_in_ignition.Checked = true;
                 }
-                if (inputs.Contains(ComboSTSIMDevice.DeviceInput.SupTiltRow)) {
+                if (inputs.Contains(ComboSTSIMDevice.DeviceInput.SIGNAL)) {
                     chb_dgn_in_signal.Checked = true;
                 }
             } else {
@@ -84,16 +78,16 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
 
         private void edwOptionsList_SelectedIndexChanged(object sender, EventArgs e) {
             ComboSTSIM151DeviceImageData c2idi = (ComboSTSIM151DeviceImageData) deviceData.DeviceImageData;
-            // Index 0 maps to I_OFF and index 1 to I_ON. Any other index, including -1 when
-            // nothing is selected, sets I_ALL.
+            // Index 0 maps to _af and index 1 to sda. Any other index, including -1 when
+            // nothing is selected, sets none.
             if (edwOptionsList.SelectedIndex == 0) {
-                c2idi.SetEdwOptions(ComboSTSIM151DeviceImageData.EdwOptions.I_OFF);
+                c2idi.SetEdwOptions(ComboSTSIM151DeviceImageData.EdwOptions._af);
             }
             else if (edwOptionsList.SelectedIndex == 1) {
-                c2idi.SetEdwOptions(ComboSTSIM151DeviceImageData.EdwOptions.I_ON);
+                c2idi.SetEdwOptions(ComboSTSIM151DeviceImageData.EdwOptions.sda);
             }
             else {
-                c2idi.SetEdwOptions(ComboSTSIM151DeviceImageData.EdwOptions.I_ALL);
+                c2idi.SetEdwOptions(ComboSTSIM151DeviceImageData.EdwOptions.none);
             }
             // The EDW controls are redrawn from the image so they reflect the option just set.
             InitEDW(c2idi);
@@ -115,7 +109,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
         public override void SetDevice(Device dev) {
             // Only these two exact types are accepted. GetType is compared directly, so derived
             // types are rejected too.
-            if (dev.GetType() != typeof(ComboSTSIM151Device) && dev.GetType() != typeof(ComboSTSIM150Device))
+            if (dev.GetType() != typeof(ComboSTSIM151Device) && dev.GetType() != typeof(ComboSTSIMDevice))
                 throw new Exception("Urządzenie nieobługiwane przez formatkę.");
             currentDevice = currentDevice is ComboSTSIM151Device ? ((ComboSTSIM151Device)dev) : ((ComboSTSIM151Device)dev);
             ((ComboSTSIMDevice)currentDevice).OnEntriesChanged +=new ComboSTSIMDevice.OnEntriesChangedDelegateHandler(currentDevice_OnEntriesChanged);
@@ -129,7 +123,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
             }
             // After the Firmware state the settings are read again and the property controls are
             // disabled.
-            if (lastState == State.Firmware) {
+            if (lastState == State.READ_DEVICE_SETTINGS) {
                 ReadDeviceSettings();
                 EnableControls(tbc_properties, false);
             }
@@ -164,12 +158,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
             if (deviceData.DeviceVersionData == null) {
                 deviceData.DeviceVersionData = new DeviceVersionData(data.ShortDeviceVersion, 0);
             }
-            // Parent must be a BaseFormManager, otherwise this cast throws.
-            ComboProgConfiguration config = ((BaseFormManager)Parent).config;
-            // Users with the plain User role cannot write to the device or use
+            // Operators cannot write to the device or use
             // read-and-save-to-file. For STSIM_300 images they also lose the communication group.
-            if (ComboProgConfiguration.CheckUserRole(config, ComboProgConfiguration.UserRoleType.User)) {
-                if (data.ShortDeviceVersion != null && data.ShortDeviceVersion.SoftwareType == ShortDeviceVersion.Type.STSIM_300) {
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.OPERATOR)) {
+                if (data.ShortDeviceVersion != null && data.ShortDeviceVersion.SoftwareType == 300) {
                     grp_komunikacja.Visible = false;
                 }
                 saveIntoDeviceToolStripMenuItem.Visible = false;
@@ -198,12 +190,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
             Visible = true;
         }
 
-        protected override DeviceData ReadAsyncDeviceSettings() {
+        protected override DeviceData.DeviceData ReadAsyncDeviceSettings() {
             LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, false);
             IAsyncResult iar;
-            iar = tryBeginInvoke(new Action(() => {
-                LoadingDataInfoForm.instance().Size = new System.Drawing.Size(440, 60);
-            }));
+            iar = tryBeginInvoke(new Action(() => LoadingDataInfoForm.Display = true));
             // The worker blocks here until the resize queued on the UI thread has run.
             WaitHandle.WaitAll(new[] { iar.AsyncWaitHandle });
 
@@ -222,8 +212,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
             } catch (Exception ex) {
                 EnableControls(tbc_properties, false);
                 DeviceManager.instance().LogError(ex);
-                if (state == State.Read) {
-                    state = State.Read;
+                if (state == State.REMOTE) {
+                    state = State.REMOTE;
                     DeviceManager.instance().LogMessage("Odczyt nieudany. Zamykam formatkę");
                     this.Close();
                 }
@@ -232,7 +222,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
                 ((ComboSTSIM151Device)currentDevice).EnableInputsReading();
             }
             // The demand is cleared so the same request is not handled again.
-            UserDemandState = UserDemand.None;
+            UserDemandState = UserDemand.NONE;
 
             return deviceData;
         }
@@ -240,9 +230,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
         protected override void SaveAsyncDeviceSettings() {
             LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, false);
             IAsyncResult iar;
-            iar = tryBeginInvoke(new Action(() => {
-                LoadingDataInfoForm.instance().Size = new System.Drawing.Size(440, 60);
-            }));
+            iar = tryBeginInvoke(new Action(() => LoadingDataInfoForm.Display = true));
             WaitHandle.WaitAll(new[] { iar.AsyncWaitHandle });
 
             // Input polling is paused around the save, in the same way as during a read.
@@ -256,28 +244,17 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
                 deviceData = currentDevice.GetDeviceData();
                 ComboSTSIM151DeviceImageData c2idi = (ComboSTSIM151DeviceImageData)deviceData.DeviceImageData;
 
-                DeviceStatisticData did = null;
-                IAsyncResult iat;
-                // The statistics dialog is shown on the UI thread while this worker waits for it.
-                // The stored statistic data is replaced only when the user confirms and the new
-                // hash differs.
-                iat = tryBeginInvoke(new Action(() => {
-                    StatisticDataDialog sdd = new StatisticDataDialog();
-                    if (sdd.ShowDialog() == DialogResult.OK) {
-                        did = sdd.DeviceData;
-                    }
-                    if (did != null && !did.HashEquals(deviceData.DeviceStatisticData)) {
-                        deviceData.DeviceStatisticData = did;
-                    }
-                }));
+                // The settings shown are put into the image on the UI thread (they are read from the
+                // controls) and the image is written; the worker waits for it.
+                IAsyncResult iat = tryBeginInvoke(new Action(() => SaveCycle(c2idi)));
                 WaitHandle.WaitAll(new[] { iat.AsyncWaitHandle });
                 UpdateControls(deviceData);
                 EnableControls(tbc_properties, true);
             } catch (Exception ex) {
                 EnableControls(tbc_properties, false);
                 DeviceManager.instance().LogError(ex);
-                if (state == State.Read) {
-                    state = State.Read;
+                if (state == State.REMOTE) {
+                    state = State.REMOTE;
                     DeviceManager.instance().LogMessage("Odczyt nieudany. Zamykam formatkę");
                     this.Close();
                 }
@@ -285,9 +262,23 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
             if (readingInput) {
                 ((ComboSTSIM151Device)currentDevice).EnableInputsReading();
             }
-            UserDemandState = UserDemand.None;
+            UserDemandState = UserDemand.NONE;
 
             return;
+        }
+
+        /// <summary>
+        /// The write itself: the settings of each page into the image, which is rebuilt from its
+        /// bytes and written to the device.
+        /// </summary>
+        private void SaveCycle(ComboSTSIM151DeviceImageData c2idi) {
+            SaveUstawienia(c2idi);
+            SaveUstawieniaSMS(c2idi);
+            SaveCzasReakcji(c2idi);
+            SaveEDW(c2idi);
+            SaveWejscia(c2idi);
+            deviceData.DeviceImageData = new ComboSTSIM151DeviceImageData(c2idi.ToBytes());
+            currentDevice.SetDeviceData(deviceData);
         }
 
         /// <summary>
@@ -296,20 +287,20 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
         /// </summary>
         protected override bool HandleProgramStateDemand(out object ret) {
             ret = null;
-            if (state == State.GpsGsmStatus) {
+            if (state == State.GPS_GSM) {
                 ret = ((ComboSTSIM151Device)currentDevice).GetGpsGsmStatus();
                 return true;
             }
-            else if (state == State.CanTranslatorStatus)
+            else if (state == State.PLAY)
             {
                 ret = null;
                 return true;
             }
-            else if (state == State.SupTilt) {
+            else if (state == State.SUPERTILT) {
                 ret = ((ComboSTSIM151Device)currentDevice).GetSuperTiltData();
                 return true;
             }
-            else if (state == State.TranslatorStatus) {
+            else if (state == State.CAN) {
                 ret = ((ComboSTSIM151Device)currentDevice).GetCanTranslatorStatusDeviceData();
                 return true;
             }
@@ -323,36 +314,36 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
         /// </summary>
         protected override bool HandleUserDemand(out object ret) {
             ret = null;
-            if (UserDemandState == UserDemand.DeviceRead)
+            if (UserDemandState == UserDemand.READ_DEVICE)
             {
                 ret = ReadAsyncDeviceSettings();
                 return true;
             }
-            else if (UserDemandState == UserDemand.DeviceSave) {
+            else if (UserDemandState == UserDemand.SAVE_DEVICE) {
                 SaveAsyncDeviceSettings();
                 return true;
             }
-            else if (UserDemandState == UserDemand.CfgSave)
+            else if (UserDemandState == UserDemand.READ_AND_SAVE_FILE)
             {
                 ReadAndSaveToFile(tbc_properties);
                 return true;
             }
-            else if (UserDemandState == UserDemand.DeviceFileUpload)
+            else if (UserDemandState == UserDemand.WRITE_FILE_INTO_DEVICE)
             {
                 WriteFileIntoDevice(tbc_properties);
                 return true;
             }
-            else if (UserDemandState == UserDemand.DeviceInputsReadingStart)
+            else if (UserDemandState == UserDemand.ENABLE_INPUTS)
             {
                 EnableInputsReading();
                 return true;
             }
-            else if (UserDemandState == UserDemand.DeviceInputsReadingStop)
+            else if (UserDemandState == UserDemand.DISABLE_INPUTS)
             {
                 DisableInputsReading();
                 return true;
             }
-            else if (UserDemandState == UserDemand.TiltEnable)
+            else if (UserDemandState == UserDemand.ENABLE_TILT)
             {
                 EnableTilt(tbc_properties);
                 return true;

@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Data;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
-using Dalmevio.Combo.Prog.XmlData;
-using Dalmevio.Development.DbTranslator;
-using Combo3Bin2XmlConverter;
 using System.Runtime.CompilerServices;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
@@ -32,8 +29,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			rectAcc = 11,
 			rectWOAcc = 12
 		};
-
-		private delegate void InitInputsDelegateHandler(ComboSTSIMDevice.DeviceInput[] acticeInputs);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnEdwTimeSettingChanged(object sender, EventArgs e)

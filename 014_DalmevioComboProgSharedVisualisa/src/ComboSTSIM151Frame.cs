@@ -6,10 +6,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using Dalmevio.Combo.Prog.Shared.Devices;
-    using Dalmevio.Combo.Prog.Statistics;
-    using Dalmevio.Combo.Prog.Shared.Database;
     using Dalmevio.Combo.Prog.Shared.Properties;
-    using Dalmevio.Combo.Prog.Shared.DeviceUpgrade;
 
     public partial class ComboSTSIM151Frame : ComboBaseForm {
         /// <summary>

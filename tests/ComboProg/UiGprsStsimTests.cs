@@ -232,5 +232,43 @@ namespace Dalmevio.Tests.ComboProg
                 Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
             }
         }
+
+        /// <summary>
+        /// Read, change the phone number and the EDW choice (option, entry, delay), write, read back:
+        /// the EDW table the window writes is found again among its entries.
+        /// </summary>
+        [Fact]
+        public void Stsim151WrittenConfigurationAndEdwChoiceComeBackOnTheNextRead()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 151 --sw 300"))
+            {
+                ComboSTSIM151Frame w = Opened<ComboSTSIM151Frame>();
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "urzadzenieNumerTelefonu").Text = "+48600100200";
+                    C<ComboBox>(w, "edwOptionsList").SelectedIndex = 1;
+                    C<ComboBox>(w, "edwEntriesList").SelectedIndex = 2;
+                    C<ComboBox>(w, "edwTimeList").SelectedIndex = 3;
+                });
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(device.WaitFor("write 0 128"), "nothing written");
+
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "urzadzenieNumerTelefonu").Text = "";
+                    C<ComboBox>(w, "edwOptionsList").SelectedIndex = 0;
+                });
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => C<TextBox>(w, "urzadzenieNumerTelefonu").Text == "+48600100200"));
+                Ui.Do(() =>
+                {
+                    Assert.Equal(1, C<ComboBox>(w, "edwOptionsList").SelectedIndex);
+                    Assert.Equal(10, C<ComboBox>(w, "edwEntriesList").Items.Count);
+                    Assert.Equal(2, C<ComboBox>(w, "edwEntriesList").SelectedIndex);
+                    Assert.Equal(3, C<ComboBox>(w, "edwTimeList").SelectedIndex);
+                });
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
     }
 }

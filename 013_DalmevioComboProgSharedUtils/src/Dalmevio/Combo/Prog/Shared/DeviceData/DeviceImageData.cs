@@ -13,7 +13,7 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
     [Serializable]
     [XmlInclude(typeof(Combo2DeviceImageData))]
     [XmlInclude(typeof(ComboGprsDeviceImageData)), XmlInclude(typeof(ComboGprsX25DeviceImageData))]
-    [XmlInclude(typeof(ComboSTSIMDeviceImageData))]
+    [XmlInclude(typeof(ComboSTSIMDeviceImageData)), XmlInclude(typeof(ComboSTSIM151DeviceImageData))]
     public class DeviceImageData
     {
         /// <summary>Size of the configuration memory in bytes.</summary>

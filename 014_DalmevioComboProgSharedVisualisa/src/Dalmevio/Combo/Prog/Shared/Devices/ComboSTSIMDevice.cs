@@ -54,7 +54,7 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
                 OnEntriesChanged(active.ToArray());
         }
 
-        private byte[] StatusBlock(byte kind)
+        protected byte[] StatusBlock(byte kind)
         {
             byte[] answer = Transact(ComboFrame.STATUS, kind);
             byte[] block = new byte[answer.Length - 1];

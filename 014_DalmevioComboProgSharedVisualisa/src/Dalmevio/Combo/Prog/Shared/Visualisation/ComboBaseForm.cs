@@ -38,7 +38,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             GPS_GSM,
             SUPERTILT,
             Calibration,
-            READ_DEVICE_SETTINGS
+            READ_DEVICE_SETTINGS,
+            CAN
         }
 
         /// <summary>The user's pending request, run by the worker before any poll.</summary>

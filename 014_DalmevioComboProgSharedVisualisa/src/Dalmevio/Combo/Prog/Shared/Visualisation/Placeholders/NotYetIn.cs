@@ -9,7 +9,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     public partial class Combo25LTFrame : ComboBaseForm { }
     public partial class Combo26Frame : ComboBaseForm { }
     public partial class Combo26LTFrame : ComboBaseForm { }
-    public partial class ComboSTSIM151Frame : ComboBaseForm { }
     public partial class AccelerometerDeviceFrame : ComboBaseForm { }
     /// <summary>No file of this window is in the repository.</summary>
     public partial class ComboMotoGuardFrame : ComboBaseForm { }
