@@ -270,5 +270,30 @@ namespace Dalmevio.Tests.ComboProg
                 UiDetectTests.CloseAndStop(w);
             }
         }
+
+        /// <summary>On software 100 the phone numbers are checked: 8 to 30 digits, spaces or dashes.</summary>
+        [Fact]
+        public void Stsim151RefusesAPhoneNumberThatIsTooShort()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 151 --sw 100"))
+            {
+                ComboSTSIM151Frame w = Opened<ComboSTSIM151Frame>();
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "urzadzenieNumerTelefonu").Text = "12345";
+                    C<TextBox>(w, "urzadzenieHaslo").Text = "123456";
+                });
+                Ui.Do(() => Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click"));
+                Ui.Do(() =>
+                {
+                    Assert.Equal(ComboBaseForm.UserDemand.NONE, Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand"));
+                    Assert.NotEqual("", Ui.Field<ErrorProvider>(w, "errorProvider").GetError(C<TextBox>(w, "urzadzenieNumerTelefonu")));
+                    Assert.Equal("", Ui.Field<ErrorProvider>(w, "errorProvider").GetError(C<TextBox>(w, "urzadzenieHaslo")));
+                });
+                System.Threading.Thread.Sleep(1000);
+                Assert.False(device.WaitFor("write 0 128", 100));
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
     }
 }
