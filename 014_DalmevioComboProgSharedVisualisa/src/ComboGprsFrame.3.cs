@@ -78,11 +78,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             if (!InvokeRequired)
             {
                 // For devices reporting software type 300, the communication fields are checked
-                // only for users with the User role. For other roles on that device, the result
+                // only for users with the operator role. For other roles on that device, the result
                 // stays true. All other devices are always checked.
                 if (deviceData != null && deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetSoftwareType() == 300)
                 {
-                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Normal))
+                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.OPERATOR))
                     {
                         ret = ValidateCommunicationControls();
                         if (!ret)

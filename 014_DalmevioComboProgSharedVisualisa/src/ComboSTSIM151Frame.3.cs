@@ -143,7 +143,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             InitEDW();
 
-            // Only the User and Admin roles change the controls. For any other role, the controls
+            // Only the operator and advanced roles change the controls. For any other role, the controls
             // keep their current state.
             if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.OPERATOR))
             {

@@ -655,7 +655,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             if (InvokeRequired == false)
             {
-                // For software type 300, only configurators have the phone and password fields
+                // For software type 300, only advanced users have the phone and password fields
                 // checked. Operators cannot see that group for this type, because InitKonfiguracja
                 // hides it.
                 if (deviceData != null && deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetSoftwareType() == 300)
