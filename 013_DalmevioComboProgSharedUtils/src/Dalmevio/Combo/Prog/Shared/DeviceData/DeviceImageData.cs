@@ -17,7 +17,7 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
     [XmlInclude(typeof(OpenComboDeviceImageData)), XmlInclude(typeof(OCSSIMDeviceImageData))]
     [XmlInclude(typeof(Combo25DeviceImageData)), XmlInclude(typeof(Combo25LTDeviceImageData))]
     [XmlInclude(typeof(ComboGprsDeviceImageData)), XmlInclude(typeof(ComboGprsX25DeviceImageData))]
-    [XmlInclude(typeof(ComboSTSIMDeviceImageData))]
+    [XmlInclude(typeof(ComboSTSIMDeviceImageData)), XmlInclude(typeof(ComboSTSIM151DeviceImageData))]
     public class DeviceImageData
     {
         /// <summary>Size of the configuration memory in bytes.</summary>
