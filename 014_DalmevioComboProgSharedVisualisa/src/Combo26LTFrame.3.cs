@@ -10,16 +10,11 @@ using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Visualisation;
-using Dalmevio.Combo.Prog.Statistics;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Development.Translator;
 using log4net;
-using Equ = Dalmevio.Combo.Prog.Shared.Visualisation.EntryMemoryMapping;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.DeviceData.MemoryAccessValidation;
-using Dalmevio.Combo.Prog.XmlData.DAO;
-using Dalmevio.Combo.Prog.XmlData.DTO;
-using Dalmevio.Combo.Prog.Shared.ComboExceptions;
 
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
@@ -138,7 +133,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void UpdateControls(DeviceData data)
+        public void UpdateControls(DeviceData.DeviceData data)
         {
             // Controls may only be touched on the UI thread. Calls from other threads are
             // re-posted through tryBeginInvoke and return without waiting.
@@ -158,7 +153,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void InitKomunikacja(DeviceData data)
+        private void InitKomunikacja(DeviceData.DeviceData data)
         {
             var c2id = (Combo26LTDeviceImageData)data.DeviceImageData;
             chb_allow_gprs.Checked = c2id.GetGprsEnabled();
@@ -201,7 +196,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void InitStatus(DeviceData data)
+        private void InitStatus(DeviceData.DeviceData data)
         {
             if (data == null)
             {
@@ -216,7 +211,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void InitDeviceData(DeviceData data)
+        private void InitDeviceData(DeviceData.DeviceData data)
         {
             var cdd = (Combo26LTDeviceData) data;
 
@@ -244,7 +239,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void InitWejscia(DeviceData data)
+        private void InitWejscia(DeviceData.DeviceData data)
         {
             if (data == null)
             {
@@ -263,7 +258,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected void UpdateStatusStrip(DeviceData data)
+        protected void UpdateStatusStrip(DeviceData.DeviceData data)
         {
             if (data == null)
             {
@@ -272,34 +267,34 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // Version numbers are stored as hundredths and shown with a comma separator, so 123
             // becomes "1,23".
-            status_strip.Items["hardwareVersion"].Text = Convert.ToDecimal(data.DeviceVersionData.GetHardwareVersion() / 100.0)
+            status_strip.Items["hard"].Text = Convert.ToDecimal(data.DeviceVersionData.GetHardwareVersion() / 100.0)
                 .ToString("N2").Replace(".", ",");
 
-            status_strip.Items["deviceType"].Text = Convert.ToDecimal(data.DeviceVersionData.GetSoftwareType() / 100.0)
+            status_strip.Items["soft"].Text = Convert.ToDecimal(data.DeviceVersionData.GetSoftwareType() / 100.0)
                 .ToString("N2").Replace(".", ",");
-            status_strip.Items["swVersion"].Text = Convert.ToDecimal(data.DeviceVersionData.GetSoftwareVersion() / 100.0)
+            status_strip.Items["vsoft"].Text = Convert.ToDecimal(data.DeviceVersionData.GetSoftwareVersion() / 100.0)
                 .ToString("N2").Replace(".", ",");
             // The loader version is stored in tenths, so 15 becomes "1,5".
-            status_strip.Items["loaderVersion"].Text = Convert.ToDecimal(data.DeviceVersionData.GetLoaderVersion() / 10.0)
+            status_strip.Items["loader"].Text = Convert.ToDecimal(data.DeviceVersionData.GetLoaderVersion() / 10.0)
                 .ToString("N1").Replace(".", ",");
             // This assumes the release date's string form has at least 10 characters; a shorter
             // string makes Substring throw.
-            status_strip.Items["releaseDate"].Text = Convert.ToString(data.DeviceVersionData.GetRelaseDate()).Substring(0, 10);
+            status_strip.Items["date"].Text = Convert.ToString(data.DeviceVersionData.GetRelaseDate()).Substring(0, 10);
             // The status is first set to connected, and then overridden below when no device is
             // current.
-            status_strip.Items["connectionStatus"].Text = DbTranslator.Translate("Połączony");
+            status_strip.Items["connection"].Text = DbTranslator.Translate("Połączony");
 
-            status_strip.Items["connectionStatus"].BackColor = Color.LightGreen;
+            status_strip.Items["connection"].BackColor = Color.LightGreen;
 
             if (currentDevice == null)
             {
-                status_strip.Items["connectionStatus"].Text = DbTranslator.Translate("ConnectionStatus.Disconnected");
-                status_strip.Items["connectionStatus"].BackColor = Color.Gray;
+                status_strip.Items["connection"].Text = DbTranslator.Translate("ConnectionStatus.Disconnected");
+                status_strip.Items["connection"].BackColor = Color.Gray;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void InitKonfiguracja(DeviceData data) 
+        private void InitKonfiguracja(DeviceData.DeviceData data) 
         {
 
 
@@ -311,7 +306,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 ComboMemoryAccessValidator.MemoryInitializer = new Combo26LTSIMMemMapInitializer();
             }
 
-            if (hx == null)
+            if (saveToDbEventHandler == null)
             {
                 bazaDanychToolStripMenuItem.Visible = false;
             }
@@ -324,7 +319,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // Professionals see the advanced groups and the full file filter. Plain users get them
             // hidden and the short filter. A user with neither role keeps the designer defaults.
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.PROFESSIONAL))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
             {
 
 
@@ -351,7 +346,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                
             }
-            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.USER))
+            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Normal))
             {
                 // Users of type 400 lose the communication tab. ValidateControls skips
                 // communication checks for that same case, so no hidden tab is reported as failed.
@@ -508,7 +503,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // users have that tab removed.
                 if (deviceData != null && deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetSoftwareType() == 400)
                 {
-                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.PROFESSIONAL))
+                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                     {
                         ret = ValidateCommunicationControls();
                         if(!ret)
@@ -537,7 +532,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             var result = tryBeginInvoke(() => {                
                 if (deviceData != null && deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetSoftwareType() == 400)
                 {
-                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.PROFESSIONAL))
+                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                     {
                         ret = ValidateCommunicationControls();
                         if (!ret)

@@ -11,7 +11,6 @@ using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.Log;
 using Dalmevio.Combo.Prog.Shared.Utils;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Development.Translator;
@@ -149,7 +148,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // The SuperTilt address is checked only for the developer role; other users cannot
                 // fail on it.
-                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.DeveloperRole))
+                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                 {
                     // jeżeli adres SuperTilt jest pusty - ok
                     if (txb_superTiltIPPort.Text.Trim().Length > 0)
@@ -345,7 +344,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 grp_gsm.Visible = true;            
                 ((Combo26LTDevice)currentDevice).GpsGsm = false;
 
-                if (Configuration.ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.DeveloperRole))
+                if (Configuration.ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                 {
                     // The extended device data group is shown only to developers and only in the
                     // GSM view.
@@ -365,8 +364,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         private void saveIntoDeviceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //zapisuj tylko jeżeli stan co robisz jest ustawiony na nic nie robię
-            if (UserDemandState == UserDemand.None)
-                UserDemandState= UserDemand.SaveChanges;
+            if (UserDemandState == UserDemand.NONE)
+                UserDemandState= UserDemand.WRITE_FILE_INTO_DEVICE;
         }        
 
         #endregion
@@ -455,7 +454,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         /// <summary>
         /// Hand-written event accessors: each add/remove builds a new combined delegate and
         /// publishes it with Interlocked.CompareExchange, retrying until no other thread replaced
-        /// hx in between. Delegates are immutable, so a caller that copied hx keeps a consistent
+        /// saveToDbEventHandler in between. Delegates are immutable, so a caller that copied saveToDbEventHandler keeps a consistent
         /// invocation list.
         /// </summary>
         public event SaveToDbEventHandler SaveToDb
@@ -463,23 +462,23 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
-                SaveToDbEventHandler saveToDbEventHandler = this.hx;
+                SaveToDbEventHandler saveToDbEventHandler = this.saveToDbEventHandler;
                 SaveToDbEventHandler saveToDbEventHandler2;
                 do
                 {
                     saveToDbEventHandler2 = saveToDbEventHandler;
                     SaveToDbEventHandler value2 = (SaveToDbEventHandler)Delegate.Combine(saveToDbEventHandler2, value);
-                    // CompareExchange returns the value hx held before the call; if it differs
+                    // CompareExchange returns the value saveToDbEventHandler held before the call; if it differs
                     // from the snapshot the loop retries with that newer value, so concurrent
                     // subscriptions are never lost.
-                    saveToDbEventHandler = Interlocked.CompareExchange<SaveToDbEventHandler>(ref this.hx, value2, saveToDbEventHandler2);
+                    saveToDbEventHandler = Interlocked.CompareExchange<SaveToDbEventHandler>(ref this.saveToDbEventHandler, value2, saveToDbEventHandler2);
                 }
                 while (saveToDbEventHandler != saveToDbEventHandler2);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
-                SaveToDbEventHandler saveToDbEventHandler = this.hx;
+                SaveToDbEventHandler saveToDbEventHandler = this.saveToDbEventHandler;
                 SaveToDbEventHandler saveToDbEventHandler2;
                 do
                 {
@@ -488,7 +487,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     // Delegate.Remove on a handler that was never added returns the list
                     // unchanged, and removing the last handler yields null, which turns off the
                     // database save.
-                    saveToDbEventHandler = Interlocked.CompareExchange<SaveToDbEventHandler>(ref this.hx, value2, saveToDbEventHandler2);
+                    saveToDbEventHandler = Interlocked.CompareExchange<SaveToDbEventHandler>(ref this.saveToDbEventHandler, value2, saveToDbEventHandler2);
                 }
                 while (saveToDbEventHandler != saveToDbEventHandler2);
             }
@@ -499,7 +498,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // With no SaveToDb subscriber the menu item does nothing: the form fields are not even
             // copied into the image.
-            if (hx != null)
+            if (saveToDbEventHandler != null)
             {
                 
                     // Unlike saving to a file, this path runs no ValidateControls, so unchecked
@@ -523,7 +522,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     // that was edited in place.
                     deviceData.DeviceImageData = new Combo26LTDeviceImageData(deviceImageData.ToBytes());
 
-                    hx(deviceData.DeviceImageData, deviceData.DeviceVersionData);
+                    saveToDbEventHandler(deviceData.DeviceImageData, deviceData.DeviceVersionData);
                 
             }
         }
@@ -539,15 +538,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 grp_dgn_inputsettings.Enabled = false;
                 // Like saving, the switch between output and input test modes is requested only
                 // when no other operation is pending.
-                if (UserDemandState == UserDemand.None)
-                    UserDemandState = UserDemand.EntriesDisabled;
+                if (UserDemandState == UserDemand.NONE)
+                    UserDemandState = UserDemand.DISABLE_INPUTS;
             }
             else
             {
                 grp_dgn_outputsettings.Enabled = false;
                 grp_dgn_inputsettings.Enabled = true;
-                if (UserDemandState == UserDemand.None)
-                    UserDemandState = UserDemand.EntriesEnabled;
+                if (UserDemandState == UserDemand.NONE)
+                    UserDemandState = UserDemand.ENABLE_INPUTS;
             }
         }
 

@@ -10,7 +10,6 @@ using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Communications;
-using Dalmevio.Combo.Prog.XmlData.DevicesXmlData;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
@@ -30,7 +29,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 tbc_properties.SelectedIndexChanged -= tbc_properties_SelectedIndexChanged;
             }
 
-            if (lastState == ComboBaseForm.State.Read)
+            if (lastState == ComboBaseForm.State.READ_DEVICE_SETTINGS)
             {
                 ReadDeviceSettings();
                 EnableControls(tbc_properties, false);
@@ -66,7 +65,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             deviceData.DeviceImageData.DeviceStatisticData = data.DeviceStatisticData;
             deviceData.DeviceImageData.DeviceVersion = data.DeviceVersion;
 
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.ADMIN))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
             {
                 // Admins never see the save-to-unit or read-and-save menu items while a file is
                 // open; other users see both. The transmission tab is dropped only for software
@@ -142,17 +141,17 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 
 
                 txb_in_voltage.BackColor = System.Drawing.Color.LightGreen;
-                status_strip.Items[sbpi_connection].Text = DbTranslator.Translate(connectionText, null);
-                status_strip.Items[sbpi_connection].BackColor = System.Drawing.Color.LightGreen;
+                status_strip.Items["connection"].Text = DbTranslator.Translate("LANG_CONNECTED_WITH_DEVICE", null);
+                status_strip.Items["connection"].BackColor = System.Drawing.Color.LightGreen;
 
-                if (state == State.TryReconnect) // Jeżeli nastąpiło połączenie to zmień stan
-                    state = State.ReadStatus;
-                else if (UserDemandState == UserDemand.NoAction)
+                if (state == State.DISCONNECTED) // Jeżeli nastąpiło połączenie to zmień stan
+                    state = State.NONE;
+                else if (UserDemandState == UserDemand.NONE)
                 {
                     // An empty hardware version in the status strip means no settings have been
                     // read yet. This tick reads them instead of polling and returns before
                     // starting the worker.
-                    if (status_strip.Items[sbpi_hardware_version].Text.Trim() == "")
+                    if (status_strip.Items["hard"].Text.Trim() == "")
                     {
                         ReadDeviceSettings();
                         return;
@@ -160,24 +159,24 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     if (currentDevice.Communication is TCPIPComunication)
                     {
                         tmr_status.Interval = 3000;
-                        state = State.ReadStatusTS;
+                        state = State.REMOTE;
                     }
                     else if (tbc_properties.SelectedTab == tbc_properties.TabPages[0])
                     {
                         tmr_status.Interval = 1000;
-                        state = State.ReadStatusGpsGsm;
+                        state = State.GPS_GSM;
                         currentDevice.CancelAction = false;
                     }
                     else if (tbc_properties.SelectedTab == tbc_properties.TabPages[2])
                     {
                         tmr_status.Interval = 1000;
-                        state = State.ReadDiagnosticData;
+                        state = State.PLAY;
                         currentDevice.CancelAction = false;
                     }
                     else
                     {
                         tmr_status.Interval = 2000;
-                        state = State.ReadStatus;
+                        state = State.NONE;
                         currentDevice.CancelAction = false;
                     }
                 }
@@ -191,7 +190,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 // Over TCP/IP a lost connection closes the window instead of waiting for a
                 // reconnect.
-                if (state == State.ReadStatusTS)
+                if (state == State.REMOTE)
                 {
                     DeviceManager.instance().LogMessage("Urządzenie odłączone, kończę działanie.");
                     Close();
@@ -201,15 +200,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // The state before the disconnect goes into lastState so that SetDevice can tell
                 // whether to re-read settings after detection. The block runs once per disconnect,
                 // because later ticks see TryReconnect and skip it.
-                if (state != State.TryReconnect)// Jeżeli nie został zrestartowany to zmień stan
+                if (state != State.DISCONNECTED)// Jeżeli nie został zrestartowany to zmień stan
                 {
                     lastState = state;
-                    state = State.TryReconnect;
+                    state = State.DISCONNECTED;
 
                     txb_in_voltage.Text = "0";
                     txb_in_voltage.BackColor = System.Drawing.Color.Red;
-                    status_strip.Items[sbpi_connection].Text = DbTranslator.Translate(noConnectionText, null);
-                    status_strip.Items[sbpi_connection].BackColor = System.Drawing.Color.Red;
+                    status_strip.Items["connection"].Text = DbTranslator.Translate("LANG_NOT_CONNECTED", null);
+                    status_strip.Items["connection"].BackColor = System.Drawing.Color.Red;
                     EnableControls(tbc_properties, false);
                     DetectDeviceForm.DetectDevice(currentDevice);
                 }
@@ -230,7 +229,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // Tilt data replaces the whole update and returns early, so on that tick the GPS
                 // and GSM groups are not refreshed.
-                if (state == State.ReadSuperTiltData)
+                if (state == State.SUPERTILT)
                 {
                     superTiltControl.InitSuperTiltData(((Combo26LTDeviceData)data).SuperTiltData);
                     return;
@@ -274,7 +273,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         /// Runs on the worker thread. The cursor change is posted to the UI thread and waited for,
         /// so the wait cursor shows before the possibly long read begins.
         /// </summary>
-        protected override DeviceData ReadAsyncDeviceSettings()
+        protected override DeviceData.DeviceData ReadAsyncDeviceSettings()
         {
             LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, false);
             IAsyncResult res = tryBeginInvoke((Action)(() => { this.UseWaitCursor = true; this.Cursor = Cursors.WaitCursor; }));
@@ -301,9 +300,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // UserDemandState is still reset, so a failed read is not retried automatically.
                 EnableControls(tbc_properties, false);
                 DeviceManager.instance().LogError(ex);
-                if (state == State.ReadStatusTS)
+                if (state == State.REMOTE)
                 {
-                    state = State.ReadStatusTS;
+                    state = State.REMOTE;
                     DeviceManager.instance().LogMessage("Urządzenie odłączone, kończę działanie.");
                     Close();
                 }
@@ -311,7 +310,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             if (readingInput)
                 ((Combo26LTDevice)currentDevice).EnableInputsReading();
 
-            UserDemandState = UserDemand.NoAction;
+            UserDemandState = UserDemand.NONE;
             return deviceData;
         }
 
@@ -329,19 +328,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 DeviceManager.instance().CheckDeviceFormType(GetType(), currentDevice);
                 deviceData = currentDevice.GetDeviceData();
-                DeviceData deviceDataTemp = null;
-                // Control values can only be read on the UI thread. The worker waits for that,
-                // then merges them into the freshly read data, so fields without a control keep
-                // the unit's values.
-                res = tryBeginInvoke((Action)(() =>
-                {
-                    deviceDataTemp = GetDataFromControls(tbc_properties);
-                    deviceData.CopyValues(deviceDataTemp);
-                }));
+                // The controls can only be read on the UI thread. The worker waits for the write
+                // there, then refreshes the controls from the image written.
+                res = tryBeginInvoke((Action)(() => SaveCycle((Combo26LTDeviceImageData)deviceData.DeviceImageData)));
                 System.Threading.WaitHandle.WaitAll(new[] { res.AsyncWaitHandle });
 
-                // This only copies the merged values in memory; this method never writes them to
-                // the unit itself.
                 UpdateControls(deviceData);
                 EnableControls(tbc_properties, true);
             }
@@ -349,9 +340,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 EnableControls(tbc_properties, false);
                 DeviceManager.instance().LogError(ex);
-                if (state == State.ReadStatusTS)
+                if (state == State.REMOTE)
                 {
-                    state = State.ReadStatusTS;
+                    state = State.REMOTE;
                     DeviceManager.instance().LogMessage("Urządzenie odłączone, kończę działanie.");
                     Close();
                 }
@@ -359,7 +350,24 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             if (readingInput)
                 ((Combo26LTDevice)currentDevice).EnableInputsReading();
 
-            UserDemandState = UserDemand.NoAction;
+            UserDemandState = UserDemand.NONE;
+        }
+
+        /// <summary>
+        /// The write itself: the settings shown are put into the image (tab pages first, then the
+        /// input mapping), the image is rebuilt from its bytes and written to the device. Runs on
+        /// the UI thread, because it reads the controls.
+        /// </summary>
+        private void SaveCycle(Combo26LTDeviceImageData c2id)
+        {
+            SaveKomunikacja(c2id);
+            SaveWejscia(c2id);
+            SaveKonfiguracja(c2id);
+            SaveStatus(c2id);
+            DeviceImageData did = c2id;
+            entriesMapping.WriteSettings(ref did);
+            deviceData.DeviceImageData = new Combo26LTDeviceImageData(did.ToBytes());
+            currentDevice.SetDeviceData(deviceData);
         }
 
         /// <summary>
@@ -369,25 +377,25 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         protected override Boolean HandleProgramStateDemand(out Object ret)
         {
             ret = null;
-            if (state == State.ReadStatusGpsGsm)
+            if (state == State.GPS_GSM)
             {
                 ret = ((Combo26LTDevice)currentDevice).GetGpsGsmStatus();
                 return true;
             }
 
-            if (state == State.ReadDiagnosticData)
+            if (state == State.PLAY)
             {
                 ret = null;
                 return true;
             }
 
-            if (state == State.ReadSuperTiltData)
+            if (state == State.SUPERTILT)
             {
                 ret = ((Combo26LTDevice)currentDevice).GetSuperTiltData();
                 return true;
             }
 
-            if (state == State.ReadStatusTS)
+            if (state == State.REMOTE)
             {
                 ret = null;
                 return true;
@@ -405,37 +413,37 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             ret = null;
 
-            if (UserDemandState == UserDemand.WriteFileIntoDevice)
+            if (UserDemandState == UserDemand.WRITE_FILE_INTO_DEVICE)
             {
                 WriteFileIntoDevice(tbc_properties);
                 return true;
             }
-            if (UserDemandState == UserDemand.EnableTilt)
+            if (UserDemandState == UserDemand.ENABLE_TILT)
             {
                 EnableTilt(tbc_properties);
                 return true;
             }
-            if (UserDemandState == UserDemand.GetSettings)
+            if (UserDemandState == UserDemand.READ_DEVICE)
             {
                 ret = ReadAsyncDeviceSettings();
                 return true;
             }
-            if (UserDemandState == UserDemand.SaveSettings)
+            if (UserDemandState == UserDemand.SAVE_DEVICE)
             {
                 SaveAsyncDeviceSettings();
                 return true;
             }
-            if (UserDemandState == UserDemand.ReadAndSaveToFile)
+            if (UserDemandState == UserDemand.READ_AND_SAVE_FILE)
             {
                 ReadAndSaveToFile(tbc_properties);
                 return true;
             }
-            if (UserDemandState == UserDemand.EnableInputsReading)
+            if (UserDemandState == UserDemand.ENABLE_INPUTS)
             {
                 EnableInputsReading();
                 return true;
             }
-            if (UserDemandState == UserDemand.DisableInputsReading)
+            if (UserDemandState == UserDemand.DISABLE_INPUTS)
             {
                 DisableInputsReading();
                 return true;

@@ -2,16 +2,12 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 
 using Dalmevio.Combo.Prog.Shared.Properties;
-using Dalmevio.Combo.Prog.Shared.DbAccess;
 using Dalmevio.Combo.Prog.Shared.Utils;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.XmlData;
-using Dalmevio.Combo.Prog.Converter;
 using Dalmevio.Combo.Prog.Data;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Frames;
-using Dalmevio.Development.DbTranslator;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {

@@ -12,6 +12,8 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
     /// </summary>
     [Serializable]
     [XmlInclude(typeof(Combo2DeviceImageData))]
+    [XmlInclude(typeof(Combo26DeviceImageData))]
+    [XmlInclude(typeof(Combo26LTDeviceImageData))]
     public class DeviceImageData
     {
         /// <summary>Size of the configuration memory in bytes.</summary>

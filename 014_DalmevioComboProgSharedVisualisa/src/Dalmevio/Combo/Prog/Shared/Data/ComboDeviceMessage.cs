@@ -45,5 +45,8 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string ShortOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo"; } }
         public string FullSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo|" + T("Konfiguracja z charakterystyką paliwa") + "|*.kchar"; } }
         public string ShortSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo"; } }
+        // LT devices have no fuel chart: their files are configurations only.
+        public string FullLTFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo|" + T("Wszystkie pliki") + "|*.*"; } }
+        public string ShortLTFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo"; } }
     }
 }

@@ -14,7 +14,6 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
     public class Combo25Device : Device { public Combo25Device(int a, Communication c) : base(a, c) { } }
     public class Combo25LTDevice : Device { public Combo25LTDevice(int a, Communication c) : base(a, c) { } }
     public class Combo26Device : Device { public Combo26Device(int a, Communication c) : base(a, c) { } }
-    public class Combo26LTDevice : Device { public Combo26LTDevice(int a, Communication c) : base(a, c) { } }
     public class Combo3Device : Device { public Combo3Device(int a, Communication c) : base(a, c) { } }
     public class ComboMiniDevice : Device { public ComboMiniDevice(int a, Communication c) : base(a, c) { } }
     public class ComboSTSIMDevice : Device { public ComboSTSIMDevice(int a, Communication c) : base(a, c) { } }

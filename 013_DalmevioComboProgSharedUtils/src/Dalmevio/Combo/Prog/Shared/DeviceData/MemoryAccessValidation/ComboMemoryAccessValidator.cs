@@ -25,4 +25,14 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData.MemoryAccessValidation
     public class Combo2SIMMemMapInitializer : ComboMemMapInitializer
     {
     }
+
+    /// <summary>COMBO 2.6 LT with software type 200.</summary>
+    public class Combo26LTMemMapInitializer : ComboMemMapInitializer
+    {
+    }
+
+    /// <summary>COMBO 2.6 LT with software type 400 (SIM).</summary>
+    public class Combo26LTSIMMemMapInitializer : ComboMemMapInitializer
+    {
+    }
 }

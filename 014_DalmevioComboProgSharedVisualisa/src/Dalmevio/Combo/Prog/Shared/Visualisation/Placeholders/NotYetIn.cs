@@ -8,7 +8,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     public partial class Combo25Frame : ComboBaseForm { }
     public partial class Combo25LTFrame : ComboBaseForm { }
     public partial class Combo26Frame : ComboBaseForm { }
-    public partial class Combo26LTFrame : ComboBaseForm { }
     public partial class ComboGprsFrame : ComboBaseForm { }
     public class ComboSTSIMFrame : ComboBaseForm { }
     public partial class ComboSTSIM151Frame : ComboBaseForm { }

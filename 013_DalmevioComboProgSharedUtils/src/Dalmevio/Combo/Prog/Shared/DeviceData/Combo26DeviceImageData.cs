@@ -1,0 +1,64 @@
+using System;
+
+namespace Dalmevio.Combo.Prog.Shared.DeviceData
+{
+    /// <summary>
+    /// COMBO 2.6 configuration image: the COMBO2 memory map (Combo2DeviceImageData) with these
+    /// fields besides (addresses in decimal, flags as bit numbers):
+    /// <code>
+    ///  35    modem options (ModemOptions below)
+    ///  48    config C: 0 towing sensor, 1 turning detection, 2 reaction on engine, 3 SMS in
+    ///        roaming, 4 digital fuel probe 1
+    ///  50    record time in roaming (2; 30-255 minutes, 256 no records)
+    ///  52    record time in roaming at night (2; as above)
+    ///  54    CAN distance (4)
+    /// 230    fuel info 1, bit 4: fuel 1 from the CAN expander
+    /// 660    super tilt server IP:port (24)
+    /// </code>
+    /// </summary>
+    [Serializable]
+    public class Combo26DeviceImageData : Combo2DeviceImageData
+    {
+        public new enum ModemOptions { Manual, Automatic, Compatibility }
+
+        private const int CONFIG_C = 48;
+
+        public Combo26DeviceImageData()
+        {
+        }
+
+        public Combo26DeviceImageData(byte[] bytes) : base(bytes)
+        {
+        }
+
+        public Combo26DeviceImageData(byte[] current, byte[] loaded) : base(current, loaded)
+        {
+        }
+
+        public new ModemOptions GetModemOptions() { return (ModemOptions)image[35]; }
+        public void SetModemOptions(ModemOptions v) { image[35] = (byte)v; }
+        public void SetContinou(bool v) { SetContinous(v); }
+
+        public bool GetTowingSensor() { return GetBit(CONFIG_C, 0); }
+        public void SetTowingSensor(bool v) { SetBit(CONFIG_C, 0, v); }
+        public bool GetTurningDetection() { return GetBit(CONFIG_C, 1); }
+        public void SetTurningDetection(bool v) { SetBit(CONFIG_C, 1, v); }
+        public bool GetReactionOnEngine() { return GetBit(CONFIG_C, 2); }
+        public void SetReactionOnEngine(bool v) { SetBit(CONFIG_C, 2, v); }
+        public bool GetRoamingSMS() { return GetBit(CONFIG_C, 3); }
+        public void SetRoamingSMS(bool v) { SetBit(CONFIG_C, 3, v); }
+        public bool GetDigitalSond1() { return GetBit(CONFIG_C, 4); }
+        public void SetDigitalSond1(bool v) { SetBit(CONFIG_C, 4, v); }
+
+        public int GetRecRoamingTime() { return GetLong(50); }
+        public void SetRecRoamingTime(int v) { SetLong(50, v); }
+        public int GetNightRecRoamingTime() { return GetLong(52); }
+        public void SetNightRecRoamingTime(int v) { SetLong(52, v); }
+        public int GetCanDist0() { return BitConverter.ToInt32(image, 54); }
+
+        public void SetPaliwo1PomiarZCanExpandera(bool v) { SetBit(230, 4, v); }
+
+        public string GetSuperTiltIPPort() { return GetString(660, 24); }
+        public void SetSuperTiltIPPort(string v) { SetString(660, 24, v); }
+    }
+}
