@@ -12,6 +12,7 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
     /// </summary>
     [Serializable]
     [XmlInclude(typeof(Combo2DeviceImageData))]
+    [XmlInclude(typeof(Combo25DeviceImageData)), XmlInclude(typeof(Combo25LTDeviceImageData))]
     [XmlInclude(typeof(Combo26DeviceImageData))]
     [XmlInclude(typeof(Combo26LTDeviceImageData))]
     public class DeviceImageData
