@@ -2,8 +2,6 @@
 
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Data;
-using Dalmevio.Combo.Prog.Shared.Enums;
-using Dalmevio.Combo.Prog.Utils.Rs232;
 using Dalmevio.Development.Translator;
 
 #endregion

@@ -6,17 +6,14 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Data.Data.FuelChart;
-using Dalmevio.Combo.Prog.Data.Devices.Data;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Utils;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
 using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl;
-using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl.Uart;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Development.Translator;
-using Dalmevio.Development.Translator.SharedData;
 using Dalmevio.Combo.Prog.Shared.Data;
 
 
@@ -276,11 +273,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // Tank1 is checked before Tank12 and Tank2, so if more than one is set, the first in
             // this order wins.
             if (tankForm.Tank1)
-                fuelChartControl.Tank = FuelConsts.TankType.Tank1;
+                fuelChartControl.Tank = FuelConsts.TankType.TANK1;
             else if (tankForm.Tank12)
-                fuelChartControl.Tank = FuelConsts.TankType.Tank12;
+                fuelChartControl.Tank = FuelConsts.TankType.DOUBLE;
             else if (tankForm.Tank2)
-                fuelChartControl.Tank = FuelConsts.TankType.Tank2;
+                fuelChartControl.Tank = FuelConsts.TankType.TANK2;
             else
                 return false;
        
@@ -386,7 +383,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // Supervisor; for other software types they are always checked.
                 if (deviceData != null && deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetSoftwareType() == 400)
                 {
-                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Supervisor))
+                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                     {
                         if (!ValidateCommunicationControls())
                         {
@@ -466,7 +463,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 if (deviceData != null && deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetSoftwareType() == 400)
                 {
-                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Supervisor))
+                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                     {
                         if (!ValidateCommunicationControls())
                         {
@@ -647,7 +644,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 //Super Tilt
                 //Sprawdi czy użytkownik jest adminem
-                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Supervisor))
+                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                 {
                     ipPortText = txb_superTiltIPPort.Text.Trim();
                     if (ipPortText.Trim().Length > 0)

@@ -19,11 +19,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
     public partial class Combo26Frame : ComboBaseForm, ICanEdwControlMediator
     {
+        // Messages and the fuel tab's name, as Combo2Frame gives them; the translated ones are keys
+        // of the translation table.
+        private const string SHARED_DEVICE_FORM_SAVE_FAILED = "Przerwane przez użytkownika.";
+        private const string SHARED_DEVICE_FUEL = "tbp_calibration";
+        private const string SHARED_DEVICE_UNKNOWN_DEVICE_FILE = "Invalid cast type: ";
+        private const string SHARED_DEVICE_INCOMPATIBLE_VERSION = "Invalid device version.";
+        private const string SHARED_DEVICE_FILE_NOT_MATCH = "WrongFileSelected";
+        private const string SHARED_DEVICE_CONSTANT_VOLUME = "Sonda cyfrowa podaje objętość paliwa sama: charakterystyka zbiornika 1 nie jest używana.";
+        private const string SHARED_DEVICE_FREQUENCY_FUEL = "Pomiar paliwa nie jest włączony dla obu zbiorników. Włączyć sondę cyfrową?";
+        private const string SHARED_INFORMATION = "Informacja";
+        private const string SHARED_WARNING = "Ostrzeżenie";
 
-        private FuelChartControl fuelChartControl;
-        protected CanExpanderControl canExpanderControl;
-        protected CanTranslatorControl canTranslatorControl;
-        protected EntriesMappingControl entriesMapping;
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -58,10 +65,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                                 // Tank starts as custom and each later line overrides it, so when
                                 // several boxes are set the last one wins, in the order Tank1,
                                 // Tank12, Tank2.
-                                fuelChartControl.Tank = FuelConsts.TankType.tCustom;
-                                fuelChartControl.Tank = (tankOption.Tank1) ? FuelConsts.TankType.tTank1 : fuelChartControl.Tank;
-                                fuelChartControl.Tank = (tankOption.Tank12) ? FuelConsts.TankType.tTank1_2 : fuelChartControl.Tank;
-                                fuelChartControl.Tank = (tankOption.Tank2) ? FuelConsts.TankType.tTank2 : fuelChartControl.Tank;
+                                fuelChartControl.Tank = FuelConsts.TankType.NONE;
+                                fuelChartControl.Tank = (tankOption.Tank1) ? FuelConsts.TankType.TANK1 : fuelChartControl.Tank;
+                                fuelChartControl.Tank = (tankOption.Tank12) ? FuelConsts.TankType.DOUBLE : fuelChartControl.Tank;
+                                fuelChartControl.Tank = (tankOption.Tank2) ? FuelConsts.TankType.TANK2 : fuelChartControl.Tank;
 
                                 // Tanks not chosen in the dialog are cleared to null so that only
                                 // the selected characteristics are carried into the image.
@@ -379,9 +386,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // A save is only requested when no other user request is pending; a click during a
             // pending request is ignored.
-            if (this.UserDemandState == ComboBaseForm.UserDemand.None)
+            if (this.UserDemandState == ComboBaseForm.UserDemand.NONE)
             {
-                this.UserDemandState = ComboBaseForm.UserDemand.Save;
+                this.UserDemandState = ComboBaseForm.UserDemand.WRITE_FILE_INTO_DEVICE;
             }
         }
 
@@ -454,7 +461,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         private void zapiszDoBazyDanychToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Nothing is saved when no save callback is set.
-            if (saveCallback != null)
+            if (SaveToDb != null)
             {
                 Combo26DeviceImageData dataImage = (Combo26DeviceImageData)deviceData.DeviceImageData;
 
@@ -480,14 +487,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // the controls wrote.
                 deviceData.DeviceImageData = new Combo26DeviceImageData(dataImageOld.ToBytes());
 
-                saveCallback(deviceData.DeviceImageData, deviceData.DeviceVersionData);
+                SaveToDb(deviceData.DeviceImageData, deviceData.DeviceVersionData);
             }
         }
 
         #region DGN
-        private Image green = new Bitmap(GreenRedGrey.green);
-        private Image red = new Bitmap(GreenRedGrey.red);
-        private Image grey = new Bitmap(GreenRedGrey.grey);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void rdb_dgn_output_CheckedChanged(object sender, EventArgs e)
@@ -499,9 +503,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // Output mode asks the device to stop and input mode asks it to read; either
                 // request is dropped while another is pending.
-                if (this.UserDemandState == ComboBaseForm.UserDemand.None)
+                if (this.UserDemandState == ComboBaseForm.UserDemand.NONE)
                 {
-                    this.UserDemandState = ComboBaseForm.UserDemand.StopMode;
+                    this.UserDemandState = ComboBaseForm.UserDemand.DISABLE_INPUTS;
                 }               
 
             }
@@ -511,9 +515,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 this.grp_dgn_inputsettings.Enabled = true;
 
 
-                if (this.UserDemandState == ComboBaseForm.UserDemand.None)
+                if (this.UserDemandState == ComboBaseForm.UserDemand.NONE)
                 {
-                    this.UserDemandState = ComboBaseForm.UserDemand.ReadMode;
+                    this.UserDemandState = ComboBaseForm.UserDemand.ENABLE_INPUTS;
                 }         
             }
         }
@@ -523,7 +527,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // Check changes are ignored while a request is pending, including changes made by code
             // during that time.
-            if (this.UserDemandState != UserDemand.None)
+            if (this.UserDemandState != UserDemand.NONE)
                 return;
             LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.SavingData, true);
             CheckBox tempCheckBox = (CheckBox)sender;

@@ -10,14 +10,6 @@ using Dalmevio.Combo.Prog.Shared.Communications;
 using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Data;
-using Dalmevio.Combo.Prog.Shared.Data.Translation;
-using Dalmevio.Combo.Prog.Shared.Populator;
-using Dalmevio.Combo.Prog.Shared.Devices.Translation;
-using Dalmevio.Combo.Prog.Shared.Resources;
-using Dalmevio.Combo.Prog.Shared.DeviceData.Extender;
-using Dalmevio.Combo.Prog.Shared.Visualisation.CommunicationTab;
-using Dalmevio.Combo.Prog.Shared.Resources.Configuration;
-using Dalmevio.Combo.Prog.Shared.Resources.Exceptions;
 using Dalmevio.Development.Translator;
 
 
@@ -33,20 +25,20 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // diagnostic choice to outputs.
             if (rdb_dgn_inputs.Checked)
             {
-                if (tbc_properties.SelectedTab != tbc_properties.TabPages["tbp_wej"])
+                if (tbc_properties.SelectedTab != tbc_properties.TabPages["tbp_diagnostic"])
                 {
                     rdb_dgn_output.Checked = true;
                 }
             }
-            if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_wykres"])
+            if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_calibration"])
             {
                 fuelChartControl.Focus();
             }
-            if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_otsw"])
+            if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_status"])
             {
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
             }
-            else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_dst"])
+            else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_comm"])
             {
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
             }
@@ -86,7 +78,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             // After a failed async settings read, settings are read again and the controls stay
             // disabled until that read ends.
-            if (lastState == ComboBaseForm.State.settingsAsync)
+            if (lastState == ComboBaseForm.State.READ_DEVICE_SETTINGS)
             {
                 ReadDeviceSettings();
                 EnableControls(tbc_properties, false);
@@ -116,7 +108,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             deviceData.DeviceImageData.DeviceStatisticData = data.DeviceStatisticData;
             deviceData.DeviceImageData.DeviceVersion = data.DeviceVersion;
 
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Producer))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
             {
                 if (data.ShortDeviceVersion != null && data.ShortDeviceVersion.SoftwareType == 400 && tbc_properties.TabPages.Contains(tbp_comm))
                 {
@@ -205,15 +197,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 }
                 // The form state picks which panel gets the data: CAN expander, tilt, CAN
                 // translator, or otherwise the fuel, voltage and GPS/GSM fields.
-                if (state == State.canStatus)
+                if (state == State.CanExpanderStatus)
                 {
                     canExpanderControl.SetDeviceData(d);
                 }
-                else if (state == State.superTilt)
+                else if (state == State.SUPERTILT)
                 {
                     superTiltControl.InitSuperTiltData(((Combo26DeviceData)data).SuperTiltData);
                 }
-                else if (state == State.canTranslator)
+                else if (state == State.CanTranslatorStatus)
                 {
                     canTranslatorControl.SetDeviceData(d);
                 }
@@ -236,7 +228,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                             tb_pojemnosc1.Text = Convert.ToDecimal(i.GetFuel1Max()).ToString();
                             // Calibration limits are shown only to the Service role; others see a
                             // not-valid text.
-                            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Service))
+                            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                             {
                                 tb_minnapieciezbiornik1.Text = Convert.ToDecimal(i.GetLow1Level() * fuelVoltageDegree).ToString("0.00") ?? "";
                                 tb_maxnapieciezbiornik1.Text = Convert.ToDecimal(i.GetHigh1Level() * fuelVoltageDegree).ToString("0.00") ?? "";
@@ -257,7 +249,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                             double pom2 = (double)d.GetFuelLevel2() * fuelVoltageDegree;
                             tb_poziompaliwa2.Text = Convert.ToDouble(pom2).ToString("0.0") ?? "";
                             tb_pojemnosczbiornik2.Text = Convert.ToDecimal(i.GetFuel2Max()).ToString();
-                            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Service))
+                            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                             {
                                 tb_minnapieciezbiornik2.Text = Convert.ToDecimal(i.GetLow2Level() * fuelVoltageDegree).ToString("0.00") ?? "";
                                 tb_maxnapieciezbiornik2.Text = Convert.ToDecimal(i.GetHigh2Level() * fuelVoltageDegree).ToString("0.00") ?? "";
@@ -300,15 +292,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     {
                         return;
                     }
-                    if (state == State.canStatus)
+                    if (state == State.CanExpanderStatus)
                     {
                         canExpanderControl.SetDeviceData(d);
                     }
-                    else if (state == State.superTilt)
+                    else if (state == State.SUPERTILT)
                     {
                         superTiltControl.InitSuperTiltData(((Combo26DeviceData)data).SuperTiltData);
                     }
-                    else if (state == State.canTranslator)
+                    else if (state == State.CanTranslatorStatus)
                     {
                         canTranslatorControl.SetDeviceData(d);
                     }
@@ -324,7 +316,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                                 double pom = (double)(d.GetFuelLevel1()) * fuelVoltageDegree;
                                 tb_poziompaliwa1.Text = Convert.ToDouble(pom).ToString("0.0") ?? "";
                                 tb_pojemnosc1.Text = Convert.ToDecimal(i.GetFuel1Max()).ToString();
-                                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Service))
+                                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                                 {
                                     tb_minnapieciezbiornik1.Text = Convert.ToDecimal(i.GetLow1Level() * fuelVoltageDegree).ToString("0.00") ?? "";
                                     tb_maxnapieciezbiornik1.Text = Convert.ToDecimal(i.GetHigh1Level() * fuelVoltageDegree).ToString("0.00") ?? "";
@@ -345,7 +337,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                                 double pom2 = (double)d.GetFuelLevel2() * fuelVoltageDegree;
                                 tb_poziompaliwa2.Text = Convert.ToDouble(pom2).ToString("0.0") ?? "";
                                 tb_pojemnosczbiornik2.Text = Convert.ToDecimal(i.GetFuel2Max()).ToString();
-                                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Service))
+                                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                                 {
                                     tb_minnapieciezbiornik2.Text = Convert.ToDecimal(i.GetLow2Level() * fuelVoltageDegree).ToString("0.00") ?? "";
                                     tb_maxnapieciezbiornik2.Text = Convert.ToDecimal(i.GetHigh2Level() * fuelVoltageDegree).ToString("0.00") ?? "";
@@ -375,7 +367,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         /// Runs on a worker thread. It waits for the UI to disable controls, pauses input reading
         /// while the device is read, and restores input reading on success or failure.
         /// </summary>
-        protected override DeviceData ReadAsyncDeviceSettings()
+        protected override DeviceData.DeviceData ReadAsyncDeviceSettings()
         {
             LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData);
 
@@ -398,7 +390,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 UpdateControls(deviceData);
                 // For the Producer role, digital probe 1 is switched off and written straight back
                 // to the device after every read.
-                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Producer)
+                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician)
                     && ((Combo26DeviceImageData)deviceData.DeviceImageData).GetDigitalSond1())
                 {
                     ((Combo26DeviceImageData)deviceData.DeviceImageData).SetDigitalSond1(false);
@@ -411,9 +403,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 EnableControls(tbc_properties, false);
                 DeviceManager.instance().LogError(ex);
-                if (state == ComboBaseForm.State.requestCloseForm)
+                if (state == ComboBaseForm.State.REMOTE)
                 {
-                    state = State.requestCloseForm;
+                    state = State.REMOTE;
                     DeviceManager.instance().LogMessage(ComboDeviceMessages.ERROR_READING_ERROR);
                     Close();
                 }
@@ -422,7 +414,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 ((Combo26Device)currentDevice).EnableInputsReading();
             }
-            UserDemandState = UserDemand.none;
+            UserDemandState = UserDemand.NONE;
             return deviceData;
         }
 
@@ -451,52 +443,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 deviceData = currentDevice.GetDeviceData();
                 // The group flushes below change this image object in place.
                 Combo26DeviceImageData c2id = (Combo26DeviceImageData)deviceData.DeviceImageData;
-                Combo26DeviceData did = null;
 
-                res = tryBeginInvoke(() =>
-                {
-                    if (edwControl.EDWValid)
-                    {
-                        edwControl.SetConfigurationMask(c2id);
-                    }
-                    grp_gsm.FlushGSM(c2id);
-                    grp_register.FlushRegisterData(c2id);
-                    grp_gps.FlushGPS(c2id);
-                    grp_canex.FlushCanExpandnerEnabling(c2id, true);
-                    txb_przebieg.Text = car_dist_entry.Distance.ToString() ?? "";
-                    grp_oilTemp.FlushData(c2id);
-                    entriesMapping.FlushEntries(c2id);
-                    btn_canLogRS232.FlushSoftwareType(c2id);
-                    btn_canLogPowerVoltages.FlushSoftwareType(c2id);
-                    btn_synchronizeWithExternalPgn.FlushSoftwareType(c2id);
-                    grp_elrsMode.FlushSoftwareType(c2id);
-                    modulation_option.FlushSoftwareType(c2id);
-                    grp_canweek.FlushCanweek(c2id);
-                    grp_elrsAddress.FlushSoftwareType(c2id);
-                    entriesMapping.FlushEntries(c2id);
-                    // Only tank index values 1 and 2 select a primary tank; other values leave the
-                    // choice as it was.
-                    if (deviceData.TankIndex0x10 == 2)
-                    {
-                        grp_primaryTank.ChooseTank(2);
-                    }
-                    else if (deviceData.TankIndex0x10 == 1)
-                    {
-                        grp_primaryTank.ChooseTank(1);
-                    }
-                    // Primary tank, overrun and cord settings are flushed only for software types
-                    // at or above COMBO_TILT.
-                    if (deviceData.DeviceImageData.SoftType >= (byte)Combo26Device.ComboSoftware.COMBO_TILT)
-                    {
-                        grp_primaryTank.FlushPrimaryTankSetting(c2id);
-                        grp_overrunDetection.FlushOverrunSetting(c2id);
-                        grp_allowCordWithEDWdiodes.FlushOverrunSetting(c2id);
-                    }
-                    grp_checkLockingCan.FlushRadioButtons(c2id);
-                    did = (Combo26DeviceData)deviceData;
-                });
+                // The controls are read on the UI thread: each page, the mapping, EDW, fuel chart
+                // and CAN controls go into the image, which is then written to the device.
+                res = tryBeginInvoke((Action)(() => new WriteDiagIndicator { FCH = this, c2id = c2id }.SaveAll()));
 
-                // The flushes must finish on the UI thread before the controls are refreshed from
+                // The write must finish on the UI thread before the controls are refreshed from
                 // the same data.
                 WaitHandle.WaitAll(new WaitHandle[] { res.AsyncWaitHandle });
                 UpdateControls(deviceData);
@@ -507,9 +459,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 EnableControls(tbc_properties, false);
                 DeviceManager.instance().LogError(ex);
 
-                if (state == ComboBaseForm.State.requestCloseForm)
+                if (state == ComboBaseForm.State.REMOTE)
                 {
-                    state = State.requestCloseForm;
+                    state = State.REMOTE;
                     DeviceManager.instance().LogMessage(ComboDeviceMessages.ERROR_READING_ERROR);
                     Close();
                 }
@@ -518,7 +470,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 ((Combo26Device)currentDevice).EnableInputsReading();
             }
-            UserDemandState = UserDemand.none;
+            UserDemandState = UserDemand.NONE;
         }
 
         /// <summary>
@@ -538,27 +490,27 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     ((Combo26Device)currentDevice).GpsGsm = false;
                 }
-                status_strip.Items["selectPortStatusLabel"].Text = DbTranslator.Translate("ui_port_opened");
-                status_strip.Items["eportStatusLabel"].BackColor = Color.LightGreen;
+                status_strip.Items["connection"].Text = DbTranslator.Translate("ui_port_opened");
+                status_strip.Items["connection"].BackColor = Color.LightGreen;
                 txb_in_voltage.BackColor = Color.LightGreen;
 
                 // A restored connection clears the failure state so polling can go on.
-                if (state == State.loadingFinishedWithFailure)
+                if (state == State.DISCONNECTED)
                 {
-                    state = State.ready;
+                    state = State.NONE;
                 }
-                if (UserDemandState == UserDemand.none)
+                if (UserDemandState == UserDemand.NONE)
                 {
                     if (currentDevice.Communication is TCPIPComunication)
                     {
                         // Over TCP/IP the poll only asks for a close every 3 s instead of reading
                         // live status.
-                        state = State.requestCloseForm;
+                        state = State.REMOTE;
                         tmr_status.Interval = 3000;
                     }
-                    else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_wej"])
+                    else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_calibration"])
                     {
-                        state = State.fuelStatus;
+                        state = State.FUEL;
                         tmr_status.Interval = 1500;
                         // Tabs with CancelAction true let the device drop a running action in
                         // favour of this poll; GPS, voltage and tilt polls set it false.
@@ -569,40 +521,40 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         if (canTabControl.SelectedTab == canTranslatorTabPage)
                         {
                             tmr_status.Interval = 1000;
-                            state = State.canTranslator;
+                            state = State.CanTranslatorStatus;
                             currentDevice.CancelAction = true;
                         }
                         else if (canTabControl.SelectedTab == canExpanderTabPage &&
                             canExpanderControl.CanExpanderEnabled == true)
                         {
                             tmr_status.Interval = 300;
-                            state = State.canStatus;
+                            state = State.CanExpanderStatus;
                             currentDevice.CancelAction = true;
                         }
                     }
                     else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_statusgps"])
                     {
                         tmr_status.Interval = 1000;
-                        state = State.gpsGsmStatus;
+                        state = State.GPS_GSM;
                         currentDevice.CancelAction = false;
                     }
-                    else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_nap"])
+                    else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_diagnostic"])
                     {
                         tmr_status.Interval = 250;
-                        state = State.inputsStability;
+                        state = State.PLAY;
                         currentDevice.CancelAction = false;
                         InitInputsStability(null);
                     }
                     else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_superTilt"])
                     {
                         tmr_status.Interval = 200;
-                        state = State.superTilt;
+                        state = State.SUPERTILT;
                         currentDevice.CancelAction = false;
                     }
                     else
                     {
                         tmr_status.Interval = 1000;
-                        state = State.ready;
+                        state = State.NONE;
                     }
                 }
 
@@ -615,20 +567,20 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             else
             {
-                if (state == State.requestCloseForm)
+                if (state == State.REMOTE)
                 {
                     DeviceManager.instance().LogMessage(ComboDeviceMessages.ERROR_FORM_CLOSING_ERROR);
                     Close();
                     return;
                 }
-                else if (state != State.loadingFinishedWithFailure)
+                else if (state != State.DISCONNECTED)
                 {
                     lastState = state;
-                    state = State.loadingFinishedWithFailure;
+                    state = State.DISCONNECTED;
                     txb_in_voltage.Text = "-x-";
                     txb_in_voltage.BackColor = Color.Red;
-                    status_strip.Items["selectPortStatusLabel"].Text = DbTranslator.Translate("ui_com_port_lost_contact");
-                    status_strip.Items["eportStatusLabel"].BackColor = Color.Red;
+                    status_strip.Items["connection"].Text = DbTranslator.Translate("ui_com_port_lost_contact");
+                    status_strip.Items["connection"].BackColor = Color.Red;
                     EnableControls(tbc_properties, false);
                     DetectDeviceForm.DetectDevice(currentDevice);
                 }
@@ -642,38 +594,38 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         protected override bool HandleProgramStateDemand(out object ret)
         {
             ret = null;
-            if (state == ComboBaseForm.State.fuelStatus)
+            if (state == ComboBaseForm.State.FUEL)
             {
                 ret = ((Combo26Device)currentDevice).GetFuelStatusDeviceData(canExpanderControl.IsFuelOptionChecked);
                 return true;
             }
-            if (state == ComboBaseForm.State.canStatus)
+            if (state == ComboBaseForm.State.CanExpanderStatus)
             {
                 ret = ((Combo26Device)currentDevice).GetCanExpanderStatusDeviceData();
                 return true;
             }
-            if (state == ComboBaseForm.State.gpsGsmStatus)
+            if (state == ComboBaseForm.State.GPS_GSM)
             {
                 ret = ((Combo26Device)currentDevice).GetGpsGsmStatus();
                 return true;
             }
-            if (state == ComboBaseForm.State.inputsStability)
+            if (state == ComboBaseForm.State.PLAY)
             {
                 ret = null;
                 return true;
             }
-            if (state == ComboBaseForm.State.superTilt)
+            if (state == ComboBaseForm.State.SUPERTILT)
             {
                 ret = ((Combo26Device)currentDevice).GetSuperTiltData();
 
                 return true;
             }
-            if (state == ComboBaseForm.State.canTranslator)
+            if (state == ComboBaseForm.State.CanTranslatorStatus)
             {
                 ret = ((Combo26Device)currentDevice).GetCanTranslatorStatusDeviceData();
                 return true;
             }
-            if (state == ComboBaseForm.State.requestCloseForm)
+            if (state == ComboBaseForm.State.REMOTE)
             {
                 // While closing, only a readiness check is sent to keep the link up; its result is
                 // ignored.

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Data;
-using Dalmevio.Combo.Prog.Shared.Core.Primitives;
-using Dalmevio.Combo.Prog.Shared.Core.Primitives.XmlD;
 using Dalmevio.Combo.Prog.XmlData;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
@@ -21,39 +19,39 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			// ret stays null for every demand except ReadSettingsFromDevice, so callers should
 			// only read it in that case.
 			ret = null;
-			if (base.UserDemandState == ComboBaseForm.UserDemand.SaveSettingsToFile)
+			if (base.UserDemandState == ComboBaseForm.UserDemand.WRITE_FILE_INTO_DEVICE)
 			{
 				base.WriteFileIntoDevice(this.tbc_properties);
 				return true;
 			}
-			if (base.UserDemandState == ComboBaseForm.UserDemand.GetSettings)
+			if (base.UserDemandState == ComboBaseForm.UserDemand.ENABLE_TILT)
 			{
 				base.EnableTilt(this.tbc_properties);
 				return true;
 			}
-			if (base.UserDemandState == ComboBaseForm.UserDemand.ReadSettingsFromDevice)
+			if (base.UserDemandState == ComboBaseForm.UserDemand.READ_DEVICE)
 			{
 				// The result of the asynchronous read is passed back through ret instead of being
 				// awaited here.
 				ret = this.ReadAsyncDeviceSettings();
 				return true;
 			}
-			if (base.UserDemandState == ComboBaseForm.UserDemand.ApplySettingsToDevice)
+			if (base.UserDemandState == ComboBaseForm.UserDemand.SAVE_DEVICE)
 			{
 				this.SaveAsyncDeviceSettings();
 				return true;
 			}
-			if (base.UserDemandState == ComboBaseForm.UserDemand.ReadAndSaveSettingsToFile)
+			if (base.UserDemandState == ComboBaseForm.UserDemand.READ_AND_SAVE_FILE)
 			{
 				base.ReadAndSaveToFile(this.tbc_properties);
 				return true;
 			}
-			if (base.UserDemandState == ComboBaseForm.UserDemand.ReadControllerInputs)
+			if (base.UserDemandState == ComboBaseForm.UserDemand.ENABLE_INPUTS)
 			{
 				base.EnableInputsReading();
 				return true;
 			}
-			if (base.UserDemandState == ComboBaseForm.UserDemand.ReadDeviceInformation)
+			if (base.UserDemandState == ComboBaseForm.UserDemand.DISABLE_INPUTS)
 			{
 				base.DisableInputsReading();
 				return true;

@@ -3,12 +3,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     using log4net;
     using Dalmevio.Combo.Prog.Data;
     using Dalmevio.Combo.Prog.Data.Utils;
-    using Dalmevio.Combo.Prog.Shared.DataGridColumn;
     using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl;
-    using Dalmevio.Combo.Prog.Shared.Visualisation.Properties;
     using Dalmevio.Combo.Prog.Utils;
     using Dalmevio.Combo.Prog.XmlData;
-    using Dalmevio.Development.DbTranslator.Data;
     using System;
     using System.Drawing;
     using System.Text;

@@ -1,22 +1,10 @@
 using System;
 using System.Windows.Forms;
-using ApplicationDbObjects;
-using Dalmevio.Combo.Prog.Data.Utility;
-using Dalmevio.Combo.Prog.SharedXml;
-using Dalmevio.Combo.Prog.Shared.DataTranslation;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.Mappings;
-using Dalmevio.Combo.Prog.Shared.StaticText;
-using Dalmevio.Combo.Prog.Shared.Statistics;
-using Dalmevio.Combo.Prog.Utils.Loggers;
-using Dalmevio.Combo.Prog.Utils.Translation;
 using Dalmevio.Combo.Prog.XmlData;
-using Dalmevio.Combo.Prog.XmlData.SourceOfData;
 using Dalmevio.Combo.Prog.Data;
-using Dalmevio.Combo.SerialPortReseter;
 using System.Linq.Expressions;
-using Dalmevio.Combo.Prog.Data.BinaryData;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {

@@ -1,28 +1,13 @@
-using Dalmevio.Combo.Prog.Data.Entries;
-using Dalmevio.Combo.Prog.Data.Enums;
-using Dalmevio.Combo.Prog.Shared.Codes;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.Devices.Device26;
-using Dalmevio.Combo.Prog.Shared.Devices.Device26.Entries;
-using Dalmevio.Combo.Prog.Shared.Devices.Device26.Entries.EntryManager;
-using Dalmevio.Combo.Prog.Shared.Devices.Device26.Entries.EntryManager.Mapping;
-using Dalmevio.Combo.Prog.Shared.Devices.Device26.EntryValueOfflineMapper;
-using Dalmevio.Combo.Prog.Shared.Exceptions;
 using Dalmevio.Combo.Prog.Shared.Properties;
 using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
-using Dalmevio.Combo.Prog.Shared.Visualisation.FuelLogsChartControl;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Combo.Prog.XmlData;
 using log4net;
 using System.Drawing;
 using System.Windows.Forms;
-using Dalmevio.Combo.Prog.Data.Additionals;
-using Dalmevio.Combo.Prog.Shared.Families;
-using Dalmevio.Combo.Prog.Data.Files.Named;
-using Dalmevio.Combo.Prog.Data.Exceptions;
-using Dalmevio.Combo.Prog.Shared.Common.Exceptions;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Visualisation;
+using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl;
 using Xunit;
 
 namespace Dalmevio.Tests.ComboProg
@@ -79,6 +80,48 @@ namespace Dalmevio.Tests.ComboProg
                     // The last item, "no records", is stored as 256 and comes back as itself.
                     Assert.Equal(226, Ui.Field<ComboBox>(w, "cmb_roamingCzasRejestracji").SelectedIndex);
                     Assert.True(Ui.Field<CheckBox>(w, "chb_wejscieniskiegozasilania").Checked);
+                });
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        [Fact]
+        public void Combo26WritesWhatIsShownAndReadsItBack()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 124 --sw 200 --serial 2621"))
+            {
+                Combo26Frame w = Opened<Combo26Frame>();
+                Ui.Do(() =>
+                {
+                    Assert.Equal("2621", Ui.Field<TextBox>(w, "txb_numerseryjny").Text);
+                    Ui.Field<TextBox>(w, "txb_apn_name").Text = "combo26.test";
+                    Ui.Field<TextBox>(w, "txb_apn_ipport").Text = "10.2.6.2:5000";
+                    Ui.Field<TextBox>(w, "txb_device_password").Text = "12-345";
+                    Ui.Field<CheckBox>(w, "chb_czujnikholowania").Checked = true;
+                    Ui.Field<ComboBox>(w, "cmb_modemType").SelectedIndex = 1;
+                    Ui.Field<CheckBox>(w, "chb_wejscieedw").Checked = true;
+                    // A blank image has the CAN translator on, and then it needs a car; off here.
+                    Ui.Field<CanTranslatorControl>(w, "canTranslatorControl").CanExpanderEnabled = false;
+                });
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(device.WaitFor("write 0 128"), "nothing written");
+
+                Ui.Do(() =>
+                {
+                    Ui.Field<TextBox>(w, "txb_apn_name").Text = "";
+                    Ui.Field<CheckBox>(w, "chb_czujnikholowania").Checked = false;
+                    Ui.Field<ComboBox>(w, "cmb_modemType").SelectedIndex = 0;
+                    Ui.Field<CheckBox>(w, "chb_wejscieedw").Checked = false;
+                });
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(w, "txb_apn_name").Text == "combo26.test"));
+                Ui.Do(() =>
+                {
+                    Assert.Equal("10.2.6.2:5000", Ui.Field<TextBox>(w, "txb_apn_ipport").Text);
+                    Assert.True(Ui.Field<CheckBox>(w, "chb_czujnikholowania").Checked);
+                    Assert.Equal(1, Ui.Field<ComboBox>(w, "cmb_modemType").SelectedIndex);
+                    Assert.True(Ui.Field<CheckBox>(w, "chb_wejscieedw").Checked);
+                    Assert.False(Ui.Field<CanTranslatorControl>(w, "canTranslatorControl").CanExpanderEnabled);
                 });
                 UiDetectTests.CloseAndStop(w);
             }

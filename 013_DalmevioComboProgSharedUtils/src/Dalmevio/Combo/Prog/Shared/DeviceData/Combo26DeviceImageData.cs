@@ -8,11 +8,12 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
     /// <code>
     ///  35    modem options (ModemOptions below)
     ///  48    config C: 0 towing sensor, 1 turning detection, 2 reaction on engine, 3 SMS in
-    ///        roaming, 4 digital fuel probe 1
+    ///        roaming
     ///  50    record time in roaming (2; 30-255 minutes, 256 no records)
     ///  52    record time in roaming at night (2; as above)
-    ///  54    CAN distance (4)
-    /// 230    fuel info 1, bit 4: fuel 1 from the CAN expander
+    /// 230    fuel info 1: also 4 fuel 1 from the CAN expander, 5 digital probe, 6 CAN expander
+    ///        measure and characteristic (as COMBO 2.5)
+    /// 244    CAN distance, tenths of a km (4, counted by the device)
     /// 660    super tilt server IP:port (24)
     /// </code>
     /// </summary>
@@ -21,7 +22,7 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
     {
         public new enum ModemOptions { Manual, Automatic, Compatibility }
 
-        private const int CONFIG_C = 48;
+        private const int CONFIG_C = 48, FUEL_INFO1 = 230;
 
         public Combo26DeviceImageData()
         {
@@ -47,16 +48,18 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
         public void SetReactionOnEngine(bool v) { SetBit(CONFIG_C, 2, v); }
         public bool GetRoamingSMS() { return GetBit(CONFIG_C, 3); }
         public void SetRoamingSMS(bool v) { SetBit(CONFIG_C, 3, v); }
-        public bool GetDigitalSond1() { return GetBit(CONFIG_C, 4); }
-        public void SetDigitalSond1(bool v) { SetBit(CONFIG_C, 4, v); }
 
         public int GetRecRoamingTime() { return GetLong(50); }
         public void SetRecRoamingTime(int v) { SetLong(50, v); }
         public int GetNightRecRoamingTime() { return GetLong(52); }
         public void SetNightRecRoamingTime(int v) { SetLong(52, v); }
-        public int GetCanDist0() { return BitConverter.ToInt32(image, 54); }
+        public int GetCanDist0() { return BitConverter.ToInt32(image, 244); }
 
-        public void SetPaliwo1PomiarZCanExpandera(bool v) { SetBit(230, 4, v); }
+        public void SetPaliwo1PomiarZCanExpandera(bool v) { SetBit(FUEL_INFO1, 4, v); }
+        public bool GetDigitalSond1() { return GetBit(FUEL_INFO1, 5); }
+        public void SetDigitalSond1(bool v) { SetBit(FUEL_INFO1, 5, v); }
+        public bool GetPaliwo1CanExpanderICharakterystyka() { return GetBit(FUEL_INFO1, 6); }
+        public void SetPaliwo1PomiarCanExpanderICharakterystyka(bool v) { SetBit(FUEL_INFO1, 6, v); }
 
         public string GetSuperTiltIPPort() { return GetString(660, 24); }
         public void SetSuperTiltIPPort(string v) { SetString(660, 24, v); }

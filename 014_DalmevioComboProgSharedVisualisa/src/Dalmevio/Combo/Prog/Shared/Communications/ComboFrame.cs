@@ -41,6 +41,8 @@ namespace Dalmevio.Combo.Prog.Shared.Communications
         public const byte FIRMWARE_BLOCK = 0x0A;
         public const byte FIRMWARE_END = 0x0B;
         public const byte SUPER_TILT_ENABLE = 0x0C;
+        /// <summary>COMBO 2.6: fuel 1 read from the CAN expander on (1) or off (0) -> 1 done.</summary>
+        public const byte CAN_EXPANDER_FUEL = 0x18;
         public const byte REFUSED = 0x7F;
 
         public const byte STATUS_GENERAL = 0;
@@ -49,6 +51,8 @@ namespace Dalmevio.Combo.Prog.Shared.Communications
         public const byte STATUS_SUPER_TILT = 3;
         /// <summary>COMBO 2.5: DeviceCanExpanderData, then 9 the expander's version x100 (2; 0 when none).</summary>
         public const byte STATUS_CAN_EXPANDER = 4;
+        /// <summary>COMBO 2.6: DeviceCanTranslatorData, then 1 the translator's version x100 (2; 0 when none).</summary>
+        public const byte STATUS_CAN_TRANSLATOR = 8;
 
         /// <summary>Largest data part of a READ, WRITE or FIRMWARE_BLOCK.</summary>
         public const int BLOCK_SIZE = 128;

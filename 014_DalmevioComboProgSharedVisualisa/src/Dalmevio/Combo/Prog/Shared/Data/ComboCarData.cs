@@ -48,5 +48,8 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public byte[] CanTranslatorData { get; set; }
         public string CanTranslatorVersion { get; set; }
         public List<CanTranslatorOption> CanTranslatorOptions { get; set; }
+
+        /// <summary>Extension of the configuration files that carry the fuel chart too.</summary>
+        public const string XML_EXTENSION = ".kchar";
     }
 }

@@ -11,7 +11,6 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
     public class ComboMotoGuardDevice : Device { public ComboMotoGuardDevice(int a, Communication c) : base(a, c) { } }
     public class ComboMotoGuard111Device : Device { public ComboMotoGuard111Device(int a, Communication c) : base(a, c) { } }
     public class ComboMotoGuard112Device : Device { public ComboMotoGuard112Device(int a, Communication c) : base(a, c) { } }
-    public class Combo26Device : Device { public Combo26Device(int a, Communication c) : base(a, c) { } }
     public class Combo3Device : Device { public Combo3Device(int a, Communication c) : base(a, c) { } }
     public class ComboMiniDevice : Device { public ComboMiniDevice(int a, Communication c) : base(a, c) { } }
     public class ComboSTSIMDevice : Device { public ComboSTSIMDevice(int a, Communication c) : base(a, c) { } }

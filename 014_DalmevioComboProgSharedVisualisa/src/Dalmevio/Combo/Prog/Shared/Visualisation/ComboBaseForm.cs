@@ -39,7 +39,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             SUPERTILT,
             Calibration,
             READ_DEVICE_SETTINGS,
-            CanExpanderStatus
+            CanExpanderStatus,
+            CanTranslatorStatus
         }
 
         /// <summary>The user's pending request, run by the worker before any poll.</summary>
@@ -402,5 +403,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             LoadingDataInfoForm.SetProgress(progress, operation);
         }
         #endregion
+
+        /// <summary>The windows also pass a bare lambda to run on the UI thread.</summary>
+        protected IAsyncResult tryBeginInvoke(Action command)
+        {
+            return tryBeginInvoke((Delegate)command);
+        }
     }
 }

@@ -87,5 +87,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             chb_edwRotation.Checked = false;
         }
+
+        /// <summary>Largest EDW rotation divider the window allows.</summary>
+        public decimal EdwRotationDividerMaxValue { get; set; }
 }
 }

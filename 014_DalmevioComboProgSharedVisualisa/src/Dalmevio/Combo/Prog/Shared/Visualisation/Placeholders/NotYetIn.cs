@@ -5,7 +5,6 @@ using System;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
-    public partial class Combo26Frame : ComboBaseForm { }
     public partial class ComboGprsFrame : ComboBaseForm { }
     public class ComboSTSIMFrame : ComboBaseForm { }
     public partial class ComboSTSIM151Frame : ComboBaseForm { }
