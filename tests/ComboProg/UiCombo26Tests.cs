@@ -38,6 +38,20 @@ namespace Dalmevio.Tests.ComboProg
                 && !Ui.Field<System.ComponentModel.BackgroundWorker>(window, "backgroundWorker").IsBusy, 40000), "the window's request did not finish");
         }
 
+        /// <summary>
+        /// A blank COMBO 2.6 holds no valid server address or device password and has its CAN
+        /// translator on without a car: the window sends the user back until they are mended.
+        /// </summary>
+        internal static void Valid(Combo26Frame w)
+        {
+            Ui.Do(() =>
+            {
+                Ui.Field<TextBox>(w, "txb_apn_ipport").Text = "10.2.6.2:5000";
+                Ui.Field<TextBox>(w, "txb_device_password").Text = "12-345";
+                Ui.Field<CanTranslatorControl>(w, "canTranslatorControl").CanExpanderEnabled = false;
+            });
+        }
+
         internal static void Request(ComboBaseForm w, string handler)
         {
             Ui.Post(() => Ui.Click(w, handler));
@@ -124,6 +138,52 @@ namespace Dalmevio.Tests.ComboProg
                     Assert.False(Ui.Field<CanTranslatorControl>(w, "canTranslatorControl").CanExpanderEnabled);
                 });
                 UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        [Fact]
+        public void Combo26OnSerialShowsLiveStatusCanAndDiagnostics()
+        {
+            using (UiSerialTests.Line line = new UiSerialTests.Line())
+            using (DeviceStandIn device = line.Device("--hw 124 --sw 200 --temperature 19 --in-voltage 2400 --can-fuel 55 --can-version 120 --can-alarm 1 --can-translator-version 110 --gps-fix 1 --satellites 7 --operator Play"))
+            {
+                Ui.Do(() =>
+                {
+                    ComboBox c = Ui.Field<ComboBox>(Ui.Main, "cmb_port");
+                    c.Items.Add(line.Com);
+                    c.SelectedItem = line.Com;
+                });
+                Ui.Post(() => Ui.Click(Ui.Main, "btn_serialDetect_Click"));
+                Combo26Frame w = Opened<Combo26Frame>();
+                Valid(w);
+                System.Action<string> tab = p => Ui.Do(() => Ui.Field<TabControl>(w, "tbc_properties").SelectedTab = Ui.Field<TabPage>(w, p));
+                tab("tbp_status");
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(w, "tb_temp").Text == "19"), "no status");
+                tab("tbp_statusgps");
+                Ui.Do(() => Ui.Field<RadioButton>(w, "rdb_statusgps").Checked = true);
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(Ui.Field<GpsControl>(w, "grp_gps"), "txb_satellites").Text == "7"), "no GPS status");
+                tab("tbp_can");
+                Ui.Do(() => Ui.Field<TabControl>(w, "canTabControl").SelectedTab = Ui.Field<TabPage>(w, "canTranslatorTabPage"));
+                Assert.True(device.WaitFor("status 8", 20000), "no translator status");
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(Ui.Field<CanTranslatorControl>(w, "canTranslatorControl"), "canTranslatorAlarm").BackColor == System.Drawing.Color.LightGreen), "translator alarm not shown");
+                Ui.Do(() =>
+                {
+                    Ui.Field<TabControl>(w, "canTabControl").SelectedTab = Ui.Field<TabPage>(w, "canExpanderTabPage");
+                    Ui.Field<CanExpanderControl>(w, "canExpanderControl").CanExpanderEnabled = true;
+                });
+                Assert.True(Ui.WaitFor(() => Ui.Field<Label>(Ui.Field<CanExpanderControl>(w, "canExpanderControl"), "lbl_fuel").Text == "55"), "no CAN expander status");
+                tab("tbp_diagnostic");
+                Ui.Do(() => Ui.Field<RadioButton>(w, "rdb_dgn_output").Checked = true);
+                // An output is switched only while no request is pending.
+                Idle(w);
+                Ui.Do(() => Ui.Field<CheckBox>(w, "chb_out_ch1").Checked = true);
+                Assert.True(device.WaitFor("outputs " + (1 << (int)Combo26Device.DeviceOutput.Command_CENTRALLOCK_UNLOCK), 20000), "output not set");
+                Ui.Do(() => Ui.Field<RadioButton>(w, "rdb_dgn_inputs").Checked = true);
+                Assert.True(device.WaitFor("inputs reading on", 20000), "inputs reading not started");
+                device.Send("inputs 5");
+                Assert.True(Ui.WaitFor(() => Ui.Field<CheckBox>(w, "chb_dgn_in_attack").Checked && Ui.Field<CheckBox>(w, "chb_dgn_in_buggage").Checked), "inputs not shown");
+                Ui.Post(() => Ui.Click(w, "zakonczToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
             }
         }
     }
