@@ -1,8 +1,10 @@
+using System.Linq;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Visualisation;
 using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl;
+using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
 using Xunit;
 
 namespace Dalmevio.Tests.ComboProg
@@ -185,6 +187,68 @@ namespace Dalmevio.Tests.ComboProg
                 Ui.Post(() => Ui.Click(w, "zakonczToolStripMenuItem_Click"));
                 Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
             }
+        }
+
+        [Fact]
+        public void Combo26FilesSavedOpenWithAndWithoutADeviceAndGoIntoOne()
+        {
+            string saved = System.IO.Path.Combine(Ui.Dir, "combo26-saved.kchar");
+            string readSaved = System.IO.Path.Combine(Ui.Dir, "combo26-read.combo");
+            System.IO.File.Delete(saved);
+            System.IO.File.Delete(readSaved);
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 124 --sw 400"))
+            {
+                Combo26Frame w = Opened<Combo26Frame>();
+                Valid(w);
+                Ui.Do(() => Ui.Field<TextBox>(w, "txb_numerFirmy").Text = "26");
+                // File > Save as: the configuration shown, with the fuel chart of the tank chosen
+                // (.kchar).
+                Ui.NextFile = saved;
+                Ui.Dialogs[typeof(ChooseTank)] = f =>
+                {
+                    ((ChooseTank)f).Tank1 = true;
+                    f.DialogResult = DialogResult.OK;
+                };
+                try
+                {
+                    Ui.Post(() => Ui.Click(w, "zapiszJakoToolStripMenuItem_Click"));
+                    Assert.True(Ui.WaitFor(() => System.IO.File.Exists(saved) && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "not saved");
+                }
+                finally
+                {
+                    Ui.Dialogs.Remove(typeof(ChooseTank));
+                }
+                Assert.NotNull(((DeviceImageData)new Dalmevio.Combo.Prog.Shared.Utils.FileSerializer().Deserialize(saved)).DeviceChartData);
+                // Device > Read and save to file: the device's own configuration.
+                Ui.NextFile = readSaved;
+                Request(w, "odczytajIZapiszDoPlikuToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => System.IO.File.Exists(readSaved)), "read configuration not saved");
+                // File > Open: the saved file into the window.
+                Ui.Do(() => Ui.Field<TextBox>(w, "txb_numerFirmy").Text = "");
+                Ui.NextFile = saved;
+                Ui.Post(() => Ui.Click(w, "otwórzToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(w, "txb_numerFirmy").Text == "26"), "file not opened");
+                // File > Save into device: the device's file goes into it and is read back.
+                Ui.NextFile = readSaved;
+                Ui.Post(() => Ui.Click(w, "saveIntoDeviceToolStripMenuItem_Click"));
+                Assert.True(device.WaitFor("write 0 128", 20000), "file not written into the device");
+                Idle(w);
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(w, "txb_numerFirmy").Text == "0"), "not read back");
+                UiDetectTests.CloseAndStop(w);
+            }
+            Ui.NextFile = saved;
+            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
+            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is Combo26Frame
+                && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "file did not open the Combo26 window");
+            Ui.NextFile = null;
+            Combo26Frame file = (Combo26Frame)DeviceManager.instance().CurrentWindow;
+            Ui.Do(() =>
+            {
+                Assert.Equal("26", Ui.Field<TextBox>(file, "txb_numerFirmy").Text);
+                Assert.False(Ui.Field<ToolStripMenuItem>(file, "adzenieToolStripMenuItem").Visible);
+            });
+            Ui.Post(() => Ui.Click(file, "zakonczToolStripMenuItem_Click"));
+            Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null));
         }
     }
 }
