@@ -250,5 +250,51 @@ namespace Dalmevio.Tests.ComboProg
             Ui.Post(() => Ui.Click(file, "zakonczToolStripMenuItem_Click"));
             Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null));
         }
+
+        [Fact]
+        public void Combo26RefusesADevicePasswordNotInItsFormatAndLTAPhoneNumberWithLetters()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 124 --sw 200"))
+            {
+                Combo26Frame w = Opened<Combo26Frame>();
+                Valid(w);
+                // The COMBO 2.6 device password is dd-ddd.
+                Ui.Do(() => Ui.Field<TextBox>(w, "txb_device_password").Text = "12345");
+                Ui.Do(() => Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click"));
+                Ui.Do(() =>
+                {
+                    Assert.Equal(ComboBaseForm.UserDemand.NONE, Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand"));
+                    Assert.NotEqual("", Ui.Field<ErrorProvider>(w, "errorProvider").GetError(Ui.Field<TextBox>(w, "txb_device_password")));
+                    Assert.Equal(Ui.Field<TabPage>(w, "tbp_comm"), Ui.Field<TabControl>(w, "tbc_properties").SelectedTab);
+                });
+                // Super tilt is enabled through the window as well.
+                SuperTiltControl tilt = Ui.Field<SuperTiltControl>(w, "superTiltControl");
+                Ui.Post(() => Ui.Call(tilt, "tiltEnableDevice_Click", tilt, System.EventArgs.Empty));
+                Assert.True(device.WaitFor("super tilt enabled", 20000));
+                Assert.False(device.WaitFor("write 0 128", 100));
+                UiDetectTests.CloseAndStop(w);
+            }
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 125 --sw 200"))
+            {
+                Combo26LTFrame w = Opened<Combo26LTFrame>();
+                Ui.Do(() =>
+                {
+                    Ui.Field<TextBox>(w, "txb_apn_ipport").Text = "10.2.6.1:5000";
+                    Ui.Field<TextBox>(w, "txb_device_password").Text = "1234";
+                    Ui.Field<TextBox>(w, "txb_apn_telephone").Text = "600x100";
+                });
+                Ui.Do(() => Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click"));
+                Ui.Do(() =>
+                {
+                    Assert.Equal(ComboBaseForm.UserDemand.NONE, Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand"));
+                    Assert.NotEqual("", Ui.Field<ErrorProvider>(w, "errorProvider").GetError(Ui.Field<TextBox>(w, "txb_apn_telephone")));
+                });
+                SuperTiltControl tilt = Ui.Field<SuperTiltControl>(w, "superTiltControl");
+                Ui.Post(() => Ui.Call(tilt, "tiltEnableDevice_Click", tilt, System.EventArgs.Empty));
+                Assert.True(device.WaitFor("super tilt enabled", 20000));
+                Assert.False(device.WaitFor("write 0 128", 100));
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
     }
 }
