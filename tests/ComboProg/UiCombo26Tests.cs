@@ -296,5 +296,86 @@ namespace Dalmevio.Tests.ComboProg
                 UiDetectTests.CloseAndStop(w);
             }
         }
+
+        [Fact]
+        public void Combo26CalibratesFuelAndKeepsACanCarWithTheOtherSettings()
+        {
+            using (UiSerialTests.Line line = new UiSerialTests.Line())
+            using (DeviceStandIn device = line.Device("--hw 124 --sw 200 --fuel1 1500"))
+            {
+                Ui.Do(() =>
+                {
+                    ComboBox c = Ui.Field<ComboBox>(Ui.Main, "cmb_port");
+                    c.Items.Add(line.Com);
+                    c.SelectedItem = line.Com;
+                });
+                Ui.Post(() => Ui.Click(Ui.Main, "btn_serialDetect_Click"));
+                Combo26Frame w = Opened<Combo26Frame>();
+                Valid(w);
+                FuelChartControl chart = Ui.Field<FuelChartControl>(w, "fuelChartControl");
+                Ui.Dialogs[typeof(ChooseTank)] = f =>
+                {
+                    ((ChooseTank)f).Tank1 = true;
+                    f.DialogResult = DialogResult.OK;
+                };
+                double[][] points = { new[] { 4.5, 60.0 }, new[] { 0.5, 0.0 } };
+                int n = 0;
+                Ui.Dialogs[typeof(AddPointForm)] = f =>
+                {
+                    Ui.Field<NumericUpDown>(f, "nud_voltage").Value = (decimal)points[n][0];
+                    ((AddPointForm)f).FuelLevel = points[n][1];
+                    n++;
+                    f.DialogResult = DialogResult.OK;
+                };
+                byte[] curve;
+                try
+                {
+                    Ui.Do(() => Ui.Field<TabControl>(w, "tbc_properties").SelectedTab = Ui.Field<TabPage>(w, "tbp_calibration"));
+                    Assert.True(Ui.WaitFor(() => chart.Tank1Voltage == 1500 * 2.44140625), "no fuel reading");
+                    Ui.Post(() => Ui.Call(chart, "btn_newCharacteristic_Click", chart, System.EventArgs.Empty));
+                    Assert.True(Ui.WaitFor(() => chart.IsNewCharacteristicState), "no new characteristic");
+                    for (int i = 1; i <= 2; i++)
+                    {
+                        Ui.Post(() => Ui.Call(chart, "btn_addPoint_Click", chart, System.EventArgs.Empty));
+                        Assert.True(Ui.WaitFor(() => n == i && !Application.OpenForms.OfType<AddPointForm>().Any()), "point " + i + " not added");
+                    }
+                    Ui.Post(() => Ui.Call(chart, "btn_endCharacteristic_Click", chart, System.EventArgs.Empty));
+                    Assert.True(Ui.WaitFor(() => !chart.IsNewCharacteristicState && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)));
+                    curve = Ui.Get(() => Ui.Field<DeviceData>(w, "deviceData").DeviceImageData.GetBytes(1280, 1535));
+                    Assert.Contains(curve, b => b != 0);
+                }
+                finally
+                {
+                    Ui.Dialogs.Remove(typeof(ChooseTank));
+                    Ui.Dialogs.Remove(typeof(AddPointForm));
+                }
+
+                // CAN tab: the expander reads fuel 1 of the car chosen; the chart is then locked.
+                CanExpanderControl can = Ui.Field<CanExpanderControl>(w, "canExpanderControl");
+                Ui.Do(() =>
+                {
+                    Ui.Field<TabControl>(w, "tbc_properties").SelectedTab = Ui.Field<TabPage>(w, "tbp_can");
+                    can.CanExpanderEnabled = true;
+                    Ui.Field<ComboBox>(can, "cmb_marque").SelectedItem = "Skoda";
+                    Ui.Field<CheckedListBox>(can, "clb_options").SetItemChecked(0, true);
+                    Ui.Field<TextBox>(can, "txb_tankCapacity").Text = "55";
+                });
+                Assert.False(Ui.Get(() => Ui.Field<GroupBox>(w, "calibrationConfigurationGroup").Enabled), "chart not locked");
+                Idle(w);
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(device.WaitFor("write 0 128", 20000), "not written");
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Ui.Do(() =>
+                {
+                    Assert.Equal(curve, Ui.Field<DeviceData>(w, "deviceData").DeviceImageData.GetBytes(1280, 1535));
+                    Assert.True(can.IsFuelOptionChecked);
+                    // The car's table does not overwrite the texts of the configuration.
+                    Assert.Equal("10.2.6.2:5000", Ui.Field<TextBox>(w, "txb_apn_ipport").Text);
+                    Assert.Equal("12-345", Ui.Field<TextBox>(w, "txb_device_password").Text);
+                });
+                Ui.Post(() => Ui.Click(w, "zakonczToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
+            }
+        }
     }
 }

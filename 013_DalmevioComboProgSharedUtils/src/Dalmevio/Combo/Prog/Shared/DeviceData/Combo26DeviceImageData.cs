@@ -14,7 +14,13 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
     /// 230    fuel info 1: also 4 fuel 1 from the CAN expander, 5 digital probe, 6 CAN expander
     ///        measure and characteristic (as COMBO 2.5)
     /// 244    CAN distance, tenths of a km (4, counted by the device)
-    /// 660    super tilt server IP:port (24)
+    /// 512    CAN expander table (256; the window's CanExpanderControl), so the texts that the
+    ///        COMBO2 map keeps from 384 on are here at:
+    /// 768    APN name (32)   800 APN user (32)   832 APN password (32)   864 IP:port (24)
+    /// 888    second IP:port (24)   912 fixed APN name (32)   944 fixed IP:port (24)
+    /// 968    phone number (20)   988 device password (16)
+    /// 1024   CAN translator table (256; CanTranslatorControl)
+    /// 1792   super tilt server IP:port (24)
     /// </code>
     /// </summary>
     [Serializable]
@@ -61,7 +67,26 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
         public bool GetPaliwo1CanExpanderICharakterystyka() { return GetBit(FUEL_INFO1, 6); }
         public void SetPaliwo1PomiarCanExpanderICharakterystyka(bool v) { SetBit(FUEL_INFO1, 6, v); }
 
-        public string GetSuperTiltIPPort() { return GetString(660, 24); }
-        public void SetSuperTiltIPPort(string v) { SetString(660, 24, v); }
+        public string GetSuperTiltIPPort() { return GetString(1792, 24); }
+        public void SetSuperTiltIPPort(string v) { SetString(1792, 24, v); }
+
+        public new string GetApnName() { return GetString(768, 32); }
+        public new void SetApnName(string v) { SetString(768, 32, v); }
+        public new string GetApnUser() { return GetString(800, 32); }
+        public new void SetApnUser(string v) { SetString(800, 32, v); }
+        public new string GetApnPass() { return GetString(832, 32); }
+        public new void SetApnPass(string v) { SetString(832, 32, v); }
+        public new string GetIPPort() { return GetString(864, 24); }
+        public new void SetIPPort(string v) { SetString(864, 24, v); }
+        public new string GetAltIPPort() { return GetString(888, 24); }
+        public new void SetAltIPPort(string v) { SetString(888, 24, v); }
+        public new string GetFixApnName() { return GetString(912, 32); }
+        public new void SetFixApnName(string v) { SetString(912, 32, v); }
+        public new string GetFixIpPort() { return GetString(944, 24); }
+        public new void SetFixIpPort(string v) { SetString(944, 24, v); }
+        public new string GetPhoneNum() { return GetString(968, 20); }
+        public new void SetPhoneNum(string v) { SetString(968, 20, v); }
+        public new string GetPassWord0() { return GetString(988, 16); }
+        public new void SetPassWord0(string v) { SetString(988, 16, v); }
     }
 }
