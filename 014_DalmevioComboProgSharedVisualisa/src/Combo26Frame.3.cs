@@ -314,14 +314,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         /// <param name="e"></param>
         private void tbc_properties_SelectedIndexChanged_Calibration(object sender, EventArgs e)
         {
-            // Only the third tab, the characteristic, may be shown during calibration; any other
-            // choice is sent back to the first tab.
-            if (tbc_properties.SelectedTab == tbc_properties.TabPages[2]/*Charakterystyka */)
+            // Only the characteristic's tab may be shown during calibration; any other choice is
+            // sent back to it.
+            if (tbc_properties.SelectedTab == tbp_calibration)
                 fuelChartControl.Focus();
             else
             {
                 MessageBox.Show(DbTranslator.Translate("After the characteristic is completed, it will be possible to view other properties and save."));
-                tbc_properties.SelectedTab = tbc_properties.TabPages[0];//Ustawienia
+                tbc_properties.SelectedTab = tbp_calibration;
 
             }
         }

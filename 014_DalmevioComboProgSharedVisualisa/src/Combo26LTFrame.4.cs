@@ -681,19 +681,19 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         protected override void tbc_properties_SelectedIndexChanged(object sender, EventArgs e)
         {
             ValidateControls();
-            // Tab 18 holds the input test; leaving it switches the test back to outputs, which
-            // asks the device to stop reporting inputs.
-            if (rdb_dgn_inputs.Checked && tbc_properties.SelectedTab != tbc_properties.TabPages[18])
+            // The diagnostic tab holds the input test; leaving it switches the test back to outputs,
+            // which asks the device to stop reporting inputs.
+            if (rdb_dgn_inputs.Checked && tbc_properties.SelectedTab != tbp_diagnostic)
             {
                 rdb_dgn_output.Checked = true;
             }
-            // Tabs 6 and 7 load data from the device when opened; for tab 7 the modem is enabled
-            // first. These indexes depend on the tab order in the designer.
-            if (tbc_properties.SelectedTab == tbc_properties.TabPages[6])
+            // The GPS/GSM and diagnostic tabs load data from the device when opened; for the
+            // diagnostic tab the modem is enabled first.
+            if (tbc_properties.SelectedTab == tbp_statusgps)
             {
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
             }
-            else if (tbc_properties.SelectedTab == tbc_properties.TabPages[7])
+            else if (tbc_properties.SelectedTab == tbp_diagnostic)
             {
                 ((Combo26LTDevice)currentDevice).NeedToEnableModem = true;
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);

@@ -125,8 +125,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         /// <summary>
         /// This tick handler runs only with a device set, because it reads currentDevice without a
         /// null check. While connected it picks the next poll by selected tab and interval: 1000 ms
-        /// for tab 0 (GPS/GSM) or tab 2 (diagnostics), 2000 ms for the others, and 3000 ms over
-        /// TCP/IP.
+        /// for the GPS/GSM or diagnostics tab, 2000 ms for the others, and 3000 ms over TCP/IP.
         /// </summary>
         protected override void tmr_status_Tick(object sender, EventArgs e)
         {
@@ -161,13 +160,13 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         tmr_status.Interval = 3000;
                         state = State.REMOTE;
                     }
-                    else if (tbc_properties.SelectedTab == tbc_properties.TabPages[0])
+                    else if (tbc_properties.SelectedTab == tbp_statusgps)
                     {
                         tmr_status.Interval = 1000;
                         state = State.GPS_GSM;
                         currentDevice.CancelAction = false;
                     }
-                    else if (tbc_properties.SelectedTab == tbc_properties.TabPages[2])
+                    else if (tbc_properties.SelectedTab == tbp_diagnostic)
                     {
                         tmr_status.Interval = 1000;
                         state = State.PLAY;

@@ -377,5 +377,43 @@ namespace Dalmevio.Tests.ComboProg
                 Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
             }
         }
+
+        [Fact]
+        public void Combo26LTOnSerialShowsLiveStatusAndDiagnostics()
+        {
+            using (UiSerialTests.Line line = new UiSerialTests.Line())
+            using (DeviceStandIn device = line.Device("--hw 125 --sw 200 --in-voltage 40000 --gps-fix 1 --satellites 5 --operator Plus"))
+            {
+                Ui.Do(() =>
+                {
+                    ComboBox c = Ui.Field<ComboBox>(Ui.Main, "cmb_port");
+                    c.Items.Add(line.Com);
+                    c.SelectedItem = line.Com;
+                });
+                Ui.Post(() => Ui.Click(Ui.Main, "btn_serialDetect_Click"));
+                Combo26LTFrame w = Opened<Combo26LTFrame>();
+                Ui.Do(() =>
+                {
+                    Ui.Field<TextBox>(w, "txb_apn_ipport").Text = "10.2.6.1:5000";
+                    Ui.Field<TextBox>(w, "txb_device_password").Text = "1234";
+                });
+                System.Action<string> tab = p => Ui.Do(() => Ui.Field<TabControl>(w, "tbc_properties").SelectedTab = Ui.Field<TabPage>(w, p));
+                tab("tbp_status");
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(w, "txb_in_voltage").Text == (40000 * 15.0 / (1024 * 2000)).ToString("0.0")), "no status");
+                tab("tbp_statusgps");
+                Ui.Do(() => Ui.Field<RadioButton>(w, "rdb_statusgsm").Checked = true);
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(Ui.Field<GsmControl>(w, "grp_gsm"), "txb_operator").Text == "Plus"), "no GSM status");
+                tab("tbp_diagnostic");
+                Idle(w);
+                Ui.Do(() => Ui.Field<CheckBox>(w, "chb_out_stop").Checked = true);
+                Assert.True(device.WaitFor("outputs " + (1 << (int)Combo26LTDevice.DeviceOutput.STOP), 20000), "output not set");
+                Ui.Do(() => Ui.Field<RadioButton>(w, "rdb_dgn_inputs").Checked = true);
+                Assert.True(device.WaitFor("inputs reading on", 20000), "inputs reading not started");
+                device.Send("inputs 64");
+                Assert.True(Ui.WaitFor(() => Ui.Field<CheckBox>(w, "chb_dgn_in_dss").Checked), "inputs not shown");
+                Ui.Post(() => Ui.Click(w, "zakonczToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
+            }
+        }
     }
 }
