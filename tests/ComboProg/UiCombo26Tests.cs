@@ -415,5 +415,37 @@ namespace Dalmevio.Tests.ComboProg
                 Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
             }
         }
+
+        [Fact]
+        public void Combo26LTFileSavedOpensWithoutADeviceAndGoesIntoOne()
+        {
+            string saved = System.IO.Path.Combine(Ui.Dir, "combo26lt-saved.combo");
+            System.IO.File.Delete(saved);
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 125 --sw 200"))
+            {
+                Combo26LTFrame w = Opened<Combo26LTFrame>();
+                Ui.Do(() =>
+                {
+                    Ui.Field<TextBox>(w, "txb_apn_ipport").Text = "10.2.6.9:5000";
+                    Ui.Field<TextBox>(w, "txb_device_password").Text = "1234";
+                });
+                Ui.NextFile = saved;
+                Ui.Post(() => Ui.Click(w, "zapiszJakoToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => System.IO.File.Exists(saved) && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "not saved");
+                Ui.Post(() => Ui.Click(w, "saveIntoDeviceToolStripMenuItem_Click"));
+                Assert.True(device.WaitFor("write 0 128", 20000), "file not written into the device");
+                Idle(w);
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(w, "txb_apn_ipport").Text == "10.2.6.9:5000"), "not read back");
+                UiDetectTests.CloseAndStop(w);
+            }
+            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
+            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is Combo26LTFrame
+                && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "file did not open the Combo26LT window");
+            Ui.NextFile = null;
+            Combo26LTFrame file = (Combo26LTFrame)DeviceManager.instance().CurrentWindow;
+            Assert.Equal("10.2.6.9:5000", Ui.Get(() => Ui.Field<TextBox>(file, "txb_apn_ipport").Text));
+            Ui.Post(() => Ui.Click(file, "zakonczToolStripMenuItem_Click"));
+            Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null));
+        }
     }
 }
