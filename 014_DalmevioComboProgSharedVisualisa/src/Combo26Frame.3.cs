@@ -379,8 +379,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             bool ret = true;
             if (!InvokeRequired)
             {
-                // For software type 400 the communication fields are checked only for a
-                // Supervisor; for other software types they are always checked.
+                // For software type 400 the communication fields are checked only for an
+                // Advanced user; for other software types they are always checked.
                 if (deviceData != null && deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetSoftwareType() == 400)
                 {
                     if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))

@@ -226,7 +226,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                             double pom = (double)(d.GetFuelLevel1()) * fuelVoltageDegree;
                             tb_poziompaliwa1.Text = Convert.ToDouble(pom).ToString("0.0") ?? "";
                             tb_pojemnosc1.Text = Convert.ToDecimal(i.GetFuel1Max()).ToString();
-                            // Calibration limits are shown only to the Service role; others see a
+                            // Calibration limits are shown only to the Advanced role; others see a
                             // not-valid text.
                             if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                             {
@@ -388,7 +388,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 DeviceManager.instance().CheckDeviceFormType(this.GetType(), currentDevice);
                 deviceData = currentDevice.GetDeviceData();
                 UpdateControls(deviceData);
-                // For the Producer role, digital probe 1 is switched off and written straight back
+                // For the Technician role, digital probe 1 is switched off and written straight back
                 // to the device after every read.
                 if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician)
                     && ((Combo26DeviceImageData)deviceData.DeviceImageData).GetDigitalSond1())
@@ -419,7 +419,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         }
 
         /// <summary>
-        /// Reads the current device data, then on the UI thread flushes every settings group into
+        /// Reads the current device data, then on the UI thread puts every settings group into
         /// the image before the controls are refreshed.
         /// </summary>
         protected override void SaveAsyncDeviceSettings()
@@ -441,7 +441,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 DeviceManager.instance().CheckDeviceFormType(this.GetType(), currentDevice);
                 deviceData = currentDevice.GetDeviceData();
-                // The group flushes below change this image object in place.
+                // The save steps below change this image object in place.
                 Combo26DeviceImageData c2id = (Combo26DeviceImageData)deviceData.DeviceImageData;
 
                 // The controls are read on the UI thread: each page, the mapping, EDW, fuel chart

@@ -317,7 +317,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
 
 
-            // Professionals see the advanced groups and the full file filter. Plain users get them
+            // Advanced users see the advanced groups and the full file filter. Plain users get them
             // hidden and the short filter. A user with neither role keeps the designer defaults.
             if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
             {

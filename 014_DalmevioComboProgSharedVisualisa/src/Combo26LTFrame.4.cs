@@ -146,7 +146,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 else
                     errorProvider.SetError(txb_device_password, "");
 
-                // The SuperTilt address is checked only for the developer role; other users cannot
+                // The SuperTilt address is checked only for the advanced role; other users cannot
                 // fail on it.
                 if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                 {

@@ -67,7 +67,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
             {
-                // Admins never see the save-to-unit or read-and-save menu items while a file is
+                // Technicians never see the save-to-unit or read-and-save menu items while a file is
                 // open; other users see both. The transmission tab is dropped only for software
                 // type 0x190, and only when it is still present, so opening a second file does not
                 // try to remove it again.
