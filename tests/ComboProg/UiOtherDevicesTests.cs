@@ -67,7 +67,7 @@ namespace Dalmevio.Tests.ComboProg
             Ui.ClearMessages();
             using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 1300 --sw 200"))
             {
-                string noWindow = Dalmevio.Development.Translator.DbTranslator.Translate("LogError: DeviceManager. Dictionary has no visualisation pair for this type.");
+                string noWindow = Ui.Get(() => Dalmevio.Development.Translator.DbTranslator.Translate("LogError: DeviceManager. Dictionary has no visualisation pair for this type."));
                 Assert.NotNull(Ui.WaitForMessage(m => m == noWindow, 40000));
                 Assert.Null(DeviceManager.instance().CurrentWindow);
                 // As coded, the detection dialog stays open with the device kept as current.

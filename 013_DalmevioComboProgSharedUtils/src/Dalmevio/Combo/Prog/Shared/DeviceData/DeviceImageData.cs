@@ -18,6 +18,8 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
     [XmlInclude(typeof(Combo25DeviceImageData)), XmlInclude(typeof(Combo25LTDeviceImageData))]
     [XmlInclude(typeof(ComboGprsDeviceImageData)), XmlInclude(typeof(ComboGprsX25DeviceImageData))]
     [XmlInclude(typeof(ComboSTSIMDeviceImageData)), XmlInclude(typeof(ComboSTSIM151DeviceImageData))]
+    [XmlInclude(typeof(Combo26DeviceImageData))]
+    [XmlInclude(typeof(Combo26LTDeviceImageData))]
     public class DeviceImageData
     {
         /// <summary>Size of the configuration memory in bytes.</summary>

@@ -45,4 +45,14 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData.MemoryAccessValidation
     public class Combo25LTSIMMemMapInitializer : ComboMemMapInitializer
     {
     }
+
+    /// <summary>COMBO 2.6 LT with software type 200.</summary>
+    public class Combo26LTMemMapInitializer : ComboMemMapInitializer
+    {
+    }
+
+    /// <summary>COMBO 2.6 LT with software type 400 (SIM).</summary>
+    public class Combo26LTSIMMemMapInitializer : ComboMemMapInitializer
+    {
+    }
 }

@@ -5,8 +5,6 @@ using System;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
-    public partial class Combo26Frame : ComboBaseForm { }
-    public partial class Combo26LTFrame : ComboBaseForm { }
 
     // DeviceDetector.OpenFile hands these windows their XML configurations; until the windows come
     // in, such a file is refused.
