@@ -67,7 +67,9 @@ namespace Dalmevio.Tests.ComboProg
             Ui.ClearMessages();
             using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 1300 --sw 200"))
             {
-                string noWindow = Ui.Get(() => Dalmevio.Development.Translator.DbTranslator.Translate("LogError: DeviceManager. Dictionary has no visualisation pair for this type."));
+                // The detection thread speaks the program's culture.
+                Dalmevio.Development.Translator.DbTranslator.SetThreadCulture(Dalmevio.Combo.Prog.Shared.Configuration.ComboProgConfiguration.CURRENTCULTUREID);
+                string noWindow = Dalmevio.Development.Translator.DbTranslator.Translate("LogError: DeviceManager. Dictionary has no visualisation pair for this type.");
                 Assert.NotNull(Ui.WaitForMessage(m => m == noWindow, 40000));
                 Assert.Null(DeviceManager.instance().CurrentWindow);
                 // As coded, the detection dialog stays open with the device kept as current.
