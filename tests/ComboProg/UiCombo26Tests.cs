@@ -382,7 +382,8 @@ namespace Dalmevio.Tests.ComboProg
         public void Combo26LTOnSerialShowsLiveStatusAndDiagnostics()
         {
             using (UiSerialTests.Line line = new UiSerialTests.Line())
-            using (DeviceStandIn device = line.Device("--hw 125 --sw 200 --in-voltage 40000 --gps-fix 1 --satellites 5 --operator Plus"))
+            // --in-voltage is in volts, sent in steps of 30 V / 4096: 292.96875 V is the status word 40000.
+            using (DeviceStandIn device = line.Device("--hw 125 --sw 200 --in-voltage 292.96875 --gps-fix 1 --satellites 5 --operator Plus"))
             {
                 Ui.Do(() =>
                 {

@@ -208,8 +208,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
         }
 
+        /// <summary>The windows' workers call it too: from another thread it is posted to the UI thread.</summary>
         protected void EnableControls(Control control, bool enable)
         {
+            if (InvokeRequired)
+            {
+                tryBeginInvoke((Action)(() => EnableControls(control, enable)));
+                return;
+            }
             foreach (Control c in control.Controls)
             {
                 c.Enabled = enable;
