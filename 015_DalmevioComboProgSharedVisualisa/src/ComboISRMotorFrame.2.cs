@@ -5,7 +5,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 	using System.Resources;
 	using System.Windows.Forms;
 	using Dalmevio.Combo.Prog.Data;
-	using Dalmevio.Combo.Prog.Shared.Xml;
 	using Dalmevio.Combo.Prog.Utils;
 	using ZedGraph;
 
@@ -561,7 +560,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			// io_pb_out_2
 			// 
 			resources.ApplyResources(io_pb_out_2, "io_pb_out_2");
-			io_pb_out_2.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+			io_pb_out_2.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
 			io_pb_out_2.Name = "io_pb_out_2";
 			io_pb_out_2.TabStop = false;
 			// 
@@ -677,7 +676,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			// io_pb_out_1
 			// 
 			resources.ApplyResources(io_pb_out_1, "io_pb_out_1");
-			io_pb_out_1.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+			io_pb_out_1.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
 			io_pb_out_1.Name = "io_pb_out_1";
 			io_pb_out_1.TabStop = false;
 			// 
@@ -791,7 +790,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			// io_pb_ignRel_value
 			// 
 			resources.ApplyResources(io_pb_ignRel_value, "io_pb_ignRel_value");
-			io_pb_ignRel_value.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+			io_pb_ignRel_value.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
 			io_pb_ignRel_value.Name = "io_pb_ignRel_value";
 			io_pb_ignRel_value.TabStop = false;
 			// 
@@ -947,7 +946,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			// io_pb_value_in_8
 			// 
 			resources.ApplyResources(io_pb_value_in_8, "io_pb_value_in_8");
-			io_pb_value_in_8.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+			io_pb_value_in_8.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
 			io_pb_value_in_8.Name = "io_pb_value_in_8";
 			io_pb_value_in_8.TabStop = false;
 			// 
@@ -1020,7 +1019,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			// io_pb_value_in_7
 			// 
 			resources.ApplyResources(io_pb_value_in_7, "io_pb_value_in_7");
-			io_pb_value_in_7.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+			io_pb_value_in_7.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
 			io_pb_value_in_7.Name = "io_pb_value_in_7";
 			io_pb_value_in_7.TabStop = false;
 			// 
@@ -1092,7 +1091,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			// io_pb_value_in_6
 			// 
 			resources.ApplyResources(io_pb_value_in_6, "io_pb_value_in_6");
-			io_pb_value_in_6.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+			io_pb_value_in_6.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
 			io_pb_value_in_6.Name = "io_pb_value_in_6";
 			io_pb_value_in_6.TabStop = false;
 			// 
@@ -1165,7 +1164,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			// io_pb_value_in_5
 			// 
 			resources.ApplyResources(io_pb_value_in_5, "io_pb_value_in_5");
-			io_pb_value_in_5.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+			io_pb_value_in_5.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
 			io_pb_value_in_5.Name = "io_pb_value_in_5";
 			io_pb_value_in_5.TabStop = false;
 		}

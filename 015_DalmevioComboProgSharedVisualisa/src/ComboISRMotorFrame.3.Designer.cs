@@ -6,13 +6,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
     using System.Windows.Forms;
 
     using Dalmevio.Combo.Prog.Data;
-    using Dalmevio.Combo.Prog.Data.Descriptions;
-    using Dalmevio.Combo.Prog.Data.Statistics;
-    using Dalmevio.Combo.Prog.Data.XmlDevices;
-    using Dalmevio.Combo.Prog.Shared.Manager;
-    using Dalmevio.Combo.Prog.Shared.Messages;
-    using Dalmevio.Combo.Prog.SharedXml.Properties;
-    using Dalmevio.Combo.Prog.SharedXml.Writer.XmlDevices;
 #pragma warning disable SA1648 // inheritdoc should be used with inheriting class
     public partial class ComboISRMotorFrame : ComboBaseForm, ICardReaderControlMediator {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -30,7 +23,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
             // pb_alert_extInputs
             //
             resources.ApplyResources(this.pb_alert_extInputs, "pb_alert_extInputs");
-            this.pb_alert_extInputs.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+            this.pb_alert_extInputs.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
             this.pb_alert_extInputs.Name = "pb_alert_extInputs";
             this.pb_alert_extInputs.TabStop = false;
             //
@@ -42,56 +35,56 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
             // pb_alert_autotow
             //
             resources.ApplyResources(this.pb_alert_autotow, "pb_alert_autotow");
-            this.pb_alert_autotow.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+            this.pb_alert_autotow.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
             this.pb_alert_autotow.Name = "pb_alert_autotow";
             this.pb_alert_autotow.TabStop = false;
             //
             // pb_alert_accident
             //
             resources.ApplyResources(this.pb_alert_accident, "pb_alert_accident");
-            this.pb_alert_accident.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+            this.pb_alert_accident.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
             this.pb_alert_accident.Name = "pb_alert_accident";
             this.pb_alert_accident.TabStop = false;
             //
             // pb_alert_jamGsm
             //
             resources.ApplyResources(this.pb_alert_jamGsm, "pb_alert_jamGsm");
-            this.pb_alert_jamGsm.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+            this.pb_alert_jamGsm.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
             this.pb_alert_jamGsm.Name = "pb_alert_jamGsm";
             this.pb_alert_jamGsm.TabStop = false;
             //
             // pb_alert_jamGps
             //
             resources.ApplyResources(this.pb_alert_jamGps, "pb_alert_jamGps");
-            this.pb_alert_jamGps.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+            this.pb_alert_jamGps.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
             this.pb_alert_jamGps.Name = "pb_alert_jamGps";
             this.pb_alert_jamGps.TabStop = false;
             //
             // pb_alert_lowAcc
             //
             resources.ApplyResources(this.pb_alert_lowAcc, "pb_alert_lowAcc");
-            this.pb_alert_lowAcc.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+            this.pb_alert_lowAcc.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
             this.pb_alert_lowAcc.Name = "pb_alert_lowAcc";
             this.pb_alert_lowAcc.TabStop = false;
             //
             // pb_alert_unplug
             //
             resources.ApplyResources(this.pb_alert_unplug, "pb_alert_unplug");
-            this.pb_alert_unplug.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+            this.pb_alert_unplug.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
             this.pb_alert_unplug.Name = "pb_alert_unplug";
             this.pb_alert_unplug.TabStop = false;
             //
             // pb_alert_engine
             //
             resources.ApplyResources(this.pb_alert_engine, "pb_alert_engine");
-            this.pb_alert_engine.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+            this.pb_alert_engine.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
             this.pb_alert_engine.Name = "pb_alert_engine";
             this.pb_alert_engine.TabStop = false;
             //
             // pb_alert_ignition
             //
             resources.ApplyResources(this.pb_alert_ignition, "pb_alert_ignition");
-            this.pb_alert_ignition.Image = global::Dalmevio.Combo.Prog.SharedXml.Properties.Resources.szary2;
+            this.pb_alert_ignition.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
             this.pb_alert_ignition.Name = "pb_alert_ignition";
             this.pb_alert_ignition.TabStop = false;
             //

@@ -2,19 +2,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
     using System.Collections.Generic;
     using System.Drawing;
     using System.Drawing.Imaging;
-    using System.Drawing.Html;
     using System.ComponentModel;
     using System.Diagnostics.CodeAnalysis;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using Dalmevio.Combo.Prog.Data.Xml;
     using ZedGraph;
-    using Dalmevio.Combo.Prog.Statistics;
-    using Ionic.Zip;
     using Dalmevio.Combo.Prog.Data;
-    using Dalmevio.Combo.SerialPortReseter;
-    using Dalmevio.Text;
-    using CommonMark;
     
     
     public partial class ComboISRMotorFrame : ComboBaseForm, ICardReaderControlMediator {

@@ -1,9 +1,5 @@
-using Ionic.Zip;
 using Dalmevio.Combo.Prog.Shared.Configuration;
-using Dalmevio.Combo.Prog.Shared.Notifications;
-using Dalmevio.Combo.Prog.Shared.Services;
 using Dalmevio.Combo.Prog.Data;
-using Dalmevio.Combo.Prog.SharedXml.Properties;
 using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Development.Translator;
 using log4net;
@@ -31,8 +27,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             log = LogManager.GetLogger(typeof(ComboISRMotorFrame));
 
-            greenBitmap = SharedXml.Properties.Resources.zielony2;
-            redBitmap = SharedXml.Properties.Resources.czerwony2;
+            greenBitmap = Shared.Properties.Resources.zielony2;
+            redBitmap = Shared.Properties.Resources.czerwony2;
 
             openXmlFileDialog = new OpenFileDialog();
             lastIds = new HashSet<string>();
@@ -46,8 +42,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 bazaDanychToolStripMenuItem.Visible = false;
                 InitControls();
                 this.Visible = false;
-                Icon = SharedXml.Properties.Resources._32x32;
-                superTiltControl.OnActivateSuperTilt += titltEnableDevice_Click;
+                Icon = Shared.Properties.Resources._32x32;
+                superTiltControl.OnEnableSuperTilt += titltEnableDevice_Click;
 
                 oProgramieToolStripMenuItem.Click += oProgramieToolStripMenuItem_Click;
 
@@ -56,7 +52,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // The handler is anonymous, so it cannot be detached later, and only the exception
                 // message is logged.
-                DeviceData.OnExceptionOccured += delegate(Exception e)
+                XmlData.DeviceData.OnExceptionOccured += delegate(Exception e)
                 {
                     DeviceManagerInstance.LogMessage(e.Message);
                 };

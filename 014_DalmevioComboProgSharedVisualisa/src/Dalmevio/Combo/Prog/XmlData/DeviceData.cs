@@ -1,3 +1,4 @@
+using System;
 using System.Xml.Linq;
 
 namespace Dalmevio.Combo.Prog.XmlData
@@ -22,5 +23,8 @@ namespace Dalmevio.Combo.Prog.XmlData
             }
             return sb.ToString();
         }
+
+        /// <summary>Told of an error in a device's XML configuration (the windows log its message).</summary>
+        public static Action<Exception> OnExceptionOccured;
     }
 }

@@ -10,7 +10,7 @@ namespace Dalmevio.Combo.Prog.Shared.Utils
     /// <summary>
     /// Configuration and fuel chart files: XML, encrypted with FileEncryptor. A ".fuel" file holds
     /// only the fuel chart (DeviceChartData); any other file holds the whole image (DeviceImageData
-    /// with its versions, statistics and chart).
+    /// with its versions, statistics and chart), or the XML configuration of an XML-configured device.
     /// </summary>
     public class FileSerializer : Serializer
     {
@@ -64,8 +64,32 @@ namespace Dalmevio.Combo.Prog.Shared.Utils
             MemoryStream ms = new MemoryStream(xml, 0, length < 0 ? xml.Length : length);
             XmlReader reader = XmlReader.Create(ms);
             reader.MoveToContent();
-            Type type = reader.LocalName == typeof(DeviceChartData).Name ? typeof(DeviceChartData) : typeof(DeviceImageData);
+            Type type = reader.LocalName == typeof(DeviceChartData).Name ? typeof(DeviceChartData)
+                : XmlDeviceDataType(reader.LocalName) ?? typeof(DeviceImageData);
             return new XmlSerializer(type).Deserialize(reader);
+        }
+
+        /// <summary>
+        /// The XML configuration of an XML-configured device: a type of Dalmevio.Combo.Prog.XmlData.*
+        /// (in the program's assembly) named as the file's root element.
+        /// </summary>
+        private static Type XmlDeviceDataType(string root)
+        {
+            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                try
+                {
+                    foreach (Type t in assembly.GetTypes())
+                    {
+                        if (t.Name == root && t.Namespace != null && t.Namespace.StartsWith("Dalmevio.Combo.Prog.XmlData"))
+                            return t;
+                    }
+                }
+                catch (System.Reflection.ReflectionTypeLoadException)
+                {
+                }
+            }
+            return null;
         }
     }
 }

@@ -147,5 +147,28 @@ namespace Dalmevio.Combo.Prog.Shared.Communications
                 ret.AddRange(part);
             return ret.ToArray();
         }
+
+        // ComboISRMotor device (commands 0x38-0x47, status kinds 24-31). Texts are UTF-8.
+        /// <summary>ISR_CONFIG_ACTION action -> 1 (0 restore defaults, 1 reset registers, 2 store a backup, 3 restore it, 4 reset).</summary>
+        public const byte ISR_CONFIG_ACTION = 0x38;
+        /// <summary>ISR_TILT_ACTION action -> 1 (0 calibration, 1 beeper test, 2 blockade on, 3 blockade off).</summary>
+        public const byte ISR_TILT_ACTION = 0x39;
+        /// <summary>ISR_SMS phone -> 1 (a test SMS).</summary>
+        public const byte ISR_SMS = 0x3A;
+        /// <summary>ISR_TACHO 0 -> test result "name=value;..."; ISR_TACHO 1 command parameter -> reply text.</summary>
+        public const byte ISR_TACHO = 0x3B;
+        /// <summary>ISR_LAST_RFID -> the id of the last key read.</summary>
+        public const byte ISR_LAST_RFID = 0x3C;
+        /// <summary>ISR_CONTROLLER action [config] (external controller: 0 clear errors, 1 zero working time, 2 reset service time,
+        /// 3 write config "name=value;...", 4 read config) -> 1 or the config.</summary>
+        public const byte ISR_CONTROLLER = 0x3D;
+        /// <summary>ISR_CUSTOM_COMMAND text -> reply text.</summary>
+        public const byte ISR_CUSTOM_COMMAND = 0x3E;
+        /// <summary>ISR_DEBUG on(1)/off(0)/read(2) -> debug lines sent since the last read.</summary>
+        public const byte ISR_DEBUG = 0x3F;
+        /// <summary>STATUS kinds of a ComboISRMotor: "name=value;..." texts.</summary>
+        public const byte STATUS_ISR = 24;
+        public const byte STATUS_ISR_CONTROLLER = 25;
+        public const byte STATUS_ISR_ACCELERATION = 26;
     }
 }

@@ -44,5 +44,11 @@ namespace Dalmevio.Combo.Prog.Shared.Configuration
             UserRoleType current;
             return Enum.TryParse(Settings.Instance.UserRole, false, out current) && current == role;
         }
+
+        /// <summary>Version of the program, as the window titles show it after the name.</summary>
+        public static string VERSION
+        {
+            get { return " " + typeof(ComboProgConfiguration).Assembly.GetName().Version; }
+        }
     }
 }

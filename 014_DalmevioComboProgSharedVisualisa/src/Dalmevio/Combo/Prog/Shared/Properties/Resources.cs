@@ -27,5 +27,21 @@ namespace Dalmevio.Combo.Prog.Shared.Properties
         {
             get { return DbTranslator.Translate("Połączenie z urządzeniem zostało przerwane. Okno zostanie zamknięte, połącz się ponownie.", null, null); }
         }
+
+        /// <summary>Status lamps: on (green), alarm (red), off (grey).</summary>
+        public static Bitmap zielony2 { get { return Lamp(Color.LimeGreen); } }
+        public static Bitmap czerwony2 { get { return Lamp(Color.Red); } }
+        public static Bitmap szary2 { get { return Lamp(Color.Gray); } }
+
+        private static Bitmap Lamp(Color color)
+        {
+            Bitmap b = new Bitmap(16, 16);
+            using (Graphics g = Graphics.FromImage(b))
+            using (SolidBrush brush = new SolidBrush(color))
+            {
+                g.FillEllipse(brush, 2, 2, 12, 12);
+            }
+            return b;
+        }
     }
 }

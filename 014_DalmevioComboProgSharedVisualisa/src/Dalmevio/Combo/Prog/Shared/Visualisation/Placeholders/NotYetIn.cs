@@ -30,8 +30,4 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     {
         public void OpenImage(Dalmevio.Combo.Prog.XmlData.ComboCan.ComboCanDeviceData data) { throw new NotSupportedException("ComboCanFrame is not yet in"); }
     }
-    public partial class ComboISRMotorFrame : ComboBaseForm
-    {
-        public void OpenImage(Dalmevio.Combo.Prog.XmlData.ComboISRMotor.ComboISRMotorDeviceData data) { throw new NotSupportedException("ComboISRMotorFrame is not yet in"); }
-    }
 }
