@@ -69,7 +69,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             foreach (Control c in parent.Controls)
             {
                 yield return c;
-                if (!(c is UserControl) && !(c is StatusFieldsGroup))
+                // Only the designer's containers: user controls and the parts of a field (a
+                // NumericUpDown's text box) are not fields of the window.
+                if (c is TabControl || c is TabPage || (c is GroupBox && !(c is StatusFieldsGroup)))
                 {
                     foreach (Control d in Walk(c))
                     {
@@ -214,6 +216,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         public void OpenImage(ComboISRMotorDeviceData data)
         {
             UpdateControls(data);
+            // Without a device the device menu is hidden and a tab change checks the fields.
+            adzenieToolStripMenuItem.Visible = false;
             tbc_properties.SelectedIndexChanged += tbc_properties_SelectedIndexChanged_FileEditing;
             Visible = true;
         }
@@ -244,8 +248,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 DeviceManager.instance().LogError(ex);
             }
             UserDemandState = UserDemand.NONE;
-            deviceData = new DeviceData.DeviceData();
-            return deviceData;
+            return null;
         }
 
         /// <summary>Writes the fields shown into the device, then reads the configuration back into them.</summary>

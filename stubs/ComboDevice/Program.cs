@@ -31,6 +31,7 @@ namespace Dalmevio.Stubs.ComboDevice
         static Stream link;
         static readonly object writeLock = new object();
         static int inputs;
+        static int outputs;
         static bool inputsReading;
         static byte[] firmware;
 
@@ -192,6 +193,7 @@ namespace Dalmevio.Stubs.ComboDevice
                     return ComboFrame.Join(new byte[] { data[0] }, Status(data[0]));
                 case ComboFrame.OUTPUTS:
                     Say("outputs " + data[0]);
+                    outputs = data[0];
                     return new byte[] { data[0] };
                 case ComboFrame.INPUTS:
                     inputsReading = data[0] != 0;

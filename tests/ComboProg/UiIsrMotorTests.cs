@@ -1,0 +1,193 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Dalmevio.Combo.Prog.Shared.Configuration;
+using Dalmevio.Combo.Prog.Shared.Devices;
+using Dalmevio.Combo.Prog.Shared.Visualisation;
+using Dalmevio.Combo.Prog.XmlData.ComboISRMotor;
+using Xunit;
+
+namespace Dalmevio.Tests.ComboProg
+{
+    /// <summary>
+    /// The ISR motor window on the stand-in device over TCP/IP: read, write and read back, the ISR
+    /// build's detection rule, files, device commands and the fields the window refuses.
+    /// </summary>
+    [Collection("ComboProg UI")]
+    public class UiIsrMotorTests
+    {
+        public UiIsrMotorTests()
+        {
+            Ui.Start();
+            Ui.Reset();
+        }
+
+        private static ComboISRMotorFrame Opened()
+        {
+            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is ComboISRMotorFrame
+                && ((Form)DeviceManager.instance().CurrentWindow).Visible, 40000), "ISR window not opened");
+            ComboISRMotorFrame window = (ComboISRMotorFrame)DeviceManager.instance().CurrentWindow;
+            Idle(window);
+            return window;
+        }
+
+        /// <summary>Waits until the configuration is read and no request is pending.</summary>
+        private static void Idle(ComboISRMotorFrame window)
+        {
+            Assert.True(Ui.WaitFor(() => Ui.Field<ComboISRMotorDeviceData>(window, "xmlDeviceData") != null
+                && Ui.Field<ComboBaseForm.UserDemand>(window, "userDemand") == ComboBaseForm.UserDemand.NONE
+                && !Ui.Field<System.ComponentModel.BackgroundWorker>(window, "backgroundWorker").IsBusy, 40000), "the window's request did not finish");
+        }
+
+        private static T C<T>(ComboISRMotorFrame w, string name)
+        {
+            return Ui.Field<T>(w, name);
+        }
+
+        private static void Request(ComboISRMotorFrame w, string handler)
+        {
+            Ui.Post(() => Ui.Click(w, handler));
+            System.Threading.Thread.Sleep(300);
+            Idle(w);
+        }
+
+        [Fact]
+        public void AWrittenConfigurationComesBackOnTheNextRead()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 170 --sw 200 --serial 815"))
+            {
+                ComboISRMotorFrame w = Opened();
+                Assert.True(Ui.WaitFor(() => C<ToolStripStatusLabel>(w, "sn").Text == "815"));
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "txb_apn_name").Text = "isr.apn";
+                    C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
+                    C<NumericUpDown>(w, "nud_maxGpsDist").Value = 7;
+                    C<CheckBox>(w, "io_enabled_in_3").Checked = true;
+                    C<RadioButton>(w, "rb_engFromCan").Checked = true;
+                });
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(device.WaitFor("write 0 128"), "nothing written");
+
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "txb_apn_name").Text = "";
+                    C<NumericUpDown>(w, "nud_maxGpsDist").Value = 0;
+                    C<CheckBox>(w, "io_enabled_in_3").Checked = false;
+                });
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Ui.Do(() =>
+                {
+                    Assert.Equal("isr.apn", C<TextBox>(w, "txb_apn_name").Text);
+                    Assert.Equal("10.1.2.3:5000", C<TextBox>(w, "txb_apn_ipport").Text);
+                    Assert.Equal(7, C<NumericUpDown>(w, "nud_maxGpsDist").Value);
+                    Assert.True(C<CheckBox>(w, "io_enabled_in_3").Checked);
+                    Assert.True(C<RadioButton>(w, "rb_engFromCan").Checked);
+                });
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        [Fact]
+        public void TheIsrBuildDetectsOnlyIsrDevices()
+        {
+            Settings.Instance.ProgramType = "ISRMotor";
+            Ui.Call(DeviceManager.instance(), "InitDeviceNumbers");
+            try
+            {
+                Ui.ClearMessages();
+                using (DeviceStandIn combo2 = UiDetectTests.ConnectTcp("--hw 120 --sw 200 --serial 5"))
+                {
+                    Assert.NotNull(Ui.WaitForMessage(m => m.StartsWith("T-bad_hardware_version HW: 1.20"), 40000));
+                    Assert.Null(DeviceManager.instance().CurrentWindow);
+                    Ui.Do(() => Ui.Click(Ui.Main, "tcpipDisconnect_Click"));
+                    Assert.True(Ui.WaitFor(() => Ui.Field<Button>(Ui.Main, "tcpipConnect").Enabled));
+                }
+                using (DeviceStandIn isr = UiDetectTests.ConnectTcp("--hw 1601 --sw 400"))
+                {
+                    UiDetectTests.CloseAndStop(Opened());
+                }
+            }
+            finally
+            {
+                Settings.Instance.ProgramType = "";
+                Ui.Call(DeviceManager.instance(), "InitDeviceNumbers");
+            }
+        }
+
+        [Fact]
+        public void AnInvalidAddressAndARepeatedKeyAreRefused()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 180 --sw 200 --rfid-last 01AB"))
+            {
+                ComboISRMotorFrame w = Opened();
+                Ui.Do(() => C<TextBox>(w, "txb_apn_ipport_second").Text = "300.1.2.3:80");
+                Ui.Do(() => Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click"));
+                Ui.Do(() =>
+                {
+                    Assert.Equal(ComboBaseForm.UserDemand.NONE, Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand"));
+                    Assert.NotEqual("", Ui.Field<ErrorProvider>(w, "errorProvider").GetError(C<TextBox>(w, "txb_apn_ipport_second")));
+                    Assert.Equal(C<TabPage>(w, "tbp_comm"), C<TabControl>(w, "tbc_properties").SelectedTab);
+                });
+                Assert.False(device.WaitFor("write 0 128", 1500));
+
+                // The last key the device read goes into the list once.
+                Ui.Do(() => Ui.Click(w, "btn_lastKeyId_Click"));
+                Ui.Do(() => Assert.Equal("01AB", C<TextBox>(w, "txb_ibutton_keyHolderNo").Text));
+                Ui.Do(() => Ui.Click(w, "btn_addRfids_Click"));
+                Ui.Post(() => Ui.Click(w, "btn_addRfids_Click"));
+                Assert.NotNull(Ui.WaitForMessage(m => m.Contains("już na liście") || m.Contains("T-Ten klucz")));
+                Ui.Do(() => Assert.Equal(1, C<DataGridView>(w, "rfidGrid").Rows.Count));
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        [Fact]
+        public void FilesAndDeviceCommandsGoThroughTheDevice()
+        {
+            string saved = Path.Combine(Ui.Dir, "isr-saved.combo");
+            File.Delete(saved);
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 190 --sw 200"))
+            {
+                ComboISRMotorFrame w = Opened();
+                Ui.Do(() => C<TextBox>(w, "txb_apn_name").Text = "from.file");
+                Ui.NextFile = saved;
+                Ui.Post(() => Ui.Click(w, "zapiszJakoToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => File.Exists(saved) && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "not saved");
+
+                // The saved file into the device, stored there as a backup; the factory defaults
+                // clear it, the backup brings it back.
+                Request(w, "saveIntoDeviceToolStripMenuItem_Click");
+                Assert.True(device.WaitFor("write 0 128", 20000), "file not written into the device");
+                Ui.NextFile = null;
+                Ui.Do(() => Ui.Click(w, "storeConfigMenuItem_Click"));
+                Assert.True(device.WaitFor("isr configuration stored"));
+                Request(w, "restoreDefaultConfiguration_Click");
+                Ui.Do(() => Assert.Equal("", C<TextBox>(w, "txb_apn_name").Text));
+                Request(w, "restoreConfigMenuItem_Click");
+                Ui.Do(() => Assert.Equal("from.file", C<TextBox>(w, "txb_apn_name").Text));
+
+                // External controller: its configuration written and read back, a counter cleared.
+                Ui.Do(() => C<NumericUpDown>(w, "nud_lanririo_config_nocycles").Value = 9);
+                Ui.Do(() => Ui.Click(w, "zapiszKonfiguracjeDoSterownikaAVOBToolStripMenuItem_Click"));
+                Ui.Do(() => C<NumericUpDown>(w, "nud_lanririo_config_nocycles").Value = 0);
+                Ui.Do(() => Ui.Click(w, "odczytajKonfiguracjeSterownikaToolStripMenuItem_Click"));
+                Ui.Do(() => Assert.Equal(9, C<NumericUpDown>(w, "nud_lanririo_config_nocycles").Value));
+                Ui.Do(() => Ui.Click(w, "wyczyscBledyAVOBToolStripMenuItem_Click"));
+                Assert.True(device.WaitFor("controller errors cleared"));
+                UiDetectTests.CloseAndStop(w);
+            }
+
+            // Main window, file tab: the file opens the ISR window without a device.
+            Ui.NextFile = saved;
+            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
+            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is ComboISRMotorFrame
+                && ((Form)DeviceManager.instance().CurrentWindow).Visible, 20000), "file did not open the ISR window");
+            Ui.NextFile = null;
+            ComboISRMotorFrame file = (ComboISRMotorFrame)DeviceManager.instance().CurrentWindow;
+            Ui.Do(() => Assert.Equal("from.file", C<TextBox>(file, "txb_apn_name").Text));
+            Ui.Post(() => Ui.Click(file, "zakonczToolStripMenuItem_Click"));
+            Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null));
+        }
+    }
+}
