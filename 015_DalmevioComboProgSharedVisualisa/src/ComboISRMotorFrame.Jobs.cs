@@ -26,7 +26,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     public partial class ComboISRMotorFrame
     {
         private ILog log;
-        private Bitmap greenBitmap, redBitmap;
+        private Bitmap greenBitmap, redBitmap, greyBitmap;
         private OpenFileDialog openXmlFileDialog;
         /// <summary>Keys in the RFID list: a key is listed once.</summary>
         private HashSet<string> lastIds;
@@ -474,9 +474,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         /// <summary>The lamps of a bit mask: bit n lights the n-th lamp (red for errors).</summary>
         private void Lamps(int mask, Bitmap on, params PictureBox[] lamps)
         {
+            greyBitmap = greyBitmap ?? Shared.Properties.Resources.szary2;
             for (int i = 0; i < lamps.Length; i++)
             {
-                lamps[i].Image = (mask & (1 << i)) != 0 ? on : Shared.Properties.Resources.szary2;
+                lamps[i].Image = (mask & (1 << i)) != 0 ? on : greyBitmap;
             }
         }
 
