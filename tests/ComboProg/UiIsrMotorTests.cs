@@ -189,5 +189,74 @@ namespace Dalmevio.Tests.ComboProg
             Ui.Post(() => Ui.Click(file, "zakonczToolStripMenuItem_Click"));
             Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null));
         }
+
+        private static void Tab(ComboISRMotorFrame w, string tab)
+        {
+            Ui.Do(() => C<TabControl>(w, "tbc_properties").SelectedTab = C<TabPage>(w, tab));
+        }
+
+        [Fact]
+        public void LiveStatusAndTheDiagnosticCommandsGoThroughTheDevice()
+        {
+            string debugFile = Path.Combine(Ui.Dir, "isr-debug.txt");
+            File.Delete(debugFile);
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 175 --sw 200 --isr-state 1 --in-voltage 12500 --fuel1 1500 --gps-fix 1 --satellites 7 --tilt 100,200,1000"))
+            {
+                ComboISRMotorFrame w = Opened();
+                Tab(w, "tbp_status");
+                Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_in_voltage").Text == "12.50 V"), "no live status");
+                Ui.Do(() => Assert.Same(C<System.Drawing.Bitmap>(w, "greenBitmap"), C<PictureBox>(w, "pb_state_accOn").Image));
+                Tab(w, "tbp_statusgps");
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(C<GpsControl>(w, "grp_gps"), "txb_satellites").Text == "7"), "no GPS status");
+                Ui.Do(() => C<TextBox>(w, "tb_send_sms_phone_num").Text = "+48600100200");
+                Ui.Do(() => Ui.Click(w, "btn_send_sms_Click"));
+                Assert.True(device.WaitFor("sms +48600100200"));
+                Tab(w, "tbp_superTilt");
+                Ui.Do(() => Ui.Click(w, "btn_tilt_blockade_on_Click"));
+                Assert.True(device.WaitFor("tilt blockade on"));
+                Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_tilt_blockade_status").Text.Contains("włączona")), "no tilt status");
+                Tab(w, "tbp_lanririo");
+                Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_lanririo_versioncoc").Text == "1.2"), "no controller info");
+
+                // Outputs, the tachograph and a command of the user's.
+                Ui.Do(() => Ui.Click(w, "io_out0_high_Click"));
+                Assert.True(device.WaitFor("outputs 1"));
+                Ui.Do(() => Ui.Click(w, "TachoTestBtn_Click"));
+                Ui.Do(() => Assert.Equal("DTCO", C<Label>(w, "TachoTypeResponseLbl").Text));
+                Ui.Do(() =>
+                {
+                    C<ComboBox>(w, "TachoCommandsCbx").SelectedIndex = 3;
+                    C<TextBox>(w, "TachoParamValueTbx").Text = "WX123";
+                    Ui.Click(w, "SendTachoCommandBtn_Click");
+                    Assert.Equal("OK 3 WX123", C<TextBox>(w, "TachoResponseTbx").Text);
+                    C<TextBox>(w, "txb_command").Text = "GETVER";
+                    Ui.Click(w, "btn_sendCommand_Click");
+                    Assert.Contains("OK GETVER", C<TextBox>(w, "txb_commandHistory").Text);
+                });
+
+                // Fuel calibration: a point at the probe's live voltage, written and read back.
+                Tab(w, "tbp_calibration");
+                Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl.ComboISRMotorFuelChartControl chart = C<Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl.ComboISRMotorFuelChartControl>(w, "fuelChartControl");
+                Assert.True(Ui.WaitFor(() => chart.Tank1Voltage == 1.5), "no probe voltage");
+                Ui.Do(() => Assert.True(chart.AddPoint(40)));
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Ui.Do(() => chart.NewCharacteristic());
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Ui.Do(() => Assert.Equal(new[] { new System.Collections.Generic.KeyValuePair<double, double>(1.5, 40) }, chart.Points));
+
+                // Debug capture into a file.
+                Tab(w, "tbp_debug");
+                Ui.NextFile = debugFile;
+                Ui.Post(() => Ui.Click(w, "btn_debug_choose_file_Click"));
+                Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_debug_fileName").Text == debugFile));
+                Ui.NextFile = null;
+                Ui.Do(() => Ui.Click(w, "btn_debug_start_Click"));
+                Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_debug").Text.Contains("debug line 2")), "no debug lines");
+                Ui.Do(() => Ui.Click(w, "btn_debug_stop_Click"));
+                Assert.True(device.WaitFor("debug off"));
+                Assert.Contains("debug line 1", File.ReadAllText(debugFile));
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
     }
 }
