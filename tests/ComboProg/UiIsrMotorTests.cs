@@ -167,6 +167,31 @@ namespace Dalmevio.Tests.ComboProg
                 Request(w, "restoreConfigMenuItem_Click");
                 Ui.Do(() => Assert.Equal("from.file", C<TextBox>(w, "txb_apn_name").Text));
 
+                // Device > Read and save to file; File > Save calibration, then Open calibration
+                // (the characteristic alone comes back); firmware through the window's link.
+                string readSaved = Path.Combine(Ui.Dir, "isr-read.combo"), calibration = Path.Combine(Ui.Dir, "isr-calibration.combo");
+                File.Delete(readSaved);
+                File.Delete(calibration);
+                Ui.NextFile = readSaved;
+                Request(w, "odczytajIZapiszDoPlikuToolStripMenuItem_Click_1");
+                Assert.True(Ui.WaitFor(() => File.Exists(readSaved)), "read configuration not saved");
+                Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl.ComboISRMotorFuelChartControl chart = C<Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl.ComboISRMotorFuelChartControl>(w, "fuelChartControl");
+                Ui.Do(() => chart.AddPoint(25));
+                Ui.NextFile = calibration;
+                Ui.Post(() => Ui.Call(w, "zapiszJakoToolStripMenuItem_Click", C<ToolStripMenuItem>(w, "saveCalibrationToolStripMenuItem"), System.EventArgs.Empty));
+                Assert.True(Ui.WaitFor(() => File.Exists(calibration) && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "calibration not saved");
+                Ui.Do(() => chart.NewCharacteristic());
+                Ui.Post(() => Ui.Call(w, "otwórzToolStripMenuItem_Click", C<ToolStripMenuItem>(w, "openCalibrationToolStripMenuItem"), System.EventArgs.Empty));
+                Assert.True(Ui.WaitFor(() => chart.Points.Count == 1 && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "calibration not opened");
+                Ui.Do(() => Assert.Equal("from.file", C<TextBox>(w, "txb_apn_name").Text));
+                string firmware = Path.Combine(Ui.Dir, "isr-firmware.bin");
+                File.WriteAllBytes(firmware, new byte[300]);
+                Ui.NextFile = firmware;
+                Ui.Post(() => Ui.Click(w, "wgrajFirmwareToolStripMenuItem_Click"));
+                Assert.True(device.WaitFor("firmware start 300", 20000), "no firmware sent");
+                Assert.NotNull(Ui.WaitForMessage(m => m.Contains("(300 B)")));
+                Ui.NextFile = null;
+
                 // External controller: its configuration written and read back, a counter cleared.
                 Ui.Do(() => C<NumericUpDown>(w, "nud_lanririo_config_nocycles").Value = 9);
                 Ui.Do(() => Ui.Click(w, "zapiszKonfiguracjeDoSterownikaAVOBToolStripMenuItem_Click"));
