@@ -131,6 +131,15 @@ namespace Dalmevio.Tests.ComboProg
                 });
                 Assert.False(device.WaitFor("write 0 128", 1500));
 
+                // Inputs 1 and 2 share one pull-up; turn detection off locks its parameters.
+                Ui.Do(() =>
+                {
+                    C<CheckBox>(w, "io_pullUp_in_1").Checked = true;
+                    Assert.True(C<CheckBox>(w, "io_pullUp_in_2").Checked);
+                    C<CheckBox>(w, "comboTurnDetect").Checked = false;
+                    Assert.False(C<NumericUpDown>(w, "nud_turnDetectAngle").Enabled);
+                });
+
                 // The last key the device read goes into the list once.
                 Ui.Do(() => Ui.Click(w, "btn_lastKeyId_Click"));
                 Ui.Do(() => Assert.Equal("01AB", C<TextBox>(w, "txb_ibutton_keyHolderNo").Text));
@@ -282,6 +291,31 @@ namespace Dalmevio.Tests.ComboProg
                 Assert.Contains("debug line 1", File.ReadAllText(debugFile));
                 UiDetectTests.CloseAndStop(w);
             }
+        }
+    }
+
+    /// <summary>The ISR configuration document: what a configuration and a calibration file hold.</summary>
+    public class IsrMotorDeviceDataTests
+    {
+        [Fact]
+        public void AConfigurationAndACalibrationHoldTheirOwnPartsAndOtherDocumentsAreRefused()
+        {
+            ComboISRMotorDeviceData data = new ComboISRMotorDeviceData();
+            data.SetValue("nud_maxGpsDist", "7");
+            data.CalibrationPoints = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<double, double>>
+            {
+                new System.Collections.Generic.KeyValuePair<double, double>(2.0, 50),
+                new System.Collections.Generic.KeyValuePair<double, double>(1.0, 10)
+            };
+            ComboISRMotorDeviceData back;
+            Assert.True(ComboISRMotorDeviceData.TryParse(System.Text.Encoding.UTF8.GetString(data.Part(false).ToBytes()), out back));
+            Assert.Equal("7", back.GetValue("nud_maxGpsDist"));
+            Assert.False(back.HasCalibration);
+            ComboISRMotorDeviceData calibration = data.Part(true);
+            Assert.False(calibration.HasConfig);
+            Assert.Equal(new[] { 1.0, 2.0 }, calibration.CalibrationPoints.Select(p => p.Key));
+            Assert.False(ComboISRMotorDeviceData.TryParse("<DeviceImageData />", out back));
+            Assert.False(ComboISRMotorDeviceData.TryParse("no xml", out back));
         }
     }
 }
