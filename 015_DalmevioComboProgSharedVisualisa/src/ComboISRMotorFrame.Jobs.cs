@@ -125,6 +125,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     SetValue(c, data.GetValue(c.Name) ?? defaults[c]);
                 }
                 UpdateRfidKeys(data.RfidKeys);
+                canExpanderControl.CanExpanderEnabled = data.GetValue(canExpanderControl.Name) == "1";
             }
             if (data.HasCalibration || data.HasConfig)
             {
@@ -142,6 +143,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 data.SetValue(c.Name, ValueOf(c));
             }
             data.RfidKeys = RfidKeys();
+            data.SetValue(canExpanderControl.Name, canExpanderControl.CanExpanderEnabled ? "1" : "0");
             fuelChartControl.WriteToXmlDeviceData(data);
         }
 

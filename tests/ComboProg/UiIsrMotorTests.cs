@@ -65,6 +65,7 @@ namespace Dalmevio.Tests.ComboProg
                     C<NumericUpDown>(w, "nud_maxGpsDist").Value = 7;
                     C<CheckBox>(w, "io_enabled_in_3").Checked = true;
                     C<RadioButton>(w, "rb_engFromCan").Checked = true;
+                    C<Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl.CanExpanderControl>(w, "canExpanderControl").CanExpanderEnabled = true;
                 });
                 Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
                 Assert.True(device.WaitFor("write 0 128"), "nothing written");
@@ -83,6 +84,7 @@ namespace Dalmevio.Tests.ComboProg
                     Assert.Equal(7, C<NumericUpDown>(w, "nud_maxGpsDist").Value);
                     Assert.True(C<CheckBox>(w, "io_enabled_in_3").Checked);
                     Assert.True(C<RadioButton>(w, "rb_engFromCan").Checked);
+                    Assert.True(C<Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl.CanExpanderControl>(w, "canExpanderControl").CanExpanderEnabled);
                 });
                 UiDetectTests.CloseAndStop(w);
             }
