@@ -118,19 +118,13 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 return;
             }
             xmlDeviceData = data;
-            if (data.HasConfig || !data.HasCalibration)
+            foreach (Control c in ConfigFields())
             {
-                foreach (Control c in ConfigFields())
-                {
-                    SetValue(c, data.GetValue(c.Name) ?? defaults[c]);
-                }
-                UpdateRfidKeys(data.RfidKeys);
-                canExpanderControl.CanExpanderEnabled = data.GetValue(canExpanderControl.Name) == "1";
+                SetValue(c, data.GetValue(c.Name) ?? defaults[c]);
             }
-            if (data.HasCalibration || data.HasConfig)
-            {
-                fuelChartControl.DeviceData = data;
-            }
+            UpdateRfidKeys(data.RfidKeys);
+            canExpanderControl.CanExpanderEnabled = data.GetValue(canExpanderControl.Name) == "1";
+            fuelChartControl.DeviceData = data;
             txb_xml.Text = data.ToXml();
             UpdateStatusStrip(data);
         }
@@ -174,27 +168,33 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 if (ip.Text.Length > 0 && !Util.CzyAdresIPv4JestPoprawny(ip.Text))
                 {
-                    return Fail(ip, ComboDeviceMessage.Instance.ErrorIpPort, tbp_comm);
+                    return Fail(ip, ComboDeviceMessage.Instance.ErrorIpPort);
                 }
             }
             foreach (TextBox phone in new[] { txb_smscenter_phone, txb_apn_telephone, txb_emerTel, txb_infoTel, txb_serviceTel, txb_incTel1, txb_incTel2, txb_incTel3, txb_IncTel4, txb_ecall_phone })
             {
                 if (phone.Text.Length > 0 && !System.Text.RegularExpressions.Regex.IsMatch(phone.Text, @"^\+?\d{3,15}$"))
                 {
-                    return Fail(phone, ComboDeviceMessage.Instance.ErrorPhoneNumber, phone == txb_ecall_phone ? tbp_superTilt : phone.Parent.Parent == tbp_comm || phone.Parent == tbp_comm ? tbp_comm : tbp_ustawienia);
+                    return Fail(phone, ComboDeviceMessage.Instance.ErrorPhoneNumber);
                 }
             }
             if (txb_device_password.Text.Length > 0 && !System.Text.RegularExpressions.Regex.IsMatch(txb_device_password.Text, @"^\d{4}$"))
             {
-                return Fail(txb_device_password, ComboDeviceMessage.Instance.ErrorDevicePassword, tbp_comm);
+                return Fail(txb_device_password, ComboDeviceMessage.Instance.ErrorDevicePassword);
             }
             return true;
         }
 
-        private bool Fail(Control c, string message, TabPage page)
+        /// <summary>Marks the field and shows the window's tab that holds it.</summary>
+        private bool Fail(Control c, string message)
         {
             errorProvider.SetError(c, message);
-            lastTabPage = page;
+            Control page = c;
+            while (page.Parent != tbc_properties)
+            {
+                page = page.Parent;
+            }
+            lastTabPage = (TabPage)page;
             SelectFailedTabPage(tbc_properties);
             return false;
         }
@@ -383,7 +383,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         #region status
         protected override void tmr_status_Tick(object sender, EventArgs e)
         {
-            if (currentDevice == null || UserDemandState != UserDemand.NONE && backgroundWorker.IsBusy)
+            if (currentDevice == null)
             {
                 return;
             }

@@ -36,13 +36,13 @@ namespace Dalmevio.Combo.Prog.XmlData.ComboISRMotor
 
         public int HardwareVersion
         {
-            get { return (int?)Section("Version").Attribute("hw") ?? 0; }
+            get { return (int?)SectionOrEmpty("Version").Attribute("hw") ?? 0; }
             set { Section("Version").SetAttributeValue("hw", value); }
         }
 
         public int SoftwareType
         {
-            get { return (int?)Section("Version").Attribute("sw") ?? 0; }
+            get { return (int?)SectionOrEmpty("Version").Attribute("sw") ?? 0; }
             set { Section("Version").SetAttributeValue("sw", value); }
         }
 
@@ -65,7 +65,7 @@ namespace Dalmevio.Combo.Prog.XmlData.ComboISRMotor
 
         public List<string> RfidKeys
         {
-            get { return Section("RfidKeys").Elements("Key").Select(k => k.Value).ToList(); }
+            get { return SectionOrEmpty("RfidKeys").Elements("Key").Select(k => k.Value).ToList(); }
             set { Section("RfidKeys").ReplaceNodes(value.Select(k => new XElement("Key", k))); }
         }
 
@@ -74,7 +74,7 @@ namespace Dalmevio.Combo.Prog.XmlData.ComboISRMotor
         {
             get
             {
-                return Section("Calibration").Elements("Point").Select(p => new KeyValuePair<double, double>(
+                return SectionOrEmpty("Calibration").Elements("Point").Select(p => new KeyValuePair<double, double>(
                     (double)p.Attribute("voltage"), (double)p.Attribute("liters"))).OrderBy(p => p.Key).ToList();
             }
             set
@@ -138,6 +138,13 @@ namespace Dalmevio.Combo.Prog.XmlData.ComboISRMotor
             }
         }
 
+        /// <summary>A section to read: the document's, or an empty one when it has none.</summary>
+        private XElement SectionOrEmpty(string name)
+        {
+            return root.Element(name) ?? new XElement(name);
+        }
+
+        /// <summary>A section to write, added when the document has none.</summary>
         private XElement Section(string name)
         {
             XElement e = root.Element(name);
