@@ -148,7 +148,17 @@ namespace Dalmevio.Tests.ComboProg
                 Ui.Do(() => Ui.Click(w, "btn_addRfids_Click"));
                 Ui.Post(() => Ui.Click(w, "btn_addRfids_Click"));
                 Assert.NotNull(Ui.WaitForMessage(m => m.Contains("już na liście") || m.Contains("T-Ten klucz")));
-                Ui.Do(() => Assert.Equal(1, C<DataGridView>(w, "rfidGrid").Rows.Count));
+                Ui.Do(() =>
+                {
+                    DataGridView grid = C<DataGridView>(w, "rfidGrid");
+                    Assert.Equal(1, grid.Rows.Count);
+                    grid.Rows[0].Selected = true;
+                    Ui.Click(w, "btn_delRfid_Click");
+                    Assert.Equal(0, grid.Rows.Count);
+                    Ui.Click(w, "btn_addRfids_Click");
+                    Ui.Click(w, "btn_clearRfids_Click");
+                    Assert.Equal(0, grid.Rows.Count);
+                });
                 UiDetectTests.CloseAndStop(w);
             }
         }
@@ -209,8 +219,20 @@ namespace Dalmevio.Tests.ComboProg
                 Ui.Do(() => C<NumericUpDown>(w, "nud_lanririo_config_nocycles").Value = 0);
                 Ui.Do(() => Ui.Click(w, "odczytajKonfiguracjeSterownikaToolStripMenuItem_Click"));
                 Ui.Do(() => Assert.Equal(9, C<NumericUpDown>(w, "nud_lanririo_config_nocycles").Value));
-                Ui.Do(() => Ui.Click(w, "wyczyscBledyAVOBToolStripMenuItem_Click"));
-                Assert.True(device.WaitFor("controller errors cleared"));
+                foreach (string[] command in new[]
+                {
+                    new[] { "wyczyscBledyAVOBToolStripMenuItem_Click", "controller errors cleared" },
+                    new[] { "wyzerujCzasPracyAVOBToolStripMenuItem_Click", "controller working time zeroed" },
+                    new[] { "zresetujCzasDoNastepnegoSerwisuAVOBToolStripMenuItem_Click", "controller service time reset" },
+                    new[] { "resetRegister_Click", "isr registers reset" },
+                    new[] { "resetToolStripMenuItem_Click", "isr reset" },
+                    new[] { "btn_calibration_Click", "tilt calibrated" },
+                    new[] { "btn_beeperTest_Click", "beeper test" }
+                })
+                {
+                    Ui.Do(() => Ui.Click(w, command[0]));
+                    Assert.True(device.WaitFor(command[1]), command[0]);
+                }
                 UiDetectTests.CloseAndStop(w);
             }
 
@@ -257,6 +279,8 @@ namespace Dalmevio.Tests.ComboProg
                 // Outputs, the tachograph and a command of the user's.
                 Ui.Do(() => Ui.Click(w, "io_out0_high_Click"));
                 Assert.True(device.WaitFor("outputs 1"));
+                Ui.Do(() => Ui.Click(w, "io_chb_out_2_CheckedChanged"));
+                Assert.True(device.WaitFor("outputs 5"));
                 Ui.Do(() => Ui.Click(w, "TachoTestBtn_Click"));
                 Ui.Do(() => Assert.Equal("DTCO", C<Label>(w, "TachoTypeResponseLbl").Text));
                 Ui.Do(() =>
