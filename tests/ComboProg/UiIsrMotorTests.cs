@@ -58,6 +58,8 @@ namespace Dalmevio.Tests.ComboProg
             {
                 ComboISRMotorFrame w = Opened();
                 Assert.True(Ui.WaitFor(() => C<ToolStripStatusLabel>(w, "sn").Text == "815"));
+                // Every tab, group, label and menu item shows words.
+                Ui.Do(() => UiMainWindowTests.AssertShowsWords(w));
                 Ui.Do(() =>
                 {
                     C<TextBox>(w, "txb_apn_name").Text = "isr.apn";
@@ -100,7 +102,7 @@ namespace Dalmevio.Tests.ComboProg
                 Ui.ClearMessages();
                 using (DeviceStandIn combo2 = UiDetectTests.ConnectTcp("--hw 120 --sw 200 --serial 5"))
                 {
-                    Assert.NotNull(Ui.WaitForMessage(m => m.StartsWith("T-bad_hardware_version HW: 1.20"), 40000));
+                    Assert.NotNull(Ui.WaitForMessage(m => m.StartsWith(Dalmevio.Development.Translator.DbTranslator.Translate("T-bad_hardware_version") + " HW: 1.20"), 40000));
                     Assert.Null(DeviceManager.instance().CurrentWindow);
                     Ui.Do(() => Ui.Click(Ui.Main, "tcpipDisconnect_Click"));
                     Assert.True(Ui.WaitFor(() => Ui.Field<Button>(Ui.Main, "tcpipConnect").Enabled));

@@ -1,10 +1,11 @@
 namespace Dalmevio.Combo.Prog.Utils
 {
-    /// <summary>Where a fuel characteristic takes its readings from.</summary>
+    /// <summary>Where a fuel level is measured: an analog probe, a digital probe or the CAN bus.</summary>
     public enum FuelSourceEnum
     {
         None,
-        MEASURE_THE_RESISTANCE,
-        MEASURE_THE_VOLTAGE
+        SondAnalog,
+        SondDigital,
+        Can
     }
 }

@@ -46,7 +46,7 @@ namespace Dalmevio.Combo.Prog.Shared.Utils
         }
 
         /// <summary>
-        /// Returns a DeviceChartData or a DeviceImageData, as the file holds.
+        /// Returns a DeviceChartData, a DeviceImageData or an XML configuration, as the file holds.
         /// </summary>
         public override object Deserialize(object src)
         {
@@ -54,19 +54,14 @@ namespace Dalmevio.Combo.Prog.Shared.Utils
             {
                 throw new ArgumentException("invalidSettingsFile");
             }
-            byte[] xml;
             using (Stream stream = FileEncryptor.fileDecryptToStream((string)src))
             {
-                xml = ((MemoryStream)stream).ToArray();
+                XmlReader reader = XmlReader.Create(stream);
+                reader.MoveToContent();
+                Type type = reader.LocalName == typeof(DeviceChartData).Name ? typeof(DeviceChartData)
+                    : XmlDeviceDataType(reader.LocalName) ?? typeof(DeviceImageData);
+                return new XmlSerializer(type).Deserialize(reader);
             }
-            // The decrypted buffer may carry zero bytes after the document.
-            int length = Array.IndexOf(xml, (byte)0);
-            MemoryStream ms = new MemoryStream(xml, 0, length < 0 ? xml.Length : length);
-            XmlReader reader = XmlReader.Create(ms);
-            reader.MoveToContent();
-            Type type = reader.LocalName == typeof(DeviceChartData).Name ? typeof(DeviceChartData)
-                : XmlDeviceDataType(reader.LocalName) ?? typeof(DeviceImageData);
-            return new XmlSerializer(type).Deserialize(reader);
         }
 
         /// <summary>

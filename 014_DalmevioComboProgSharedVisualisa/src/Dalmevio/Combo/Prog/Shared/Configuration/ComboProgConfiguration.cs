@@ -50,5 +50,12 @@ namespace Dalmevio.Combo.Prog.Shared.Configuration
         {
             get { return " " + typeof(ComboProgConfiguration).Assembly.GetName().Version; }
         }
+
+        /// <summary>Software types (the device's version) that the windows tell apart.</summary>
+        public enum SoftwareType
+        {
+            Combo2GPRS2 = 200,
+            Combo2GPRS3Sim = 400
+        }
     }
 }

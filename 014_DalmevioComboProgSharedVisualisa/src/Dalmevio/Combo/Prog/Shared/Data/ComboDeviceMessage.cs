@@ -31,6 +31,7 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string SavingData { get { return T("Trwa zapis danych. Proszę czekać..."); } }
         public string SavingOutput { get { return T("Trwa ustawianie wyjść. Proszę czekać..."); } }
         public string ClosingConnection { get { return T("Trwa zamykanie połączenia..."); } }
+        public string ActionCancelledByUser { get { return T("Operacja przerwana przez użytkownika."); } }
         public string ErrorApnName { get { return T("Niepoprawna nazwa APN."); } }
         public string ErrorApnPassword { get { return T("Niepoprawne hasło APN."); } }
         public string ErrorCompanyId { get { return T("Niepoprawny numer firmy."); } }
@@ -45,6 +46,8 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string ShortOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo"; } }
         public string FullSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo|" + T("Konfiguracja z charakterystyką paliwa") + "|*.kchar"; } }
         public string ShortSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo"; } }
+        public string ErrorPort { get { return T("Niepoprawny port (1-65535)."); } }
+        public string ErrorPrefix { get { return T("Niepoprawny prefiks."); } }
         // The COMBO 2.5 LT has no fuel chart.
         public string FullLTFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo|" + T("Wszystkie pliki") + "|*.*"; } }
         public string ShortLTFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo"; } }

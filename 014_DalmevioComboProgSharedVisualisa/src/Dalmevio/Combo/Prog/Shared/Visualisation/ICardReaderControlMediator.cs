@@ -1,10 +1,11 @@
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
-    /// <summary>A window that hosts a card reader control: it may turn the external card reader settings off and on.</summary>
+    /// <summary>What the card reader control asks of its window when the internal reader is switched.</summary>
     public interface ICardReaderControlMediator
     {
-        bool DisableExternalCardReaderSettings();
-
         void EnableExternalCardReaderSettings();
+
+        /// <summary>False when the window refuses (the card reader stays off).</summary>
+        bool DisableExternalCardReaderSettings();
     }
 }

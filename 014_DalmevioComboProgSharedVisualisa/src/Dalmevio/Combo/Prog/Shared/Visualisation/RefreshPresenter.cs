@@ -1,14 +1,32 @@
+using System.Drawing;
 using System.Windows.Forms;
-using Dalmevio.Development.Translator;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
-    /// <summary>Shows in a window's corner when its live values were last refreshed and at what interval (ms).</summary>
+    /// <summary>A small mark that shows for a while after the window's status was refreshed.</summary>
     public class RefreshPresenter : Label
     {
-        public void Show(int interval)
+        private readonly Timer hideTimer = new Timer();
+
+        public RefreshPresenter()
         {
-            Text = string.Format("{0} {1:HH:mm:ss} ({2} ms)", DbTranslator.Translate("Odświeżono"), System.DateTime.Now, interval);
+            ForeColor = Color.Green;
+            Text = "\u25CF";
+            Visible = false;
+            hideTimer.Tick += (s, e) =>
+            {
+                hideTimer.Stop();
+                Visible = false;
+            };
+        }
+
+        /// <summary>Shows the mark for the given milliseconds.</summary>
+        public void Show(int milliseconds)
+        {
+            Visible = true;
+            hideTimer.Stop();
+            hideTimer.Interval = milliseconds;
+            hideTimer.Start();
         }
     }
 }

@@ -7,12 +7,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
     public partial class Combo26Frame : ComboBaseForm { }
     public partial class Combo26LTFrame : ComboBaseForm { }
-    public partial class ComboGprsFrame : ComboBaseForm { }
-    public class ComboSTSIMFrame : ComboBaseForm { }
     public partial class ComboSTSIM151Frame : ComboBaseForm { }
-    public partial class AccelerometerDeviceFrame : ComboBaseForm { }
-    /// <summary>No file of this window is in the repository.</summary>
-    public partial class ComboMotoGuardFrame : ComboBaseForm { }
 
     // DeviceDetector.OpenFile hands these windows their XML configurations; until the windows come
     // in, such a file is refused.
