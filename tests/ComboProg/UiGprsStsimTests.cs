@@ -232,5 +232,68 @@ namespace Dalmevio.Tests.ComboProg
                 Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
             }
         }
+
+        /// <summary>
+        /// Read, change the phone number and the EDW choice (option, entry, delay), write, read back:
+        /// the EDW table the window writes is found again among its entries.
+        /// </summary>
+        [Fact]
+        public void Stsim151WrittenConfigurationAndEdwChoiceComeBackOnTheNextRead()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 151 --sw 300"))
+            {
+                ComboSTSIM151Frame w = Opened<ComboSTSIM151Frame>();
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "urzadzenieNumerTelefonu").Text = "+48600100200";
+                    C<ComboBox>(w, "edwOptionsList").SelectedIndex = 1;
+                    C<ComboBox>(w, "edwEntriesList").SelectedIndex = 2;
+                    C<ComboBox>(w, "edwTimeList").SelectedIndex = 3;
+                });
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(device.WaitFor("write 0 128"), "nothing written");
+
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "urzadzenieNumerTelefonu").Text = "";
+                    C<ComboBox>(w, "edwOptionsList").SelectedIndex = 0;
+                });
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => C<TextBox>(w, "urzadzenieNumerTelefonu").Text == "+48600100200"));
+                Ui.Do(() =>
+                {
+                    Assert.Equal(1, C<ComboBox>(w, "edwOptionsList").SelectedIndex);
+                    Assert.Equal(10, C<ComboBox>(w, "edwEntriesList").Items.Count);
+                    Assert.Equal(2, C<ComboBox>(w, "edwEntriesList").SelectedIndex);
+                    Assert.Equal(3, C<ComboBox>(w, "edwTimeList").SelectedIndex);
+                });
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        /// <summary>On software 100 the phone numbers are checked: 8 to 30 digits, spaces or dashes.</summary>
+        [Fact]
+        public void Stsim151RefusesAPhoneNumberThatIsTooShort()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 151 --sw 100"))
+            {
+                ComboSTSIM151Frame w = Opened<ComboSTSIM151Frame>();
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "urzadzenieNumerTelefonu").Text = "12345";
+                    C<TextBox>(w, "urzadzenieHaslo").Text = "123456";
+                });
+                Ui.Do(() => Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click"));
+                Ui.Do(() =>
+                {
+                    Assert.Equal(ComboBaseForm.UserDemand.NONE, Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand"));
+                    Assert.NotEqual("", Ui.Field<ErrorProvider>(w, "errorProvider").GetError(C<TextBox>(w, "urzadzenieNumerTelefonu")));
+                    Assert.Equal("", Ui.Field<ErrorProvider>(w, "errorProvider").GetError(C<TextBox>(w, "urzadzenieHaslo")));
+                });
+                System.Threading.Thread.Sleep(1000);
+                Assert.False(device.WaitFor("write 0 128", 100));
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
     }
 }

@@ -39,7 +39,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             SUPERTILT,
             Calibration,
             READ_DEVICE_SETTINGS,
-            CanExpanderStatus
+            CanExpanderStatus,
+            CAN
         }
 
         /// <summary>The user's pending request, run by the worker before any poll.</summary>
