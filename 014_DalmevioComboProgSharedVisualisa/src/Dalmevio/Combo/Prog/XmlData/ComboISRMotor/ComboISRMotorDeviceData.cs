@@ -18,21 +18,15 @@ namespace Dalmevio.Combo.Prog.XmlData.ComboISRMotor
     ///   &lt;Version hw="170" sw="200" /&gt;
     ///   &lt;Config&gt;&lt;setting name="nud_maxGpsDist"&gt;value&lt;/setting&gt;...&lt;/Config&gt;
     ///   &lt;RfidKeys&gt;&lt;Key&gt;id&lt;/Key&gt;...&lt;/RfidKeys&gt;
-    ///   &lt;Calibration tank="1"&gt;&lt;Point voltage="0.5" liters="10" /&gt;...&lt;/Calibration&gt;
+    ///   &lt;Calibration&gt;&lt;Point voltage="0.5" liters="10" /&gt;...&lt;/Calibration&gt;
     /// &lt;/ComboISRMotorDeviceData&gt;
     /// </code>
     /// A settings file holds Version, Config and RfidKeys; a calibration file only Calibration.
     /// </summary>
     [Serializable]
     [XmlRoot("ComboISRMotorDeviceData")]
-    public class ComboISRMotorDeviceData : IXmlSerializable
+    public class ComboISRMotorDeviceData : DeviceData, IXmlSerializable
     {
-        private XElement root;
-
-        public ComboISRMotorDeviceData()
-        {
-            root = new XElement(typeof(ComboISRMotorDeviceData).Name);
-        }
 
         public int HardwareVersion
         {
@@ -85,23 +79,23 @@ namespace Dalmevio.Combo.Prog.XmlData.ComboISRMotor
 
         public bool HasConfig
         {
-            get { return root.Element("Config") != null; }
+            get { return element.Element("Config") != null; }
         }
 
         public bool HasCalibration
         {
-            get { return root.Element("Calibration") != null; }
+            get { return element.Element("Calibration") != null; }
         }
 
         /// <summary>The same document with the calibration alone (for a calibration file) or without it.</summary>
         public ComboISRMotorDeviceData Part(bool calibration)
         {
             ComboISRMotorDeviceData ret = new ComboISRMotorDeviceData();
-            foreach (XElement e in root.Elements())
+            foreach (XElement e in element.Elements())
             {
                 if ((e.Name == "Calibration") == calibration)
                 {
-                    ret.root.Add(new XElement(e));
+                    ret.element.Add(new XElement(e));
                 }
             }
             return ret;
@@ -109,7 +103,7 @@ namespace Dalmevio.Combo.Prog.XmlData.ComboISRMotor
 
         public string ToXml()
         {
-            return root.ToString();
+            return element.ToString();
         }
 
         public byte[] ToBytes()
@@ -129,7 +123,7 @@ namespace Dalmevio.Combo.Prog.XmlData.ComboISRMotor
                     return false;
                 }
                 data = new ComboISRMotorDeviceData();
-                data.root = e;
+                data.element = e;
                 return true;
             }
             catch (XmlException)
@@ -141,23 +135,23 @@ namespace Dalmevio.Combo.Prog.XmlData.ComboISRMotor
         /// <summary>A section to read: the document's, or an empty one when it has none.</summary>
         private XElement SectionOrEmpty(string name)
         {
-            return root.Element(name) ?? new XElement(name);
+            return element.Element(name) ?? new XElement(name);
         }
 
         /// <summary>A section to write, added when the document has none.</summary>
         private XElement Section(string name)
         {
-            XElement e = root.Element(name);
+            XElement e = element.Element(name);
             if (e == null)
             {
-                root.Add(e = new XElement(name));
+                element.Add(e = new XElement(name));
             }
             return e;
         }
 
         private XElement Setting(string name)
         {
-            XElement config = root.Element("Config");
+            XElement config = element.Element("Config");
             return config == null ? null : config.Elements("setting").FirstOrDefault(s => (string)s.Attribute("name") == name);
         }
 
@@ -168,12 +162,12 @@ namespace Dalmevio.Combo.Prog.XmlData.ComboISRMotor
 
         public void ReadXml(XmlReader reader)
         {
-            root = (XElement)XNode.ReadFrom(reader);
+            element = (XElement)XNode.ReadFrom(reader);
         }
 
         public void WriteXml(XmlWriter writer)
         {
-            foreach (XElement e in root.Elements())
+            foreach (XElement e in element.Elements())
             {
                 e.WriteTo(writer);
             }
