@@ -289,5 +289,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl
             lbl_distance.Text = can.Distance.ToString();
             lbl_rotation.Text = can.Rotation.ToString();
         }
+
+        /// <summary>The program's device manager (the ISR motor window hands it on).</summary>
+        public Dalmevio.Combo.Prog.Data.IDeviceManager DeviceManager { get; set; }
     }
 }

@@ -8,5 +8,4 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
     public class Combo3Device : Device { public Combo3Device(int a, Communication c) : base(a, c) { } }
     public class ComboMiniDevice : Device { public ComboMiniDevice(int a, Communication c) : base(a, c) { } }
     public class ComboCanDevice : Device { public ComboCanDevice(int a, Communication c) : base(a, c) { } }
-    public class ComboISRMotorDevice : Device { public ComboISRMotorDevice(int a, Communication c) : base(a, c) { } }
 }
