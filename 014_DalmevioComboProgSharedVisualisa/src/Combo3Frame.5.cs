@@ -465,7 +465,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 edwCarModel.SelectedIndex = 0;
 
             ContextMenu tempMenu = new ContextMenu();
-            tempMenu.MenuItems.Add(new MenuItem("Wyczyść", new EventHandler(ks)));
+            tempMenu.MenuItems.Add(new MenuItem("Wyczyść", new EventHandler(btn_clearCommandHistory_Click)));
             txb_commandHistory.ContextMenu = tempMenu;
 
             #region ICanEdwControlMediator
@@ -590,7 +590,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             if (!cancel)
             {
-                askAndSaveStatistic(elapsed, voltageInfo, points, (int)tank, source, DateTime.Now, image, voltageInTimeChart, false, 0.0);
+                askAndSaveStatistic(elapsed, voltageInfo, points, (int)tank, source, DateTime.Now, image, voltageInTimeChart);
             }
             menu_main.Enabled = true;
             tbc_properties.SelectedIndexChanged -= tbc_properties_SelectedIndexChanged_Calibration;

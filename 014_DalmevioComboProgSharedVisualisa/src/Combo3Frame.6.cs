@@ -726,7 +726,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                             }
                             else
                             {
-                                SaveDataFile(saveImageFileDialog.FileName);
+                                canExpanderControl_OnControlClick(sender, ExpanderControleState.Save);
                             }
                             // The loading window and the tabs are restored only after the write
                             // finishes inside this delegate.

@@ -479,7 +479,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // blocks until it finishes, because dataSaved is read right afterwards.
                 asyncCallbackRes = tryBeginInvoke((Action)delegate()
                 {
-                    dataSaved = FillDeviceData((Combo3DeviceData)xmlDeviceData);
+                    wasDataSaved = false;
+                    saveDataWhenUserDemandsIt(xmlDeviceData);
+                    dataSaved = wasDataSaved;
                 });
 
                 // This wait must not run on the UI thread, or it would deadlock with the invoked

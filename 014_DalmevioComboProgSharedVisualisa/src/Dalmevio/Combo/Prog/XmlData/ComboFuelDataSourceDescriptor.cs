@@ -6,6 +6,7 @@ namespace Dalmevio.Combo.Prog.XmlData
         NotUsed,
         Analog1,
         Analog2,
-        CAN1
+        CAN1,
+        Disabled
     }
 }

@@ -251,9 +251,11 @@ namespace Dalmevio.Combo.Prog.XmlData
         /// <summary>Replaces the section under that tag by the given one's content.</summary>
         protected void SetSection(string tag, DeviceData section)
         {
+            if (section != null && section.element == element.Element(tag))
+                return;
             element.SetElementValue(tag, null);
             if (section != null)
-                element.Add(new XElement(tag, section.element.Nodes()));
+                element.Add(new XElement(tag, XElement.Parse(section.ConfigXml).Nodes()));
         }
 
         /// <summary>A document or section read from its XML text (as a device's status answer).</summary>

@@ -24,16 +24,16 @@ namespace Dalmevio.Combo.Prog.Data.Utils
 
         public static void LoadComboCarXmlDb(string file)
         {
-            ComboCarData.XmlCarData = Cars(file).Where(c => (string)c.Attribute("Version") != "2").ToList();
+            ComboCarData.XmlCarData = Cars(file).Where(c => (string)c.Attribute("Version") != "2").Select(c => new ComboCarData(c)).ToList();
         }
 
         public static void LoadComboCarXmlDb_v2(string file)
         {
             if (ComboCarData.XmlCarData == null)
             {
-                ComboCarData.XmlCarData = new List<XElement>();
+                ComboCarData.XmlCarData = new List<ComboCarData>();
             }
-            ComboCarData.XmlCarData.AddRange(Cars(file).Where(c => (string)c.Attribute("Version") == "2"));
+            ComboCarData.XmlCarData.AddRange(Cars(file).Where(c => (string)c.Attribute("Version") == "2").Select(c => new ComboCarData(c)));
         }
     }
 }

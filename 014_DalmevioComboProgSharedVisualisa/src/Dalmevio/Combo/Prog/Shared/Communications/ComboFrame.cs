@@ -147,5 +147,14 @@ namespace Dalmevio.Combo.Prog.Shared.Communications
                 ret.AddRange(part);
             return ret.ToArray();
         }
+    
+        /// <summary>COMMAND text -> the device's answer text (command console of COMBO 3).</summary>
+        public const byte COMMAND = 0x28;
+
+        /// <summary>COMBO 3 status blocks: each the UTF-8 XML of one section (Status, Calibration, Gps/Gsm, Can).</summary>
+        public const byte STATUS_COMBO3_DEVICE = 16;
+        public const byte STATUS_COMBO3_FUEL = 17;
+        public const byte STATUS_COMBO3_GPS_GSM = 18;
+        public const byte STATUS_COMBO3_CAN = 19;
     }
 }

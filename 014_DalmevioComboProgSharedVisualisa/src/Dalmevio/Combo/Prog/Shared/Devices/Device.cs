@@ -301,5 +301,14 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
             }
             return null;
         }
+    
+        /// <summary>The configuration tags the device supports (XML-configured devices; null: not known).</summary>
+        public List<string> AllowedXmlTags { get; protected set; }
+
+        /// <summary>Sends a text command of the command console and returns the device's answer.</summary>
+        public virtual string SendCommand(string text)
+        {
+            throw new NotSupportedException("The device takes no text commands.");
+        }
     }
 }

@@ -13,9 +13,8 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
     public class ComboMotoGuard112Device : Device { public ComboMotoGuard112Device(int a, Communication c) : base(a, c) { } }
     public class Combo25Device : Device { public Combo25Device(int a, Communication c) : base(a, c) { } }
     public class Combo25LTDevice : Device { public Combo25LTDevice(int a, Communication c) : base(a, c) { } }
-    public class Combo26Device : Device { public Combo26Device(int a, Communication c) : base(a, c) { } }
+    public class Combo26Device : Device { public Combo26Device(int a, Communication c) : base(a, c) { } public enum DeviceInput { } }
     public class Combo26LTDevice : Device { public Combo26LTDevice(int a, Communication c) : base(a, c) { } }
-    public class Combo3Device : Device { public Combo3Device(int a, Communication c) : base(a, c) { } }
     public class ComboMiniDevice : Device { public ComboMiniDevice(int a, Communication c) : base(a, c) { } }
     public class ComboSTSIMDevice : Device { public ComboSTSIMDevice(int a, Communication c) : base(a, c) { } }
     public class ComboSTSIM151Device : Device { public ComboSTSIM151Device(int a, Communication c) : base(a, c) { } }

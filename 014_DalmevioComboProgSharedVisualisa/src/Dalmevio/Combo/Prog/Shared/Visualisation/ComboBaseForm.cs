@@ -401,5 +401,98 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             LoadingDataInfoForm.SetProgress(progress, operation);
         }
         #endregion
+    
+        #region XML-configured windows
+        /// <summary>The configuration document of an XML-configured device's window.</summary>
+        protected XmlData.DeviceData xmlDeviceData;
+
+        /// <summary>The version read when the window's device was first read (a change of device is refused).</summary>
+        protected DeviceVersionData currentVersionData;
+
+        protected ToolTip toolTip;
+
+        protected virtual void EnableControls(TabControl tbc, bool enable)
+        {
+            EnableControls((Control)tbc, enable);
+        }
+
+        /// <summary>Writes the window's configuration into the device (the XML-configured windows).</summary>
+        protected virtual void saveDataWhenUserDemandsIt(object o)
+        {
+        }
+
+        /// <summary>Tells which configuration tags the device does not support (they were left out of the check).</summary>
+        protected void showNotSupportedXmlTagsInfo(List<string> tags)
+        {
+            if (tags != null && tags.Count > 0)
+            {
+                log.Info(DbTranslator.Translate("Urządzenie nie obsługuje znaczników:") + " " + string.Join(", ", tags));
+            }
+        }
+
+        public delegate void OnCommandSentEventHandler(string answer);
+
+        /// <summary>
+        /// Sends a command of the command console (waiting for its answer at most timeoutMs, or the
+        /// link's own timeout when longer) and writes both into the history.
+        /// </summary>
+        protected void sendCommand(string text, TextBox history, int timeoutMs, OnCommandSentEventHandler sent)
+        {
+            if (currentDevice == null || string.IsNullOrEmpty(text))
+            {
+                return;
+            }
+            addCommandHistoryLine("> " + text, history);
+            int timeout = currentDevice.Communication.Timeout;
+            try
+            {
+                currentDevice.Communication.Timeout = Math.Max(timeout, timeoutMs);
+                string answer = currentDevice.SendCommand(text);
+                addCommandHistoryLine(answer, history);
+                if (sent != null)
+                {
+                    sent(answer);
+                }
+            }
+            catch (Exception ex)
+            {
+                addCommandHistoryLine(ex.Message, history);
+            }
+            finally
+            {
+                currentDevice.Communication.Timeout = timeout;
+            }
+        }
+
+        protected void addCommandHistoryLine(string line, TextBox history)
+        {
+            history.AppendText(DateTime.Now.ToString("HH:mm:ss") + " " + line + Environment.NewLine);
+        }
+
+        /// <summary>
+        /// After a fuel calibration: asked, its record is kept (saveStatistic) with the pictures of
+        /// its charts (FuelReports beside the program).
+        /// </summary>
+        protected void askAndSaveStatistic(TimeSpan elapsed, List<FuelVoltageValueInfo> voltageInfo, List<FuelPointInfo> points, int tank, int source, DateTime when,
+            System.Drawing.Image chart, System.Drawing.Image voltageChart)
+        {
+            if (MessageBox.Show(this, DbTranslator.Translate("Zapisać statystykę kalibracji?"), Text, MessageBoxButtons.YesNo) != DialogResult.Yes)
+            {
+                return;
+            }
+            saveStatistic(elapsed, voltageInfo, points, tank, source, when);
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FuelReports");
+            Directory.CreateDirectory(dir);
+            string name = when.ToString("yyyyMMdd_HHmmss", CultureInfo.InvariantCulture) + "_" + tank;
+            if (chart != null)
+            {
+                chart.Save(Path.Combine(dir, name + "_chart.png"));
+            }
+            if (voltageChart != null)
+            {
+                voltageChart.Save(Path.Combine(dir, name + "_voltage.png"));
+            }
+        }
+        #endregion
     }
 }

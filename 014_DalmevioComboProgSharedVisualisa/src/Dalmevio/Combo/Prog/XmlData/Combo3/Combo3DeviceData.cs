@@ -300,6 +300,7 @@ namespace Dalmevio.Combo.Prog.XmlData.Combo3
         public bool ComboAnalogRotation { get { return GetBool(); } set { Set(value); } }
         public bool NeedSave { get { return GetBool(); } set { Set(value); } }
         public string CanXmlConfiguration { get { return GetString(); } set { Set(value); } }
+        public bool RotationFromCan { get { return GetBool(); } set { Set(value); } }
     }
 
     public enum AccelerationState { Off, Supervision, On, Forbidden }

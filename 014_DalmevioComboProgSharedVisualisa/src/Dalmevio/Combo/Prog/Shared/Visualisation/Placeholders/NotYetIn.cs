@@ -18,10 +18,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
     // DeviceDetector.OpenFile hands these windows their XML configurations; until the windows come
     // in, such a file is refused.
-    public partial class Combo3Frame : ComboBaseForm
-    {
-        public void OpenImage(Dalmevio.Combo.Prog.XmlData.Combo3.Combo3DeviceData data) { throw new NotSupportedException("Combo3Frame is not yet in"); }
-    }
     public partial class ComboMiniFrame : ComboBaseForm
     {
         public void OpenImage(Dalmevio.Combo.Prog.XmlData.ComboMini.ComboMiniDeviceData data) { throw new NotSupportedException("ComboMiniFrame is not yet in"); }

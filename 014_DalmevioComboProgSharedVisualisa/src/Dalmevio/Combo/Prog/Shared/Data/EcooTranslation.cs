@@ -1,0 +1,30 @@
+using Dalmevio.Development.Translator;
+
+namespace Dalmevio.Combo.Prog.Shared.Data
+{
+    /// <summary>
+    /// Tag prefixes and file extensions of the XML configurations, and the texts the XML-configured
+    /// windows show about them (translated in the thread's culture).
+    /// </summary>
+    public static class EcooTranslation
+    {
+        /// <summary>Tags of the CAN expander's own configuration (from the device, from an installation file).</summary>
+        public const string CanGroupKey = "CanGroup";
+        public const string CanGroupInstalationKey = "CanGroupInstalation";
+        /// <summary>Tags of the EDW car matrix (from the device, from an installation file).</summary>
+        public const string EDWSettingGroup = "EdwMatrix";
+        public const string EDWSettingInstalationGroup = "EdwMatrixInstalation";
+
+        public const string XmlExtension = ".xml";
+        public const string XmlInstallAppExtension = ".ixml";
+        public const string FuelCalibrationFileExtension = ".cal";
+        public const string FuelCalibrationPointsFileExtension = ".fuel";
+
+        public static string ToWhichDevice { get { return DbTranslator.Translate("Do którego zbiornika?"); } }
+        public static string ErrorWindowTitle { get { return DbTranslator.Translate("Błąd"); } }
+        public static string WarningWindowTitle { get { return DbTranslator.Translate("Uwaga"); } }
+        public static string FailedToOpenFile { get { return DbTranslator.Translate("Nie udało się otworzyć pliku."); } }
+        public static string WrongConfigFileFormat { get { return DbTranslator.Translate("Niepoprawny format pliku konfiguracji."); } }
+        public static string ConfigLoadedFromFile { get { return DbTranslator.Translate("Konfiguracja wczytana z pliku."); } }
+    }
+}
