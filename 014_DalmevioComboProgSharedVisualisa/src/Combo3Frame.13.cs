@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Shared.Data;
+using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Combo.Prog.XmlData.Combo3;
@@ -95,6 +96,22 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             return true;
         }
         #endregion
+
+        /// <summary>The status strip of a configuration opened without a device: the versions it was saved from.</summary>
+        private void UpdateStatusStrip(StatusStrip strip, Combo3VersionData version)
+        {
+            DeviceVersionData v = DeviceVersionData.FromParsableString(version.Version);
+            if (v != null)
+            {
+                strip.Items["hard"].Text = (v.GetHardwareVersion() / 100.0).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                strip.Items["soft"].Text = (v.GetSoftwareType() / 100.0).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                strip.Items["vsoft"].Text = (v.GetSoftwareVersion() / 100.0).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                strip.Items["loader"].Text = (v.GetLoaderVersion() / 10.0).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                strip.Items["date"].Text = v.GetRelaseDate().ToShortDateString();
+                strip.Items["sn"].Text = v.GetSerialNumber().ToString();
+            }
+            strip.Items["connection"].Text = DbTranslator.Translate("LANG_NOT_CONNECTED");
+        }
 
         private void setIsCheckedWithoutCallingEventHandler(CheckBox checkBox, EventHandler handler, bool value)
         {

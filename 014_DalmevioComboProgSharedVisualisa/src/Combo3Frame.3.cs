@@ -350,38 +350,38 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 return;
             }
 
-            data.EntriesData.Set(EntryDescriptorEnum.Edw, EntryStateEnum.On, this.chb_wejsciedss.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Trailer, EntryStateEnum.On, this.chb_wejscienaczepy.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Attack, EntryStateEnum.On, this.chb_wejscienapadowe.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.DCMeasure, EntryStateEnum.On, this.chb_wejscieniskiegozasilania.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Cargo, EntryStateEnum.On, this.chb_wejscieprzedzialuladunkowego.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.DriveTypeButton, EntryStateEnum.On, this.chb_wejscieprzyciskutypujazdy.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.InternalBattery, EntryStateEnum.On, this.chb_webateria.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Engine, EntryStateEnum.On, this.chb_wesilnik.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Ignition, EntryStateEnum.On, this.chb_westacyjka.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Siren, EntryStateEnum.On, this.chb_wesyrena.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Edw, EntryStateEnum.SigOn, this.chb_wejsciedss.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Trailer, EntryStateEnum.SigOn, this.chb_wejscienaczepy.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Attack, EntryStateEnum.SigOn, this.chb_wejscienapadowe.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.DCMeasure, EntryStateEnum.SigOn, this.chb_wejscieniskiegozasilania.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Cargo, EntryStateEnum.SigOn, this.chb_wejscieprzedzialuladunkowego.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.DriveTypeButton, EntryStateEnum.SigOn, this.chb_wejscieprzyciskutypujazdy.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.InternalBattery, EntryStateEnum.SigOn, this.chb_webateria.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Engine, EntryStateEnum.SigOn, this.chb_wesilnik.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Ignition, EntryStateEnum.SigOn, this.chb_westacyjka.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Siren, EntryStateEnum.SigOn, this.chb_wesyrena.Checked);
 
-            data.EntriesData.Set(EntryDescriptorEnum.Edw, EntryStateEnum.Invert, this.chb_odwrocwedss.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Trailer, EntryStateEnum.Invert, this.chb_odwrocwejscienaczepy.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Attack, EntryStateEnum.Invert, this.chb_odwrocwejscienapadowe.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.DCMeasure, EntryStateEnum.Invert, this.chb_odwrocweniskiegozasilania.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Cargo, EntryStateEnum.Invert, this.chb_odwrocwejscieprzedzialu.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.DriveTypeButton, EntryStateEnum.Invert, this.chb_odwrocwejscieprzcciskutypujazdy.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.InternalBattery, EntryStateEnum.Invert, this.chb_odwrocwebateria.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Engine, EntryStateEnum.Invert, this.chb_odwrocwesilnik.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Ignition, EntryStateEnum.Invert, this.chb_odwrocwestacyjka.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Siren, EntryStateEnum.Invert, this.chb_odwrocwesyrena.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Edw, EntryStateEnum.SigOff, this.chb_odwrocwedss.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Trailer, EntryStateEnum.SigOff, this.chb_odwrocwejscienaczepy.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Attack, EntryStateEnum.SigOff, this.chb_odwrocwejscienapadowe.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.DCMeasure, EntryStateEnum.SigOff, this.chb_odwrocweniskiegozasilania.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Cargo, EntryStateEnum.SigOff, this.chb_odwrocwejscieprzedzialu.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.DriveTypeButton, EntryStateEnum.SigOff, this.chb_odwrocwejscieprzcciskutypujazdy.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.InternalBattery, EntryStateEnum.SigOff, this.chb_odwrocwebateria.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Engine, EntryStateEnum.SigOff, this.chb_odwrocwesilnik.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Ignition, EntryStateEnum.SigOff, this.chb_odwrocwestacyjka.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Siren, EntryStateEnum.SigOff, this.chb_odwrocwesyrena.Checked);
 
-            data.EntriesData.Set(EntryDescriptorEnum.Edw, EntryStateEnum.IgnitionTilt, this.chb_ti_wejsciedss.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Trailer, EntryStateEnum.IgnitionTilt, this.chb_ti_wejscienaczepy.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Attack, EntryStateEnum.IgnitionTilt, this.chb_ti_wejscienapadowe.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.DCMeasure, EntryStateEnum.IgnitionTilt, this.chb_ti_niskiezasilanie.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Cargo, EntryStateEnum.IgnitionTilt, this.chb_ti_przedzialuladunkowego.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.DriveTypeButton, EntryStateEnum.IgnitionTilt, this.chb_ti_weprzyciskutypujazdy.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.InternalBattery, EntryStateEnum.IgnitionTilt, this.chb_ti_webateria.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Engine, EntryStateEnum.IgnitionTilt, this.chb_ti_wesilnik.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Ignition, EntryStateEnum.IgnitionTilt, this.chb_ti_westacyjka.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Siren, EntryStateEnum.IgnitionTilt, this.chb_ti_wesyrena.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Edw, EntryStateEnum.TimerOn, this.chb_ti_wejsciedss.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Trailer, EntryStateEnum.TimerOn, this.chb_ti_wejscienaczepy.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Attack, EntryStateEnum.TimerOn, this.chb_ti_wejscienapadowe.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.DCMeasure, EntryStateEnum.TimerOn, this.chb_ti_niskiezasilanie.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Cargo, EntryStateEnum.TimerOn, this.chb_ti_przedzialuladunkowego.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.DriveTypeButton, EntryStateEnum.TimerOn, this.chb_ti_weprzyciskutypujazdy.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.InternalBattery, EntryStateEnum.TimerOn, this.chb_ti_webateria.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Engine, EntryStateEnum.TimerOn, this.chb_ti_wesilnik.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Ignition, EntryStateEnum.TimerOn, this.chb_ti_westacyjka.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Siren, EntryStateEnum.TimerOn, this.chb_ti_wesyrena.Checked);
 
             // The alarm flag for an input is written only while that input is unchecked, and it is
             // stored inverted. While the input is checked, its previous alarm flag stays

@@ -27,7 +27,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // Only the calibration tab may be entered through this handler; any other tab choice
             // shows a warning and forces the settings tab back.
-            if (tbc_properties.SelectedTab == tbc_properties.TabPages["calibrationTab"])
+            if (tbc_properties.SelectedTab == tbp_calibration)
             {
                 fuelChartControl.Focus();
             }
@@ -37,7 +37,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // Setting SelectedTab raises SelectedIndexChanged again while this handler is
                 // subscribed; the settings tab fails the check, so the warning can be shown a
                 // second time.
-                tbc_properties.SelectedTab = tbc_properties.TabPages["tbp_ustawienia"];
+                tbc_properties.SelectedTab = tbp_ustawienia;
             }
         }
         #endregion
@@ -72,7 +72,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                             // Communication fields are checked only for an admin, when no device
                             // is connected (file editing), or when the device reports software
                             // type 200.
-                            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Admin) || currentDevice == null || ((Combo3Device)currentDevice).DeviceVersionData.GetSoftwareType() == 200)
+                            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced) || currentDevice == null || ((Combo3Device)currentDevice).DeviceVersionData.GetSoftwareType() == 200)
                             {
                                 ret = ValidateCommunicationControls();
                                 if (!ret)
@@ -193,7 +193,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     if (tbc_properties.TabPages.Contains(tbp_comm))
                     {
-                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Admin) || currentDevice == null || ((Combo3Device)currentDevice).DeviceVersionData.GetSoftwareType() == 200)
+                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced) || currentDevice == null || ((Combo3Device)currentDevice).DeviceVersionData.GetSoftwareType() == 200)
                         {
                             ret = ValidateCommunicationControls();
                             if (!ret)
@@ -521,7 +521,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Combo2Frame_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            DeviceData.OnExceptionOccured = null;
+            XmlData.DeviceData.OnExceptionOccured = null;
             tmr_status.Stop();
 
             // A TCP/IP device gets a reset only after data was saved to it during this session.
@@ -676,7 +676,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     saveImageFileDialog.Filter = ComboDeviceMessage.Instance.CalibrationXmlFileExtensions;
                 }
-                else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Admin))//cell serwis mode
+                else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))//cell serwis mode
                 {
                     saveImageFileDialog.Filter = ComboDeviceMessage.Instance.XmlSaveFilesExtensions;
                 }

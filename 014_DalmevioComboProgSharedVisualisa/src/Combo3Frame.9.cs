@@ -61,8 +61,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
                 // does.
                 toSaveData.CanData.CanXmlConfiguration = canConfiguration;
 
-                Util.SaveFile(DeviceData.SortXml<Combo3DeviceData>(
-                        DeviceData.RemoveTag(Combo3DeviceData.RootXmlTagName, toSaveData.ConfigXml, false),
+                Util.SaveFile(XmlData.DeviceData.SortXml<Combo3DeviceData>(
+                        XmlData.DeviceData.RemoveTag(Combo3DeviceData.RootXmlTagName, toSaveData.ConfigXml, false),
                      true, false),
                             Path.GetFullPath(Settings.AppXmlDataDirectory + "\\" + currentLogTime + "_SaveLog.xml"));
 
@@ -93,8 +93,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
                 toSaveData.CanData.CanXmlConfiguration = canConfiguration;
 
                 Util.SaveFile(
-                        DeviceData.SortXml<Combo3DeviceData>(
-                        DeviceData.RemoveTag(Combo3DeviceData.RootXmlTagName, Combo3CommunicationData.RemoveCommunicationSettings(toSaveData.ConfigXml), false),
+                        XmlData.DeviceData.SortXml<Combo3DeviceData>(
+                        XmlData.DeviceData.RemoveTag(Combo3DeviceData.RootXmlTagName, Combo3CommunicationData.RemoveCommunicationSettings(toSaveData.ConfigXml), false),
                      true, false),
                             Path.GetFullPath(Settings.AppXmlDataDirectory + "\\" + "LastCombo3WriteXml_Sorted.xml"));
             }
@@ -119,8 +119,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
                     lastState = state;
                     state = State.DISCONNECTED;
                     txb_in_voltage.Text = "---";
-                    status_strip.Items["status_item"].Text = DbTranslator.Translate("COMBO_NOT_CONNECTED");
-                    status_strip.Items["status_item"].BackColor = Color.Red;
+                    status_strip.Items["connection"].Text = DbTranslator.Translate("COMBO_NOT_CONNECTED");
+                    status_strip.Items["connection"].BackColor = Color.Red;
                     EnableControls(tbc_properties, false);
 
                     LoadingDataInfoForm.CloseForm();
@@ -141,22 +141,22 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
                     // The interval depends on the open tab: 50 ms for voltages, diagnostics and
                     // the aggregate tab, 200 to 250 ms for CAN, GPS/GSM, tilt and commands, and
                     // 1500 ms for the plain status poll.
-                    if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_canBusSettings"]) {
-                        state = State.FUEL_VOLTAGE;
+                    if (tbc_properties.SelectedTab == tbp_calibration) {
+                        state = State.FUEL;
                         tmr_status.Interval = 50;
-                    } else if (tbc_properties.SelectedTab == canExpanderTabPage) {
+                    } else if (tbc_properties.SelectedTab == tbp_can) {
                         tmr_status.Interval = 200;
                         state = State.CAN_BUS;
-                    } else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_gpsGsmSettings"]) {
+                    } else if (tbc_properties.SelectedTab == tbp_statusgps) {
                         tmr_status.Interval = 250;
                         state = State.GPS_GSM;
-                    } else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_tiltControl"]) {
+                    } else if (tbc_properties.SelectedTab == tbp_status) {
                         tmr_status.Interval = 250;
                         state = State.FUN;
-                    } else if (tbc_properties.SelectedTab == tbc_properties.TabPages["diagnostic"]) {
+                    } else if (tbc_properties.SelectedTab == tbp_diagnostic) {
                         tmr_status.Interval = 50;
                         state = State.INPUTS_AND_OUTPUTS;
-                    } else if (tbc_properties.SelectedTab == tbc_properties.TabPages["aggregateControl"]) {
+                    } else if (tbc_properties.SelectedTab == tbp_superTilt) {
                         tmr_status.Interval = 50;
                         state = State.TILT;
                     } else if (tbc_properties.SelectedTab == tbp_customCommand) {
@@ -184,7 +184,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
                         return false;
                     // Each state makes exactly one device query. Returning true with a null result
                     // means the UI update is skipped or, for inputs, was already done here.
-                    if (state == State.FUEL_VOLTAGE) {
+                    if (state == State.FUEL) {
                         ret = ((Combo3Device)currentDevice).GetXmlFuelADC();
                         return true;
                     }
@@ -241,15 +241,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
             lock (this) {
                 ret = null;
 
-                if (UserDemandState == ComboBaseForm.UserDemand.READ) {
+                if (UserDemandState == ComboBaseForm.UserDemand.READ_DEVICE) {
                     ret = ReadAsyncDeviceSettings();
                     return true;
                 }
-                if (UserDemandState == ComboBaseForm.UserDemand.WRITE) {
+                if (UserDemandState == ComboBaseForm.UserDemand.SAVE_DEVICE) {
                     SaveAsyncDeviceSettings();
                     return true;
                 }
-                if (UserDemandState == ComboBaseForm.UserDemand.OPEN) {
+                if (UserDemandState == ComboBaseForm.UserDemand.WRITE_FILE_INTO_DEVICE) {
                     WriteXmlFileIntoDevice(tbc_properties);
                     return true;
                 }
@@ -326,16 +326,16 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
                         }
                         return;
                     }
-                    if (state == State.FUEL_VOLTAGE) {
+                    if (state == State.FUEL) {
                         if (!(data is Combo3CalibrationData) || !(data as Combo3CalibrationData).HasValidVoltage)
                             return;
-                        if (fuelChartControl.FuelSource == FuelSourceEnum.ADC) {
+                        if (fuelChartControl.FuelSource == FuelSourceEnum.SondAnalog) {
                             fuelChartControl.Tank2Voltage = (data as Combo3CalibrationData).FuelADC2;
                             fuelChartControl.Tank1Voltage = (data as Combo3CalibrationData).FuelADC1;
-                        } else if (fuelChartControl.FuelSource == FuelSourceEnum.SSP4_0) {
+                        } else if (fuelChartControl.FuelSource == FuelSourceEnum.SondDigital) {
                             fuelChartControl.Tank2Voltage = (data as Combo3CalibrationData).FuelADC4;
                             fuelChartControl.Tank1Voltage = (data as Combo3CalibrationData).FuelADC3;
-                        } else if (fuelChartControl.FuelSource == FuelSourceEnum.CAN_BUS && (data as Combo3CalibrationData).CANFuel > -1) {
+                        } else if (fuelChartControl.FuelSource == FuelSourceEnum.Can && (data as Combo3CalibrationData).CANFuel > -1) {
                             fuelChartControl.Tank1Voltage = fuelChartControl.Tank2Voltage = (data as Combo3CalibrationData).CANFuel;
                         }
                         // Tank voltages are only pushed to the chart when the reading is valid.
@@ -378,7 +378,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
                         tb_pojemnosc1.Text = combo3Data.FuelCan1 + "";
                         // Minimum and maximum calibration voltages are shown only to the SERVICE
                         // role.
-                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.SERVICE)) {
+                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician)) {
                             tb_minnapieciezbiornik1.Text = (combo3Data.FuelMinADC1 * factor).ToString();
                             tb_maxnapieciezbiornik1.Text = (combo3Data.FuelMaxADC1 * factor).ToString();
                         } else {
@@ -386,7 +386,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation {
                         }
                         tb_poziompaliwa2.Text = (combo3Data.FuelADC2 * factor).ToString();
                         tb_pojemnosczbiornik2.Text = combo3Data.FuelCan2 + "";
-                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.SERVICE)) {
+                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician)) {
                             tb_minnapieciezbiornik2.Text = (combo3Data.FuelMinADC2 * factor).ToString();
                             tb_maxnapieciezbiornik2.Text = (combo3Data.FuelMaxADC2 * factor).ToString();
                         } else {

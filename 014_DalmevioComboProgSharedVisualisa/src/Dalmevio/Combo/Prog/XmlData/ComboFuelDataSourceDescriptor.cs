@@ -7,6 +7,11 @@ namespace Dalmevio.Combo.Prog.XmlData
         Analog1,
         Analog2,
         CAN1,
-        Disabled
+        Disabled,
+        Sonda1_2_Can1,
+        Can1F1F2_23,
+        Can1F1F2_21,
+        Can1F1F2_29,
+        Can1F1F2_11
     }
 }

@@ -47,5 +47,18 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string ShortSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo"; } }
             public string ErrorPort { get { return T("Niepoprawny port (1-65535)."); } }
         public string ErrorPrefix { get { return T("Niepoprawny prefiks."); } }
+        public string Verification { get { return T("Sprawdzanie zapisanej konfiguracji..."); } }
+        public string EnableExtendeRecord { get { return T("Włączanie rozszerzonego rekordu..."); } }
+        public string DisableExtendeRecord { get { return T("Wyłączanie rozszerzonego rekordu..."); } }
+        public string OutOfBoundsException { get { return T("Wartość poza zakresem."); } }
+        public string CountryMMC { get { return T("Kod sieci macierzystej (MCC) to trzy cyfry, np. 260."); } }
+        public string RoamingTime { get { return T("Czas rejestracji w roamingu: 0 albo co najmniej 10."); } }
+        // File-dialog filters of the XML-configured devices: encrypted (.fpf) or plain XML files, fuel calibrations.
+        public string XmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.fpf;*.xml;*.ixml|" + T("Wszystkie pliki") + "|*.*"; } }
+        public string ShortXmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.fpf"; } }
+        public string XmlSaveFilesExtensions { get { return T("Plik konfiguracji (szyfrowany)") + "|*.fpf|" + T("Plik konfiguracji XML") + "|*.xml|" + T("Kalibracja paliwa") + "|*.cal"; } }
+        public string ShortXmlSaveFilesExtensions { get { return T("Plik konfiguracji (szyfrowany)") + "|*.fpf"; } }
+        public string CalibrationFileExtensions { get { return T("Kalibracja paliwa") + "|*.cal;*.fuel"; } }
+        public string CalibrationXmlFileExtensions { get { return T("Kalibracja paliwa (XML)") + "|*.xml"; } }
     }
 }

@@ -26,5 +26,12 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public static string FailedToOpenFile { get { return DbTranslator.Translate("Nie udało się otworzyć pliku."); } }
         public static string WrongConfigFileFormat { get { return DbTranslator.Translate("Niepoprawny format pliku konfiguracji."); } }
         public static string ConfigLoadedFromFile { get { return DbTranslator.Translate("Konfiguracja wczytana z pliku."); } }
+
+        public static string XmlReceived { get { return DbTranslator.Translate("Odebrano konfigurację: "); } }
+        public static string CharacteristicReceived { get { return DbTranslator.Translate("Odebrano charakterystykę paliwa: "); } }
+        public static string CharacteristicPermanentlySet { get { return DbTranslator.Translate("Charakterystyka zostanie zapisana w urządzeniu przy zapisie konfiguracji."); } }
+        public static string WrongFilePattern { get { return DbTranslator.Translate("Plik nie pasuje do wzorca konfiguracji."); } }
+        public static string WarningInCalibPointsDevice { get { return DbTranslator.Translate("Punkty kalibracji mają różne zakresy odczytów."); } }
+        public static string ProgrammingAborted { get { return DbTranslator.Translate("Programowanie przerwane."); } }
     }
 }

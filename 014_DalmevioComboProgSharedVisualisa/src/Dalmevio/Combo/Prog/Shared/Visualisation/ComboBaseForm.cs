@@ -38,7 +38,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             GPS_GSM,
             SUPERTILT,
             Calibration,
-            READ_DEVICE_SETTINGS
+            READ_DEVICE_SETTINGS,
+            CAN_BUS,
+            INPUTS_AND_OUTPUTS,
+            CLOSE,
+            FUN,
+            COMMUNICATION,
+            SERVICE,
+            Verify,
+            FIREMWARE_PREPARING
         }
 
         /// <summary>The user's pending request, run by the worker before any poll.</summary>
@@ -51,7 +59,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             ENABLE_TILT,
             READ_AND_SAVE_FILE,
             ENABLE_INPUTS,
-            DISABLE_INPUTS
+            DISABLE_INPUTS,
+            WRITE_FIRMWARE
         }
 
         protected Device currentDevice;
@@ -494,5 +503,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
         }
         #endregion
+
+        /// <summary>Sets a value; one out of the field's range is logged and the field keeps its value.</summary>
+        protected void trySetNumericUpDownValue(NumericUpDown nud, decimal value)
+        {
+            try
+            {
+                nud.Value = value;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                DeviceManager.instance().LogError(new Exception(ComboDeviceMessage.Instance.OutOfBoundsException + " " + nud.Name + ": " + value));
+            }
+        }
     }
 }

@@ -260,7 +260,7 @@ namespace Dalmevio.Combo.Prog.XmlData.Combo3
         }
     }
 
-    public class Combo3CalibrationData : DeviceData
+    public class Combo3CalibrationData : CalibrationData
     {
         public int FuelCan1 { get { return GetNumber<int>(); } set { Set(value); } }
         public int FuelCan2 { get { return GetNumber<int>(); } set { Set(value); } }
@@ -293,7 +293,7 @@ namespace Dalmevio.Combo.Prog.XmlData.Combo3
         public bool HasValidVoltage { get { return Get("FuelADC1") != null; } }
     }
 
-    public class Combo3CanData : DeviceData
+    public class Combo3CanData : CanData
     {
         public int CanCarId { get { return GetNumber<int>(); } set { Set(value); } }
         public int FuelCan1 { get { return GetNumber<int>(); } set { Set(value); } }
