@@ -77,7 +77,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 // The wave signal uses a fixed tolerance and filter; nothing on the form controls
                 // them.
-                cData.EDWType = Dalmevio.Combo.Prog.XmlData.Combo3.EdwType.Wave.ToString();
+                cData.EDWType = Dalmevio.Combo.Prog.XmlData.Combo3.EdwType.CAN.ToString();
                 cData.EDWCarName = string.Empty;
                 cData.EDWTollerance = 12;
                 cData.EDWFilter = 10;
@@ -96,7 +96,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             else if (this.edwHL.Checked == true && this.edwImpulsCombo.SelectedIndex > 6)
             {
-                cData.EDWType = Dalmevio.Combo.Prog.XmlData.Combo3.EdwType.Car.ToString();
+                cData.EDWType = Dalmevio.Combo.Prog.XmlData.Combo3.EdwType.CHL.ToString();
                 cData.EDWCarType = getImpulsLost(this.edwImpulsCombo.SelectedIndex);
                 cData.EDWCarName = string.Empty;
                 cData.EDWTime = (this.edwTimeHL.SelectedIndex + 1) * 50;
@@ -104,7 +104,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             else if (this.edwCar.Checked == true)
             {
-                cData.EDWType = Dalmevio.Combo.Prog.XmlData.Combo3.EdwType.Car.ToString();
+                cData.EDWType = Dalmevio.Combo.Prog.XmlData.Combo3.EdwType.CHL.ToString();
                 // SelectedItem must be set in both the make and model lists. A null selection
                 // throws NullReferenceException here.
                 ComboCarData data = GetCurrentComboCarData(this.edwCarMarque.SelectedItem.ToString(), this.edwCarModel.SelectedItem.ToString());

@@ -660,6 +660,33 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.status_strip.SuspendLayout();
             this.SuspendLayout();
             // 
+            // tbc_properties
+            // 
+            this.tbc_properties.Controls.Add(this.tbp_comm);
+            this.tbc_properties.Controls.Add(this.tbp_ustawienia);
+            this.tbc_properties.Controls.Add(this.tbp_entries);
+            this.tbc_properties.Controls.Add(this.tbp_status);
+            this.tbc_properties.Controls.Add(this.tbp_statusgps);
+            this.tbc_properties.Controls.Add(this.tbp_calibration);
+            this.tbc_properties.Controls.Add(this.tbp_can);
+            this.tbc_properties.Controls.Add(this.tbp_diagnostic);
+            this.tbc_properties.Controls.Add(this.tbp_superTilt);
+            this.tbc_properties.Controls.Add(this.tbp_customCommand);
+            resources.ApplyResources(this.tbc_properties, "tbc_properties");
+            this.tbc_properties.Name = "tbc_properties";
+            this.tbc_properties.SelectedIndex = 0;
+            this.tbc_properties.SelectedIndexChanged += new System.EventHandler(this.tbc_properties_SelectedIndexChanged);
+            this.tbp_comm.Controls.Add(this.grp_zkomunikacja);
+            this.tbp_comm.Controls.Add(this.grp_dostepDoUrzadzenia);
+            this.tbp_comm.Controls.Add(this.groupBox11);
+            this.tbp_comm.Controls.Add(this.cb_HomeNetwork);
+            this.tbp_comm.Controls.Add(this.grpHomeNetwork);
+            // 
+            // canTabControl
+            // 
+            this.canTabControl.Controls.Add(this.canExpanderTabPage);
+            this.canTabControl.Controls.Add(this.canTranslatorTabPage);
+            // 
             // menu_main
             // 
             this.menu_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {

@@ -4,7 +4,7 @@ namespace Dalmevio.Combo.Prog.XmlData
     public enum ComboRotateType
     {
         Disabled,
-        DifferentialRelative,
-        IntegralRelative
+        IntegralRelative,
+        DifferentialRelative
     }
 }

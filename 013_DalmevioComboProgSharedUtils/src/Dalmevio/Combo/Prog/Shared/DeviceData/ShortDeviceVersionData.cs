@@ -33,5 +33,17 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
         {
             return HardwareVersion + "/" + SoftwareType;
         }
+
+        /// <summary>Two versions are equal when hardware and software type are (the windows compare versions read at different times).</summary>
+        public override bool Equals(object obj)
+        {
+            ShortDeviceVersionData other = obj as ShortDeviceVersionData;
+            return other != null && CompareTo(other) == 0;
+        }
+
+        public override int GetHashCode()
+        {
+            return HardwareVersion * 1000 + SoftwareType;
+        }
     }
 }

@@ -144,7 +144,19 @@ namespace Dalmevio.Combo.Prog.XmlData.Combo3
         public byte LostFixes { get { return GetNumber<byte>(); } set { Set(value); } }
         public byte ComboFuelFlowType { get { return GetNumber<byte>(); } set { Set(value); } }
         public byte ExtendRecord { get { return GetNumber<byte>(); } set { Set(value); } }
-        public byte[] CardCfg { get { return GetBytes(); } set { Set(value); } }
+        /// <summary>The card reader's settings: CARD_CFG_SIZE bytes (zeros where the configuration has fewer).</summary>
+        public byte[] CardCfg
+        {
+            get
+            {
+                byte[] cfg = GetBytes();
+                Array.Resize(ref cfg, Math.Max(cfg.Length, CARD_CFG_SIZE));
+                return cfg;
+            }
+            set { Set(value); }
+        }
+
+        public const int CARD_CFG_SIZE = 14;
         public ComboTermDescriptor ComboTerm { get { return GetEnum<ComboTermDescriptor>(); } set { Set(value); } }
         public ComboRotateType ComboRotateType { get { return GetEnum<ComboRotateType>(); } set { Set(value); } }
         public ComboFuelDataSourceDescriptor ComboFuel1DataSource { get { return GetEnum<ComboFuelDataSourceDescriptor>(); } set { Set(value); } }
@@ -401,5 +413,6 @@ namespace Dalmevio.Combo.Prog.XmlData.Combo3
         public DiagnosticOutputState SetStop { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
     }
 
-    public enum EdwType { H, L, None, Wave, Car }
+    /// <summary>EDW modes as the configuration spells them: impulses high or low, none, CAN (wave) impulses, a car's pattern.</summary>
+    public enum EdwType { H, L, None, CAN, CHL }
 }
