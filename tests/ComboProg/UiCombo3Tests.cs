@@ -1,4 +1,11 @@
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using Dalmevio.Combo.Prog.Data.Data.FuelChart;
+using Dalmevio.Combo.Prog.Shared.Configuration;
+using Dalmevio.Combo.Prog.Utils;
+using Dalmevio.Combo.Prog.XmlData;
+using Dalmevio.Combo.Prog.XmlData.Combo3;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Visualisation;
@@ -81,6 +88,70 @@ namespace Dalmevio.Tests.ComboProg
                 });
                 UiDetectTests.CloseAndStop(w);
             }
+        }
+
+        /// <summary>Every kind of value the window writes comes back from the document's text as it was set.</summary>
+        [Fact]
+        public void AConfigurationComesBackFromItsXml()
+        {
+            Combo3DeviceData data = new Combo3DeviceData();
+            data.ConfigData.MaxSpeed = 90;
+            data.ConfigData.RideAlarm = true;
+            data.ConfigData.CardCfg = new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 250 };
+            data.ConfigData.ComboRotateType = ComboRotateType.IntegralRelative;
+            data.CommunicationData.APN = "internet.test";
+            data.EntriesData.Set(EntryDescriptorEnum.Attack, EntryStateEnum.SigOn, true);
+            data.EntriesData.Set(EntryDescriptorEnum.Attack, EntryStateEnum.Alarm, true);
+            data.EntriesData.Set(EntryDescriptorEnum.Attack, EntryStateEnum.Alarm, false);
+            data.EntriesData.Set(EntryDescriptorEnum.Edw, EntryStateEnum.SigOff, true);
+            FuelUtils.WriteToDeviceImage(new[] { new FuelPointInfo(100, 0), new FuelPointInfo(300, 40), new FuelPointInfo(900, 60) }.ToList(),
+                data.CalibrationData, FuelConsts.TankType.TANK1);
+            byte[] table = data.CalibrationData.FuelTable1.ToArray();
+
+            Combo3DeviceData read;
+            Assert.True(Combo3DeviceData.TryParse(data.ConfigXml, out read));
+            Assert.Equal(90, read.ConfigData.MaxSpeed);
+            Assert.True(read.ConfigData.RideAlarm);
+            Assert.Equal(data.ConfigData.CardCfg, read.ConfigData.CardCfg);
+            Assert.Equal(ComboRotateType.IntegralRelative, read.ConfigData.ComboRotateType);
+            Assert.Equal("internet.test", read.CommunicationData.APN);
+            Assert.True(Combo3EntriesData.Get(read.EntriesData.ConfigSignals_Attack, EntryStateEnum.SigOn));
+            Assert.False(Combo3EntriesData.Get(read.EntriesData.ConfigSignals_Attack, EntryStateEnum.Alarm));
+            Assert.True(Combo3EntriesData.Get(read.EntriesData.ConfigSignals_DSS, EntryStateEnum.SigOff));
+            Assert.Equal(60, read.CalibrationData.FuelCan1);
+            Assert.Equal(table, read.CalibrationData.FuelTable1);
+            Assert.Equal(0, FuelUtils.GetFuelTab(table)[0]);
+            Assert.Equal(ushort.MaxValue, FuelUtils.GetFuelTab(table)[FuelUtils.FUEL_POINTS - 1]);
+            // Text that is no COMBO 3 configuration is refused.
+            Assert.False(Combo3DeviceData.TryParse("<ComboCan/>", out read));
+            Assert.False(Combo3DeviceData.TryParse("<Combo3><Config>", out read));
+        }
+
+        /// <summary>
+        /// After a write the configuration read back is compared with the one written: the inputs'
+        /// readings and the tags outside the supported list are left out; any other difference is
+        /// refused and both copies are kept for the service.
+        /// </summary>
+        [Fact]
+        public void AConfigurationReadBackDifferentFromTheWrittenOneIsRefused()
+        {
+            string written = "<Combo3><Config><MaxSpeed>90</MaxSpeed></Config><analogInputs_h>1</analogInputs_h></Combo3>";
+            string same = "<Combo3><Config><MaxSpeed>90</MaxSpeed><NewTag>1</NewTag></Config><analogInputs_h>2</analogInputs_h></Combo3>";
+            string other = "<Combo3><Config><MaxSpeed>80</MaxSpeed></Config></Combo3>";
+            System.Collections.Generic.List<string> supported = new[] { "Combo3", "Config", "MaxSpeed" }.ToList();
+            foreach (string f in Directory.GetFiles(Settings.AppXmlDataDirectory, "Combo3*_*.xml"))
+                File.Delete(f);
+            Ui.Do(() =>
+            {
+                using (Combo3Frame w = new Combo3Frame())
+                {
+                    Ui.Call(w, "compareXmls", same, written, supported);
+                    Assert.Empty(Directory.GetFiles(Settings.AppXmlDataDirectory, "Combo3*_*.xml"));
+                    TargetInvocationException e = Assert.Throws<TargetInvocationException>(() => Ui.Call(w, "compareXmls", other, written, supported));
+                    Assert.IsType<System.BadImageFormatException>(e.InnerException);
+                    Assert.Equal(2, Directory.GetFiles(Settings.AppXmlDataDirectory, "Combo3*_*.xml").Length);
+                }
+            });
         }
     }
 }
