@@ -155,15 +155,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             chb_engineSimulate.Checked = data.ConfigData.EngineSimulate;
 
             // The fixed server field stays empty only when both IP and port are empty; if just one
-            // is set it is shown with " : " beside an empty part.
+            // is set it is shown with ":" beside an empty part.
             txb_apn_fixedipport.Text = String.IsNullOrEmpty(communicationData.GPRSFixServerIP)
                  && String.IsNullOrEmpty(communicationData.GPRSFixServerPort) ? String.Empty :
-                 communicationData.GPRSFixServerIP + " : " + communicationData.GPRSFixServerPort;
+                 communicationData.GPRSFixServerIP + ":" + communicationData.GPRSFixServerPort;
 
             txb_apn_name.Text = communicationData.APN;
-            // The main server is always shown as "IP : port", so empty values give " : " rather
+            // The main server is always shown as "IP : port", so empty values give ":" rather
             // than an empty box.
-            txb_apn_ipport.Text = communicationData.GPRSServerIP + " : " + communicationData.GPRSServerPort;
+            txb_apn_ipport.Text = communicationData.GPRSServerIP + ":" + communicationData.GPRSServerPort;
             txb_apn_telephone.Text = communicationData.ServerPhone;
             txb_apn_password.Text = communicationData.APNPasswd;
             txb_apn_user.Text = communicationData.APNUser;
@@ -171,7 +171,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             txb_apn_ipport_second.Text = String.IsNullOrEmpty(communicationData.GPRSServerIPAlt)
                 && String.IsNullOrEmpty(communicationData.GPRSServerPortAlt) ?
-                String.Empty : communicationData.GPRSServerIPAlt + " : " + communicationData.GPRSServerPortAlt;
+                String.Empty : communicationData.GPRSServerIPAlt + ":" + communicationData.GPRSServerPortAlt;
 
             // A value outside the control's range is not shown; the control keeps its previous
             // value and the message is logged instead.

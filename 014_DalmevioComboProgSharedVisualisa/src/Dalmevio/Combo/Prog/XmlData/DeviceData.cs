@@ -167,6 +167,10 @@ namespace Dalmevio.Combo.Prog.XmlData
             string text = value is bool ? ((bool)value ? "1" : "0")
                 : value is byte[] ? BitConverter.ToString((byte[])value).Replace("-", "")
                 : Convert.ToString(value, CultureInfo.InvariantCulture);
+            // A value left at its default is not added where the document has none (missing reads as default).
+            if (element.Element(name) == null && (value == null || value.Equals(string.Empty)
+                || (value.GetType().IsValueType && value.Equals(Activator.CreateInstance(value.GetType())))))
+                return;
             element.SetElementValue(name, text ?? string.Empty);
         }
 
@@ -256,6 +260,28 @@ namespace Dalmevio.Combo.Prog.XmlData
             element.SetElementValue(tag, null);
             if (section != null)
                 element.Add(new XElement(tag, XElement.Parse(section.ConfigXml).Nodes()));
+        }
+
+        /// <summary>
+        /// A configuration file of an XML-configured device (plain XML, or encrypted: .fpf) as its
+        /// document; null for a file of another kind.
+        /// </summary>
+        public static DeviceData OpenFile(string fileName)
+        {
+            string text;
+            if (System.IO.Path.GetExtension(fileName).ToLower() == ".fpf")
+            {
+                using (System.IO.MemoryStream stream = (System.IO.MemoryStream)Dalmevio.Combo.Prog.Utils.FileEncryptor.fileDecryptToStream(fileName))
+                {
+                    text = System.Text.Encoding.UTF8.GetString(stream.ToArray()).TrimEnd('\0');
+                }
+            }
+            else
+            {
+                text = System.IO.File.ReadAllText(fileName);
+            }
+            Combo3.Combo3DeviceData combo3;
+            return Combo3.Combo3DeviceData.TryParse(text, out combo3) ? combo3 : null;
         }
 
         /// <summary>A document or section read from its XML text (as a device's status answer).</summary>

@@ -36,7 +36,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         public void InitGPS(object data)
         {
             DeviceData.DeviceData d = data as DeviceData.DeviceData;
-            GpsStatusData gps = d == null ? null : d.GpsStatus;
+            GpsStatusData gps = d != null ? d.GpsStatus : data is XmlData.Combo3.Combo3DeviceData ? ((XmlData.Combo3.Combo3DeviceData)data).GpsStatus : null;
             if (gps == null)
             {
                 return;
@@ -65,7 +65,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         public void InitGSM(object data)
         {
             DeviceData.DeviceData d = data as DeviceData.DeviceData;
-            GsmStatusData gsm = d == null ? null : d.GsmStatus;
+            GsmStatusData gsm = d != null ? d.GsmStatus : data is XmlData.Combo3.Combo3DeviceData ? ((XmlData.Combo3.Combo3DeviceData)data).GsmStatus : null;
             if (gsm == null)
             {
                 return;

@@ -26,7 +26,7 @@ namespace Dalmevio.Combo.Prog.XmlData.Combo3
             data = null;
             try
             {
-                XElement root = XElement.Parse(xml);
+                XElement root = XDocument.Parse(xml).Root;
                 if (root.Name.LocalName != RootXmlTagName)
                     return false;
                 data = new Combo3DeviceData();
@@ -160,7 +160,7 @@ namespace Dalmevio.Combo.Prog.XmlData.Combo3
         public ComboTermDescriptor ComboTerm { get { return GetEnum<ComboTermDescriptor>(); } set { Set(value); } }
         public ComboRotateType ComboRotateType { get { return GetEnum<ComboRotateType>(); } set { Set(value); } }
         public ComboFuelDataSourceDescriptor ComboFuel1DataSource { get { return GetEnum<ComboFuelDataSourceDescriptor>(); } set { Set(value); } }
-        public ComboFuelDataSourceDescriptor ComboFuel2DataSource { get { return GetNumber<ComboFuelDataSourceDescriptor>(); } set { Set(value); } }
+        public ComboFuelDataSourceDescriptor ComboFuel2DataSource { get { return GetEnum<ComboFuelDataSourceDescriptor>(); } set { Set(value); } }
     }
 
     public class Combo3CommunicationData : DeviceData
@@ -403,14 +403,14 @@ namespace Dalmevio.Combo.Prog.XmlData.Combo3
         public bool InputSirenStable { get { return GetBool(); } set { Set(value); } }
         public bool InputTrailerStable { get { return GetBool(); } set { Set(value); } }
         public DiagnosticOutputState SetBuzzer { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetChannel1 { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetChannel2 { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetGreenLED { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetInnerLED { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetISRGreenLED { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetISRRedLED { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetRedLED { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetStop { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetChannel1 { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetChannel2 { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetGreenLED { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetInnerLED { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetISRGreenLED { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetISRRedLED { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetRedLED { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetStop { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
     }
 
     /// <summary>EDW modes as the configuration spells them: impulses high or low, none, CAN (wave) impulses, a car's pattern.</summary>
