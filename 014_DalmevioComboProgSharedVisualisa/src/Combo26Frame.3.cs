@@ -6,17 +6,14 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Data.Data.FuelChart;
-using Dalmevio.Combo.Prog.Data.Devices.Data;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.DeviceData;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Utils;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
 using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl;
-using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl.Uart;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Development.Translator;
-using Dalmevio.Development.Translator.SharedData;
 using Dalmevio.Combo.Prog.Shared.Data;
 
 
@@ -276,11 +273,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // Tank1 is checked before Tank12 and Tank2, so if more than one is set, the first in
             // this order wins.
             if (tankForm.Tank1)
-                fuelChartControl.Tank = FuelConsts.TankType.Tank1;
+                fuelChartControl.Tank = FuelConsts.TankType.TANK1;
             else if (tankForm.Tank12)
-                fuelChartControl.Tank = FuelConsts.TankType.Tank12;
+                fuelChartControl.Tank = FuelConsts.TankType.DOUBLE;
             else if (tankForm.Tank2)
-                fuelChartControl.Tank = FuelConsts.TankType.Tank2;
+                fuelChartControl.Tank = FuelConsts.TankType.TANK2;
             else
                 return false;
        
@@ -317,14 +314,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         /// <param name="e"></param>
         private void tbc_properties_SelectedIndexChanged_Calibration(object sender, EventArgs e)
         {
-            // Only the third tab, the characteristic, may be shown during calibration; any other
-            // choice is sent back to the first tab.
-            if (tbc_properties.SelectedTab == tbc_properties.TabPages[2]/*Charakterystyka */)
+            // Only the characteristic's tab may be shown during calibration; any other choice is
+            // sent back to it.
+            if (tbc_properties.SelectedTab == tbp_calibration)
                 fuelChartControl.Focus();
             else
             {
                 MessageBox.Show(DbTranslator.Translate("After the characteristic is completed, it will be possible to view other properties and save."));
-                tbc_properties.SelectedTab = tbc_properties.TabPages[0];//Ustawienia
+                tbc_properties.SelectedTab = tbp_calibration;
 
             }
         }
@@ -382,11 +379,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             bool ret = true;
             if (!InvokeRequired)
             {
-                // For software type 400 the communication fields are checked only for a
-                // Supervisor; for other software types they are always checked.
+                // For software type 400 the communication fields are checked only for an
+                // Advanced user; for other software types they are always checked.
                 if (deviceData != null && deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetSoftwareType() == 400)
                 {
-                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Supervisor))
+                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                     {
                         if (!ValidateCommunicationControls())
                         {
@@ -466,7 +463,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 if (deviceData != null && deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetSoftwareType() == 400)
                 {
-                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Supervisor))
+                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                     {
                         if (!ValidateCommunicationControls())
                         {
@@ -647,7 +644,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 //Super Tilt
                 //Sprawdi czy użytkownik jest adminem
-                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Supervisor))
+                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                 {
                     ipPortText = txb_superTiltIPPort.Text.Trim();
                     if (ipPortText.Trim().Length > 0)

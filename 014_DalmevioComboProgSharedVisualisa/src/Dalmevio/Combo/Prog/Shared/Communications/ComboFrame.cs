@@ -22,6 +22,8 @@ namespace Dalmevio.Combo.Prog.Shared.Communications
     ///                       by itself whenever its inputs change
     /// FIRMWARE_START size(4), FIRMWARE_BLOCK offset(4) bytes, FIRMWARE_END sum(4) -> 1 ok / 0 not
     /// SUPER_TILT_ENABLE  -> 1
+    /// ACCELERATIONS      -> x(2) y(2) z(2), signed, mg
+    /// GPRS_CONNECT ip(4) port(2) -> 1 (the device connects to that server over GPRS)
     /// </code>
     /// </summary>
     public static class ComboFrame
@@ -41,12 +43,20 @@ namespace Dalmevio.Combo.Prog.Shared.Communications
         public const byte FIRMWARE_BLOCK = 0x0A;
         public const byte FIRMWARE_END = 0x0B;
         public const byte SUPER_TILT_ENABLE = 0x0C;
+        public const byte ACCELERATIONS = 0x48;
+        public const byte GPRS_CONNECT = 0x4C;
+        /// <summary>COMBO 2.6: fuel 1 read from the CAN expander on (1) or off (0) -> 1 done.</summary>
+        public const byte CAN_EXPANDER_FUEL = 0x18;
         public const byte REFUSED = 0x7F;
 
         public const byte STATUS_GENERAL = 0;
         public const byte STATUS_FUEL = 1;
         public const byte STATUS_GPS_GSM = 2;
         public const byte STATUS_SUPER_TILT = 3;
+        /// <summary>COMBO 2.5: DeviceCanExpanderData, then 9 the expander's version x100 (2; 0 when none).</summary>
+        public const byte STATUS_CAN_EXPANDER = 4;
+        /// <summary>COMBO 2.6: DeviceCanTranslatorData, then 1 the translator's version x100 (2; 0 when none).</summary>
+        public const byte STATUS_CAN_TRANSLATOR = 8;
 
         /// <summary>Largest data part of a READ, WRITE or FIRMWARE_BLOCK.</summary>
         public const int BLOCK_SIZE = 128;

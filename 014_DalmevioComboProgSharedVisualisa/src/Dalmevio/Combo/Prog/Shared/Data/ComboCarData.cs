@@ -57,5 +57,8 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         {
             return CarMarque + " " + CarModel + " " + CarType;
         }
+
+        /// <summary>Extension of the configuration files that carry the fuel chart too.</summary>
+        public const string XML_EXTENSION = ".kchar";
     }
 }

@@ -31,6 +31,7 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string SavingData { get { return T("Trwa zapis danych. Proszę czekać..."); } }
         public string SavingOutput { get { return T("Trwa ustawianie wyjść. Proszę czekać..."); } }
         public string ClosingConnection { get { return T("Trwa zamykanie połączenia..."); } }
+        public string ActionCancelledByUser { get { return T("Operacja przerwana przez użytkownika."); } }
         public string ErrorApnName { get { return T("Niepoprawna nazwa APN."); } }
         public string ErrorApnPassword { get { return T("Niepoprawne hasło APN."); } }
         public string ErrorCompanyId { get { return T("Niepoprawny numer firmy."); } }
@@ -45,7 +46,7 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string ShortOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo"; } }
         public string FullSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo|" + T("Konfiguracja z charakterystyką paliwa") + "|*.kchar"; } }
         public string ShortSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo"; } }
-            public string ErrorPort { get { return T("Niepoprawny port (1-65535)."); } }
+        public string ErrorPort { get { return T("Niepoprawny port (1-65535)."); } }
         public string ErrorPrefix { get { return T("Niepoprawny prefiks."); } }
         public string Verification { get { return T("Sprawdzanie zapisanej konfiguracji..."); } }
         public string EnableExtendeRecord { get { return T("Włączanie rozszerzonego rekordu..."); } }
@@ -60,5 +61,8 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string ShortXmlSaveFilesExtensions { get { return T("Plik konfiguracji (szyfrowany)") + "|*.fpf"; } }
         public string CalibrationFileExtensions { get { return T("Kalibracja paliwa") + "|*.cal;*.fuel"; } }
         public string CalibrationXmlFileExtensions { get { return T("Kalibracja paliwa (XML)") + "|*.xml"; } }
+        // The COMBO 2.5 LT has no fuel chart.
+        public string FullLTFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo|" + T("Wszystkie pliki") + "|*.*"; } }
+        public string ShortLTFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo"; } }
     }
 }

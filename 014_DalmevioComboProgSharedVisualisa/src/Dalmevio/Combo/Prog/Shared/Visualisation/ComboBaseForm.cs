@@ -46,7 +46,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             COMMUNICATION,
             SERVICE,
             Verify,
-            FIREMWARE_PREPARING
+            FIREMWARE_PREPARING,
+            CanExpanderStatus,
+            CAN,
+            CanTranslatorStatus
         }
 
         /// <summary>The user's pending request, run by the worker before any poll.</summary>
@@ -515,6 +518,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 DeviceManager.instance().LogError(new Exception(ComboDeviceMessage.Instance.OutOfBoundsException + " " + nud.Name + ": " + value));
             }
+        }
+
+        /// <summary>The windows also pass a bare lambda to run on the UI thread.</summary>
+        protected IAsyncResult tryBeginInvoke(Action command)
+        {
+            return tryBeginInvoke((Delegate)command);
         }
     }
 }
