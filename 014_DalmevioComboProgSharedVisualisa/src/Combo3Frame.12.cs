@@ -378,7 +378,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
             }
-            catch (Dalmevio.Combo.TimeoutException exc)
+            catch (System.TimeoutException exc)
             {
                 dataSaved = false;
                 Shared.Devices.DeviceManager.instance().LogError(exc);

@@ -269,7 +269,7 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
                     return answer;
                 }
                 if (n == 0 && DateTime.Now >= deadline)
-                    throw new Dalmevio.Combo.TimeoutException("The device did not answer command " + command + ".");
+                    throw new TimeoutException("The device did not answer command " + command + ".");
             }
         }
 
