@@ -147,7 +147,7 @@ namespace Dalmevio.Tests.ComboProg
         public void Combo26OnSerialShowsLiveStatusCanAndDiagnostics()
         {
             using (UiSerialTests.Line line = new UiSerialTests.Line())
-            using (DeviceStandIn device = line.Device("--hw 124 --sw 200 --temperature 19 --in-voltage 2400 --can-fuel 55 --can-version 120 --can-alarm 1 --can-translator-version 110 --gps-fix 1 --satellites 7 --operator Play"))
+            using (DeviceStandIn device = line.Device("--hw 124 --sw 200 --temperature 19 --in-voltage 12 --can-fuel 55 --can-version 120 --can-alarm 1 --can-translator-version 110 --gps-fix 1 --satellites 7 --operator Play"))
             {
                 Ui.Do(() =>
                 {
@@ -382,8 +382,7 @@ namespace Dalmevio.Tests.ComboProg
         public void Combo26LTOnSerialShowsLiveStatusAndDiagnostics()
         {
             using (UiSerialTests.Line line = new UiSerialTests.Line())
-            // --in-voltage is in volts, sent in steps of 30 V / 4096: 292.96875 V is the status word 40000.
-            using (DeviceStandIn device = line.Device("--hw 125 --sw 200 --in-voltage 292.96875 --gps-fix 1 --satellites 5 --operator Plus"))
+            using (DeviceStandIn device = line.Device("--hw 125 --sw 200 --in-voltage 24 --gps-fix 1 --satellites 5 --operator Plus"))
             {
                 Ui.Do(() =>
                 {
@@ -400,7 +399,7 @@ namespace Dalmevio.Tests.ComboProg
                 });
                 System.Action<string> tab = p => Ui.Do(() => Ui.Field<TabControl>(w, "tbc_properties").SelectedTab = Ui.Field<TabPage>(w, p));
                 tab("tbp_status");
-                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(w, "txb_in_voltage").Text == (40000 * 15.0 / (1024 * 2000)).ToString("0.0")), "no status");
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(w, "txb_in_voltage").Text == 24.0.ToString("0.0")), "no status");
                 tab("tbp_statusgps");
                 Ui.Do(() => Ui.Field<RadioButton>(w, "rdb_statusgsm").Checked = true);
                 Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(Ui.Field<GsmControl>(w, "grp_gsm"), "txb_operator").Text == "Plus"), "no GSM status");

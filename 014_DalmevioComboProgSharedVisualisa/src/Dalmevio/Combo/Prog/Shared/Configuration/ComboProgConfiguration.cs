@@ -51,6 +51,12 @@ namespace Dalmevio.Combo.Prog.Shared.Configuration
             get { return CheckUserRole(UserRoleType.Advanced); }
         }
 
+        /// <summary>Version of the program, as the window titles show it after the name.</summary>
+        public static string VERSION
+        {
+            get { return " " + typeof(ComboProgConfiguration).Assembly.GetName().Version; }
+        }
+
         /// <summary>Software types (the device's version) that the windows tell apart.</summary>
         public enum SoftwareType
         {
