@@ -375,11 +375,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // fuelChartControl
             // 
             this.fuelChartControl.DeviceData = null;
-            this.fuelChartControl.FuelSource = Dalmevio.Combo.Prog.Utils.FuelSourceEnum.E1741_INF;
+            this.fuelChartControl.FuelSource = Dalmevio.Combo.Prog.Utils.FuelSourceEnum.None;
             resources.ApplyResources(this.fuelChartControl, eIOTCwgtN7fvJXNYMS.emYpxP33xAq8jO8oJ1.eopWKtZX1(359164));
             this.fuelChartControl.Name = eIOTCwgtN7fvJXNYMS.emYpxP33xAq8jO8oJ1.eopWKtZX1(359200);
             this.fuelChartControl.NewDelBtnEnabled = true;
-            this.fuelChartControl.Tank = Dalmevio.Combo.Prog.Utils.FuelConsts.TankType.TANK1_TANK2_AUTO;
+            this.fuelChartControl.Tank = Dalmevio.Combo.Prog.Utils.FuelConsts.TankType.NONE;
             this.fuelChartControl.Tank1Voltage = 0D;
             this.fuelChartControl.Tank2Voltage = 0D;
             this.fuelChartControl.Title = eIOTCwgtN7fvJXNYMS.emYpxP33xAq8jO8oJ1.eopWKtZX1(359236);

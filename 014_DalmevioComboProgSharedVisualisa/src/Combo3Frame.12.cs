@@ -46,7 +46,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             if (chb_enableExtendedRecord.Checked)
             {
-                LoadingDataInfoForm.ShowForm(Dalmevio.Combo.Prog.Shared.Data.ComboDeviceMessage.Instance.EnableExtendeRecord);
+                LoadingDataInfoForm.ShowForm(Dalmevio.Combo.Prog.Shared.Data.ComboDeviceMessage.Instance.EnableExtendeRecord, true);
                 (new System.Threading.Thread(
                     delegate (object o)
                     {
@@ -89,7 +89,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             else
             {
-                LoadingDataInfoForm.ShowForm(Dalmevio.Combo.Prog.Shared.Data.ComboDeviceMessage.Instance.DisableExtendeRecord);
+                LoadingDataInfoForm.ShowForm(Dalmevio.Combo.Prog.Shared.Data.ComboDeviceMessage.Instance.DisableExtendeRecord, true);
                 (new System.Threading.Thread(
                     delegate (object o)
                     {
@@ -154,7 +154,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 string xmlToSave = data.ConfigXml;
                 // The root tags are removed first so the CAN and EDW fragments below can be added
                 // inside the root. They are re-added afterwards.
-                xmlToSave = DeviceData.RemoveRootOpenCloseTags<Combo3DeviceData>(xmlToSave);
+                xmlToSave = XmlData.DeviceData.RemoveRootOpenCloseTags<Combo3DeviceData>(xmlToSave);
 
                 // An unedited CAN section is taken from the configuration last read from the
                 // device. This keeps it in the file even though the form does not send it.
@@ -168,10 +168,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     xmlToSave += currentDeviceEdwConfiguration;
                 }
 
-                xmlToSave = DeviceData.AddRootOpenCloseTags<Combo3DeviceData>(xmlToSave);
+                xmlToSave = XmlData.DeviceData.AddRootOpenCloseTags<Combo3DeviceData>(xmlToSave);
                 // Appending moves the CAN and EDW fragments to the end, so the sections are put
                 // back in this fixed order.
-                xmlToSave = DeviceData.OrderTags<Combo3DeviceData>(new List<string>() { 
+                xmlToSave = XmlData.DeviceData.OrderTags<Combo3DeviceData>(new List<string>() { 
                     "Version","Config","Communication","StatusOutputs", "Card", "Can",
                     "Diagnostic", "Calibration", "Gsm"
                 }, xmlToSave);
@@ -248,7 +248,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 LoadingDataInfoForm.CloseForm();
             }
 
-            this.UserDemandState = ComboBaseForm.UserDemand.None;
+            this.UserDemandState = ComboBaseForm.UserDemand.NONE;
         }
 
         /// <summary>
@@ -378,7 +378,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
             }
-            catch (Dalmevio.Combo.TimeoutException exc)
+            catch (System.TimeoutException exc)
             {
                 dataSaved = false;
                 Shared.Devices.DeviceManager.instance().LogError(exc);
@@ -497,7 +497,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     Dalmevio.Combo.Prog.Shared.Devices.DeviceManager.instance().GetProgramBuildDate().ToShortDateString(), DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
 
                 xmlToSave = data.ConfigXml;
-                xmlToSave = DeviceData.RemoveRootOpenCloseTags<Combo3DeviceData>(xmlToSave);
+                xmlToSave = XmlData.DeviceData.RemoveRootOpenCloseTags<Combo3DeviceData>(xmlToSave);
 
                 if (!data.CanData.NeedSave)
                 {
@@ -509,8 +509,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     xmlToSave += currentDeviceEdwConfiguration;
                 }
 
-                xmlToSave = DeviceData.AddRootOpenCloseTags<Combo3DeviceData>(xmlToSave);
-                xmlToSave = DeviceData.OrderTags<Combo3DeviceData>(new List<string>() { 
+                xmlToSave = XmlData.DeviceData.AddRootOpenCloseTags<Combo3DeviceData>(xmlToSave);
+                xmlToSave = XmlData.DeviceData.OrderTags<Combo3DeviceData>(new List<string>() { 
                     "Version","Config","Communication","StatusOutputs", "Card", "Can",
                     "Diagnostic", "Calibration", "Gsm"
                 }, xmlToSave);
@@ -562,7 +562,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 LoadingDataInfoForm.CloseForm();
             }
 
-            this.UserDemandState = ComboBaseForm.UserDemand.None;
+            this.UserDemandState = ComboBaseForm.UserDemand.NONE;
         }
     }
 }

@@ -68,7 +68,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // This is a static event, so each frame constructed adds one more handler. Only
                 // the exception message reaches the device manager log; the stack trace is not
                 // passed on.
-                DeviceData.OnExceptionOccured += (e) =>
+                XmlData.DeviceData.OnExceptionOccured += (e) =>
                     {
                         DeviceManager.instance().LogMessage(e.Message);
 

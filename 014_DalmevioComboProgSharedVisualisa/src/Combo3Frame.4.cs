@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Utils;
+using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Combo.Prog.XmlData.Combo3;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Development.Translator;
@@ -86,39 +87,39 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
 
             // dane o wersji urządzenia:
-            status_strip.Items["statusStripItem_HardwareVersion"].Text = Convert.ToDecimal(((Combo3Device)currentDevice).DeviceVersionData.GetHardwareVersion() / 100.0).ToString("0.00").Replace("\x002C", "\x002E");
-            status_strip.Items["statusStripItem_SoftwareType"].Text = Convert.ToDecimal(((Combo3Device)currentDevice).DeviceVersionData.GetSoftwareType() / 100.0).ToString("0.00").Replace("\x002C", "\x002E");
-            status_strip.Items["statusStripItem_SoftwareVersion"].Text = Convert.ToDecimal(((Combo3Device)currentDevice).DeviceVersionData.GetSoftwareVersion() / 100.0).ToString("0.00").Replace("\x002C", "\x002E");
+            status_strip.Items["hard"].Text = Convert.ToDecimal(((Combo3Device)currentDevice).DeviceVersionData.GetHardwareVersion() / 100.0).ToString("0.00").Replace("\x002C", "\x002E");
+            status_strip.Items["soft"].Text = Convert.ToDecimal(((Combo3Device)currentDevice).DeviceVersionData.GetSoftwareType() / 100.0).ToString("0.00").Replace("\x002C", "\x002E");
+            status_strip.Items["vsoft"].Text = Convert.ToDecimal(((Combo3Device)currentDevice).DeviceVersionData.GetSoftwareVersion() / 100.0).ToString("0.00").Replace("\x002C", "\x002E");
             // The loader version is stored in tenths, unlike the other versions, so 12 is shown as
             // "1.20".
-            status_strip.Items["statusStripItem_LoaderVersion"].Text = Convert.ToDecimal(((Combo3Device)currentDevice).DeviceVersionData.GetLoaderVersion() / 10.0).ToString("0.00").Replace("\x002C", "\x002E");
+            status_strip.Items["loader"].Text = Convert.ToDecimal(((Combo3Device)currentDevice).DeviceVersionData.GetLoaderVersion() / 10.0).ToString("0.00").Replace("\x002C", "\x002E");
             // Only the first 10 characters of the date text are kept; a shorter string makes
             // Substring throw.
-            status_strip.Items["statusStripItem_ReleaseDate"].Text = Convert.ToString(((Combo3Device)currentDevice).DeviceVersionData.GetRelaseDate()).Substring(0, 10);
+            status_strip.Items["date"].Text = Convert.ToString(((Combo3Device)currentDevice).DeviceVersionData.GetRelaseDate()).Substring(0, 10);
 
             // The strip reports "connected" whenever this method runs, because it only gets this
             // far with a device present.
             var communicationStatus = DbTranslator.Translate("connected");
 
-            status_strip.Items["statusStripItem_CommunicationStatus"].Text = communicationStatus;
-            status_strip.Items["statusStripItem_CommunicationStatus"].BackColor = Color.LightGreen;
+            status_strip.Items["connection"].Text = communicationStatus;
+            status_strip.Items["connection"].BackColor = Color.LightGreen;
 
             // A serial number of zero is shown in bold red so a unit without an assigned serial
             // stands out.
             if (Convert.ToDecimal(((Combo3Device)currentDevice).DeviceVersionData.GetSerialNumber()) == 0)
             {
-                status_strip.Items["statusStripItem_SerialNumber"].Font = new Font(this.Font, FontStyle.Bold);
-                status_strip.Items["statusStripItem_SerialNumber"].ForeColor = Color.Red;
+                status_strip.Items["sn"].Font = new Font(this.Font, FontStyle.Bold);
+                status_strip.Items["sn"].ForeColor = Color.Red;
             }
             else
             {
-                status_strip.Items["statusStripItem_SerialNumber"].Font = new Font(this.Font, FontStyle.Regular);
-                status_strip.Items["statusStripItem_SerialNumber"].ForeColor = Color.Black;
+                status_strip.Items["sn"].Font = new Font(this.Font, FontStyle.Regular);
+                status_strip.Items["sn"].ForeColor = Color.Black;
             }
 
             // The serial is formatted without decimals, and the same comma-to-dot replacement
             // keeps it culture-independent.
-            status_strip.Items["statusStripItem_SerialNumber"].Text = Convert.ToDecimal(((Combo3Device)currentDevice).DeviceVersionData.GetSerialNumber()).ToString("0").Replace("\x002C", "\x002E");
+            status_strip.Items["sn"].Text = Convert.ToDecimal(((Combo3Device)currentDevice).DeviceVersionData.GetSerialNumber()).ToString("0").Replace("\x002C", "\x002E");
         }
 
         /// <summary>
@@ -154,15 +155,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             chb_engineSimulate.Checked = data.ConfigData.EngineSimulate;
 
             // The fixed server field stays empty only when both IP and port are empty; if just one
-            // is set it is shown with " : " beside an empty part.
+            // is set it is shown with ":" beside an empty part.
             txb_apn_fixedipport.Text = String.IsNullOrEmpty(communicationData.GPRSFixServerIP)
                  && String.IsNullOrEmpty(communicationData.GPRSFixServerPort) ? String.Empty :
-                 communicationData.GPRSFixServerIP + " : " + communicationData.GPRSFixServerPort;
+                 communicationData.GPRSFixServerIP + ":" + communicationData.GPRSFixServerPort;
 
             txb_apn_name.Text = communicationData.APN;
-            // The main server is always shown as "IP : port", so empty values give " : " rather
+            // The main server is always shown as "IP : port", so empty values give ":" rather
             // than an empty box.
-            txb_apn_ipport.Text = communicationData.GPRSServerIP + " : " + communicationData.GPRSServerPort;
+            txb_apn_ipport.Text = communicationData.GPRSServerIP + ":" + communicationData.GPRSServerPort;
             txb_apn_telephone.Text = communicationData.ServerPhone;
             txb_apn_password.Text = communicationData.APNPasswd;
             txb_apn_user.Text = communicationData.APNUser;
@@ -170,7 +171,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             txb_apn_ipport_second.Text = String.IsNullOrEmpty(communicationData.GPRSServerIPAlt)
                 && String.IsNullOrEmpty(communicationData.GPRSServerPortAlt) ?
-                String.Empty : communicationData.GPRSServerIPAlt + " : " + communicationData.GPRSServerPortAlt;
+                String.Empty : communicationData.GPRSServerIPAlt + ":" + communicationData.GPRSServerPortAlt;
 
             // A value outside the control's range is not shown; the control keeps its previous
             // value and the message is logged instead.

@@ -22,7 +22,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitConfiguration(Combo3DeviceData data)
         {
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.User))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Normal))
             {
                 // On software type 400 the User role loses the communication tab, and the
                 // Maintenance role below keeps the tab but gets the password and PIN fields
@@ -52,7 +52,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 grp_advancedEntries.Visible = false;
                 chb_accessBeep.Visible = false;
             }
-            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Maintenance))
+            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
             {
                 if (currentDevice != null && ((Combo3Device)currentDevice).DeviceVersionData.GetSoftwareType() == 400)
                 {
@@ -465,7 +465,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 edwCarModel.SelectedIndex = 0;
 
             ContextMenu tempMenu = new ContextMenu();
-            tempMenu.MenuItems.Add(new MenuItem("Wyczyść", new EventHandler(ks)));
+            tempMenu.MenuItems.Add(new MenuItem("Wyczyść", new EventHandler(btn_clearCommandHistory_Click)));
             txb_commandHistory.ContextMenu = tempMenu;
 
             #region ICanEdwControlMediator
@@ -520,11 +520,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     return false;
 
                 if (chooseTankForm.Tank1)
-                    fuelChartControl.Tank = FuelConsts.TankType.Tank1;
+                    fuelChartControl.Tank = FuelConsts.TankType.TANK1;
                 else if (chooseTankForm.Tank12)
-                    fuelChartControl.Tank = FuelConsts.TankType.Tank12;
+                    fuelChartControl.Tank = FuelConsts.TankType.DOUBLE;
                 else if (chooseTankForm.Tank2)
-                    fuelChartControl.Tank = FuelConsts.TankType.Tank2;
+                    fuelChartControl.Tank = FuelConsts.TankType.TANK2;
                 else
                     return false;              
 
@@ -546,11 +546,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
 
             if (chooseTankForm.Tank1)
-                fuelChartControl.Tank = FuelConsts.TankType.Tank1;
+                fuelChartControl.Tank = FuelConsts.TankType.TANK1;
             else if (chooseTankForm.Tank12)
-                fuelChartControl.Tank = FuelConsts.TankType.Tank12;
+                fuelChartControl.Tank = FuelConsts.TankType.DOUBLE;
             else if (chooseTankForm.Tank2)
-                fuelChartControl.Tank = FuelConsts.TankType.Tank2;
+                fuelChartControl.Tank = FuelConsts.TankType.TANK2;
             else
                 return false;
 
@@ -590,7 +590,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             if (!cancel)
             {
-                askAndSaveStatistic(elapsed, voltageInfo, points, (int)tank, source, DateTime.Now, image, voltageInTimeChart, false, 0.0);
+                askAndSaveStatistic(elapsed, voltageInfo, points, (int)tank, source, DateTime.Now, image, voltageInTimeChart);
             }
             menu_main.Enabled = true;
             tbc_properties.SelectedIndexChanged -= tbc_properties_SelectedIndexChanged_Calibration;

@@ -45,7 +45,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 // Only the service-production role is offered the full list of configuration file
                 // types; other users get the shorter list.
-                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.SerwisProduction))
+                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                 {
                     openImageFileDialog.Filter = ComboDeviceMessage.Instance.XmlOpenFilesExtensions;
                 }
@@ -128,14 +128,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                                     // before they go into the image.
                                     xmlData.CalibrationData.FuelMaxADC1 = (int)result.FuelAdcMax;
                                     xmlData.CalibrationData.FuelMinADC1 = (int)result.FuelAdcMin;
-                                    FuelUtils.WriteToDeviceImage(result.Tank1Values, xmlData.CalibrationData, FuelConsts.TankType.Tank1);
+                                    FuelUtils.WriteToDeviceImage(result.Tank1Values, xmlData.CalibrationData, FuelConsts.TankType.TANK1);
                                 }
                             }
                             else if (choose.Tank2 && result.tank2 != null)
                             {
                                 xmlData.CalibrationData.FuelMaxADC2 = (int)result.FuelAdcMax;
                                 xmlData.CalibrationData.FuelMinADC2 = (int)result.FuelAdcMin;
-                                FuelUtils.WriteToDeviceImage(result.Tank2Values, xmlData.CalibrationData, FuelConsts.TankType.Tank2);
+                                FuelUtils.WriteToDeviceImage(result.Tank2Values, xmlData.CalibrationData, FuelConsts.TankType.TANK2);
                             }
                             // Set on any confirmed choice, even when no tank was written, so the
                             // flow below treats this as a calibration load and not as a full
@@ -213,7 +213,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     fuelChartControl.DeviceData = (Combo3DeviceData)xmlDeviceData;
                     // The chart is pointed at the tank that was chosen in the dialog, so it reads
                     // the characteristic just written into the image.
-                    fuelChartControl.Tank = choose.Tank1 ? FuelConsts.TankType.Tank1 : (choose.Tank2 ? FuelConsts.TankType.Tank2 : FuelConsts.TankType.Tank3);
+                    fuelChartControl.Tank = choose.Tank1 ? FuelConsts.TankType.TANK1 : (choose.Tank2 ? FuelConsts.TankType.TANK2 : FuelConsts.TankType.DOUBLE);
                     fuelChartControl.ReadCharacteristicFromImageAndSetState();
                     tbc_properties.SelectedTab = tbp_calibration;
                 }
@@ -255,7 +255,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             // Clears any pending request, so the menu commands that check for NO_DEMAND can be
             // used again.
-            UserDemandState = UserDemand.NO_DEMAND;
+            UserDemandState = UserDemand.NONE;
 
         }
 
@@ -591,9 +591,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // A request is taken only when none is pending, so a second click cannot replace an
             // operation already queued.
-            if (UserDemandState == UserDemand.NO_DEMAND)
+            if (UserDemandState == UserDemand.NONE)
             {
-                UserDemandState = UserDemand.WRITING_MEMORY;
+                UserDemandState = UserDemand.WRITE_FILE_INTO_DEVICE;
             }
 
         }
@@ -606,9 +606,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // The firmware request is queued the same way and ignored while another request is
             // pending.
-            if (UserDemandState == UserDemand.NO_DEMAND)
+            if (UserDemandState == UserDemand.NONE)
             {
-                UserDemandState = UserDemand.FIREWARE;
+                UserDemandState = UserDemand.WRITE_FIRMWARE;
             }
 
 
@@ -645,7 +645,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // Test output states are sent only when no other request is pending; clicks made at
             // other times change the checkbox but send nothing.
-            if (UserDemandState == UserDemand.NO_DEMAND)
+            if (UserDemandState == UserDemand.NONE)
             {
                 CheckBox chb = (CheckBox)sender;
                 try

@@ -74,5 +74,25 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
 
         /// <summary>Version x100 of the CAN translator the device carries, null when none is known.</summary>
         public int? CanTranslatorVersion { get; set; }
-}
+
+        /// <summary>The version as text (hardware;software type;software version;loader;yyyy-MM-dd;serial), read back by FromParsableString.</summary>
+        public string ToParsableString()
+        {
+            return string.Join(";", HardwareVersion, SoftwareType, SoftwareVersion, LoaderVersion,
+                RelaseDate.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture), SerialNumber);
+        }
+
+        /// <summary>The version of a text of ToParsableString, null when the text is none.</summary>
+        public static DeviceVersionData FromParsableString(string text)
+        {
+            string[] p = (text ?? string.Empty).Split(';');
+            int[] n = new int[6];
+            DateTime date;
+            if (p.Length != 6 || !int.TryParse(p[0], out n[0]) || !int.TryParse(p[1], out n[1]) || !int.TryParse(p[2], out n[2])
+                || !int.TryParse(p[3], out n[3]) || !int.TryParse(p[5], out n[5])
+                || !DateTime.TryParseExact(p[4], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date))
+                return null;
+            return new DeviceVersionData(n[0], n[1], n[2], n[3], date, n[5]);
+        }
+    }
 }

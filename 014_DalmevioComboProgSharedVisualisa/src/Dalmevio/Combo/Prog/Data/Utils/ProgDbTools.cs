@@ -55,7 +55,9 @@ namespace Dalmevio.Combo.Prog.Data.Utils
                 CanTranslatorDataDescriptor = (string)car.Attribute("CanTranslator"),
                 CanTranslatorCarIdBytes = Hex(car, "CanTranslatorCarId"),
                 CanTranslatorVersion = (string)car.Attribute("CanTranslatorVersion"),
-                CanTranslatorOptions = List(car, "CanTranslatorOptions").Select(o => new ComboCarData.CanTranslatorOption { Name = o }).ToList()
+                CanTranslatorOptions = List(car, "CanTranslatorOptions").Select(o => new ComboCarData.CanTranslatorOption { Name = o }).ToList(),
+                CarId = (int?)car.Attribute("Id") ?? 0,
+                EdwXml = car.Element("Edw") == null ? null : car.Element("Edw").ToString()
             };
             byte[] table;
             if (data.CanTranslatorDataDescriptor != null && ComboCarData.CanTranslatorFiles != null

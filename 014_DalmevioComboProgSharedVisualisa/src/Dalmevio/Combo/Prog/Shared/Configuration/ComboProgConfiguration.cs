@@ -45,6 +45,12 @@ namespace Dalmevio.Combo.Prog.Shared.Configuration
             return Enum.TryParse(Settings.Instance.UserRole, false, out current) && current == role;
         }
 
+        /// <summary>The producer's role (Advanced) may change a SIM device's communication settings.</summary>
+        public static bool IsProducer
+        {
+            get { return CheckUserRole(UserRoleType.Advanced); }
+        }
+
         /// <summary>Version of the program, as the window titles show it after the name.</summary>
         public static string VERSION
         {

@@ -65,5 +65,19 @@ namespace Dalmevio.Combo.Prog.Shared.Configuration
                 new XmlSerializer(typeof(Settings)).Serialize(fs, this);
             }
         }
+
+        /// <summary>A COMBO 3 configuration is read back and compared after each write.</summary>
+        public bool CheckCombo3ConfigurationAfterSave = true;
+
+        /// <summary>Where the XML-configured windows keep copies of what they read and wrote (ends with a separator).</summary>
+        public static string AppXmlDataDirectory
+        {
+            get
+            {
+                string dir = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "XmlData") + System.IO.Path.DirectorySeparatorChar;
+                System.IO.Directory.CreateDirectory(dir);
+                return dir;
+            }
+        }
     }
 }

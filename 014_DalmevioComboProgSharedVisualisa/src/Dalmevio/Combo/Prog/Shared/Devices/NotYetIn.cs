@@ -5,7 +5,6 @@ using Dalmevio.Combo.Prog.Shared.Communications;
 namespace Dalmevio.Combo.Prog.Shared.Devices
 {
     public class PersonalGpsDevice : Device { public PersonalGpsDevice(int a, Communication c) : base(a, c) { } }
-    public class Combo3Device : Device { public Combo3Device(int a, Communication c) : base(a, c) { } }
     public class ComboMiniDevice : Device { public ComboMiniDevice(int a, Communication c) : base(a, c) { } }
     public class ComboCanDevice : Device { public ComboCanDevice(int a, Communication c) : base(a, c) { } }
 }

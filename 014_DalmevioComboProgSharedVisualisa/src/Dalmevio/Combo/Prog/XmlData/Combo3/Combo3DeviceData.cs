@@ -26,7 +26,7 @@ namespace Dalmevio.Combo.Prog.XmlData.Combo3
             data = null;
             try
             {
-                XElement root = XElement.Parse(xml);
+                XElement root = XDocument.Parse(xml).Root;
                 if (root.Name.LocalName != RootXmlTagName)
                     return false;
                 data = new Combo3DeviceData();
@@ -144,11 +144,23 @@ namespace Dalmevio.Combo.Prog.XmlData.Combo3
         public byte LostFixes { get { return GetNumber<byte>(); } set { Set(value); } }
         public byte ComboFuelFlowType { get { return GetNumber<byte>(); } set { Set(value); } }
         public byte ExtendRecord { get { return GetNumber<byte>(); } set { Set(value); } }
-        public byte[] CardCfg { get { return GetBytes(); } set { Set(value); } }
+        /// <summary>The card reader's settings: CARD_CFG_SIZE bytes (zeros where the configuration has fewer).</summary>
+        public byte[] CardCfg
+        {
+            get
+            {
+                byte[] cfg = GetBytes();
+                Array.Resize(ref cfg, Math.Max(cfg.Length, CARD_CFG_SIZE));
+                return cfg;
+            }
+            set { Set(value); }
+        }
+
+        public const int CARD_CFG_SIZE = 14;
         public ComboTermDescriptor ComboTerm { get { return GetEnum<ComboTermDescriptor>(); } set { Set(value); } }
         public ComboRotateType ComboRotateType { get { return GetEnum<ComboRotateType>(); } set { Set(value); } }
         public ComboFuelDataSourceDescriptor ComboFuel1DataSource { get { return GetEnum<ComboFuelDataSourceDescriptor>(); } set { Set(value); } }
-        public ComboFuelDataSourceDescriptor ComboFuel2DataSource { get { return GetNumber<ComboFuelDataSourceDescriptor>(); } set { Set(value); } }
+        public ComboFuelDataSourceDescriptor ComboFuel2DataSource { get { return GetEnum<ComboFuelDataSourceDescriptor>(); } set { Set(value); } }
     }
 
     public class Combo3CommunicationData : DeviceData
@@ -260,7 +272,7 @@ namespace Dalmevio.Combo.Prog.XmlData.Combo3
         }
     }
 
-    public class Combo3CalibrationData : DeviceData
+    public class Combo3CalibrationData : CalibrationData
     {
         public int FuelCan1 { get { return GetNumber<int>(); } set { Set(value); } }
         public int FuelCan2 { get { return GetNumber<int>(); } set { Set(value); } }
@@ -293,13 +305,14 @@ namespace Dalmevio.Combo.Prog.XmlData.Combo3
         public bool HasValidVoltage { get { return Get("FuelADC1") != null; } }
     }
 
-    public class Combo3CanData : DeviceData
+    public class Combo3CanData : CanData
     {
         public int CanCarId { get { return GetNumber<int>(); } set { Set(value); } }
         public int FuelCan1 { get { return GetNumber<int>(); } set { Set(value); } }
         public bool ComboAnalogRotation { get { return GetBool(); } set { Set(value); } }
         public bool NeedSave { get { return GetBool(); } set { Set(value); } }
         public string CanXmlConfiguration { get { return GetString(); } set { Set(value); } }
+        public bool RotationFromCan { get { return GetBool(); } set { Set(value); } }
     }
 
     public enum AccelerationState { Off, Supervision, On, Forbidden }
@@ -390,15 +403,16 @@ namespace Dalmevio.Combo.Prog.XmlData.Combo3
         public bool InputSirenStable { get { return GetBool(); } set { Set(value); } }
         public bool InputTrailerStable { get { return GetBool(); } set { Set(value); } }
         public DiagnosticOutputState SetBuzzer { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetChannel1 { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetChannel2 { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetGreenLED { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetInnerLED { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetISRGreenLED { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetISRRedLED { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetRedLED { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
-        public DiagnosticOutputState SetStop { get { return GetNumber<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetChannel1 { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetChannel2 { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetGreenLED { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetInnerLED { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetISRGreenLED { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetISRRedLED { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetRedLED { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
+        public DiagnosticOutputState SetStop { get { return GetEnum<DiagnosticOutputState>(); } set { Set(value); } }
     }
 
-    public enum EdwType { H, L, None, Wave, Car }
+    /// <summary>EDW modes as the configuration spells them: impulses high or low, none, CAN (wave) impulses, a car's pattern.</summary>
+    public enum EdwType { H, L, None, CAN, CHL }
 }

@@ -38,5 +38,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
         public bool Tank1Enabled { get { return chb_tank1.Enabled; } set { chb_tank1.Enabled = value; } }
         public bool Tank2Enabled { get { return chb_tank2.Enabled; } set { chb_tank2.Enabled = value; } }
         public bool Tank12Enabled { get { return chb_tank12.Enabled; } set { chb_tank12.Enabled = value; } }
+
+        /// <summary>The question the dialog asks (its title).</summary>
+        public string Title { get { return Text; } set { Text = value; } }
     }
 }
