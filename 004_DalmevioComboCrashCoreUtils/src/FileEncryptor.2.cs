@@ -127,7 +127,7 @@ namespace Dalmevio.Combo.Prog.Utils
                 cs.Close();
                 file.Close();
 
-                return new MemoryStream(destInMemFile.GetBuffer());
+                return new MemoryStream(destInMemFile.ToArray());
 
             }
         }

@@ -2,15 +2,11 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Dalmevio.Combo.Prog.Data;
-using Dalmevio.Combo.Prog.Data.Messages;
-using Dalmevio.Combo.Prog.Shared.Communication;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Properties;
 using Dalmevio.Combo.Prog.Utils;
-using Dalmevio.Combo.Prog.XML.Properties;
 using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Combo.Prog.XmlData.ComboMini;
-using Dalmevio.Development.FileConverter.ObjectSerializer;
 using Dalmevio.Development.Translator;
 using log4net;
 

@@ -178,7 +178,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         }
                         else
                         {
-                            this.UpdateStatusStrip(status_strip, data.VersionData);
+                            this.UpdateStatusStrip(status_strip, data.VersionData.DeviceVersionData);
                         }
 
                         // The input, communication and configuration sections load in this order.
@@ -210,7 +210,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                             }
                             else
                             {
-                                this.UpdateStatusStrip(status_strip, data.VersionData);
+                                this.UpdateStatusStrip(status_strip, data.VersionData.DeviceVersionData);
                             }
 
                             this.readInputsSettings(data);
@@ -235,48 +235,48 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 return;
             }
 
-            (this.status_strip.Items["hardware"] as ToolStripStatusLabel).Text =
+            (this.status_strip.Items["hard"] as ToolStripStatusLabel).Text =
                 System.Convert.ToDecimal(((ComboMiniDevice)currentDevice).DeviceVersionData.GetHardwareVersion() / 100.0).
                 ToString("N2").Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator,
                 ".");
 
-            (this.status_strip.Items["software_type"] as ToolStripStatusLabel).Text =
+            (this.status_strip.Items["soft"] as ToolStripStatusLabel).Text =
                 System.Convert.ToDecimal(((ComboMiniDevice)currentDevice).DeviceVersionData.GetSoftwareType() / 100.0).
                 ToString("N2").Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator,
                 ".");
 
-            (this.status_strip.Items["software_number"] as ToolStripStatusLabel).Text =
+            (this.status_strip.Items["vsoft"] as ToolStripStatusLabel).Text =
                 System.Convert.ToDecimal(((ComboMiniDevice)currentDevice).DeviceVersionData.GetSoftwareVersion() / 100.0).
                 ToString("N2").Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator,
                 ".");
 
-            (this.status_strip.Items["bootloader_number"] as ToolStripStatusLabel).Text =
+            (this.status_strip.Items["loader"] as ToolStripStatusLabel).Text =
                 System.Convert.ToDecimal(((ComboMiniDevice)currentDevice).DeviceVersionData.GetLoaderVersion() / 10.0).
                 ToString("N1").Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator,
                 ".");
 
-            (this.status_strip.Items["relase_date"] as ToolStripStatusLabel).Text =
+            (this.status_strip.Items["date"] as ToolStripStatusLabel).Text =
                 System.Convert.ToString(((ComboMiniDevice)currentDevice).DeviceVersionData.GetRelaseDate()).Substring(0, 10);
 
-            (this.status_strip.Items["connected"] as ToolStripStatusLabel).Text = DbTranslator.Translate(
+            (this.status_strip.Items["connection"] as ToolStripStatusLabel).Text = DbTranslator.Translate(
                             ComboMessage.TXT_ID[ComboMessage.IDEnum.TXT_ID_CONNECTED]);
 
-            this.status_strip.Items["connected"].BackColor = System.Drawing.Color.LightGreen;
+            this.status_strip.Items["connection"].BackColor = System.Drawing.Color.LightGreen;
 
             // A zero serial number is shown in bold red so it stands out. Any other value is reset
             // to regular black, so a previous highlight does not persist.
             if (System.Convert.ToDecimal(((ComboMiniDevice)currentDevice).DeviceVersionData.GetSerialNumber()) == 0M)
             {
-                this.status_strip.Items["serial_number"].Font = new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Bold);
-                this.status_strip.Items["serial_number"].ForeColor = System.Drawing.Color.Red;
+                this.status_strip.Items["sn"].Font = new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Bold);
+                this.status_strip.Items["sn"].ForeColor = System.Drawing.Color.Red;
             }
             else
             {
-                this.status_strip.Items["serial_number"].Font = new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Regular);
-                this.status_strip.Items["serial_number"].ForeColor = System.Drawing.Color.Black;
+                this.status_strip.Items["sn"].Font = new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Regular);
+                this.status_strip.Items["sn"].ForeColor = System.Drawing.Color.Black;
             }
 
-            (this.status_strip.Items["serial_number"] as ToolStripStatusLabel).Text =
+            (this.status_strip.Items["sn"] as ToolStripStatusLabel).Text =
                System.Convert.ToDecimal(((ComboMiniDevice)currentDevice).DeviceVersionData.GetSerialNumber()).
                ToString("N0").Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "-");
         }
@@ -392,7 +392,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // Serwisant is checked first, so it wins if both roles apply. With neither role, these
             // controls keep their current state.
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Serwisant))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
             {
                 // With software type 400, the communication tab is removed for this role. The
                 // Contains check keeps repeated updates from removing it twice.
@@ -407,7 +407,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 this.cmb_servertype.Enabled = false;
                 this.saveIntoDeviceToolStripMenuItem.Visible = false;
             }
-            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Techniczny))
+            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
             {
                 // With software type 400, this role cannot edit the device password.
                 if (currentDevice != null && ((ComboMiniDevice)currentDevice).DeviceVersionData.GetSoftwareType() == 400)

@@ -36,7 +36,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             cmb_stacyjka.SelectedIndex = 0;
 
             var contextMenu = new ContextMenu();
-            contextMenu.MenuItems.Add(new MenuItem("На пульт ДУ", (s, e) => { FindTextInListboxToolStripMenuItem_Click(this.fileToolStripMenuItem, e); }));
+            contextMenu.MenuItems.Add(new MenuItem("На пульт ДУ", (s, e) => { btn_CmmdHistClear_Click(s, e); }));
 
             txb_commandHistory.ContextMenu = contextMenu;
             canExpanderControl.CanEdwControlMediator = null;
@@ -301,7 +301,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // The exception callback is cleared first so that a failure during shutdown does not
             // reach this closing form.
-            DeviceData.OnExceptionOccured = null;
+            XmlData.DeviceData.OnExceptionOccured = null;
             tmr_status.Stop();
 
             // After a save over TCP/IP the unit is reset so that the new APN settings take effect;
@@ -471,7 +471,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         {
                             ComboMiniDeviceData xdata = getCurrentDataFromForm();
 
-                            DeviceData.SaveToXmlFile(saveImageFileDialog.FileName, xdata);
+                            XmlData.DeviceData.SaveToXmlFile(saveImageFileDialog.FileName, xdata);
                             LoadingDataInfoForm.CloseForm();
 
                             EnableControls(tbc_properties, true);
@@ -603,15 +603,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     EnableControls(tbc_properties, false);
                     DeviceManager.instance().LogError(ex);
-                    if (state == State.CloseWindow)
+                    if (state == State.CLOSE_WINDOW)
                     {
-                        state = State.CloseWindow;
+                        state = State.CLOSE_WINDOW;
                         DeviceManager.instance().LogMessage("Прошивка разрушена. Работа с целевым устройством невозможна!");
                         this.Close();
                     }
                 }
                 // Any pending user request is cleared after opening a file.
-                UserDemandState = UserDemand.NOTHING;
+                UserDemandState = UserDemand.NONE;
             }
             
         }
@@ -743,8 +743,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         private void saveIntoDeviceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // A save request is queued only when no other request is pending.
-            if (this.UserDemandState == UserDemand.NOTHING)
-                this.UserDemandState = UserDemand.SAVE_CONFIGURATION;
+            if (this.UserDemandState == UserDemand.NONE)
+                this.UserDemandState = UserDemand.WRITE_FILE_INTO_DEVICE;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void tbc_properties_SelectedIndexChanged(object sender, EventArgs e)

@@ -90,7 +90,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 this.lbl_we2.Visible = this.chb_we2.Visible = this.chb_alarmwe2.Visible = chb_ti_we2.Visible = chb_odwrocwe2.Visible = false;
             }
 
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Diagnostyk))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.OPERATOR))
             {
                 // Software type 400 is the SIM unit (see IsSimDevice); a diagnostician may not
                 // edit its communication tab.
@@ -111,7 +111,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // On the first connection the settings are read and the controls stay disabled until
             // that read repopulates them; later calls re-enable them at once.
-            if (lastState == State.FirstDeviceConnect)
+            if (lastState == State.READ_DEVICE_SETTINGS)
             {
                 ReadDeviceSettings();
                 EnableControls(this.tbc_properties, false);
@@ -147,12 +147,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 EnableControls(tbc_properties, false);
                 DialogResult val = DialogResult.No;
 
-                // Blocks until the delegate has run through tryBeginInvoke, so val is read only
-                // after that write; val stays No if the delegate never runs, and the method
-                // returns early.
+                // Blocks until the file dialog has run on the UI thread, so val is read only
+                // after that write; without a chosen file the method returns early.
                 WaitHandle.WaitAll(new WaitHandle[] { tryBeginInvoke((Action)delegate
                     {
-                            val = DialogResult.OK;
+                            val = openImageFileDialog.ShowDialog(this);
 
                     }).AsyncWaitHandle });
 
@@ -198,12 +197,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     // After a successful write the settings are read back so the form shows what
                     // the device now holds.
-                    this.UserDemandState = UserDemand.SingleAction;
+                    this.UserDemandState = UserDemand.NONE;
                     ReadDeviceSettings();
                 }
                 else
                 {
-                    this.UserDemandState = UserDemand.None;
+                    this.UserDemandState = UserDemand.NONE;
                 }
 
                 // Runs on every path, including the early returns above, so the tab control is
@@ -221,7 +220,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 this.xmlDeviceData = data;
 
-                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Diagnostyk))
+                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.OPERATOR))
                 {
                     if (data.VersionData.SoftwareType == 400 && tbc_properties.TabPages.Contains(tbp_comm))
                     {
@@ -253,7 +252,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // Here the check uses the image's SoftwareType against 141, while SetDevice
                 // compares the hardware version; each path hides the same controls.
-                if (data.VersionData.SoftwareType != 141)
+                if (data.VersionData.HardwareVersion != 141)
                 {
                     //Zakładka ekspander can oraz wejścia analogowe2 nie występują dla plyty bez ekspandera can
                     this.canExpanderControl.Enabled = false;
@@ -293,9 +292,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // Assigns the state it already holds; the form closes so the user can reconnect
                 // the receiver.
-                if (this.state == State.ReceiverConnect)
+                if (this.state == State.REMOTE)
                 {
-                    this.state = State.ReceiverConnect;
+                    this.state = State.REMOTE;
                     DeviceManager.instance().LogMessage("Podłącz odbiornik.");
                     this.Close();
                 }
@@ -303,7 +302,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // Reached on both success and failure, so the demand is always cleared and the form
             // shown.
-            this.UserDemandState = UserDemand.None;
+            this.UserDemandState = UserDemand.NONE;
             this.Visible = true;
         }
 
@@ -323,7 +322,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             try
             {
-                this.xmlDeviceData = (ComboMiniDeviceData)currentDevice.GetDeviceDataFromXml();
+                this.xmlDeviceData = (ComboMiniDeviceData)((ComboMiniDevice)currentDevice).GetDeviceDataFromXml();
                 this.UpdateControls((ComboMiniDeviceData)xmlDeviceData);
 
                 ValidateControls();
@@ -340,15 +339,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 EnableControls(this.tbc_properties, false);
                 DeviceManager.instance().LogError(exc);
 
-                if (this.state == State.ReceiverConnect)
+                if (this.state == State.REMOTE)
                 {
-                    this.state = State.ReceiverConnect;
+                    this.state = State.REMOTE;
                     DeviceManager.instance().LogMessage("Odczyt bieżących wartości nie powyodł się. \r\nPodłącz odbiornik.");
                     this.Close();
                 }
             }
 
-            this.UserDemandState = UserDemand.None;
+            this.UserDemandState = UserDemand.NONE;
             // Always returns null; the data is stored in xmlDeviceData instead of being returned.
             return null;
         }
@@ -380,22 +379,22 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             IAsyncResult res = null;
             try
             {
-                this.xmlDeviceData = (ComboMiniDeviceData)currentDevice.GetDeviceDataFromXml();
+                this.xmlDeviceData = (ComboMiniDeviceData)((ComboMiniDevice)currentDevice).GetDeviceDataFromXml();
 
-                // Waits for the UI-thread delegate before updating controls; the database save is
-                // queued with BeginInvoke, so it runs after this method returns.
+                // Waits for the UI-thread delegate, then queues the write (save_Click, over the
+                // configuration just read) before the controls are refreshed from it.
                 res = tryBeginInvoke((Action)delegate
                 {
                     dataSaved = true;
                 });
 
                 WaitHandle.WaitAll(new WaitHandle[] { res.AsyncWaitHandle });
-                this.UpdateControls((ComboMiniDeviceData)xmlDeviceData);
-                EnableControls(this.tbc_properties, true);
                 this.BeginInvoke(new EventHandler(delegate(Object o, EventArgs a)
                 {
-                    this.SaveSettingsToDb();
+                    this.save_Click(o, a);
                 }), new Object[2]);
+                this.UpdateControls((ComboMiniDeviceData)xmlDeviceData);
+                EnableControls(this.tbc_properties, true);
 
 
             }
@@ -405,7 +404,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 DeviceManager.instance().LogError(exc);
             }
 
-            this.UserDemandState = UserDemand.None;
+            this.UserDemandState = UserDemand.NONE;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -544,18 +543,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // the state moves to Error once and device detection starts.
             if (!currentDevice.Connected)
             {
-                if (this.state == State.ReceiverConnect)
+                if (this.state == State.REMOTE)
                 {
                     DeviceManager.instance().LogMessage("Podłącz odbiornik ponownie.");
                     this.Close();
                 }
-                else if (this.state != State.Error)
+                else if (this.state != State.DISCONNECTED)
                 {
                     // lastState keeps the state before the error, which SetDevice uses later.
                     this.lastState = this.state;
-                    this.state = State.Error;
-                    this.status_strip.Items["lbl_deviceStatus"].Text = DbTranslator.Translate("Nie odnaleziono sprzętu.", null, null);
-                    this.status_strip.Items["pbr_statusbar"].BackColor = Color.Red;
+                    this.state = State.DISCONNECTED;
+                    this.status_strip.Items["connection"].Text = DbTranslator.Translate("Nie odnaleziono sprzętu.", null, null);
+                    this.status_strip.Items["connection"].BackColor = Color.Red;
                     EnableControls(this.tbc_properties, false);
 
                     LoadingDataInfoForm.CloseForm();
@@ -567,27 +566,27 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // Polling mode is picked only when no user action is pending: remote 3000 ms, GPS tab
             // 600 ms, others 2000 ms.
-            if (this.UserDemandState == UserDemand.None)
+            if (this.UserDemandState == UserDemand.NONE)
             {
                 if (currentDevice != null && currentDevice.Communication is TCPIPComunication)
                 {
-                    this.state = State.ReceiverConnect;
+                    this.state = State.REMOTE;
                     tmr_status.Interval = 3000;
                 }
                 else if ((object)tbc_properties.SelectedTab == tbp_statusgps)
                 {
                     tmr_status.Interval = 600;
-                    this.state = State.GpsGSMstatus;
+                    this.state = State.GPS_GSM;
                 }
                 else if ((object)tbc_properties.SelectedTab == tbp_customCommand)
                 {
                     tmr_status.Interval = 2000;
-                    this.state = State.MiniCustomCommand;
+                    this.state = State.CUSTOM_COMMAND;
                 }
                 else
                 {
                     tmr_status.Interval = 2000;
-                    this.state = State.Status;
+                    this.state = State.NONE;
                 }
             }
 
@@ -610,33 +609,33 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     if (currentDevice == null)
                         return false;
-                    if (this.state == State.MiniCanStatus)
+                    if (this.state == State.CAN_STATUS)
                     {
-                        ret = currentDevice.GetXmlCanStatus();
+                        ret = ((ComboMiniDevice)currentDevice).GetXmlCanStatus();
                         return true;
                     }
-                    else if (this.state == State.GpsGSMstatus)
+                    else if (this.state == State.GPS_GSM)
                     {
-                        ret = currentDevice.GetXmlGpsGsmStatus();
+                        ret = ((ComboMiniDevice)currentDevice).GetXmlGpsGsmStatus();
                         return true;
                     }
-                    else if (this.state == State.MiniAccControlStatus)
+                    else if (this.state == State.SUPERTILT)
                     {
-                        ret = currentDevice.GetXmlAccelerationStatus();
+                        ret = ((ComboMiniDevice)currentDevice).GetXmlAccelerationStatus();
                         return true;
                     }
-                    else if (this.state == State.ReceiverConnect)
+                    else if (this.state == State.REMOTE)
                     {
                         // These states need no query result; they return true with null.
                         ret = null;
                         return true;
                     }
-                    else if (this.state == State.MiniDeviceStatus)
+                    else if (this.state == State.NONE)
                     {
-                        ret = currentDevice.GetXmlDeviceStatus();
+                        ret = ((ComboMiniDevice)currentDevice).GetXmlDeviceStatus();
                         return true;
                     }
-                    else if (state == State.MiniCustomCommand)
+                    else if (state == State.CUSTOM_COMMAND)
                     {
                         ret = null;
                         return true;

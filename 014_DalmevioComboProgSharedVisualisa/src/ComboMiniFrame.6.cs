@@ -3,14 +3,11 @@ using System.ComponentModel;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Dalmevio.Combo.Prog.Shared.Control;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.Prop;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Combo.Prog.XmlData.ComboMini;
-using Dalmevio.Combo.SerialPortReseter;
 using Dalmevio.Development.Translator;
 using log4net;
 
@@ -32,22 +29,22 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             lock (this)
             {
                 ret = null;
-                if (UserDemandState == UserDemand.ReadXml)
+                if (UserDemandState == UserDemand.READ_DEVICE)
                 {
                     ret = ReadAsyncDeviceSettings();
                     return true;
                 }
-                else if (UserDemandState == UserDemand.SaveXml)
+                else if (UserDemandState == UserDemand.SAVE_DEVICE)
                 {
                     SaveAsyncDeviceSettings();
                     return true;
                 }
-                else if (UserDemandState == UserDemand.WriteXmlFileIntoDevice)
+                else if (UserDemandState == UserDemand.WRITE_FILE_INTO_DEVICE)
                 {
                     WriteXmlFileIntoDevice(tbc_properties);
                     return true;
                 }
-                else if (UserDemandState == UserDemand.EnableTilt)
+                else if (UserDemandState == UserDemand.ENABLE_TILT)
                 {
                     try
                     {
@@ -62,7 +59,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     }
                     // Only this branch clears UserDemandState here; the other branches leave
                     // resetting it to their own methods.
-                    UserDemandState = UserDemand.None;
+                    UserDemandState = UserDemand.NONE;
                     return true;
                 }
                 // false tells the caller no demand was handled, so it can go on with its regular
@@ -90,7 +87,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     // GPS and GSM panels are filled only after the form has reached the Loaded
                     // state; updates arriving earlier are dropped.
-                    if (state==State.Loaded)
+                    if (state==State.GPS_GSM)
                     {
                         ComboMiniDeviceData deviceData = data as ComboMiniDeviceData;
 
@@ -113,7 +110,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     // Runs even when data is missing or of another type, so the refresh indicator
                     // always shows and the loading form closes once no user demand is pending.
                     refreshPresenter.Show(2000);
-                    if (userDemand == UserDemand.None)
+                    if (userDemand == UserDemand.NONE)
                         LoadingDataInfoForm.CloseForm();
                 }
             } 
@@ -276,33 +273,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 DeviceManager.instance().LogMessage(DbTranslator.Translate("mainform_protocol_busy"));
         }
         #endregion //------------- Command processing
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void addCommandHistoryLine(String xml)
-        {
-            BeginInvoke(new EventHandler(delegate
-            {
-                // Keeps the history under 256 lines by deleting the first line each pass;
-                // GetFirstCharIndexFromLine(1) returns 0 or less when there is no second line,
-                // which stops the loop.
-                while (tb_commandHistory.Lines.Length >= 256)
-                {
-                    int firstCharIndx = tb_commandHistory.GetFirstCharIndexFromLine(1);
-                    if (firstCharIndx <= 0)
-                        break;
-                    tb_commandHistory.Select(0, firstCharIndx);
-                    tb_commandHistory.SelectedText = String.Empty;
-                }
-                Boolean selected = tb_commandHistory.Focused;
-                tb_commandHistory.AppendText(xml);
-                // Moves the caret to the end only when the box has focus, so the newly appended
-                // text stays in view for the user.
-                if (selected)
-                    tb_commandHistory.Select(tb_commandHistory.Text.Length, 0);
-            }
-            ), new object[2]);
-
-        }
 
         #region // Modify textboxes
         [MethodImpl(MethodImplOptions.NoInlining)]

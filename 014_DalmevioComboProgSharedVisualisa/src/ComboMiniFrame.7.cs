@@ -3,9 +3,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using Dalmevio.Combo.Prog.Data.Types;
-    using Dalmevio.Combo.Prog.SharedXml;
-    using Dalmevio.Combo.Prog.Utils.Exception;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 

@@ -5,13 +5,10 @@ using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.View;
 using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Combo.Prog.XmlData.ComboMini;
 using Dalmevio.Development.Translator;
 using Dalmevio.Combo.Prog.Utils;
-using Dalmevio.Combo.Prog.Shared.Logs;
-using Dalmevio.Combo.Prog.Shared.CAN;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
@@ -79,7 +76,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 LoadingDataInfoForm.CloseForm();
             }
             // The demand state is reset on every path, including after a logged failure.
-            UserDemandState = UserDemand.None;
+            UserDemandState = UserDemand.NONE;
         }
 
         /// <summary>
@@ -93,7 +90,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // The root tag is added only when the command lacks it, so both a bare command and a
             // fully wrapped one can be sent. The check ignores case and surrounding spaces in the
             // opening tag.
-            string cmdWithXmlTags = !commandToSend.ToLower().Contains(DeviceData.GetOpenXmlTag(ComboMiniDeviceData.RootXmlTagName).ToLower().Trim()) ? (DeviceData.GetOpenXmlTag(ComboMiniDeviceData.RootXmlTagName) + commandToSend + DeviceData.GetCloseXmlTag(ComboMiniDeviceData.RootXmlTagName)) : commandToSend;
+            string cmdWithXmlTags = !commandToSend.ToLower().Contains(XmlData.DeviceData.GetOpenXmlTag(ComboMiniDeviceData.RootXmlTagName).ToLower().Trim()) ? (XmlData.DeviceData.GetOpenXmlTag(ComboMiniDeviceData.RootXmlTagName) + commandToSend + XmlData.DeviceData.GetCloseXmlTag(ComboMiniDeviceData.RootXmlTagName)) : commandToSend;
             // send command
             try
             {
@@ -152,7 +149,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // Communication settings are allowed only for tester
                 if (tbc_properties.TabPages.Contains(tbp_comm))
                 {
-                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Tester)
+                    if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician)
                     || currentDevice == null // If no device found go on with data validation
                     || ((ComboMiniDevice)currentDevice).DeviceVersionData.GetSoftwareType() == 200) // Or device found is a bootloader and go on with validation.
                     {
@@ -394,7 +391,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 EnableControls(tbc_properties, false);
             }
             // The demand state is reset on every path, including after a logged failure.
-            UserDemandState = UserDemand.None;
+            UserDemandState = UserDemand.NONE;
         }
 
         #endregion

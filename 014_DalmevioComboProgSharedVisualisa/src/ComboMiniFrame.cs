@@ -226,7 +226,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         // removes it, so each new frame adds another handler and a device data error is then
         // logged once per frame ever built. The handler asks DeviceManager.instance() directly
         // instead of reading this form's fields.
-        DeviceData.OnExceptionOccured += delegate( Exception e )
+        XmlData.DeviceData.OnExceptionOccured += delegate( Exception e )
         {
           DeviceManager.instance().LogMessage( e.Message );
         };

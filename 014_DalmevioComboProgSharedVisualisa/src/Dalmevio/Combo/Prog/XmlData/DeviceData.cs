@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Text;
 using System.Xml.Linq;
+using Dalmevio.Combo.Prog.Utils;
 
 namespace Dalmevio.Combo.Prog.XmlData
 {
@@ -262,6 +265,49 @@ namespace Dalmevio.Combo.Prog.XmlData
             T data = new T();
             data.element = XElement.Parse(xml);
             return data;
+        }
+
+        public static string GetOpenXmlTag(string tag)
+        {
+            return "<" + tag + ">";
+        }
+
+        public static string GetCloseXmlTag(string tag)
+        {
+            return "</" + tag + ">";
+        }
+
+        /// <summary>Saves the configuration: plain XML in a ".xml" file, else encrypted (FileEncryptor).</summary>
+        public static void SaveToXmlFile(string fileName, DeviceData data)
+        {
+            if (Path.GetExtension(fileName).ToLower() == ".xml")
+                File.WriteAllText(fileName, data.ConfigXml);
+            else
+                FileEncryptor.fileEncrypt(new MemoryStream(Encoding.UTF8.GetBytes(data.ConfigXml)), fileName);
+        }
+
+        /// <summary>
+        /// The configuration in a file of an XML-configured device (plain in a ".xml" file, else
+        /// encrypted), or null when the file holds none.
+        /// </summary>
+        public static DeviceData OpenFile(string fileName)
+        {
+            try
+            {
+                string xml;
+                if (Path.GetExtension(fileName).ToLower() == ".xml")
+                    xml = File.ReadAllText(fileName);
+                else
+                    using (StreamReader reader = new StreamReader(FileEncryptor.fileDecryptToStream(fileName)))
+                        xml = reader.ReadToEnd().TrimEnd('\0');
+                ComboMini.ComboMiniDeviceData mini;
+                if (ComboMini.ComboMiniDeviceData.TryParse(xml, out mini))
+                    return mini;
+            }
+            catch (Exception)
+            {
+            }
+            return null;
         }
     }
 }

@@ -22,15 +22,6 @@ namespace Dalmevio.Combo.Prog.XmlData.ComboCan
     }
 }
 
-namespace Dalmevio.Combo.Prog.XmlData.ComboMini
-{
-    /// <summary>XML configuration of a ComboMini device (its window comes in under its own issue).</summary>
-    [Serializable]
-    public class ComboMiniDeviceData
-    {
-    }
-}
-
 namespace Dalmevio.Combo.Prog.XmlData.ComboISRMotor
 {
     /// <summary>XML configuration of a ComboISRMotor device (its window comes in under its own issue).</summary>

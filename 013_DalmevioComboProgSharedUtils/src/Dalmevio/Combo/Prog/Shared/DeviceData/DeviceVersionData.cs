@@ -74,5 +74,12 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
 
         /// <summary>Version x100 of the CAN translator the device carries, null when none is known.</summary>
         public int? CanTranslatorVersion { get; set; }
-}
+
+        /// <summary>"hardware;software type;software version;loader;yyyy-MM-dd;serial", as the XML configurations keep it.</summary>
+        public string ToParsableString()
+        {
+            return string.Join(";", HardwareVersion, SoftwareType, SoftwareVersion, LoaderVersion,
+                RelaseDate.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture), SerialNumber);
+        }
+    }
 }

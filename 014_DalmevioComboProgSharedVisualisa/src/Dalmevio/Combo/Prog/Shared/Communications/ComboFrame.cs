@@ -48,6 +48,16 @@ namespace Dalmevio.Combo.Prog.Shared.Communications
         public const byte STATUS_GPS_GSM = 2;
         public const byte STATUS_SUPER_TILT = 3;
 
+        // COMBO MINI and COMBO CAN keep their configuration as XML text in memory from address 0,
+        // ended by a zero byte. XML_COMMAND text -> the device's answer text; XML_RESET -> 1 (the
+        // device restarts with its configuration); STATUS kinds 20-23 -> kind, the status as XML text.
+        public const byte XML_COMMAND = 0x30;
+        public const byte XML_RESET = 0x31;
+        public const byte STATUS_XML_GPS_GSM = 20;
+        public const byte STATUS_XML_CAN = 21;
+        public const byte STATUS_XML_ACCELERATION = 22;
+        public const byte STATUS_XML_DEVICE = 23;
+
         /// <summary>Largest data part of a READ, WRITE or FIRMWARE_BLOCK.</summary>
         public const int BLOCK_SIZE = 128;
 

@@ -44,5 +44,11 @@ namespace Dalmevio.Combo.Prog.Shared.Configuration
             UserRoleType current;
             return Enum.TryParse(Settings.Instance.UserRole, false, out current) && current == role;
         }
+
+        /// <summary>The producer's role (Advanced): it edits the communication settings of SIM devices too.</summary>
+        public static bool IsProducer
+        {
+            get { return CheckUserRole(UserRoleType.Advanced); }
+        }
     }
 }

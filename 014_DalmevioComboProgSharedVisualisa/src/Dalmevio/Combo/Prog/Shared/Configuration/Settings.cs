@@ -65,5 +65,13 @@ namespace Dalmevio.Combo.Prog.Shared.Configuration
                 new XmlSerializer(typeof(Settings)).Serialize(fs, this);
             }
         }
+        /// <summary>After a COMBO MINI/CAN write over a serial link the configuration is read back and compared.</summary>
+        public bool CheckCombo3ConfigurationAfterSave = true;
+
+        /// <summary>Folder of the configuration dumps the XML-configured windows write (with a closing separator).</summary>
+        public static string AppXmlDataDirectory
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "XmlData") + Path.DirectorySeparatorChar; }
+        }
     }
 }

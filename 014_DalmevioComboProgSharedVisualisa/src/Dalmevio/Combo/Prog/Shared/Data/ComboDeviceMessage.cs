@@ -47,5 +47,23 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string ShortSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo"; } }
             public string ErrorPort { get { return T("Niepoprawny port (1-65535)."); } }
         public string ErrorPrefix { get { return T("Niepoprawny prefiks."); } }
+
+        // Messages and filters of the XML-configured windows: ".crc" files are encrypted, ".xml" plain.
+        public string OutOfBoundsException { get { return T("Wartość spoza zakresu pola."); } }
+        public string CountryMMC { get { return T("Kod kraju (MCC) musi mieć 3 cyfry."); } }
+        public string RoamingTime { get { return T("Czas w roamingu musi wynosić 0 lub co najmniej 10."); } }
+        public string Verification { get { return T("Weryfikacja zapisu..."); } }
+        public string SaveFileSuccessfully { get { return T("Zapis pliku"); } }
+        public string SaveFileSuccessfullyMessage { get { return T("Plik został zapisany."); } }
+        public string OpenNonExistingFile { get { return T("Nieobsługiwany rodzaj pliku."); } }
+        public string ErrorOpenFile { get { return T("Nie można otworzyć pliku."); } }
+        public string ErrorOpenFileData { get { return T("Plik nie zawiera wersji urządzenia."); } }
+        public string SuccessfullyOpenHeader { get { return T("Otwarcie pliku"); } }
+        public string SuccessfullyOpenData { get { return T("Plik został otwarty."); } }
+        public string SuccessfullyOpenErrorHeader { get { return T("Błąd pliku"); } }
+        public string XmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.crc|" + T("Pliki XML") + "|*.xml"; } }
+        public string XmlSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.crc|" + T("Plik XML") + "|*.xml"; } }
+        public string ShortXmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.crc"; } }
+        public string ShortXmlSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.crc"; } }
     }
 }

@@ -303,7 +303,7 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceDetecting
             try
             {
                 FileSerializer ser = new FileSerializer();
-                object deviceobj = ser.Deserialize(fileName);
+                object deviceobj = (object)Dalmevio.Combo.Prog.XmlData.DeviceData.OpenFile(fileName) ?? ser.Deserialize(fileName);
                 DeviceImageData chartdata = new DeviceImageData();
                 IDeviceForm form = null;
                 if (deviceobj is DeviceChartData)

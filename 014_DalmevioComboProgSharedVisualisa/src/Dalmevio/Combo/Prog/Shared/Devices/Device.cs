@@ -301,5 +301,8 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
             }
             return null;
         }
+
+        /// <summary>XML tags the device takes (an XML-configured device); null when it names none.</summary>
+        public List<string> AllowedXmlTags { get; protected set; }
     }
 }

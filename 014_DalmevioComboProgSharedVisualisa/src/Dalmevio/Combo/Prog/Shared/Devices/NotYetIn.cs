@@ -16,7 +16,6 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
     public class Combo26Device : Device { public Combo26Device(int a, Communication c) : base(a, c) { } }
     public class Combo26LTDevice : Device { public Combo26LTDevice(int a, Communication c) : base(a, c) { } }
     public class Combo3Device : Device { public Combo3Device(int a, Communication c) : base(a, c) { } }
-    public class ComboMiniDevice : Device { public ComboMiniDevice(int a, Communication c) : base(a, c) { } }
     public class ComboSTSIMDevice : Device { public ComboSTSIMDevice(int a, Communication c) : base(a, c) { } }
     public class ComboSTSIM151Device : Device { public ComboSTSIM151Device(int a, Communication c) : base(a, c) { } }
     public class ComboCanDevice : Device { public ComboCanDevice(int a, Communication c) : base(a, c) { } }

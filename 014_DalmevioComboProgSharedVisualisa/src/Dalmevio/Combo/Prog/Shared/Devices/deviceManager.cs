@@ -1120,5 +1120,17 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
 		protected delegate DeviceData.DeviceData SetDataDelegateHandler(DeviceData.DeviceData data);
 
 		protected delegate void UpdateDelegateHandler();
+
+		/// <summary>The device of the open window.</summary>
+		public Device getSelectedDevice()
+		{
+			return CurrentDevice;
+		}
+
+		/// <summary>After a command sent from a window. The windows' own status timers show the
+		/// device's state, so there is nothing more to refresh.</summary>
+		public void UpdateStatus()
+		{
+		}
 	}
 }

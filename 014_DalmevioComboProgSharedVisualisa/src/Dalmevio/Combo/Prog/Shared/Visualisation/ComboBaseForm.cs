@@ -38,7 +38,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             GPS_GSM,
             SUPERTILT,
             Calibration,
-            READ_DEVICE_SETTINGS
+            READ_DEVICE_SETTINGS,
+            CAN_STATUS,
+            CUSTOM_COMMAND,
+            CLOSE_WINDOW
         }
 
         /// <summary>The user's pending request, run by the worker before any poll.</summary>
@@ -399,6 +402,45 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         protected void currentDevice_IODataEvent(object sender, double progress, string operation)
         {
             LoadingDataInfoForm.SetProgress(progress, operation);
+        }
+        #endregion
+
+        #region XML-configured windows
+        /// <summary>The configuration of an XML-configured device, as read from it or opened.</summary>
+        protected XmlData.DeviceData xmlDeviceData;
+
+        /// <summary>Enables the pages of the window's tab control (the XML-configured windows override it).</summary>
+        protected virtual void EnableControls(TabControl tbc, bool enable)
+        {
+            EnableControls((Control)tbc, enable);
+        }
+
+        /// <summary>Sets the value, kept inside the control's range; the message, if given, tells of a value outside it.</summary>
+        protected void trySetNumericUpDownValue(NumericUpDown nud, decimal value, string message)
+        {
+            if ((value < nud.Minimum || value > nud.Maximum) && message != null)
+                DeviceManager.instance().LogMessage(message);
+            nud.Value = Math.Min(nud.Maximum, Math.Max(nud.Minimum, value));
+        }
+
+        /// <summary>The status strip of a configuration opened from a file, with the versions it was read with.</summary>
+        protected void UpdateStatusStrip(StatusStrip strip, DeviceVersionData version)
+        {
+            DeviceData.DeviceData data = new DeviceData.DeviceData();
+            data.DeviceVersionData = version;
+            UpdateStatusStrip(strip, data);
+        }
+
+        protected IAsyncResult tryBeginInvoke(Action command)
+        {
+            return tryBeginInvoke((Delegate)command);
+        }
+
+        /// <summary>Tells which tags of the configuration the device does not take.</summary>
+        protected void showNotSupportedXmlTagsInfo(List<string> tags)
+        {
+            if (tags.Count > 0)
+                DeviceManager.instance().LogMessage(DbTranslator.Translate("Urządzenie nie obsługuje znaczników XML:") + " " + string.Join(", ", tags));
         }
         #endregion
     }

@@ -36,7 +36,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         public void InitGPS(object data)
         {
             DeviceData.DeviceData d = data as DeviceData.DeviceData;
-            GpsStatusData gps = d == null ? null : d.GpsStatus;
+            XmlData.ComboMini.ComboMiniDeviceData mini = data as XmlData.ComboMini.ComboMiniDeviceData;
+            GpsStatusData gps = d != null ? d.GpsStatus : mini != null ? mini.GpsStatus : null;
             if (gps == null)
             {
                 return;
@@ -65,7 +66,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         public void InitGSM(object data)
         {
             DeviceData.DeviceData d = data as DeviceData.DeviceData;
-            GsmStatusData gsm = d == null ? null : d.GsmStatus;
+            XmlData.ComboMini.ComboMiniDeviceData mini = data as XmlData.ComboMini.ComboMiniDeviceData;
+            GsmStatusData gsm = d != null ? d.GsmStatus : mini != null ? mini.GsmStatus : null;
             if (gsm == null)
             {
                 return;

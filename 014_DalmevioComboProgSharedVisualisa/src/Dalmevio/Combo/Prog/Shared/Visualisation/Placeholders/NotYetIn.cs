@@ -22,10 +22,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     {
         public void OpenImage(Dalmevio.Combo.Prog.XmlData.Combo3.Combo3DeviceData data) { throw new NotSupportedException("Combo3Frame is not yet in"); }
     }
-    public partial class ComboMiniFrame : ComboBaseForm
-    {
-        public void OpenImage(Dalmevio.Combo.Prog.XmlData.ComboMini.ComboMiniDeviceData data) { throw new NotSupportedException("ComboMiniFrame is not yet in"); }
-    }
     public partial class ComboCanFrame : ComboBaseForm
     {
         public void OpenImage(Dalmevio.Combo.Prog.XmlData.ComboCan.ComboCanDeviceData data) { throw new NotSupportedException("ComboCanFrame is not yet in"); }

@@ -1,0 +1,238 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Dalmevio.Combo.Prog.Shared.Devices;
+using Dalmevio.Combo.Prog.Shared.Visualisation;
+using Dalmevio.Combo.Prog.XmlData.ComboMini;
+using Xunit;
+
+namespace Dalmevio.Tests.ComboProg
+{
+    /// <summary>
+    /// The XML-configured windows ComboMiniFrame and ComboCanFrame on the stand-in device over
+    /// TCP/IP (their configuration is XML text in the device's memory): read, write and read back,
+    /// files, commands, and the rules the windows check.
+    /// </summary>
+    [Collection("ComboProg UI")]
+    public class UiComboCanMiniTests
+    {
+        public UiComboCanMiniTests()
+        {
+            Ui.Start();
+            Ui.Reset();
+        }
+
+        private static T Opened<T>() where T : ComboBaseForm
+        {
+            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is T
+                && ((Form)DeviceManager.instance().CurrentWindow).Visible, 40000), typeof(T).Name + " not opened");
+            T window = (T)DeviceManager.instance().CurrentWindow;
+            Idle(window);
+            return window;
+        }
+
+        /// <summary>Waits until the configuration is read and no request is pending.</summary>
+        private static void Idle(ComboBaseForm w)
+        {
+            Assert.True(Ui.WaitFor(() => Ui.Field<object>(w, "xmlDeviceData") != null
+                && Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand") == ComboBaseForm.UserDemand.NONE
+                && !Ui.Field<System.ComponentModel.BackgroundWorker>(w, "backgroundWorker").IsBusy
+                && !Application.OpenForms.OfType<Form>().Any(f => f.Modal), 40000), "the window's request did not finish");
+        }
+
+        private static T C<T>(Form w, string name)
+        {
+            return Ui.Field<T>(w, name);
+        }
+
+        private static void Request(Form w, string handler)
+        {
+            Ui.Post(() => Ui.Click(w, handler));
+            System.Threading.Thread.Sleep(500);
+            Idle((ComboBaseForm)w);
+        }
+
+        [Fact]
+        public void ComboMiniAWrittenConfigurationComesBackOnTheNextRead()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 140 --sw 200"))
+            {
+                ComboMiniFrame w = Opened<ComboMiniFrame>();
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "txb_apn_name").Text = "internet.mini";
+                    C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
+                    C<NumericUpDown>(w, "nud_gps_sleep").Value = 5;
+                    C<CheckBox>(w, "comboFindFix").Checked = true;
+                    C<CheckBox>(w, "chb_ti_webateria").Checked = true;
+                    C<ComboBox>(w, "cmbSirenTime").SelectedIndex = 12;
+                });
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(device.WaitFor("write 0 128"), "nothing written");
+                Assert.NotNull(Ui.WaitForMessage(m => m == "457778", 5000));
+
+                Ui.Do(() =>
+                {
+                    C<NumericUpDown>(w, "nud_gps_sleep").Value = 0;
+                    C<CheckBox>(w, "comboFindFix").Checked = false;
+                    C<CheckBox>(w, "chb_ti_webateria").Checked = false;
+                });
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => C<NumericUpDown>(w, "nud_gps_sleep").Value == 5), "not read back");
+                Ui.Do(() =>
+                {
+                    Assert.True(C<CheckBox>(w, "comboFindFix").Checked);
+                    Assert.True(C<CheckBox>(w, "chb_ti_webateria").Checked);
+                    Assert.Equal(12, C<ComboBox>(w, "cmbSirenTime").SelectedIndex);
+                    // Over TCP/IP (a remote device) the communication settings are not written.
+                    Assert.Equal("", C<TextBox>(w, "txb_apn_name").Text);
+                });
+                UiDetectTests.CloseAndStop(w);
+                // A window that wrote over TCP/IP restarts the device with its new settings.
+                Assert.True(device.WaitFor("reset"));
+            }
+        }
+
+        [Fact]
+        public void ComboMiniFilesSaveOpenWithAndWithoutADeviceAndWriteIntoIt()
+        {
+            string saved = Path.Combine(Ui.Dir, "mini-saved.xml");
+            string encrypted = Path.Combine(Ui.Dir, "mini-saved.crc");
+            string read = Path.Combine(Ui.Dir, "mini-read.xml");
+            string broken = Path.Combine(Ui.Dir, "mini-broken.xml");
+            foreach (string f in new[] { saved, encrypted, read })
+                if (File.Exists(f)) { File.SetAttributes(f, FileAttributes.Normal); File.Delete(f); }
+            File.WriteAllText(broken, "<ComboMini><Config>");
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 141 --sw 200"))
+            {
+                ComboMiniFrame w = Opened<ComboMiniFrame>();
+                // File > Save as, plain XML and encrypted.
+                Ui.Do(() =>
+                {
+                    C<NumericUpDown>(w, "nud_engine12V").Value = 13.2m;
+                    C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
+                });
+                foreach (string path in new[] { saved, encrypted })
+                {
+                    Ui.NextFile = path;
+                    Ui.Post(() => Ui.Click(w, "zapiszJakoToolStripMenuItem_Click"));
+                    Assert.True(Ui.WaitFor(() => File.Exists(path) && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "not saved: " + path);
+                }
+                Assert.Contains("<EngineLevel12V>1320</EngineLevel12V>", File.ReadAllText(saved));
+
+                // Device > Read and save to file: the device's own (blank) configuration.
+                Ui.NextFile = read;
+                Ui.Post(() => Ui.Click(w, "odczytajIZapiszDoPlikuToolStripMenuItem_Click_1"));
+                Assert.True(Ui.WaitFor(() => File.Exists(read) && new FileInfo(read).Length == 0), "read configuration not saved");
+
+                // File > Save into device: the saved file goes to the device and is read back.
+                Ui.NextFile = saved;
+                Ui.Post(() => Ui.Click(w, "saveIntoDeviceToolStripMenuItem_Click"));
+                Assert.True(device.WaitFor("write 0 128", 20000), "file not written into the device");
+                Idle(w);
+                Ui.Do(() => C<NumericUpDown>(w, "nud_engine12V").Value = 0);
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => C<NumericUpDown>(w, "nud_engine12V").Value == 13.2m), "written file not read back");
+
+                // File > Open: the encrypted file into the window of a device.
+                Ui.Do(() => C<NumericUpDown>(w, "nud_engine12V").Value = 0);
+                Ui.NextFile = encrypted;
+                Ui.Post(() => Ui.Click(w, "otwórzToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => C<NumericUpDown>(w, "nud_engine12V").Value == 13.2m), "encrypted file not opened");
+                Assert.NotNull(Ui.WaitForMessage(m => m == "Plik został otwarty."));
+                Assert.True(Ui.WaitFor(() => !Application.OpenForms.OfType<Form>().Any(f => f.Modal)));
+                Ui.NextFile = null;
+                UiDetectTests.CloseAndStop(w);
+            }
+
+            // Main window, file tab: the saved file opens the window without a device.
+            Ui.NextFile = saved;
+            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
+            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is ComboMiniFrame
+                && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "file did not open the window");
+            ComboMiniFrame file = (ComboMiniFrame)DeviceManager.instance().CurrentWindow;
+            Ui.Do(() =>
+            {
+                Assert.Equal(13.2m, C<NumericUpDown>(file, "nud_engine12V").Value);
+                Assert.False(C<ToolStripMenuItem>(file, "adzenieToolStripMenuItem").Visible);
+            });
+            // A malformed file is refused with the parser's message.
+            Ui.ClearMessages();
+            Ui.NextFile = broken;
+            Ui.Post(() => Ui.Click(file, "otwórzToolStripMenuItem_Click"));
+            Assert.NotNull(Ui.WaitForMessage(m => m.Contains("ComboMini") || m.Contains("end of file") || m.Contains("Unexpected")));
+            Ui.NextFile = null;
+            Ui.Post(() => Ui.Click(file, "zakonczToolStripMenuItem_Click"));
+            Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null));
+        }
+
+        [Fact]
+        public void ComboMiniSendsACommandShowsItsAnswerAndRefusesAnInvalidServer()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 140 --sw 400"))
+            {
+                ComboMiniFrame w = Opened<ComboMiniFrame>();
+                Ui.Do(() => C<TextBox>(w, "txb_command").Text = "{\"response\":{\"response_id\":\"7\",\"response_value\":\"on\"}}");
+                Ui.Post(() => Ui.Click(w, "btn_sendCommand_Click"));
+                Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_commandHistory").Text.Contains("<response_ack response_id=\"7\" response_value=\"on\" />")), "no answer shown");
+                // The history's context menu clears it.
+                Ui.Do(() => C<TextBox>(w, "txb_commandHistory").ContextMenu.MenuItems[0].PerformClick());
+                Assert.Equal("", Ui.Get(() => C<TextBox>(w, "txb_commandHistory").Text));
+
+                Ui.Do(() => C<TextBox>(w, "txb_apn_ipport").Text = "300.1.2.3:5000");
+                Ui.Do(() => Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click"));
+                Ui.Do(() =>
+                {
+                    Assert.Equal(ComboBaseForm.UserDemand.NONE, Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand"));
+                    Assert.NotEqual("", Ui.Field<ErrorProvider>(w, "errorProvider").GetError(C<TextBox>(w, "txb_apn_ipport")));
+                });
+                System.Threading.Thread.Sleep(1000);
+                Assert.False(device.WaitFor("write 0 128", 100));
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        [Fact]
+        public void ComboMiniOnASerialLineWritesItsCommunicationVerifiesItAndShowsGpsGsmStatus()
+        {
+            Assert.True(File.ReadAllText("/proc/self/maps").Contains("ptyshim.so"), "run the tests with LD_PRELOAD=<repo>/stubs/ptyshim/ptyshim.so (see README)");
+            using (UiSerialTests.Line line = new UiSerialTests.Line())
+            using (DeviceStandIn device = line.Device("--hw 140 --sw 200 --gps-fix 1 --satellites 7 --lat 52.25 --lon 21.0 --gsm-registered 1 --gsm-signal 20 --operator TestNet"))
+            {
+                Ui.Do(() =>
+                {
+                    ComboBox c = Ui.Field<ComboBox>(Ui.Main, "cmb_port");
+                    c.Items.Add(line.Com);
+                    c.SelectedItem = line.Com;
+                });
+                Ui.Post(() => Ui.Click(Ui.Main, "btn_serialDetect_Click"));
+                ComboMiniFrame w = Opened<ComboMiniFrame>();
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "txb_apn_name").Text = "serial.apn";
+                    C<TextBox>(w, "txb_apn_ipport").Text = "10.4.5.6:7000";
+                });
+                // Over a serial line the configuration is read back after the write and compared.
+                Ui.ClearMessages();
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Assert.NotNull(Ui.WaitForMessage(m => m == "457778"));
+                Assert.Null(Ui.WaitForMessage(m => m == "457328", 100));
+                Ui.Do(() => C<TextBox>(w, "txb_apn_name").Text = "");
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_apn_name").Text == "serial.apn"), "communication not written");
+
+                Ui.Do(() => C<TabControl>(w, "tbc_properties").SelectedTab = C<TabPage>(w, "tbp_statusgps"));
+                GpsControl gps = C<GpsControl>(w, "grp_gps");
+                GsmControl gsm = C<GsmControl>(w, "grp_gsm");
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(gps, "txb_latitude").Text == "52.250000"), "no GPS status");
+                Ui.Do(() =>
+                {
+                    Assert.Equal("7", Ui.Field<TextBox>(gps, "txb_satellites").Text);
+                    Assert.Equal("TestNet", Ui.Field<TextBox>(gsm, "txb_operator").Text);
+                });
+                Ui.Post(() => Ui.Click(w, "zakonczToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
+            }
+        }
+    }
+}
