@@ -151,24 +151,24 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         protected override void tbc_properties_SelectedIndexChanged(object sender, EventArgs e)
         {
             ValidateControls();
-            if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_fuel_chart"])
+            if (tbc_properties.SelectedTab == tbp_calibration)
             {
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
             }
-            if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_statusgps"])
+            if (tbc_properties.SelectedTab == tbp_statusgps)
             {
                 this.fuelChartControl.Focus();
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
             }
-            else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_diagnostic"])
+            else if (tbc_properties.SelectedTab == tbp_diagnostic)
             {
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
             }
-            else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_superTilt"])
+            else if (tbc_properties.SelectedTab == tbp_superTilt)
             {
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
             }
-            else if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_customCommand"])
+            else if (tbc_properties.SelectedTab == tbp_customCommand)
             {
                 LoadingDataInfoForm.ShowForm(ComboDeviceMessage.Instance.LoadingData, true);
             }
@@ -206,7 +206,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // For SimUser, the communication tab is hidden only on software type 400 units. Device
             // save and read-to-file actions are always hidden for this role.
-            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.SimUser))
+            if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.OPERATOR))
             {
                 if (((Combo3Device)currentDevice).DeviceVersionData.GetSoftwareType() == 400 && tbc_properties.TabPages.Contains(tbp_comm))
                 {
@@ -239,7 +239,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // When the form was opened for a device, the settings are read first. The controls
             // stay disabled until the asynchronous read enables them.
-            if (lastState == ComboBaseForm.State.OpenDevice)
+            if (lastState == ComboBaseForm.State.READ_DEVICE_SETTINGS)
             {
                 ReadDeviceSettings();
                 EnableControls(tbc_properties, false);
@@ -332,12 +332,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     // The device now holds exactly the file's contents, so there are no unsaved
                     // edits.
-                    UserDemandState = ComboBaseForm.UserDemand.NoConfigurationChanged;
+                    UserDemandState = ComboBaseForm.UserDemand.NONE;
                     ReadDeviceSettings();
                 }
                 else
                 {
-                    UserDemandState = ComboBaseForm.UserDemand.UndefinedDeviceDemand;
+                    UserDemandState = ComboBaseForm.UserDemand.NONE;
                 }
                 EnableControls(tbc_properties, true);
             }
@@ -350,7 +350,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             try
             {
                 xmlDeviceData = data;
-                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.SimUser))
+                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.OPERATOR))
                 {
                     if (data.VersionData.SoftwareType == 400 && tbc_properties.TabPages.Contains(tbp_comm))
                     {
@@ -402,7 +402,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             // Runs whether or not loading failed. After a load error the form is still shown, with
             // its controls disabled.
-            UserDemandState = ComboBaseForm.UserDemand.UndefinedDeviceDemand;
+            UserDemandState = ComboBaseForm.UserDemand.NONE;
             Visible = true;
         }
 
@@ -441,7 +441,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     Close();
                 }
             }
-            UserDemandState = ComboBaseForm.UserDemand.UndefinedDeviceDemand;
+            UserDemandState = ComboBaseForm.UserDemand.NONE;
             return null;
         }
 
@@ -479,7 +479,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // blocks until it finishes, because dataSaved is read right afterwards.
                 asyncCallbackRes = tryBeginInvoke((Action)delegate()
                 {
-                    dataSaved = FillDeviceData((Combo3DeviceData)xmlDeviceData);
+                    wasDataSaved = false;
+                    saveDataWhenUserDemandsIt(xmlDeviceData);
+                    dataSaved = wasDataSaved;
                 });
 
                 // This wait must not run on the UI thread, or it would deadlock with the invoked
@@ -505,7 +507,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 EnableControls(tbc_properties, false);
                 DeviceManager.instance().LogError(ex);
             }
-            UserDemandState = ComboBaseForm.UserDemand.UndefinedDeviceDemand;
+            UserDemandState = ComboBaseForm.UserDemand.NONE;
         }
 
 

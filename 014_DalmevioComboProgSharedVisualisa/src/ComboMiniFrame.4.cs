@@ -603,9 +603,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     EnableControls(tbc_properties, false);
                     DeviceManager.instance().LogError(ex);
-                    if (state == State.CLOSE_WINDOW)
+                    if (state == State.CLOSE)
                     {
-                        state = State.CLOSE_WINDOW;
+                        state = State.CLOSE;
                         DeviceManager.instance().LogMessage("Прошивка разрушена. Работа с целевым устройством невозможна!");
                         this.Close();
                     }

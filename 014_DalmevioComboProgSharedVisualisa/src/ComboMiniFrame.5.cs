@@ -609,7 +609,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     if (currentDevice == null)
                         return false;
-                    if (this.state == State.CAN_STATUS)
+                    if (this.state == State.CAN_BUS)
                     {
                         ret = ((ComboMiniDevice)currentDevice).GetXmlCanStatus();
                         return true;

@@ -1,6 +1,6 @@
 namespace Dalmevio.Combo
 {
-    /// <summary>A device did not answer in time (the windows catch it apart from other errors).</summary>
+    /// <summary>A device did not answer in time.</summary>
     public class TimeoutException : System.TimeoutException
     {
         public TimeoutException(string message) : base(message)

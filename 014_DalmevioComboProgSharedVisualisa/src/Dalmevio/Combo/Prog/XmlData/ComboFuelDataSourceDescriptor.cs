@@ -6,6 +6,12 @@ namespace Dalmevio.Combo.Prog.XmlData
         NotUsed,
         Analog1,
         Analog2,
-        CAN1
+        CAN1,
+        Disabled,
+        Sonda1_2_Can1,
+        Can1F1F2_23,
+        Can1F1F2_21,
+        Can1F1F2_29,
+        Can1F1F2_11
     }
 }

@@ -27,5 +27,15 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
         {
             return (tank1 ?? new FuelPointInfo[0]).Concat(tank2 ?? new FuelPointInfo[0]);
         }
+
+        /// <summary>The two tanks' points span different readings (one range is used for both).</summary>
+        public bool FuelADCMaxMinDiffFromPoints
+        {
+            get
+            {
+                return tank1 != null && tank2 != null && tank1.Length > 0 && tank2.Length > 0
+                    && (tank1.Min(p => p.XVal) != tank2.Min(p => p.XVal) || tank1.Max(p => p.XVal) != tank2.Max(p => p.XVal));
+            }
+        }
     }
 }

@@ -45,7 +45,7 @@ namespace Dalmevio.Combo.Prog.Shared.Configuration
             return Enum.TryParse(Settings.Instance.UserRole, false, out current) && current == role;
         }
 
-        /// <summary>The producer's role (Advanced): it edits the communication settings of SIM devices too.</summary>
+        /// <summary>The producer's role (Advanced) may change a SIM device's communication settings.</summary>
         public static bool IsProducer
         {
             get { return CheckUserRole(UserRoleType.Advanced); }

@@ -48,5 +48,14 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public byte[] CanTranslatorData { get; set; }
         public string CanTranslatorVersion { get; set; }
         public List<CanTranslatorOption> CanTranslatorOptions { get; set; }
+
+        /// <summary>The car's id in the database, and the EDW settings (a Config fragment) it is configured with.</summary>
+        public int CarId { get; set; }
+        public string EdwXml { get; set; }
+
+        public override string ToString()
+        {
+            return CarMarque + " " + CarModel + " " + CarType;
+        }
     }
 }

@@ -47,12 +47,19 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string ShortSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.combo"; } }
             public string ErrorPort { get { return T("Niepoprawny port (1-65535)."); } }
         public string ErrorPrefix { get { return T("Niepoprawny prefiks."); } }
-
-        // Messages and filters of the XML-configured windows: ".crc" files are encrypted, ".xml" plain.
-        public string OutOfBoundsException { get { return T("Wartość spoza zakresu pola."); } }
-        public string CountryMMC { get { return T("Kod kraju (MCC) musi mieć 3 cyfry."); } }
-        public string RoamingTime { get { return T("Czas w roamingu musi wynosić 0 lub co najmniej 10."); } }
-        public string Verification { get { return T("Weryfikacja zapisu..."); } }
+        public string Verification { get { return T("Sprawdzanie zapisanej konfiguracji..."); } }
+        public string EnableExtendeRecord { get { return T("Włączanie rozszerzonego rekordu..."); } }
+        public string DisableExtendeRecord { get { return T("Wyłączanie rozszerzonego rekordu..."); } }
+        public string OutOfBoundsException { get { return T("Wartość poza zakresem."); } }
+        public string CountryMMC { get { return T("Kod sieci macierzystej (MCC) to trzy cyfry, np. 260."); } }
+        public string RoamingTime { get { return T("Czas rejestracji w roamingu: 0 albo co najmniej 10."); } }
+        // File-dialog filters of the XML-configured devices: encrypted (.fpf) or plain XML files, fuel calibrations.
+        public string XmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.fpf;*.xml;*.ixml|" + T("Wszystkie pliki") + "|*.*"; } }
+        public string ShortXmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.fpf"; } }
+        public string XmlSaveFilesExtensions { get { return T("Plik konfiguracji (szyfrowany)") + "|*.fpf|" + T("Plik konfiguracji XML") + "|*.xml|" + T("Kalibracja paliwa") + "|*.cal"; } }
+        public string ShortXmlSaveFilesExtensions { get { return T("Plik konfiguracji (szyfrowany)") + "|*.fpf"; } }
+        public string CalibrationFileExtensions { get { return T("Kalibracja paliwa") + "|*.cal;*.fuel"; } }
+        public string CalibrationXmlFileExtensions { get { return T("Kalibracja paliwa (XML)") + "|*.xml"; } }
         public string SaveFileSuccessfully { get { return T("Zapis pliku"); } }
         public string SaveFileSuccessfullyMessage { get { return T("Plik został zapisany."); } }
         public string OpenNonExistingFile { get { return T("Nieobsługiwany rodzaj pliku."); } }
@@ -61,9 +68,5 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string SuccessfullyOpenHeader { get { return T("Otwarcie pliku"); } }
         public string SuccessfullyOpenData { get { return T("Plik został otwarty."); } }
         public string SuccessfullyOpenErrorHeader { get { return T("Błąd pliku"); } }
-        public string XmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.crc|" + T("Pliki XML") + "|*.xml"; } }
-        public string XmlSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.crc|" + T("Plik XML") + "|*.xml"; } }
-        public string ShortXmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.crc"; } }
-        public string ShortXmlSaveFilesExtensions { get { return T("Plik konfiguracji") + "|*.crc"; } }
     }
 }

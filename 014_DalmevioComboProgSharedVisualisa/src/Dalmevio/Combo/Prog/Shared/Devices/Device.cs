@@ -269,7 +269,7 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
                     return answer;
                 }
                 if (n == 0 && DateTime.Now >= deadline)
-                    throw new TimeoutException("The device did not answer command " + command + ".");
+                    throw new Dalmevio.Combo.TimeoutException("The device did not answer command " + command + ".");
             }
         }
 
@@ -301,8 +301,14 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
             }
             return null;
         }
-
-        /// <summary>XML tags the device takes (an XML-configured device); null when it names none.</summary>
+    
+        /// <summary>The configuration tags the device supports (XML-configured devices; null: not known).</summary>
         public List<string> AllowedXmlTags { get; protected set; }
+
+        /// <summary>Sends a text command of the command console and returns the device's answer.</summary>
+        public virtual string SendCommand(string text)
+        {
+            throw new NotSupportedException("The device takes no text commands.");
+        }
     }
 }

@@ -27,5 +27,10 @@ namespace Dalmevio.Combo.Prog.Shared.Properties
         {
             get { return DbTranslator.Translate("Połączenie z urządzeniem zostało przerwane. Okno zostanie zamknięte, połącz się ponownie.", null, null); }
         }
+
+        /// <summary>Lamps of the input states: green (active), red (unstable), grey (inactive).</summary>
+        public static Bitmap zielony2 { get { return Blank(); } }
+        public static Bitmap czerwony2 { get { return Blank(); } }
+        public static Bitmap szary2 { get { return Blank(); } }
     }
 }
