@@ -193,6 +193,51 @@ namespace Dalmevio.Tests.ComboProg
         }
 
         [Fact]
+        public void ComboMiniCanNeedsTheExpandersCarAndKeepsItsOwnIgnitionChoices()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 141 --sw 200"))
+            {
+                ComboMiniFrame w = Opened<ComboMiniFrame>();
+                TabPage canTab = C<TabPage>(w, "canExpanderTabPage");
+                Control expander = C<Control>(w, "canExpanderControl");
+                Ui.Do(() =>
+                {
+                    // Hardware 141 has the CAN expander and no input 2.
+                    Assert.Contains(canTab, C<TabControl>(w, "tbc_properties").TabPages.Cast<TabPage>());
+                    Assert.False(C<CheckBox>(w, "chb_we2").Visible);
+                    C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
+                    Ui.Field<CheckBox>(expander, "chb_canExpander").Checked = true;
+                    C<ComboBox>(w, "cmb_stacyjka").SelectedItem = KeyOnOption.CAN;
+                });
+                // An expander that is on without its car is refused: its tab comes forward, nothing is written.
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => C<TabControl>(w, "tbc_properties").SelectedTab == canTab), "the expander's tab did not come forward");
+                Assert.False(device.WaitFor("write 0 128", 1000));
+
+                // The window shows the device's configuration again; the fields are entered anew.
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
+                    Ui.Field<CheckBox>(expander, "chb_canExpander").Checked = true;
+                    Ui.Field<NumericUpDown>(expander, "nud_carId").Value = 12;
+                    C<ComboBox>(w, "cmb_stacyjka").SelectedItem = KeyOnOption.CAN;
+                });
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(device.WaitFor("write 0 128"), "nothing written");
+                Assert.NotNull(Ui.WaitForMessage(m => m == "457778", 5000));
+                Ui.Do(() =>
+                {
+                    Ui.Field<NumericUpDown>(expander, "nud_carId").Value = 0;
+                    C<ComboBox>(w, "cmb_stacyjka").SelectedIndex = 0;
+                });
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => Ui.Field<NumericUpDown>(expander, "nud_carId").Value == 12), "car not read back");
+                Assert.Equal(KeyOnOption.CAN, Ui.Get(() => C<ComboBox>(w, "cmb_stacyjka").SelectedItem));
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        [Fact]
         public void ComboMiniOnASerialLineWritesItsCommunicationVerifiesItAndShowsGpsGsmStatus()
         {
             Assert.True(File.ReadAllText("/proc/self/maps").Contains("ptyshim.so"), "run the tests with LD_PRELOAD=<repo>/stubs/ptyshim/ptyshim.so (see README)");

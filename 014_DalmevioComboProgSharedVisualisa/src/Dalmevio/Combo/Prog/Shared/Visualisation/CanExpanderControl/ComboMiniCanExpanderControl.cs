@@ -34,6 +34,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl
 
         public object CanExpanderVersion { get; set; }
 
+        private bool offered = true;
+
+        /// <summary>
+        /// Whether the window offers the expander (hardware 141). Unlike Control.Enabled it does not
+        /// follow the tab page, which the window disables while it talks to the device.
+        /// </summary>
+        public new bool Enabled
+        {
+            get { return offered; }
+            set { offered = value; base.Enabled = value; }
+        }
+
         public void SetCanExpanderData(ComboMiniDeviceData data)
         {
             int carId = data.CanData.CanCarId;
