@@ -6,20 +6,22 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
+using Dalmevio.Combo.Prog.Data.Data;
 using Dalmevio.Combo.Prog.Data.Data.FuelChart;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
 using Dalmevio.Combo.Prog.Utils;
 using Microsoft.Win32;
+using Combo3Bin2XmlConverter;
 using Dalmevio.Development.Translator;
 using System.Text.RegularExpressions;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Combo.Prog.XmlData.ComboCan;
 using Dalmevio.Combo.Prog.Shared.Visualisation.DriverCard;
+using Dalmevio.Combo.Prog.Shared.Devices.ComboBase;
 
-using Dalmevio.Combo.Prog.Data;
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
     public partial class ComboCanFrame : ComboBaseForm, ICanFuelControlMediator, ICanEdwControlMediator, ICardReaderControlMediator
@@ -32,27 +34,27 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         private int getFuelDataSourceIndex(ComboFuelDataSourceDescriptor descriptor)
         {
             #region descriptor -> nr
-            if (descriptor == ComboFuelDataSourceDescriptor.Disabled)
+            if (descriptor == ComboFuelDataSourceDescriptor.DigitalSent)
             {
                 return 0;
             }
-            if (descriptor == ComboFuelDataSourceDescriptor.Sonda1_2_Can1)
+            if (descriptor == ComboFuelDataSourceDescriptor.Digital)
             {
                 return 1;
             }
-            if (descriptor == ComboFuelDataSourceDescriptor.Can1F1F2_23)
+            if (descriptor == ComboFuelDataSourceDescriptor.Analog)
             {
                 return 2;
             }
-            if (descriptor == ComboFuelDataSourceDescriptor.Can1F1F2_21)
+            if (descriptor == ComboFuelDataSourceDescriptor.ComboSent)
             {
                 return 3;
             }
-            if (descriptor == ComboFuelDataSourceDescriptor.Can1F1F2_29)
+            if (descriptor == ComboFuelDataSourceDescriptor.CanAvg2AnSent)
             {
                 return 4;
             }
-            if (descriptor == ComboFuelDataSourceDescriptor.Can1F1F2_11)
+            if (descriptor == ComboFuelDataSourceDescriptor.AnalogSent)
             {
                 return 5;
             }
@@ -142,7 +144,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             #region CommandHistory
             ContextMenu cmenu = new ContextMenu();
-            cmenu.MenuItems.Add(new MenuItem("Wyczyœæ", new EventHandler(clearCommandHistory)));
+            cmenu.MenuItems.Add(new MenuItem("Wyczyœæ", new EventHandler(wyczyscHistorieKomend_Clicked)));
             txb_commandHistory.ContextMenu = cmenu;
             #endregion
 
@@ -190,11 +192,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
 
             if (chooseFuelSourceForm.SondAnalog == true)
-                fuelChartControl.FuelSource = FuelSourceEnum.SondAnalog;
+                fuelChartControl.FuelSource = FuelSourceEnum.Analog;
             else if (chooseFuelSourceForm.SondDigital == true)
-                fuelChartControl.FuelSource = FuelSourceEnum.SondDigital;
+                fuelChartControl.FuelSource = FuelSourceEnum.Sond;
             else
-                fuelChartControl.FuelSource = FuelSourceEnum.Can;
+                fuelChartControl.FuelSource = FuelSourceEnum.CAN;
             return true;
         }
 
@@ -268,7 +270,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     {
                         // Communication fields are checked only for the producer role, when no
                         // device is connected (file editing), or for software type 200.
-                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced) ||
+                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Producer) ||
                             currentDevice == null ||
                             currentDevice.DeviceVersionData.GetSoftwareType() == 200)
                         {
@@ -608,7 +610,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Combo2Frame_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            XmlData.DeviceData.OnExceptionOccured = null;
+            DeviceData.OnExceptionOccured = null;
             tmr_status.Stop();
 
             // The device XML is reset only over TCP/IP, and only after data was saved in this

@@ -20,7 +20,6 @@ using Dalmevio.Combo.Prog.XmlData.ComboCan;
 using Dalmevio.Development.Translator;
 using log4net;
 using ZedGraph;
-using Dalmevio.Combo.Prog.Data;
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
     /// <summary>
@@ -74,7 +73,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 saveImageFileDialog.Filter = ComboDeviceMessage.Instance.CalibrationXmlFileExtensions;
             }
-            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
+            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Producent))
             {
                 saveImageFileDialog.Filter = ComboDeviceMessage.Instance.XmlSaveFilesExtensions;
             }
@@ -97,7 +96,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     // SaveAs is queued on the UI thread, so the loading form shown above can
                     // appear before the save runs.
-                    tryBeginInvoke(new Action(this.saveConfiguration));
+                    tryBeginInvoke(new Action(this.SaveAs));
                 }
                 catch (Exception exc)
                 {
@@ -135,7 +134,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 if (deviceData.CalibrationData.IsAnalogFuel1Defined)
                 {
-                    deviceData.ConfigData.ComboFuel1DataSource = ComboFuelDataSourceDescriptor.Analog1;
+                    deviceData.ConfigData.ComboFuel1DataSource = ComboFuelDataSourceDescriptor.AnalogFuel1;
                 }
                 else
                 {
@@ -145,7 +144,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 if (deviceData.CalibrationData.IsAnalogFuel2Defined)
                 {
-                    deviceData.ConfigData.ComboFuel2DataSource = ComboFuelDataSourceDescriptor.Analog2;
+                    deviceData.ConfigData.ComboFuel2DataSource = ComboFuelDataSourceDescriptor.AnalogFuel2;
                 }
                 else
                 {
@@ -161,7 +160,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // For the CAN source, calibration takes FuelCan1 from the CAN settings and FuelCan2 is
             // cleared to 0. The second tank is not carried for CAN.
-            if (deviceData.ConfigData.ComboFuel1DataSource == ComboFuelDataSourceDescriptor.CAN1)
+            if (deviceData.ConfigData.ComboFuel1DataSource == ComboFuelDataSourceDescriptor.CAN)
             {
                 deviceData.CalibrationData.FuelCan1 = deviceData.CanData.FuelCan1;
                 deviceData.CalibrationData.FuelCan2 = 0;
@@ -186,7 +185,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 openImageFileDialog.Filter = ComboDeviceMessage.Instance.CalibrationFileExtensions;
             }
-            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
+            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Producent))
             {
                 openImageFileDialog.Filter = ComboDeviceMessage.Instance.XmlOpenFilesExtensions;
             }
@@ -257,7 +256,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         {
                             newDeviceData.CalibrationData.FuelMaxADC1 = (int)deviceChartData.FuelAdcMax;
                             newDeviceData.CalibrationData.FuelMinADC1 = (int)deviceChartData.FuelAdcMin;
-                            FuelUtils.WriteToDeviceImage(deviceChartData.Tank1Values, newDeviceData.CalibrationData, FuelConsts.TankType.TANK1);
+                            FuelUtils.WriteToDeviceImage(deviceChartData.Tank1Values, newDeviceData.CalibrationData, FuelConsts.TankType.Fuel);
                         }
 
                         imageAsCalibrationWithFuelABC = true;
@@ -332,7 +331,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     if (imageAsCalibrationWithFuelABC)
                     {
                         fuelChartControl.DeviceData = (ComboCanDeviceData)xmlDeviceData;
-                        fuelChartControl.Tank = FuelConsts.TankType.TANK1;
+                        fuelChartControl.Tank = FuelConsts.TankType.Fuel;
                         fuelChartControl.ReadCharacteristicFromImageAndSetState();
                         tbc_properties.SelectedTab = tbp_calibration;
                     }
@@ -374,9 +373,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     // The reassignment leaves state unchanged. Only a failure during
                     // Initialization closes the frame; otherwise the tabs stay disabled after the
                     // error is logged.
-                    if (this.state == State.CLOSE)
+                    if (this.state == State.Initialization)
                     {
-                        this.state = State.CLOSE;
+                        this.state = State.Initialization;
                         DeviceManager.instance().LogMessage("Uploading old configurations from the file.\n\nCheck configurations compatibility.");
                         Close();
                     }
@@ -384,7 +383,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             // This is reached only on the device path with no early return, so any pending user
             // demand is cleared after an image replaces the form data.
-            UserDemandState = UserDemand.NONE;
+            UserDemandState = UserDemand.none;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -520,18 +519,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // A new demand is accepted only when none is pending, so a save and an upload cannot
             // overlap or replace each other.
-            if (UserDemandState == UserDemand.NONE)
+            if (UserDemandState == UserDemand.none)
             {
-                UserDemandState = UserDemand.WRITE_FILE_INTO_DEVICE;
+                UserDemandState = UserDemand.save;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void wgrajFirmwareToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (UserDemandState == UserDemand.NONE)
+            if (UserDemandState == UserDemand.none)
             {
-                UserDemandState = UserDemand.WRITE_FIRMWARE;
+                UserDemandState = UserDemand.upload;
             }
         }
 
@@ -544,7 +543,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // While a save or upload is pending, output toggles are ignored and the checkbox state
             // may no longer match the device.
-            if (UserDemandState != UserDemand.NONE)
+            if (UserDemandState != UserDemand.none)
             {
                 return;
             }
@@ -557,15 +556,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // their default state in the XML.
                 ComboCanDeviceData newConfiguration = new ComboCanDeviceData();
                 if (sender.Equals(chb_out_buzzer))
-                    newConfiguration.DiagnosticData.SetBuzzer = chb_touched.Checked ? DiagnosticOutputState.Enabled : DiagnosticOutputState.Disabled;
+                    newConfiguration.DiagnosticData.SetBuzzer = chb_touched.Checked ? DiagnosticOutputState.ON : DiagnosticOutputState.OFF;
                 else if (sender.Equals(chb_out_dioda))
-                    newConfiguration.DiagnosticData.SetInnerLED = chb_touched.Checked ? DiagnosticOutputState.Enabled : DiagnosticOutputState.Disabled;
+                    newConfiguration.DiagnosticData.SetInnerLED = chb_touched.Checked ? DiagnosticOutputState.ON : DiagnosticOutputState.OFF;
                 else if (sender.Equals(chb_out_ISR_Green))
-                    newConfiguration.DiagnosticData.SetISRGreenLED = chb_touched.Checked ? DiagnosticOutputState.Enabled : DiagnosticOutputState.Disabled;
+                    newConfiguration.DiagnosticData.SetISRGreenLED = chb_touched.Checked ? DiagnosticOutputState.ON : DiagnosticOutputState.OFF;
                 else if (sender.Equals(chb_out_ISR_Red))
-                    newConfiguration.DiagnosticData.SetISRRedLED = chb_touched.Checked ? DiagnosticOutputState.Enabled : DiagnosticOutputState.Disabled;
+                    newConfiguration.DiagnosticData.SetISRRedLED = chb_touched.Checked ? DiagnosticOutputState.ON : DiagnosticOutputState.OFF;
                 else if (sender.Equals(chb_out_ISR_Blue))
-                    newConfiguration.DiagnosticData.SetISRBlueLED = chb_touched.Checked ? DiagnosticOutputState.Enabled : DiagnosticOutputState.Disabled;
+                    newConfiguration.DiagnosticData.SetISRBlueLED = chb_touched.Checked ? DiagnosticOutputState.ON : DiagnosticOutputState.OFF;
 
                 // OutputXml is read under a lock elsewhere, so this set is only a handoff and not
                 // a direct write to the device.

@@ -6,24 +6,31 @@ using System.IO;
 using System.IO.Ports;
 using System.Runtime.CompilerServices;
 using System.Threading;
+using System.Windows.Controls;
 using System.Windows.Forms;
+using System.Windows.Forms.Integration;
 using System.Xml.Serialization;
 
 using Dalmevio.Combo.Prog.Shared.Communications;
 using Dalmevio.Combo.Prog.Shared.Configuration;
+using Dalmevio.Combo.Prog.Shared.Security;
 using Dalmevio.Combo.Prog.Shared.Devices;
+using Dalmevio.Combo.Prog.Shared.Debug;
 using Dalmevio.Combo.Prog.Shared.Data;
+using Dalmevio.Combo.Prog.Shared.Service;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
 using Dalmevio.Combo.Prog.Shared.Utils;
+using Dalmevio.Combo.Prog.Data.ComboCan;
+using Dalmevio.Combo.Prog.Statistics;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Combo.Prog.XmlData.ComboCan;
+using Dalmevio.Combo.SerialPortReseter;
 using Dalmevio.Development.Translator;
 using log4net;
 
 
 
-using Dalmevio.Combo.Prog.Data;
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
     public partial class ComboCanFrame : ComboBaseForm, ICanFuelControlMediator, ICanEdwControlMediator, ICardReaderControlMediator
@@ -41,17 +48,17 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                  // A TCP/IP session is reported and the form closed rather than retried, because
                  // DetectDeviceForm is only used for the other links.
-                 if (state == State.REMOTE)
+                 if (state == State.TCPIP_ERROR)
                 {
                     DeviceManager.instance().LogMessage(ModuleResource.tcpip_communication_error);
                     Close();
                 }
-                else if (state != State.DISCONNECTED)
+                else if (state != State.CONNECTION_ERROR)
                 {
                     // The state from before the outage is kept in lastState so it can be restored
                     // after reconnection.
                     lastState = state;
-                    state = State.DISCONNECTED;
+                    state = State.CONNECTION_ERROR;
 
                     txb_in_voltage.Text = ModuleResource.error_p;
                     status_strip.Items[ModuleResource.status_strip_app_ok_text].Text = DbTranslator.Translate(ModuleResource.combo_disconnected_p);
@@ -68,18 +75,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // The polling target and period are chosen only while no user request is pending. A
             // read, write or firmware request keeps the current state, so a tab switch cannot
             // redirect it.
-            if (UserDemandState == UserDemand.NONE)
+            if (UserDemandState == UserDemand.UD_DO_NOTHING)
             {
                 // A TCP/IP link sets TCPIP_ERROR whatever tab is open. On the next tick where the
                 // device is not connected, the form closes through the branch above.
                 if (currentDevice != null && currentDevice.Communication is TCPIPComunication)
                 {
-                    state = State.REMOTE;
+                    state = State.TCPIP_ERROR;
                     tmr_status.Interval = 3000;
                 }
-                else if(tbc_properties.SelectedTab == tbp_calibration)
+                else if(tbc_properties.SelectedTab == tbc_properties.TabPages[ModuleResource.eCANTabPage])
                 {
-                    state = State.FUEL;
+                    state = State.CALIBRATION;
                     // Calibration, inputs and tilt poll every 50 ms for live readings. Tabs with
                     // no live data fall back to 1500 ms.
                     tmr_status.Interval = 50;
@@ -87,37 +94,37 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 else if (tbc_properties.SelectedTab == canExpanderTabPage)
                 {
                     tmr_status.Interval = 200;
-                    state = State.CAN_BUS;
+                    state = State.CAN_EXPANDER_STATE;
                 }
-                else if (tbc_properties.SelectedTab == tbp_statusgps)
+                else if (tbc_properties.SelectedTab == tbc_properties.TabPages[ModuleResource.tab_gpsGsm])
                 {
                     tmr_status.Interval = 250;
-                    state = State.GPS_GSM;
+                    state = State.GPSGSM_STATE;
                 }
-                else if (tbc_properties.SelectedTab == tbp_status)
+                else if (tbc_properties.SelectedTab == tbc_properties.TabPages[ModuleResource.tab_deviceInformation])
                 {
                     tmr_status.Interval = 250;
-                    state = State.FUN;
+                    state = State.DEVICE_INFORMATION_STATE;
                 }
-                else if (tbc_properties.SelectedTab == tbp_diagnostic)
+                else if (tbc_properties.SelectedTab == tbc_properties.TabPages[ModuleResource.tab_inputs])
                 {
                     tmr_status.Interval = 50;
-                    state = State.INPUTS_AND_OUTPUTS;
+                    state = State.INPUT_STATE;
                 }
-                else if (tbc_properties.SelectedTab == tbp_superTilt)
+                else if (tbc_properties.SelectedTab == tbc_properties.TabPages[ModuleResource.tab_tilt])
                 {
                     tmr_status.Interval = 50;
-                    state = State.TILT;
+                    state = State.TILT_STATE;
                 }
                 else if (tbc_properties.SelectedTab == this.tbp_customCommand)
                 {
                     tmr_status.Interval = 200;
-                    state = State.COMMUNICATION;
+                    state = State.CUSTOM_COMMAND_STATE;
                 }
                 else
                 {
                     tmr_status.Interval = 1500;
-                    state = State.SERVICE;
+                    state = State.NONE_STATE;
                 }
             }
 
@@ -141,22 +148,22 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     if (currentDevice == null)
                         return false;
 
-                    if (state == State.FUEL)
+                    if (state == State.CALIBRATION)
                     {
                         ret = ((ComboCanDevice)currentDevice).GetXmlFuelADC();
                         return true;
                     }
-                    else if (state == State.CAN_BUS)
+                    else if (state == State.CAN_EXPANDER_STATE)
                     {
                         ret = ((ComboCanDevice)currentDevice).GetXmlCanStatus();
                         return true;
                     }
-                    else if (state == State.GPS_GSM)
+                    else if (state == State.GPSGSM_STATE)
                     {
                         ret = ((ComboCanDevice)currentDevice).GetXmlGpsGsmStatus();
                         return true;
                     }
-                    else if (state == State.INPUTS_AND_OUTPUTS)
+                    else if (state == State.INPUT_STATE)
                     {
                         try 
                         {
@@ -172,23 +179,23 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         ret = null;
                         return true;
                     }
-                    else if (state == State.TILT)
+                    else if (state == State.TILT_STATE)
                     {
                         ret = ((ComboCanDevice)currentDevice).GetXmlAccelerationStatus();
                         return true;
                     }
-                    else if (state == State.REMOTE)
+                    else if (state == State.TCPIP_ERROR)
                     {
                         ret = null;
                         return true;
                     }
                     //stan odczytywania danych do przegladarki
-                    else if (state == State.FUN)
+                    else if (state == State.DEVICE_INFORMATION_STATE)
                     {
                         ret = ((ComboCanDevice)currentDevice).GetXmlDeviceStatus();
                         return true;
                     }
-                    else if (state == State.COMMUNICATION)
+                    else if (state == State.CUSTOM_COMMAND_STATE)
                     {
                         ret = null;
                         return true;
@@ -219,22 +226,22 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 ret = null;
 
-                if (UserDemandState == UserDemand.READ_DEVICE)
+                if (UserDemandState == UserDemand.UD_READ_SETTINGS)
                 {
                     ret = ReadAsyncDeviceSettings();
                     return true;
                 }
-                else if (UserDemandState == UserDemand.SAVE_DEVICE)
+                else if (UserDemandState == UserDemand.UD_WRITE_SETTINGS)
                 {
                     SaveAsyncDeviceSettings();
                     return true;
                 }
-                else if (UserDemandState == UserDemand.WRITE_FILE_INTO_DEVICE)
+                else if (UserDemandState == UserDemand.UD_WRITE_FIRMWARE_INTO_DEVICE_FROM_XML)
                 {
                     WriteXmlFileIntoDevice(tbc_properties);
                     return true;
                 }
-                else if (UserDemandState == UserDemand.ENABLE_TILT)
+                else if (UserDemandState == UserDemand.UD_ENABLE_TILT_COMPENSATION)
                 {
                     try
                     {
@@ -248,10 +255,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                     // Only the tilt request resets the demand here. The other branches leave
                     // UserDemandState to the methods they call.
-                    UserDemandState = UserDemand.NONE;
+                    UserDemandState = UserDemand.UD_DO_NOTHING;
                     return true;
                 }
-                else if (UserDemandState == UserDemand.WRITE_FIRMWARE)
+                else if (UserDemandState == UserDemand.UD_WRITE_FIRMWARE_INTO_DEVICE)
                 {
                     WriteFirmwareIntoDevice();
                     return true;
@@ -317,14 +324,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     // Each state expects one data type. A result of another type is ignored,
                     // because a tab may have changed between the poll and this call.
-                    if (state == State.CAN_BUS)
+                    if (state == State.CAN_EXPANDER_STATE)
                     {
                         if (data is ComboCanCanData)
                             canExpanderControl.SetCanExpanderStatusData(data as ComboCanCanData);
 
                         return;
                     }
-                    else if (state == State.TILT)
+                    else if (state == State.TILT_STATE)
                     {
                         if (data is ComboCanAccelerationData)
                         {
@@ -338,7 +345,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                         return;
                     }
-                    else if (state == State.FUEL)
+                    else if (state == State.CALIBRATION)
                     {
                         if (data is ComboCanCalibrationData)
                         {
@@ -351,17 +358,17 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                             // EXT1 maps ADC1 and ADC2 to the two tanks, and EXT2 maps ADC3 and
                             // ADC4.
-                            if (fuelChartControl.FuelSource == FuelSourceEnum.SondAnalog) 
+                            if (fuelChartControl.FuelSource == FuelSourceEnum.FUEL_SOURCE_EXT1) 
                             {
                                 fuelChartControl.Tank2Voltage = calibration.FuelADC2;
                                 fuelChartControl.Tank1Voltage = calibration.FuelADC1;
                             }
-                            else if (fuelChartControl.FuelSource == FuelSourceEnum.SondDigital)
+                            else if (fuelChartControl.FuelSource == FuelSourceEnum.FUEL_SOURCE_EXT2)
                             {
                                 fuelChartControl.Tank2Voltage = calibration.FuelADC4;
                                 fuelChartControl.Tank1Voltage = calibration.FuelADC3;
                             }
-                            else if (fuelChartControl.FuelSource == FuelSourceEnum.Can)
+                            else if (fuelChartControl.FuelSource == FuelSourceEnum.FUEL_SOURCE_CAN)
                             {
                                 if (calibration.CANFuel > -1)
                                 {
@@ -375,7 +382,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         else
                             return;
                     }
-                    else if (state == State.GPS_GSM)
+                    else if (state == State.GPSGSM_STATE)
                     {
                         ComboCanDeviceData deviceData = data as ComboCanDeviceData;
 
@@ -428,7 +435,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                         // Min and max tank voltages are shown only to the developer role. Other
                         // users see the hidden text.
-                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
+                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.DEVELOPER))
                         {
                             tb_minnapieciezbiornik1.Text = (statusData.FuelMinADC1 * mlp).ToString();
                             tb_maxnapieciezbiornik1.Text = (statusData.FuelMaxADC1 * mlp).ToString();
@@ -468,7 +475,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                     // The loading form is closed only when no user request is pending, so a
                     // running read or write keeps its progress form.
-                    if (userDemand == UserDemand.NONE)
+                    if (userDemand == UserDemand.UD_DO_NOTHING)
                         LoadingDataInfoForm.CloseForm();
                 }
                 

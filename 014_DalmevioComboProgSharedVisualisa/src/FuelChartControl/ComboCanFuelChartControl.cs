@@ -13,7 +13,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 	using System.Drawing;
 	using System.Windows.Forms;
 	using ZedGraph;
-	using Label = System.Windows.Forms.Label;
 
 	public class ComboCanFuelChartControl : UserControl {
 
@@ -71,7 +70,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 				if (state == State.NEW) {
 					return;
 				}
-				Tank = FuelConsts.TankType.NONE;
+				Tank = FuelConsts.TankType.UNDEFINED;
 				if (deviceData != null) {
 					if (deviceData.CalibrationData == null) {
 						deviceData.CalibrationData = new ComboCanCalibrationData();
@@ -98,14 +97,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 		private State state = State.IDLE;
 		private CharacteristicType characteristicType = CharacteristicType.None;
 
-		private FuelSourceEnum fuelSource = FuelSourceEnum.SondAnalog;
+		private FuelSourceEnum fuelSource = FuelSourceEnum.MEASURE_THE_RESISTANCE;
 
 		public FuelSourceEnum FuelSource {
 			get {
 				return fuelSource;
 			}
 			set {
-				if (value == FuelSourceEnum.Can) {
+				if (value == FuelSourceEnum.MEASURE_THE_VOLTAGE) {
 					showAlternateChart.Text = "Split voltage in time".Translate();
 				} else {
 					showAlternateChart.Text = "Show voltage in time".Translate();
@@ -114,7 +113,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 			}
 		}
 
-		private FuelConsts.TankType tankType = FuelConsts.TankType.NONE;
+		private FuelConsts.TankType tankType = FuelConsts.TankType.UNDEFINED;
 		public FuelConsts.TankType Tank {
 			get {
 				return tankType;
@@ -126,7 +125,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 					this.tankType = value;
 				}
 				switch (tankType) {
-				case FuelConsts.TankType.DOUBLE:
+				case FuelConsts.TankType.TANK12:
 					Title = "Tank 1&2 characteristic".Translate();
 					break;
 				case FuelConsts.TankType.TANK1:
@@ -174,7 +173,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 				// In resistance mode the incoming value is scaled by voltageDegree to display
 				// units; in voltage mode it is stored as received. Example: 1000 * 2.44140625 =
 				// 2441.40625.
-				tank1Voltage = FuelSource != FuelSourceEnum.Can ? value * voltageDegree : value;
+				tank1Voltage = FuelSource != FuelSourceEnum.MEASURE_THE_VOLTAGE ? value * voltageDegree : value;
 				SetVoltage();
 			}
 		}
@@ -183,7 +182,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 		public double Tank2Voltage {
 			get { return tank2Voltage; }
 			set {
-				tank2Voltage = FuelSource != FuelSourceEnum.Can ? value * voltageDegree : value;
+				tank2Voltage = FuelSource != FuelSourceEnum.MEASURE_THE_VOLTAGE ? value * voltageDegree : value;
 				SetVoltage();
 			}
 		}
@@ -213,7 +212,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 
 		private void Instance_OnFuelVoltageValueAdded(FuelVoltageValueInfo newValue, FuelVoltageValueInfo first, bool canBeNewPointAdded) {
 			// X is seconds since the first recorded sample, so the time chart always starts at 0.
-			voltageInTimeCurve.AddPoint((newValue.Time - first.Time).TotalSeconds, newValue.Voltage);
+			voltageInTimeCurve.AddPoint((newValue.DateTime - first.DateTime).TotalSeconds, newValue.Value);
 		}
 
 		private void TranslateControl() {
@@ -292,7 +291,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 
 			InitChartsVisiblity();
 			InitGraphPane(zgc.GraphPane, Title, yTitle, new Axis.ScaleTitleEventHandler(XAxis_ScaleTitleEvent));
-			InitGraphPane(voltageGraphControl.GraphPane, string.Empty, FuelSource == FuelSourceEnum.Can ? 
+			InitGraphPane(voltageGraphControl.GraphPane, string.Empty, FuelSource == FuelSourceEnum.MEASURE_THE_VOLTAGE ? 
 				"None of fuel gauge in any tank".Translate() : "Voltage supplied to fuel gauge of tank dependent on fuel level".Translate(), new Axis.ScaleTitleEventHandler(XAxis_ScaleTitleEvent2));
 
 			InitFuelLevelVoltage();
@@ -309,7 +308,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 	
 
 		private void InitVoltageInTimeCurve() {
-			voltageInTimeCurve = voltageGraphControl.GraphPane.AddCurve(FuelSource == FuelSourceEnum.Can ?  "Voltage on next tank".Translate() :  "Voltage on fuel level gauge in tank".Translate(), new PointPairList(), Color.Gray, SymbolType.Circle);
+			voltageInTimeCurve = voltageGraphControl.GraphPane.AddCurve(FuelSource == FuelSourceEnum.MEASURE_THE_VOLTAGE ?  "Voltage on next tank".Translate() :  "Voltage on fuel level gauge in tank".Translate(), new PointPairList(), Color.Gray, SymbolType.Circle);
 			voltageInTimeCurve.Line.Fill = new Fill(Color.White, Color.Gray, 45.0f);
 			voltageInTimeCurve.Symbol.Fill = new Fill(Color.Red);
 			voltageInTimeCurve.Symbol.Size = 3;
@@ -356,7 +355,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 		}
 
 		private string XAxis_ScaleTitleEvent(Axis axis) {
-			if (FuelSource == FuelSourceEnum.Can) {
+			if (FuelSource == FuelSourceEnum.MEASURE_THE_VOLTAGE) {
 				return xTitleCan;
 			} else {
 				return xTitle;
@@ -481,7 +480,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 					SetTmpCurvePosition(fuelVoltageAcc.Points[0].X);
 					zgc.AxisChange();
 					zgc.Refresh();
-				} else if (tankType == FuelConsts.TankType.DOUBLE) {
+				} else if (tankType == FuelConsts.TankType.TANK12) {
 					FuelResultsManager.Instance.AddFuelVoltage(tank1Voltage - tank2Voltage);
 
 					if (fuelVoltageAcc.Points.Count != 1) {
@@ -651,7 +650,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 				deviceData.CalibrationData.FuelMinADC2 = calibrationData.FuelMinADC2;
 				Array.Copy(calibrationData.FuelTable2, deviceData.CalibrationData.FuelTable2, calibrationData.FuelTable2.Length);
 			}
-			tankType = FuelConsts.TankType.NONE;
+			tankType = FuelConsts.TankType.UNDEFINED;
 			Init();
 		}
 
@@ -724,7 +723,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 					image.DeviceChartData.tank1 = GetPoints(characteristicCurve);
 				} if (Tank == FuelConsts.TankType.TANK2) {
 					image.DeviceChartData.tank2 = GetPoints(characteristicCurve);
-				} if (Tank == FuelConsts.TankType.DOUBLE) {
+				} if (Tank == FuelConsts.TankType.TANK12) {
 					image.DeviceChartData.tank12 = GetPoints(characteristicCurve);
 				}
 			}
@@ -752,7 +751,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 						return;
 					}
 					points = ReadPointsFromImage();
-				} else if (tankType == FuelConsts.TankType.DOUBLE) {
+				} else if (tankType == FuelConsts.TankType.TANK12) {
 					if (calibrationData.FuelCan1 == 0) {
 						return;
 					}
@@ -848,7 +847,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 			zgc.Refresh();
 			SetControlEnabled(btn_write, true);
 
-			if (Tank == FuelConsts.TankType.NONE) {
+			if (Tank == FuelConsts.TankType.UNDEFINED) {
 				if (typeDefinedNeed != null) {
 					typeDefinedNeed(this, null);
 				}
@@ -1165,7 +1164,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 			} else {
 				this.voltageGraphControl.Visible = false;
 				this.zgc.Visible = true;
-				this.showAlternateChart.Text = FuelSource == FuelSourceEnum.Can ? "Split voltage in time".Translate() : "Show voltage in time".Translate();
+				this.showAlternateChart.Text = FuelSource == FuelSourceEnum.MEASURE_THE_VOLTAGE ? "Split voltage in time".Translate() : "Show voltage in time".Translate();
 			}
 			chart1 = !chart1;
 		}
