@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.XmlData.ComboCan;
-using Dalmevio.Combo.Prog.Shared.Printing;
 using Dalmevio.Combo.Prog.Data;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.XmlData;
@@ -10,7 +9,6 @@ using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Development.Translator;
 using Dalmevio.Combo.Prog.Utils;
 using Exception = System.Exception;
-using Dalmevio.Combo.Prog.Shared.ExportData;
 
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
@@ -50,7 +48,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             else if (edwImpulsCombo.SelectedIndex == 6)
             {
-                cData.EDWType = EdwType.Wave.ToString();
+                cData.EDWType = EdwType.CHL.ToString();
                 cData.EDWTollerance = 12;
                 cData.EDWFilter = 10;
                 cData.EDWCarName = string.Empty;
@@ -67,7 +65,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             else if (edwHL.Checked == true && edwImpulsCombo.SelectedIndex > 6)
             {
-                cData.EDWType = EdwType.Car.ToString();
+                cData.EDWType = EdwType.CAN.ToString();
                 cData.EDWCarType = getImpulsLost(edwImpulsCombo.SelectedIndex);
                 cData.EDWCarName = string.Empty;
                 cData.EDWTime = (edwTimeHL.SelectedIndex + 1) * 50;
@@ -75,7 +73,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             else if (edwCar.Checked == true)
             {
-                cData.EDWType = EdwType.Car.ToString();
+                cData.EDWType = EdwType.CAN.ToString();
                 // SelectedItem must not be null for either combo, or ToString throws before the
                 // lookup.
                 ComboCarData carData = GetCurrentComboCarData(edwCarMarque.SelectedItem.ToString(), edwCarModel.SelectedItem.ToString());
@@ -170,19 +168,19 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // An index outside 0 to 2 leaves the stored value as it was. The same holds for the
             // rotate type below.
             if(comboTerm.SelectedIndex == 0)
-                data.ConfigData.ComboTerm = ComboTermDescriptor.Off;
+                data.ConfigData.ComboTerm = ComboTermDescriptor.ComboTermDisabled;
             else if(comboTerm.SelectedIndex == 1)
-                data.ConfigData.ComboTerm = ComboTermDescriptor.Auto;
+                data.ConfigData.ComboTerm = ComboTermDescriptor.ComboTermBasic;
             else if(comboTerm.SelectedIndex == 2)
-                data.ConfigData.ComboTerm = ComboTermDescriptor.Oriental;
+                data.ConfigData.ComboTerm = ComboTermDescriptor.ComboTermExtended;
 
             data.ConfigData.ComboTurnDetection = comboTurnDetect.Checked;
             if(comboRotateType.SelectedIndex == 0)
-                data.ConfigData.ComboRotateType = ComboRotateType.Manual;
+                data.ConfigData.ComboRotateType = ComboRotateType.Disabled;
             else if(comboRotateType.SelectedIndex == 1)
-                data.ConfigData.ComboRotateType = ComboRotateType.OdoMeter;
+                data.ConfigData.ComboRotateType = ComboRotateType.IntegralRelative;
             else if(comboRotateType.SelectedIndex == 2)
-                data.ConfigData.ComboRotateType = ComboRotateType.PolesCounter;
+                data.ConfigData.ComboRotateType = ComboRotateType.DifferentialRelative;
             data.ConfigData.ComboFindFix = comboFindFix.Checked;
 
             // The card reader settings and the tachograph endpoint come from the card reader
@@ -265,36 +263,36 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // an error.
             if (data == null || data.EntriesData == null) return;
 
-            data.EntriesData.Set(EntryDescriptorEnum.MainPower_24V, EntryStateEnum.NO, chb_wejscieniskiegozasilania.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.InternalBattery, EntryStateEnum.NO, chb_webateria.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Engine_IN, EntryStateEnum.NO, chb_wesilnik.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.DCMeasure, EntryStateEnum.SigOn, chb_wejscieniskiegozasilania.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.InternalBattery, EntryStateEnum.SigOn, chb_webateria.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Engine, EntryStateEnum.SigOn, chb_wesilnik.Checked);
 
-            data.EntriesData.Set(EntryDescriptorEnum.MainPower_24V, EntryStateEnum.NC, chb_odwrocweniskiegozasilania.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.InternalBattery, EntryStateEnum.NC, chb_odwrocwebateria.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Engine_IN, EntryStateEnum.NC, chb_odwrocwesilnik.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Siren_IN, EntryStateEnum.NC, chb_odwrocwesyrena.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.DCMeasure, EntryStateEnum.SigOff, chb_odwrocweniskiegozasilania.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.InternalBattery, EntryStateEnum.SigOff, chb_odwrocwebateria.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Engine, EntryStateEnum.SigOff, chb_odwrocwesilnik.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Siren, EntryStateEnum.SigOff, chb_odwrocwesyrena.Checked);
 
-            data.EntriesData.Set(EntryDescriptorEnum.MainPower_24V, EntryStateEnum.P1, chb_ti_niskiezasilanie.Checked); 
-            data.EntriesData.Set(EntryDescriptorEnum.InternalBattery, EntryStateEnum.P1, chb_ti_webateria.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Engine_IN, EntryStateEnum.P1, chb_ti_wesilnik.Checked);
-            data.EntriesData.Set(EntryDescriptorEnum.Siren_IN, EntryStateEnum.P1, chb_ti_wesyrena.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.DCMeasure, EntryStateEnum.TimerOn, chb_ti_niskiezasilanie.Checked); 
+            data.EntriesData.Set(EntryDescriptorEnum.InternalBattery, EntryStateEnum.TimerOn, chb_ti_webateria.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Engine, EntryStateEnum.TimerOn, chb_ti_wesilnik.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Siren, EntryStateEnum.TimerOn, chb_ti_wesyrena.Checked);
 
             // The alarm flag is stored inverted as NonAlarm, and only while the input is not in NO
             // mode. When NO is checked, the earlier NonAlarm value stays. The siren input has no
             // NO option, so its flag is always written.
             if (chb_wejscieniskiegozasilania.Checked == false)
             {
-                data.EntriesData.Set(EntryDescriptorEnum.MainPower_24V, EntryStateEnum.NonAlarm, !chb_alarmweniskiegozasilania.Checked);
+                data.EntriesData.Set(EntryDescriptorEnum.DCMeasure, EntryStateEnum.Alarm, !chb_alarmweniskiegozasilania.Checked);
             }
             if (chb_webateria.Checked == false)
             {
-                data.EntriesData.Set(EntryDescriptorEnum.InternalBattery, EntryStateEnum.NonAlarm, !chb_alarmwebateria.Checked);
+                data.EntriesData.Set(EntryDescriptorEnum.InternalBattery, EntryStateEnum.Alarm, !chb_alarmwebateria.Checked);
             }
             if (chb_wesilnik.Checked == false)
             {
-                data.EntriesData.Set(EntryDescriptorEnum.Engine_IN, EntryStateEnum.NonAlarm, !chb_alarmwesilnik.Checked);
+                data.EntriesData.Set(EntryDescriptorEnum.Engine, EntryStateEnum.Alarm, !chb_alarmwesilnik.Checked);
             }
-            data.EntriesData.Set(EntryDescriptorEnum.Siren_IN, EntryStateEnum.NonAlarm, !chb_alarmwesyrena.Checked);
+            data.EntriesData.Set(EntryDescriptorEnum.Siren, EntryStateEnum.Alarm, !chb_alarmwesyrena.Checked);
 
 
             //Tabela wait_signals (Czas reakcji na)
@@ -427,30 +425,30 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // Versions are kept as integer hundredths, so 215 is shown as "2,15". The hardware
             // version and software type use a comma separator, while the software and loader
             // versions are forced to a dot.
-            this.status_strip.Items["tsStatusLabel_deviceVersion"].Text = Convert.ToDecimal(((ComboCanDevice)currentDevice).DeviceVersionData.GetHardwareVersion() / 100d).ToString("0.##").Replace(".", ",");
-            this.status_strip.Items["tsStatusLabel_softType"].Text = Convert.ToDecimal(((ComboCanDevice)currentDevice).DeviceVersionData.GetSoftwareType() / 100d).ToString("0.##").Replace(".", ",");
-            this.status_strip.Items["tsStatusLabel_softVersion"].Text = Convert.ToDecimal(((ComboCanDevice)currentDevice).DeviceVersionData.GetSoftwareVersion() / 100d).ToString("0.##").Replace(",", ".");
+            this.status_strip.Items["hard"].Text = Convert.ToDecimal(((ComboCanDevice)currentDevice).DeviceVersionData.GetHardwareVersion() / 100d).ToString("0.##").Replace(".", ",");
+            this.status_strip.Items["soft"].Text = Convert.ToDecimal(((ComboCanDevice)currentDevice).DeviceVersionData.GetSoftwareType() / 100d).ToString("0.##").Replace(".", ",");
+            this.status_strip.Items["vsoft"].Text = Convert.ToDecimal(((ComboCanDevice)currentDevice).DeviceVersionData.GetSoftwareVersion() / 100d).ToString("0.##").Replace(",", ".");
             // The loader version is in tenths, so 12 is shown as "1.2".
-            this.status_strip.Items["tsStatusLabel_loderVersion"].Text = Convert.ToDecimal(((ComboCanDevice)currentDevice).DeviceVersionData.GetLoaderVersion() / 10d).ToString("0.#").Replace(",", ".");
+            this.status_strip.Items["loader"].Text = Convert.ToDecimal(((ComboCanDevice)currentDevice).DeviceVersionData.GetLoaderVersion() / 10d).ToString("0.#").Replace(",", ".");
             // Substring(0, 10) throws when the date text is shorter than ten characters.
-            this.status_strip.Items["tsStatusLabel_releaseDate"].Text = Convert.ToString(((ComboCanDevice)currentDevice).DeviceVersionData.GetRelaseDate()).Substring(0, 10);
-            this.status_strip.Items["tsStatusLabel_DeviceName"].Text = DbTranslator.Translate("Combo CAN");
-            this.status_strip.Items["tsStatusLabel_SerialNumber"].BackColor = Color.LightGreen;
+            this.status_strip.Items["date"].Text = Convert.ToString(((ComboCanDevice)currentDevice).DeviceVersionData.GetRelaseDate()).Substring(0, 10);
+            this.status_strip.Items["connection"].Text = DbTranslator.Translate("Combo CAN");
+            this.status_strip.Items["sn"].BackColor = Color.LightGreen;
             // A serial number of zero is drawn bold and red to stand out, on the green background
             // set above.
             if (Convert.ToDecimal(((ComboCanDevice)currentDevice).DeviceVersionData.GetSerialNumber()) == 0)
             {
 
-                this.status_strip.Items["tsStatusLabel_SerialNumber"].Font = new Font(this.Font, FontStyle.Bold);
-                this.status_strip.Items["tsStatusLabel_SerialNumber"].ForeColor = Color.Red;
+                this.status_strip.Items["sn"].Font = new Font(this.Font, FontStyle.Bold);
+                this.status_strip.Items["sn"].ForeColor = Color.Red;
             }
             else
             {
 
-                this.status_strip.Items["tsStatusLabel_SerialNumber"].Font = new Font(this.Font, FontStyle.Regular);
-                this.status_strip.Items["tsStatusLabel_SerialNumber"].ForeColor = Color.Black;
+                this.status_strip.Items["sn"].Font = new Font(this.Font, FontStyle.Regular);
+                this.status_strip.Items["sn"].ForeColor = Color.Black;
             }
-            this.status_strip.Items["tsStatusLabel_SerialNumber"].Text = Convert.ToDecimal(((ComboCanDevice)currentDevice).DeviceVersionData.GetSerialNumber()).ToString("0.#").Replace(",", ".");
+            this.status_strip.Items["sn"].Text = Convert.ToDecimal(((ComboCanDevice)currentDevice).DeviceVersionData.GetSerialNumber()).ToString("0.#").Replace(",", ".");
 
         }
     }

@@ -1,28 +1,18 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms.Integration;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Data;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.Providers;
 using Dalmevio.Combo.Prog.Shared.Configuration;
-using Dalmevio.Combo.Prog.Shared.Exceptions;
-using Dalmevio.Combo.Prog.Shared.Chart;
-using Dalmevio.Combo.Prog.XmlData.Common;
 using Dalmevio.Combo.Prog.Utils;
-using Dalmevio.Combo.Binary2Xml.Management;
-using Dalmevio.Combo.Binary2Xml.Converter;
 using Dalmevio.Development.Translator;
 using Dalmevio.Combo.Prog.Shared.Visualisation;
-using Dalmevio.Combo.Prog.Utils.Devices;
 using Dalmevio.Combo.Prog.XmlData.ComboCan;
-using Dalmevio.Combo.SerialPortReseter;
-using Dalmevio.Combo.Prog.Statistics;
-using Dalmevio.Combo.Prog.XmlData.Common.SensorCalibration;
 using ZedGraph;
+using Dalmevio.Combo.Prog.XmlData;
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
 	public partial class ComboCanFrame : ComboBaseForm, ICanFuelControlMediator, ICanEdwControlMediator, ICardReaderControlMediator
@@ -145,24 +135,24 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 				bool flag2 = entriesData == null;
 				if (!flag2)
 				{
-					this.chb_wejscieniskiegozasilania.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_LowPower, EntryStateEnum.Normal);
-					this.chb_webateria.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_InternalBattery, EntryStateEnum.Normal);
-					this.chb_weedw.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_EDW, EntryStateEnum.Normal);
-					this.chb_wesilnik.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_Engine, EntryStateEnum.Normal);
-					this.chb_odwrocweniskiegozasilania.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_LowPower, EntryStateEnum.Reverse);
-					this.chb_odwrocwebateria.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_InternalBattery, EntryStateEnum.Reverse);
-					this.chb_odwrocwesilnik.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_Engine, EntryStateEnum.Reverse);
-					this.chb_odwrocwesyrena.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_Siren, EntryStateEnum.Reverse);
-					this.chb_ti_niskiezasilanie.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_LowPower, EntryStateEnum.Toggle);
-					this.chb_ti_webateria.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_InternalBattery, EntryStateEnum.Toggle);
-					this.chb_ti_wesilnik.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_Engine, EntryStateEnum.Toggle);
-					this.chb_ti_wesyrena.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_Siren, EntryStateEnum.Toggle);
+					this.chb_wejscieniskiegozasilania.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_LowPower, EntryStateEnum.SigOn);
+					this.chb_webateria.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_InternalBattery, EntryStateEnum.SigOn);
+					this.chb_weedw.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_EDW, EntryStateEnum.SigOn);
+					this.chb_wesilnik.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_Engine, EntryStateEnum.SigOn);
+					this.chb_odwrocweniskiegozasilania.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_LowPower, EntryStateEnum.SigOff);
+					this.chb_odwrocwebateria.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_InternalBattery, EntryStateEnum.SigOff);
+					this.chb_odwrocwesilnik.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_Engine, EntryStateEnum.SigOff);
+					this.chb_odwrocwesyrena.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_Siren, EntryStateEnum.SigOff);
+					this.chb_ti_niskiezasilanie.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_LowPower, EntryStateEnum.TimerOn);
+					this.chb_ti_webateria.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_InternalBattery, EntryStateEnum.TimerOn);
+					this.chb_ti_wesilnik.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_Engine, EntryStateEnum.TimerOn);
+					this.chb_ti_wesyrena.Checked = ComboCanEntriesData.Get(entriesData.ConfigSignals_Siren, EntryStateEnum.TimerOn);
 					// The alarm checkbox is shown inverted. It is checked when the AlarmExit state
 					// is not set for that input.
-					this.chb_alarmweniskiegozasilania.Checked = (ComboCanEntriesData.Get(entriesData.ConfigSignals_LowPower, EntryStateEnum.AlarmExit) ^ true);
-					this.chb_alarmwebateria.Checked = (ComboCanEntriesData.Get(entriesData.ConfigSignals_InternalBattery, EntryStateEnum.AlarmExit) ^ true);
-					this.chb_alarmwesilnik.Checked = (ComboCanEntriesData.Get(entriesData.ConfigSignals_Engine, EntryStateEnum.AlarmExit) ^ true);
-					this.chb_alarmwesyrena.Checked = (ComboCanEntriesData.Get(entriesData.ConfigSignals_Siren, EntryStateEnum.AlarmExit) ^ true);
+					this.chb_alarmweniskiegozasilania.Checked = (ComboCanEntriesData.Get(entriesData.ConfigSignals_LowPower, EntryStateEnum.Alarm) ^ true);
+					this.chb_alarmwebateria.Checked = (ComboCanEntriesData.Get(entriesData.ConfigSignals_InternalBattery, EntryStateEnum.Alarm) ^ true);
+					this.chb_alarmwesilnik.Checked = (ComboCanEntriesData.Get(entriesData.ConfigSignals_Engine, EntryStateEnum.Alarm) ^ true);
+					this.chb_alarmwesyrena.Checked = (ComboCanEntriesData.Get(entriesData.ConfigSignals_Siren, EntryStateEnum.Alarm) ^ true);
 					string arg = DbTranslator.Translate("Wartość * 100ms", null, null);
 					// Reaction times are stored in units of 100 ms and shown in milliseconds, so a
 					// stored 5 appears as 500. A value outside the control's range is reported
@@ -188,7 +178,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitConfiguration(ComboCanDeviceData data)
 		{
-			bool flag = ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Guest);
+			bool flag = ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Normal);
 			if (flag)
 			{
 				// For software type 400, a Guest loses the whole Communication tab. The Contains
@@ -221,7 +211,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			}
 			else
 			{
-				bool flag4 = ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.ServiceAnalyzer);
+				bool flag4 = ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician);
 				if (flag4)
 				{
 					// For the same software type, a ServiceAnalyzer sees the access code and GSM
@@ -414,21 +404,21 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 					this.chb_temperature.Checked = true;
 				}
 				this.comboTurnDetect.Checked = data.ConfigData.ComboTurnDetection;
-				bool flag15 = data.ConfigData.ComboRotateType == ComboRotateType.Type0;
+				bool flag15 = data.ConfigData.ComboRotateType == ComboRotateType.Disabled;
 				if (flag15)
 				{
 					this.comboRotateType.SelectedIndex = 0;
 				}
 				else
 				{
-					bool flag16 = data.ConfigData.ComboRotateType == ComboRotateType.Type1;
+					bool flag16 = data.ConfigData.ComboRotateType == ComboRotateType.IntegralRelative;
 					if (flag16)
 					{
 						this.comboRotateType.SelectedIndex = 1;
 					}
 					else
 					{
-						bool flag17 = data.ConfigData.ComboRotateType == ComboRotateType.Type2;
+						bool flag17 = data.ConfigData.ComboRotateType == ComboRotateType.DifferentialRelative;
 						if (flag17)
 						{
 							this.comboRotateType.SelectedIndex = 2;

@@ -6,22 +6,20 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
-using Dalmevio.Combo.Prog.Data.Data;
 using Dalmevio.Combo.Prog.Data.Data.FuelChart;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
 using Dalmevio.Combo.Prog.Utils;
 using Microsoft.Win32;
-using Combo3Bin2XmlConverter;
 using Dalmevio.Development.Translator;
 using System.Text.RegularExpressions;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Combo.Prog.XmlData.ComboCan;
 using Dalmevio.Combo.Prog.Shared.Visualisation.DriverCard;
-using Dalmevio.Combo.Prog.Shared.Devices.ComboBase;
 
+using Dalmevio.Combo.Prog.Data;
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
     public partial class ComboCanFrame : ComboBaseForm, ICanFuelControlMediator, ICanEdwControlMediator, ICardReaderControlMediator
@@ -34,27 +32,27 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         private int getFuelDataSourceIndex(ComboFuelDataSourceDescriptor descriptor)
         {
             #region descriptor -> nr
-            if (descriptor == ComboFuelDataSourceDescriptor.DigitalSent)
+            if (descriptor == ComboFuelDataSourceDescriptor.Disabled)
             {
                 return 0;
             }
-            if (descriptor == ComboFuelDataSourceDescriptor.Digital)
+            if (descriptor == ComboFuelDataSourceDescriptor.Sonda1_2_Can1)
             {
                 return 1;
             }
-            if (descriptor == ComboFuelDataSourceDescriptor.Analog)
+            if (descriptor == ComboFuelDataSourceDescriptor.Can1F1F2_23)
             {
                 return 2;
             }
-            if (descriptor == ComboFuelDataSourceDescriptor.ComboSent)
+            if (descriptor == ComboFuelDataSourceDescriptor.Can1F1F2_21)
             {
                 return 3;
             }
-            if (descriptor == ComboFuelDataSourceDescriptor.CanAvg2AnSent)
+            if (descriptor == ComboFuelDataSourceDescriptor.Can1F1F2_29)
             {
                 return 4;
             }
-            if (descriptor == ComboFuelDataSourceDescriptor.AnalogSent)
+            if (descriptor == ComboFuelDataSourceDescriptor.Can1F1F2_11)
             {
                 return 5;
             }
@@ -144,7 +142,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             #region CommandHistory
             ContextMenu cmenu = new ContextMenu();
-            cmenu.MenuItems.Add(new MenuItem("Wyczyœæ", new EventHandler(wyczyscHistorieKomend_Clicked)));
+            cmenu.MenuItems.Add(new MenuItem("Wyczyœæ", new EventHandler(clearCommandHistory)));
             txb_commandHistory.ContextMenu = cmenu;
             #endregion
 
@@ -192,11 +190,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
 
             if (chooseFuelSourceForm.SondAnalog == true)
-                fuelChartControl.FuelSource = FuelSourceEnum.Analog;
+                fuelChartControl.FuelSource = FuelSourceEnum.SondAnalog;
             else if (chooseFuelSourceForm.SondDigital == true)
-                fuelChartControl.FuelSource = FuelSourceEnum.Sond;
+                fuelChartControl.FuelSource = FuelSourceEnum.SondDigital;
             else
-                fuelChartControl.FuelSource = FuelSourceEnum.CAN;
+                fuelChartControl.FuelSource = FuelSourceEnum.Can;
             return true;
         }
 
@@ -270,7 +268,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     {
                         // Communication fields are checked only for the producer role, when no
                         // device is connected (file editing), or for software type 200.
-                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Producer) ||
+                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced) ||
                             currentDevice == null ||
                             currentDevice.DeviceVersionData.GetSoftwareType() == 200)
                         {
@@ -610,7 +608,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Combo2Frame_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            DeviceData.OnExceptionOccured = null;
+            XmlData.DeviceData.OnExceptionOccured = null;
             tmr_status.Stop();
 
             // The device XML is reset only over TCP/IP, and only after data was saved in this

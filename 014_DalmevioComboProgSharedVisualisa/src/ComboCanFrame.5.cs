@@ -20,6 +20,7 @@ using Dalmevio.Combo.Prog.XmlData.ComboCan;
 using Dalmevio.Development.Translator;
 using log4net;
 using ZedGraph;
+using Dalmevio.Combo.Prog.Data;
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
     /// <summary>
@@ -73,7 +74,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 saveImageFileDialog.Filter = ComboDeviceMessage.Instance.CalibrationXmlFileExtensions;
             }
-            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Producent))
+            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
             {
                 saveImageFileDialog.Filter = ComboDeviceMessage.Instance.XmlSaveFilesExtensions;
             }
@@ -96,7 +97,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     // SaveAs is queued on the UI thread, so the loading form shown above can
                     // appear before the save runs.
-                    tryBeginInvoke(new Action(this.SaveAs));
+                    tryBeginInvoke(new Action(this.saveConfiguration));
                 }
                 catch (Exception exc)
                 {
@@ -134,7 +135,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 if (deviceData.CalibrationData.IsAnalogFuel1Defined)
                 {
-                    deviceData.ConfigData.ComboFuel1DataSource = ComboFuelDataSourceDescriptor.AnalogFuel1;
+                    deviceData.ConfigData.ComboFuel1DataSource = ComboFuelDataSourceDescriptor.Analog1;
                 }
                 else
                 {
@@ -144,7 +145,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 if (deviceData.CalibrationData.IsAnalogFuel2Defined)
                 {
-                    deviceData.ConfigData.ComboFuel2DataSource = ComboFuelDataSourceDescriptor.AnalogFuel2;
+                    deviceData.ConfigData.ComboFuel2DataSource = ComboFuelDataSourceDescriptor.Analog2;
                 }
                 else
                 {
@@ -160,7 +161,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // For the CAN source, calibration takes FuelCan1 from the CAN settings and FuelCan2 is
             // cleared to 0. The second tank is not carried for CAN.
-            if (deviceData.ConfigData.ComboFuel1DataSource == ComboFuelDataSourceDescriptor.CAN)
+            if (deviceData.ConfigData.ComboFuel1DataSource == ComboFuelDataSourceDescriptor.CAN1)
             {
                 deviceData.CalibrationData.FuelCan1 = deviceData.CanData.FuelCan1;
                 deviceData.CalibrationData.FuelCan2 = 0;
@@ -185,7 +186,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 openImageFileDialog.Filter = ComboDeviceMessage.Instance.CalibrationFileExtensions;
             }
-            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Producent))
+            else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
             {
                 openImageFileDialog.Filter = ComboDeviceMessage.Instance.XmlOpenFilesExtensions;
             }
@@ -256,7 +257,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         {
                             newDeviceData.CalibrationData.FuelMaxADC1 = (int)deviceChartData.FuelAdcMax;
                             newDeviceData.CalibrationData.FuelMinADC1 = (int)deviceChartData.FuelAdcMin;
-                            FuelUtils.WriteToDeviceImage(deviceChartData.Tank1Values, newDeviceData.CalibrationData, FuelConsts.TankType.Fuel);
+                            FuelUtils.WriteToDeviceImage(deviceChartData.Tank1Values, newDeviceData.CalibrationData, FuelConsts.TankType.TANK1);
                         }
 
                         imageAsCalibrationWithFuelABC = true;
@@ -331,7 +332,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     if (imageAsCalibrationWithFuelABC)
                     {
                         fuelChartControl.DeviceData = (ComboCanDeviceData)xmlDeviceData;
-                        fuelChartControl.Tank = FuelConsts.TankType.Fuel;
+                        fuelChartControl.Tank = FuelConsts.TankType.TANK1;
                         fuelChartControl.ReadCharacteristicFromImageAndSetState();
                         tbc_properties.SelectedTab = tbp_calibration;
                     }
@@ -373,9 +374,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     // The reassignment leaves state unchanged. Only a failure during
                     // Initialization closes the frame; otherwise the tabs stay disabled after the
                     // error is logged.
-                    if (this.state == State.Initialization)
+                    if (this.state == State.CLOSE)
                     {
-                        this.state = State.Initialization;
+                        this.state = State.CLOSE;
                         DeviceManager.instance().LogMessage("Uploading old configurations from the file.\n\nCheck configurations compatibility.");
                         Close();
                     }
@@ -383,7 +384,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             // This is reached only on the device path with no early return, so any pending user
             // demand is cleared after an image replaces the form data.
-            UserDemandState = UserDemand.none;
+            UserDemandState = UserDemand.NONE;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -519,18 +520,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // A new demand is accepted only when none is pending, so a save and an upload cannot
             // overlap or replace each other.
-            if (UserDemandState == UserDemand.none)
+            if (UserDemandState == UserDemand.NONE)
             {
-                UserDemandState = UserDemand.save;
+                UserDemandState = UserDemand.WRITE_FILE_INTO_DEVICE;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void wgrajFirmwareToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (UserDemandState == UserDemand.none)
+            if (UserDemandState == UserDemand.NONE)
             {
-                UserDemandState = UserDemand.upload;
+                UserDemandState = UserDemand.WRITE_FIRMWARE;
             }
         }
 
@@ -543,7 +544,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             // While a save or upload is pending, output toggles are ignored and the checkbox state
             // may no longer match the device.
-            if (UserDemandState != UserDemand.none)
+            if (UserDemandState != UserDemand.NONE)
             {
                 return;
             }
@@ -556,15 +557,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // their default state in the XML.
                 ComboCanDeviceData newConfiguration = new ComboCanDeviceData();
                 if (sender.Equals(chb_out_buzzer))
-                    newConfiguration.DiagnosticData.SetBuzzer = chb_touched.Checked ? DiagnosticOutputState.ON : DiagnosticOutputState.OFF;
+                    newConfiguration.DiagnosticData.SetBuzzer = chb_touched.Checked ? DiagnosticOutputState.Enabled : DiagnosticOutputState.Disabled;
                 else if (sender.Equals(chb_out_dioda))
-                    newConfiguration.DiagnosticData.SetInnerLED = chb_touched.Checked ? DiagnosticOutputState.ON : DiagnosticOutputState.OFF;
+                    newConfiguration.DiagnosticData.SetInnerLED = chb_touched.Checked ? DiagnosticOutputState.Enabled : DiagnosticOutputState.Disabled;
                 else if (sender.Equals(chb_out_ISR_Green))
-                    newConfiguration.DiagnosticData.SetISRGreenLED = chb_touched.Checked ? DiagnosticOutputState.ON : DiagnosticOutputState.OFF;
+                    newConfiguration.DiagnosticData.SetISRGreenLED = chb_touched.Checked ? DiagnosticOutputState.Enabled : DiagnosticOutputState.Disabled;
                 else if (sender.Equals(chb_out_ISR_Red))
-                    newConfiguration.DiagnosticData.SetISRRedLED = chb_touched.Checked ? DiagnosticOutputState.ON : DiagnosticOutputState.OFF;
+                    newConfiguration.DiagnosticData.SetISRRedLED = chb_touched.Checked ? DiagnosticOutputState.Enabled : DiagnosticOutputState.Disabled;
                 else if (sender.Equals(chb_out_ISR_Blue))
-                    newConfiguration.DiagnosticData.SetISRBlueLED = chb_touched.Checked ? DiagnosticOutputState.ON : DiagnosticOutputState.OFF;
+                    newConfiguration.DiagnosticData.SetISRBlueLED = chb_touched.Checked ? DiagnosticOutputState.Enabled : DiagnosticOutputState.Disabled;
 
                 // OutputXml is read under a lock elsewhere, so this set is only a handoff and not
                 // a direct write to the device.

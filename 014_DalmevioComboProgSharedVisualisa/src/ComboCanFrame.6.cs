@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using Dalmevio.Combo.Prog.Shared.Configuration;
 using Dalmevio.Combo.Prog.Shared.Data;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.Authentication;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Combo.Prog.XmlData.ComboCan;
@@ -23,6 +22,7 @@ using SaveToDbEventHandler = Dalmevio.Combo.Prog.Shared.Devices.SaveToDbEventHan
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
 
 
+using Dalmevio.Combo.Prog.Data;
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
     {
     public partial class ComboCanFrame
@@ -103,20 +103,20 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 this.EnableControls(this.tbc_properties, false);
                 DeviceManager.instance().LogError(ex);
 
-                // A failure while still in State.Initialize closes the form, because otherwise the
+                // A failure while still in State.CLOSE closes the form, because otherwise the
                 // application could keep running in the background with no working window.
-                if (this.state == State.Initialize)
+                if (this.state == State.CLOSE)
                     {
                     // problem z otwieraniem okna "środkowego" w formie inicjacji programu spowodoawa, że okno appki dalej jest pokazane. Jak
                     // nie będzie innego okna wtedy program chodzi w tle. Tu fix tego problemu.
-                    this.state = State.Initialize;
+                    this.state = State.CLOSE;
                     DeviceManager.instance().LogMessage("W programie nie można uruchomić żadnego okna roboczego. Zostanie zamknięty.");
                     this.Close();
                     }
                 }
             // Reset in every path, success or failure, so the next user action is not blocked by a
             // stale demand.
-            base.UserDemandState = UserDemand.NoAction;
+            base.UserDemandState = UserDemand.NONE;
 
             return null;
             }
@@ -163,7 +163,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     // Runs on the UI thread; the write date is stamped just before
                     // SetDeviceSettings so it goes out with the saved data.
-                    xmlDeviceData.VersionData.WriteVersionDate = DateTime.Now;
+                    ((ComboCanDeviceData)xmlDeviceData).VersionData.WriteVersionDate = DateTime.Now;
                     this.SetDeviceSettings();
                     dataSaved = true;
                 });
@@ -177,7 +177,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 this.EnableControls(this.tbc_properties, true);
 
                 if (dataSaved)
-                    {this.BeginInvoke(new EventHandler(this.ComboCanFrame_FormClosed), new object[2]);}
+                    {this.BeginInvoke(new EventHandler(this.TransientUxMessageReset), new object[2]);}
                 }
             catch (Exception ex)
                 {
@@ -185,7 +185,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 DeviceManager.instance().LogError(ex);
                 }
 
-            this.UserDemandState = UserDemand.NoAction;
+            this.UserDemandState = UserDemand.NONE;
             }
 
         /// <summary>
@@ -312,12 +312,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // controls show what the device actually stored.
                 if(dataSaved)
                     {
-                    this.UserDemandState = UserDemand.Write;
+                    this.UserDemandState = UserDemand.NONE;
                     this.ReadDeviceSettings();
                     }
                 else
                     {
-                    this.UserDemandState = UserDemand.NoAction;
+                    this.UserDemandState = UserDemand.NONE;
                     }
                 this.EnableControls(tbc_properties, true);
                 }
@@ -336,7 +336,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // Obsługa zdarzeń urządzenia
                 ((Device)currentDevice).IODataEvent += this.currentDevice_iodataevent;
 
-                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Chief))
+                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
                     {
                     // Chief users lose the communication tab for software type 400, and always
                     // lose the save menu items and the custom command tab.
@@ -374,7 +374,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             
                 // After a save-to-file the settings are read again and editing stays disabled;
                 // otherwise the controls are enabled and the status strip refreshed.
-                if(this.lastState == State.SaveToFile)
+                if(this.lastState == State.READ_DEVICE_SETTINGS)
                     {
                         this.ReadDeviceSettings();
                         this.EnableControls(this.tbc_properties, false);
@@ -421,7 +421,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                 base.xmlDeviceData = data;
 
-                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Chief))
+                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
                     {
                     if (data.VersionData.SoftwareType == 400 && this.tbc_properties.TabPages.Contains(tbp_comm))
                         {
@@ -478,17 +478,17 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                 this.EnableControls(this.tbc_properties, false);
                 DeviceManager.instance().LogError(ex);
-                if(this.state == State.Initialize)
+                if(this.state == State.CLOSE)
                     {
                     // problem z otwieraniem okna "środkowego" w formie jniciacji programu spowodoawa, że okno appki dalej jest pokazane. Jak
                     // nie będzie innego okna wtedy program chodzi w tle. Tu fix tego problemu.
-                    this.state = State.Initialize;
+                    this.state = State.CLOSE;
                     DeviceManager.instance().LogMessage("W programie nie można uruchomić żadnego okna roboczego. Zostanie zamknięty.");
                     this.Close();
                     }
                 }
 
-            this.UserDemandState = UserDemand.NoAction;
+            this.UserDemandState = UserDemand.NONE;
 
             this.Visible = true;
             }

@@ -6,31 +6,24 @@ using System.IO;
 using System.IO.Ports;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using System.Windows.Controls;
 using System.Windows.Forms;
-using System.Windows.Forms.Integration;
 using System.Xml.Serialization;
 
 using Dalmevio.Combo.Prog.Shared.Communications;
 using Dalmevio.Combo.Prog.Shared.Configuration;
-using Dalmevio.Combo.Prog.Shared.Security;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.Debug;
 using Dalmevio.Combo.Prog.Shared.Data;
-using Dalmevio.Combo.Prog.Shared.Service;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
 using Dalmevio.Combo.Prog.Shared.Utils;
-using Dalmevio.Combo.Prog.Data.ComboCan;
-using Dalmevio.Combo.Prog.Statistics;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Combo.Prog.XmlData.ComboCan;
-using Dalmevio.Combo.SerialPortReseter;
 using Dalmevio.Development.Translator;
 using log4net;
 
 
 
+using Dalmevio.Combo.Prog.Data;
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
     public partial class ComboCanFrame : ComboBaseForm, ICanFuelControlMediator, ICanEdwControlMediator, ICardReaderControlMediator
@@ -48,17 +41,17 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                  // A TCP/IP session is reported and the form closed rather than retried, because
                  // DetectDeviceForm is only used for the other links.
-                 if (state == State.TCPIP_ERROR)
+                 if (state == State.REMOTE)
                 {
                     DeviceManager.instance().LogMessage(ModuleResource.tcpip_communication_error);
                     Close();
                 }
-                else if (state != State.CONNECTION_ERROR)
+                else if (state != State.DISCONNECTED)
                 {
                     // The state from before the outage is kept in lastState so it can be restored
                     // after reconnection.
                     lastState = state;
-                    state = State.CONNECTION_ERROR;
+                    state = State.DISCONNECTED;
 
                     txb_in_voltage.Text = ModuleResource.error_p;
                     status_strip.Items[ModuleResource.status_strip_app_ok_text].Text = DbTranslator.Translate(ModuleResource.combo_disconnected_p);
@@ -75,18 +68,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // The polling target and period are chosen only while no user request is pending. A
             // read, write or firmware request keeps the current state, so a tab switch cannot
             // redirect it.
-            if (UserDemandState == UserDemand.UD_DO_NOTHING)
+            if (UserDemandState == UserDemand.NONE)
             {
                 // A TCP/IP link sets TCPIP_ERROR whatever tab is open. On the next tick where the
                 // device is not connected, the form closes through the branch above.
                 if (currentDevice != null && currentDevice.Communication is TCPIPComunication)
                 {
-                    state = State.TCPIP_ERROR;
+                    state = State.REMOTE;
                     tmr_status.Interval = 3000;
                 }
-                else if(tbc_properties.SelectedTab == tbc_properties.TabPages[ModuleResource.eCANTabPage])
+                else if(tbc_properties.SelectedTab == tbp_calibration)
                 {
-                    state = State.CALIBRATION;
+                    state = State.FUEL;
                     // Calibration, inputs and tilt poll every 50 ms for live readings. Tabs with
                     // no live data fall back to 1500 ms.
                     tmr_status.Interval = 50;
@@ -94,37 +87,37 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 else if (tbc_properties.SelectedTab == canExpanderTabPage)
                 {
                     tmr_status.Interval = 200;
-                    state = State.CAN_EXPANDER_STATE;
+                    state = State.CAN_BUS;
                 }
-                else if (tbc_properties.SelectedTab == tbc_properties.TabPages[ModuleResource.tab_gpsGsm])
+                else if (tbc_properties.SelectedTab == tbp_statusgps)
                 {
                     tmr_status.Interval = 250;
-                    state = State.GPSGSM_STATE;
+                    state = State.GPS_GSM;
                 }
-                else if (tbc_properties.SelectedTab == tbc_properties.TabPages[ModuleResource.tab_deviceInformation])
+                else if (tbc_properties.SelectedTab == tbp_status)
                 {
                     tmr_status.Interval = 250;
-                    state = State.DEVICE_INFORMATION_STATE;
+                    state = State.FUN;
                 }
-                else if (tbc_properties.SelectedTab == tbc_properties.TabPages[ModuleResource.tab_inputs])
+                else if (tbc_properties.SelectedTab == tbp_diagnostic)
                 {
                     tmr_status.Interval = 50;
-                    state = State.INPUT_STATE;
+                    state = State.INPUTS_AND_OUTPUTS;
                 }
-                else if (tbc_properties.SelectedTab == tbc_properties.TabPages[ModuleResource.tab_tilt])
+                else if (tbc_properties.SelectedTab == tbp_superTilt)
                 {
                     tmr_status.Interval = 50;
-                    state = State.TILT_STATE;
+                    state = State.TILT;
                 }
                 else if (tbc_properties.SelectedTab == this.tbp_customCommand)
                 {
                     tmr_status.Interval = 200;
-                    state = State.CUSTOM_COMMAND_STATE;
+                    state = State.COMMUNICATION;
                 }
                 else
                 {
                     tmr_status.Interval = 1500;
-                    state = State.NONE_STATE;
+                    state = State.SERVICE;
                 }
             }
 
@@ -148,22 +141,22 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     if (currentDevice == null)
                         return false;
 
-                    if (state == State.CALIBRATION)
+                    if (state == State.FUEL)
                     {
                         ret = ((ComboCanDevice)currentDevice).GetXmlFuelADC();
                         return true;
                     }
-                    else if (state == State.CAN_EXPANDER_STATE)
+                    else if (state == State.CAN_BUS)
                     {
                         ret = ((ComboCanDevice)currentDevice).GetXmlCanStatus();
                         return true;
                     }
-                    else if (state == State.GPSGSM_STATE)
+                    else if (state == State.GPS_GSM)
                     {
                         ret = ((ComboCanDevice)currentDevice).GetXmlGpsGsmStatus();
                         return true;
                     }
-                    else if (state == State.INPUT_STATE)
+                    else if (state == State.INPUTS_AND_OUTPUTS)
                     {
                         try 
                         {
@@ -179,23 +172,23 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         ret = null;
                         return true;
                     }
-                    else if (state == State.TILT_STATE)
+                    else if (state == State.TILT)
                     {
                         ret = ((ComboCanDevice)currentDevice).GetXmlAccelerationStatus();
                         return true;
                     }
-                    else if (state == State.TCPIP_ERROR)
+                    else if (state == State.REMOTE)
                     {
                         ret = null;
                         return true;
                     }
                     //stan odczytywania danych do przegladarki
-                    else if (state == State.DEVICE_INFORMATION_STATE)
+                    else if (state == State.FUN)
                     {
                         ret = ((ComboCanDevice)currentDevice).GetXmlDeviceStatus();
                         return true;
                     }
-                    else if (state == State.CUSTOM_COMMAND_STATE)
+                    else if (state == State.COMMUNICATION)
                     {
                         ret = null;
                         return true;
@@ -226,22 +219,22 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 ret = null;
 
-                if (UserDemandState == UserDemand.UD_READ_SETTINGS)
+                if (UserDemandState == UserDemand.READ_DEVICE)
                 {
                     ret = ReadAsyncDeviceSettings();
                     return true;
                 }
-                else if (UserDemandState == UserDemand.UD_WRITE_SETTINGS)
+                else if (UserDemandState == UserDemand.SAVE_DEVICE)
                 {
                     SaveAsyncDeviceSettings();
                     return true;
                 }
-                else if (UserDemandState == UserDemand.UD_WRITE_FIRMWARE_INTO_DEVICE_FROM_XML)
+                else if (UserDemandState == UserDemand.WRITE_FILE_INTO_DEVICE)
                 {
                     WriteXmlFileIntoDevice(tbc_properties);
                     return true;
                 }
-                else if (UserDemandState == UserDemand.UD_ENABLE_TILT_COMPENSATION)
+                else if (UserDemandState == UserDemand.ENABLE_TILT)
                 {
                     try
                     {
@@ -255,10 +248,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                     // Only the tilt request resets the demand here. The other branches leave
                     // UserDemandState to the methods they call.
-                    UserDemandState = UserDemand.UD_DO_NOTHING;
+                    UserDemandState = UserDemand.NONE;
                     return true;
                 }
-                else if (UserDemandState == UserDemand.UD_WRITE_FIRMWARE_INTO_DEVICE)
+                else if (UserDemandState == UserDemand.WRITE_FIRMWARE)
                 {
                     WriteFirmwareIntoDevice();
                     return true;
@@ -324,14 +317,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                     // Each state expects one data type. A result of another type is ignored,
                     // because a tab may have changed between the poll and this call.
-                    if (state == State.CAN_EXPANDER_STATE)
+                    if (state == State.CAN_BUS)
                     {
                         if (data is ComboCanCanData)
                             canExpanderControl.SetCanExpanderStatusData(data as ComboCanCanData);
 
                         return;
                     }
-                    else if (state == State.TILT_STATE)
+                    else if (state == State.TILT)
                     {
                         if (data is ComboCanAccelerationData)
                         {
@@ -345,7 +338,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                         return;
                     }
-                    else if (state == State.CALIBRATION)
+                    else if (state == State.FUEL)
                     {
                         if (data is ComboCanCalibrationData)
                         {
@@ -358,17 +351,17 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                             // EXT1 maps ADC1 and ADC2 to the two tanks, and EXT2 maps ADC3 and
                             // ADC4.
-                            if (fuelChartControl.FuelSource == FuelSourceEnum.FUEL_SOURCE_EXT1) 
+                            if (fuelChartControl.FuelSource == FuelSourceEnum.SondAnalog) 
                             {
                                 fuelChartControl.Tank2Voltage = calibration.FuelADC2;
                                 fuelChartControl.Tank1Voltage = calibration.FuelADC1;
                             }
-                            else if (fuelChartControl.FuelSource == FuelSourceEnum.FUEL_SOURCE_EXT2)
+                            else if (fuelChartControl.FuelSource == FuelSourceEnum.SondDigital)
                             {
                                 fuelChartControl.Tank2Voltage = calibration.FuelADC4;
                                 fuelChartControl.Tank1Voltage = calibration.FuelADC3;
                             }
-                            else if (fuelChartControl.FuelSource == FuelSourceEnum.FUEL_SOURCE_CAN)
+                            else if (fuelChartControl.FuelSource == FuelSourceEnum.Can)
                             {
                                 if (calibration.CANFuel > -1)
                                 {
@@ -382,7 +375,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         else
                             return;
                     }
-                    else if (state == State.GPSGSM_STATE)
+                    else if (state == State.GPS_GSM)
                     {
                         ComboCanDeviceData deviceData = data as ComboCanDeviceData;
 
@@ -435,7 +428,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                         // Min and max tank voltages are shown only to the developer role. Other
                         // users see the hidden text.
-                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.DEVELOPER))
+                        if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
                         {
                             tb_minnapieciezbiornik1.Text = (statusData.FuelMinADC1 * mlp).ToString();
                             tb_maxnapieciezbiornik1.Text = (statusData.FuelMaxADC1 * mlp).ToString();
@@ -475,7 +468,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                     // The loading form is closed only when no user request is pending, so a
                     // running read or write keeps its progress form.
-                    if (userDemand == UserDemand.UD_DO_NOTHING)
+                    if (userDemand == UserDemand.NONE)
                         LoadingDataInfoForm.CloseForm();
                 }
                 

@@ -1,3 +1,4 @@
+using Dalmevio.Combo.Prog.XmlData;
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
     using System;
@@ -15,7 +16,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl;
     using Dalmevio.Combo.Prog.Utils;
     using Dalmevio.Combo.Prog.XmlData.ComboCan;
-    using Dalmevio.Combo.SerialPortReseter;
     using Dalmevio.Development.Translator;
     using log4net;
     
@@ -62,7 +62,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 string xmlToSave = data.ConfigXml;
 
                 // Remove Can configuration from general save
-                xmlToSave = DeviceData.RemoveRootOpenCloseTags<ComboCanDeviceData>(xmlToSave);
+                xmlToSave = XmlData.DeviceData.RemoveRootOpenCloseTags<ComboCanDeviceData>(xmlToSave);
 
                 // Add recieved Can configuration
                 if (!data.CanData.NeedSave)
@@ -80,24 +80,24 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     xmlToSave += this.currentDeviceEdwConfiguration;
                 }
 
-                xmlToSave = DeviceData.AddRootOpenCloseTags<ComboCanDeviceData>(xmlToSave);
+                xmlToSave = XmlData.DeviceData.AddRootOpenCloseTags<ComboCanDeviceData>(xmlToSave);
 
                 List<string> order = new List<string>()
                 {
-                                 DeviceData.ArbitrationGprsOffRelativeOffsetTag,
-                                 DeviceData.ArbitrationSpeedTolerantMgfRelativeOffsetTag,
-                                 DeviceData.ArbitrationTableRelativeOffsetTag,
-                                 DeviceData.CheckEngineTag,
-                                 DeviceData.CyclicCanConfigRecordTag,
-                                 DeviceData.DiagnosticOptionsTag,
-                                 DeviceData.ExpanderConfigRecordTag,
-                                 DeviceData.InputOutputDescriptionTag,
-                                 DeviceData.VehicleNrTag
+                                 XmlData.DeviceData.ArbitrationGprsOffRelativeOffsetTag,
+                                 XmlData.DeviceData.ArbitrationSpeedTolerantMgfRelativeOffsetTag,
+                                 XmlData.DeviceData.ArbitrationTableRelativeOffsetTag,
+                                 XmlData.DeviceData.CheckEngineTag,
+                                 XmlData.DeviceData.CyclicCanConfigRecordTag,
+                                 XmlData.DeviceData.DiagnosticOptionsTag,
+                                 XmlData.DeviceData.ExpanderConfigRecordTag,
+                                 XmlData.DeviceData.InputOutputDescriptionTag,
+                                 XmlData.DeviceData.VehicleNrTag
                 };
 
                 // Appending blocks puts tags out of place, so they are re-sorted into this fixed
                 // order before the header is added.
-                xmlToSave = DeviceData.OrderTags<ComboCanDeviceData>(order, xmlToSave);
+                xmlToSave = XmlData.DeviceData.OrderTags<ComboCanDeviceData>(order, xmlToSave);
 
                 // The header line has the form "COMBO <version>; DateTime (File Save):<build date>
                 // 2024-01-31_14-05-09" followed by CRLF, and it comes before the XML in both text
@@ -173,7 +173,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
 
             // The pending user demand is cleared after every attempt, whether or not it succeeded.
-            this.UserDemandState = ComboBaseForm.UserDemand.None;
+            this.UserDemandState = ComboBaseForm.UserDemand.NONE;
         }
 
         /// <summary>

@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
-using System.Windows.Forms.Integration;
 
 using Dalmevio.Combo.Prog.XmlData.ComboCan;
-using Dalmevio.Combo.SerialPortReseter;
 
+using Dalmevio.Combo.Prog.XmlData;
+using Dalmevio.Combo.Prog.Data;
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
     public partial class ComboCanFrame : ComboBaseForm, ICanFuelControlMediator, ICanEdwControlMediator, ICardReaderControlMediator
@@ -49,7 +49,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
         private void tb_BlueToothPin_TextChanged(object sender, EventArgs e)
         {
-            string s = Utils.Util.PassOnlyDigits(tb_BlueToothPin.Text, 4);
+            string s = Prog.Utils.Util.PassOnlyDigits(tb_BlueToothPin.Text, 4);
             if (tb_BlueToothPin.Text != s)
             {
                 tb_BlueToothPin.TextChanged -= new EventHandler(tb_BlueToothPin_TextChanged);
@@ -62,7 +62,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
         private void tb_HomeNetworkCode_TextChanged(object sender, EventArgs e)
         {
-            string s = Utils.Util.PassOnlyDigits(tb_HomeNetworkCode.Text, 3);
+            string s = Prog.Utils.Util.PassOnlyDigits(tb_HomeNetworkCode.Text, 3);
             if (tb_HomeNetworkCode.Text != s)
             {
                 tb_HomeNetworkCode.TextChanged -= new EventHandler(tb_HomeNetworkCode_TextChanged);
@@ -92,7 +92,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     LoadingDataInfoForm.ShowForm(Dalmevio.Development.Translator.DbTranslator.Translate(Obfuscator.SET_ECUCONFIG_EXTSAVE) + Obfuscator.PLEASE_WAIT2, true);
                     EnableControls(this.tbc_properties, false);
                     this.menu_main.Enabled = false;
-                    base.sendCommand(ComboCanConfigData.GetEnableExtendedRecordXmlRequest(), this.txb_commandHistory, 30000, new OnCommandSentEventHandler(this.sendCommandResult));
+                    base.sendCommand(ComboCanConfigData.GetEnableExtendedRecordXmlRequest(), this.txb_commandHistory, 30000, new OnCommandSentEventHandler(this.setTransUsrbsModeOn));
                     return;
                 }
                 else
@@ -107,7 +107,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     LoadingDataInfoForm.ShowForm(Dalmevio.Development.Translator.DbTranslator.Translate(Obfuscator.DROP_ECUCONFIG_EXTSAVE) + Obfuscator.PLEASE_WAIT2, true);
                     EnableControls(this.tbc_properties, false);
                     this.menu_main.Enabled = false;
-                    base.sendCommand(ComboCanConfigData.GetDisableExtendedRecordXmlRequest(), this.txb_commandHistory, 15000, new OnCommandSentEventHandler(this.sendCommandResult2));
+                    base.sendCommand(ComboCanConfigData.GetDisableExtendedRecordXmlRequest(), this.txb_commandHistory, 15000, new OnCommandSentEventHandler(this.setTransUsrbsModeOff));
                 }
             }
             catch (Exception ex)

@@ -5,6 +5,8 @@ using Dalmevio.Development.Translator;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 
+using Dalmevio.Combo.Prog.XmlData;
+using Dalmevio.Combo.Prog.Data;
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
     public partial class ComboCanFrame

@@ -6,21 +6,19 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using Dalmevio.Combo.Prog.Shared.Devices;
-using Dalmevio.Combo.Prog.Shared.SettingsAutomatDenford;
 using Dalmevio.Combo.Prog.Shared.Utils;
-using Dalmevio.Combo.Prog.Shared.Utils.ComboFileConverters;
 using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl;
 using Dalmevio.Combo.Prog.Shared.Visualisation.DriverCard;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
-using Dalmevio.Combo.Prog.Statistics.Data;
 using Dalmevio.Combo.Prog.Utils;
 using Dalmevio.Combo.Prog.XmlData;
 using Dalmevio.Combo.Prog.XmlData.ComboCan;
-using Dalmevio.Combo.Prog.XmlData.SettingsAutomatDenford;
 
 #endregion
 
+using Dalmevio.Combo.Prog.Data;
 namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
 	public partial class ComboCanFrame : ComboBaseForm, ICanFuelControlMediator, ICanEdwControlMediator, ICardReaderControlMediator
@@ -109,7 +107,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 				// This subscribes to a static event. The delegate holds no reference to this form,
 				// yet every ComboCanFrame built adds one more handler, so each device exception is
 				// logged once per instance constructed.
-				DeviceData.OnExceptionOccured += (delegate(Exception e)
+				XmlData.DeviceData.OnExceptionOccured += (delegate(Exception e)
 				{
 					// Only the exception message is forwarded; the stack trace is not logged here.
 					DeviceManager.instance().LogMessage(e.Message);

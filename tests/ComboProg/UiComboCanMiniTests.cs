@@ -238,6 +238,46 @@ namespace Dalmevio.Tests.ComboProg
         }
 
         [Fact]
+        public void ComboCanAWrittenConfigurationComesBackOnTheNextRead()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 160 --sw 200"))
+            {
+                ComboCanFrame w = Opened<ComboCanFrame>();
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
+                    C<NumericUpDown>(w, "nud_gps_sleep").Value = 5;
+                    C<CheckBox>(w, "comboFindFix").Checked = true;
+                    C<CheckBox>(w, "chb_ti_wesilnik").Checked = true;
+                    C<TextBox>(w, "tb_BlueToothName").Text = "COMBO-7";
+                    C<TextBox>(w, "tb_BlueToothPin").Text = "4321";
+                    C<TextBox>(w, "txb_device_password").Text = "ABCDE12345";
+                    C<TextBox>(w, "tb_gsmPin").Text = "12345";
+                    Ui.Field<TextBox>(C<Control>(w, "cardReaderControl"), "txb_tachographPort").Text = "5000";
+                    Ui.Field<TextBox>(C<Control>(w, "cardReaderControl"), "txbFirmNumber").Text = "1";
+                });
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(device.WaitFor("write 0 4", 20000), "nothing written");
+                Assert.NotNull(Ui.WaitForMessage(m => m == "Konfiguracja została zapisana w urządzeniu.", 5000));
+
+                Ui.Do(() =>
+                {
+                    C<NumericUpDown>(w, "nud_gps_sleep").Value = 0;
+                    C<CheckBox>(w, "comboFindFix").Checked = false;
+                    C<CheckBox>(w, "chb_ti_wesilnik").Checked = false;
+                });
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => C<NumericUpDown>(w, "nud_gps_sleep").Value == 5), "not read back");
+                Ui.Do(() =>
+                {
+                    Assert.True(C<CheckBox>(w, "comboFindFix").Checked);
+                    Assert.True(C<CheckBox>(w, "chb_ti_wesilnik").Checked);
+                });
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        [Fact]
         public void ComboMiniOnASerialLineWritesItsCommunicationVerifiesItAndShowsGpsGsmStatus()
         {
             Assert.True(File.ReadAllText("/proc/self/maps").Contains("ptyshim.so"), "run the tests with LD_PRELOAD=<repo>/stubs/ptyshim/ptyshim.so (see README)");

@@ -13,6 +13,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 	using System.Drawing;
 	using System.Windows.Forms;
 	using ZedGraph;
+	using Label = System.Windows.Forms.Label;
 
 	public class ComboCanFuelChartControl : UserControl {
 
@@ -70,7 +71,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 				if (state == State.NEW) {
 					return;
 				}
-				Tank = FuelConsts.TankType.UNDEFINED;
+				Tank = FuelConsts.TankType.NONE;
 				if (deviceData != null) {
 					if (deviceData.CalibrationData == null) {
 						deviceData.CalibrationData = new ComboCanCalibrationData();
@@ -97,14 +98,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 		private State state = State.IDLE;
 		private CharacteristicType characteristicType = CharacteristicType.None;
 
-		private FuelSourceEnum fuelSource = FuelSourceEnum.MEASURE_THE_RESISTANCE;
+		private FuelSourceEnum fuelSource = FuelSourceEnum.SondAnalog;
 
 		public FuelSourceEnum FuelSource {
 			get {
 				return fuelSource;
 			}
 			set {
-				if (value == FuelSourceEnum.MEASURE_THE_VOLTAGE) {
+				if (value == FuelSourceEnum.Can) {
 					showAlternateChart.Text = "Split voltage in time".Translate();
 				} else {
 					showAlternateChart.Text = "Show voltage in time".Translate();
@@ -113,7 +114,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 			}
 		}
 
-		private FuelConsts.TankType tankType = FuelConsts.TankType.UNDEFINED;
+		private FuelConsts.TankType tankType = FuelConsts.TankType.NONE;
 		public FuelConsts.TankType Tank {
 			get {
 				return tankType;
@@ -125,7 +126,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 					this.tankType = value;
 				}
 				switch (tankType) {
-				case FuelConsts.TankType.TANK12:
+				case FuelConsts.TankType.DOUBLE:
 					Title = "Tank 1&2 characteristic".Translate();
 					break;
 				case FuelConsts.TankType.TANK1:
@@ -173,7 +174,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 				// In resistance mode the incoming value is scaled by voltageDegree to display
 				// units; in voltage mode it is stored as received. Example: 1000 * 2.44140625 =
 				// 2441.40625.
-				tank1Voltage = FuelSource != FuelSourceEnum.MEASURE_THE_VOLTAGE ? value * voltageDegree : value;
+				tank1Voltage = FuelSource != FuelSourceEnum.Can ? value * voltageDegree : value;
 				SetVoltage();
 			}
 		}
@@ -182,7 +183,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 		public double Tank2Voltage {
 			get { return tank2Voltage; }
 			set {
-				tank2Voltage = FuelSource != FuelSourceEnum.MEASURE_THE_VOLTAGE ? value * voltageDegree : value;
+				tank2Voltage = FuelSource != FuelSourceEnum.Can ? value * voltageDegree : value;
 				SetVoltage();
 			}
 		}
@@ -212,7 +213,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 
 		private void Instance_OnFuelVoltageValueAdded(FuelVoltageValueInfo newValue, FuelVoltageValueInfo first, bool canBeNewPointAdded) {
 			// X is seconds since the first recorded sample, so the time chart always starts at 0.
-			voltageInTimeCurve.AddPoint((newValue.DateTime - first.DateTime).TotalSeconds, newValue.Value);
+			voltageInTimeCurve.AddPoint((newValue.Time - first.Time).TotalSeconds, newValue.Voltage);
 		}
 
 		private void TranslateControl() {
@@ -291,7 +292,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 
 			InitChartsVisiblity();
 			InitGraphPane(zgc.GraphPane, Title, yTitle, new Axis.ScaleTitleEventHandler(XAxis_ScaleTitleEvent));
-			InitGraphPane(voltageGraphControl.GraphPane, string.Empty, FuelSource == FuelSourceEnum.MEASURE_THE_VOLTAGE ? 
+			InitGraphPane(voltageGraphControl.GraphPane, string.Empty, FuelSource == FuelSourceEnum.Can ? 
 				"None of fuel gauge in any tank".Translate() : "Voltage supplied to fuel gauge of tank dependent on fuel level".Translate(), new Axis.ScaleTitleEventHandler(XAxis_ScaleTitleEvent2));
 
 			InitFuelLevelVoltage();
@@ -308,7 +309,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 	
 
 		private void InitVoltageInTimeCurve() {
-			voltageInTimeCurve = voltageGraphControl.GraphPane.AddCurve(FuelSource == FuelSourceEnum.MEASURE_THE_VOLTAGE ?  "Voltage on next tank".Translate() :  "Voltage on fuel level gauge in tank".Translate(), new PointPairList(), Color.Gray, SymbolType.Circle);
+			voltageInTimeCurve = voltageGraphControl.GraphPane.AddCurve(FuelSource == FuelSourceEnum.Can ?  "Voltage on next tank".Translate() :  "Voltage on fuel level gauge in tank".Translate(), new PointPairList(), Color.Gray, SymbolType.Circle);
 			voltageInTimeCurve.Line.Fill = new Fill(Color.White, Color.Gray, 45.0f);
 			voltageInTimeCurve.Symbol.Fill = new Fill(Color.Red);
 			voltageInTimeCurve.Symbol.Size = 3;
@@ -355,7 +356,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 		}
 
 		private string XAxis_ScaleTitleEvent(Axis axis) {
-			if (FuelSource == FuelSourceEnum.MEASURE_THE_VOLTAGE) {
+			if (FuelSource == FuelSourceEnum.Can) {
 				return xTitleCan;
 			} else {
 				return xTitle;
@@ -480,7 +481,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 					SetTmpCurvePosition(fuelVoltageAcc.Points[0].X);
 					zgc.AxisChange();
 					zgc.Refresh();
-				} else if (tankType == FuelConsts.TankType.TANK12) {
+				} else if (tankType == FuelConsts.TankType.DOUBLE) {
 					FuelResultsManager.Instance.AddFuelVoltage(tank1Voltage - tank2Voltage);
 
 					if (fuelVoltageAcc.Points.Count != 1) {
@@ -650,7 +651,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 				deviceData.CalibrationData.FuelMinADC2 = calibrationData.FuelMinADC2;
 				Array.Copy(calibrationData.FuelTable2, deviceData.CalibrationData.FuelTable2, calibrationData.FuelTable2.Length);
 			}
-			tankType = FuelConsts.TankType.UNDEFINED;
+			tankType = FuelConsts.TankType.NONE;
 			Init();
 		}
 
@@ -723,7 +724,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 					image.DeviceChartData.tank1 = GetPoints(characteristicCurve);
 				} if (Tank == FuelConsts.TankType.TANK2) {
 					image.DeviceChartData.tank2 = GetPoints(characteristicCurve);
-				} if (Tank == FuelConsts.TankType.TANK12) {
+				} if (Tank == FuelConsts.TankType.DOUBLE) {
 					image.DeviceChartData.tank12 = GetPoints(characteristicCurve);
 				}
 			}
@@ -751,7 +752,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 						return;
 					}
 					points = ReadPointsFromImage();
-				} else if (tankType == FuelConsts.TankType.TANK12) {
+				} else if (tankType == FuelConsts.TankType.DOUBLE) {
 					if (calibrationData.FuelCan1 == 0) {
 						return;
 					}
@@ -847,7 +848,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 			zgc.Refresh();
 			SetControlEnabled(btn_write, true);
 
-			if (Tank == FuelConsts.TankType.UNDEFINED) {
+			if (Tank == FuelConsts.TankType.NONE) {
 				if (typeDefinedNeed != null) {
 					typeDefinedNeed(this, null);
 				}
@@ -1164,7 +1165,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 			} else {
 				this.voltageGraphControl.Visible = false;
 				this.zgc.Visible = true;
-				this.showAlternateChart.Text = FuelSource == FuelSourceEnum.MEASURE_THE_VOLTAGE ? "Split voltage in time".Translate() : "Show voltage in time".Translate();
+				this.showAlternateChart.Text = FuelSource == FuelSourceEnum.Can ? "Split voltage in time".Translate() : "Show voltage in time".Translate();
 			}
 			chart1 = !chart1;
 		}

@@ -77,5 +77,13 @@ namespace Dalmevio.Combo.Prog.Utils
                 Array.Copy(bytes, calibration.FuelTable2, bytes.Length);
             }
         }
+
+        /// <summary>The same for the tables of a COMBO CAN configuration.</summary>
+        public static void WriteToDeviceImage(List<FuelPointInfo> points, XmlData.ComboCan.ComboCanCalibrationData calibration, FuelConsts.TankType tank)
+        {
+            XmlData.Combo3.Combo3CalibrationData tables = XmlData.DeviceData.Parse<XmlData.Combo3.Combo3CalibrationData>(calibration.ConfigXml);
+            WriteToDeviceImage(points, tables, tank);
+            calibration.ConfigXml = tables.ConfigXml;
+        }
     }
 }

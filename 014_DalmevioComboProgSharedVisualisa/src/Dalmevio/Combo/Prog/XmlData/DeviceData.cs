@@ -143,7 +143,7 @@ namespace Dalmevio.Combo.Prog.XmlData
         {
             get
             {
-                foreach (XElement e in element.DescendantsAndSelf())
+                foreach (XElement e in element.DescendantsAndSelf().ToList())
                 {
                     byte[] table = e.Annotation<byte[]>();
                     if (table != null)
@@ -311,5 +311,19 @@ namespace Dalmevio.Combo.Prog.XmlData
             }
             return null;
         }
+
+        // Tags of the COMBO CAN configuration that a saved file keeps in this order, and the
+        // prefixes of its CAN and own tags.
+        public const string ArbitrationGprsOffRelativeOffsetTag = "ArbitrationGprsOffRelativeOffset";
+        public const string ArbitrationSpeedTolerantMgfRelativeOffsetTag = "ArbitrationSpeedTolerantMgfRelativeOffset";
+        public const string ArbitrationTableRelativeOffsetTag = "ArbitrationTableRelativeOffset";
+        public const string CheckEngineTag = "CheckEngine";
+        public const string CyclicCanConfigRecordTag = "CyclicCanConfigRecord";
+        public const string DiagnosticOptionsTag = "DiagnosticOptions";
+        public const string ExpanderConfigRecordTag = "ExpanderConfigRecord";
+        public const string InputOutputDescriptionTag = "InputOutputDescription";
+        public const string VehicleNrTag = "VehicleNr";
+        public const string XmlTagPrefixCan = "Can";
+        public const string XmlTagPrefixCombo = "Combo";
     }
 }

@@ -57,5 +57,8 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         {
             return CarMarque + " " + CarModel + " " + CarType;
         }
+
+        /// <summary>Marks a car whose name the database does not know.</summary>
+        public const string UnknownCarSymbol = "?";
     }
 }

@@ -17,6 +17,5 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
     public class Combo26LTDevice : Device { public Combo26LTDevice(int a, Communication c) : base(a, c) { } }
     public class ComboSTSIMDevice : Device { public ComboSTSIMDevice(int a, Communication c) : base(a, c) { } }
     public class ComboSTSIM151Device : Device { public ComboSTSIM151Device(int a, Communication c) : base(a, c) { } }
-    public class ComboCanDevice : Device { public ComboCanDevice(int a, Communication c) : base(a, c) { } }
     public class ComboISRMotorDevice : Device { public ComboISRMotorDevice(int a, Communication c) : base(a, c) { } }
 }

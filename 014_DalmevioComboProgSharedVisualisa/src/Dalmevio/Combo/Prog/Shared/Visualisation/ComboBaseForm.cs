@@ -504,12 +504,16 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 voltageChart.Save(Path.Combine(dir, name + "_voltage.png"));
             }
         }
-        /// <summary>Sets the value, kept inside the control's range; the message, if given, tells of a value outside it.</summary>
+        /// <summary>Sets the value; one outside the field's range is not set and, with a message, logged with it.</summary>
         protected void trySetNumericUpDownValue(NumericUpDown nud, decimal value, string message)
         {
-            if ((value < nud.Minimum || value > nud.Maximum) && message != null)
-                DeviceManager.instance().LogMessage(message);
-            nud.Value = Math.Min(nud.Maximum, Math.Max(nud.Minimum, value));
+            if (value < nud.Minimum || value > nud.Maximum)
+            {
+                if (message != null)
+                    log.Info(message + " " + nud.Name + ": " + value);
+                return;
+            }
+            nud.Value = value;
         }
 
         /// <summary>The status strip of a configuration opened from a file, with the versions it was read with.</summary>

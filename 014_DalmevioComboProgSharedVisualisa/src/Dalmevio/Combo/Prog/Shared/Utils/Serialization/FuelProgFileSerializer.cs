@@ -57,5 +57,11 @@ namespace Dalmevio.Combo.Prog.Shared.Utils.Serialization
             }
             return data;
         }
+
+        /// <summary>The same for the calibration of a COMBO CAN configuration.</summary>
+        public void Serialize(string file, DeviceVersionData version, XmlData.ComboCan.ComboCanCalibrationData calibration, int tank, IDeviceManager manager)
+        {
+            Serialize(file, version, XmlData.DeviceData.Parse<Combo3CalibrationData>(calibration.ConfigXml), tank, manager);
+        }
     }
 }

@@ -18,10 +18,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
     // DeviceDetector.OpenFile hands these windows their XML configurations; until the windows come
     // in, such a file is refused.
-    public partial class ComboCanFrame : ComboBaseForm
-    {
-        public void OpenImage(Dalmevio.Combo.Prog.XmlData.ComboCan.ComboCanDeviceData data) { throw new NotSupportedException("ComboCanFrame is not yet in"); }
-    }
     public partial class ComboISRMotorFrame : ComboBaseForm
     {
         public void OpenImage(Dalmevio.Combo.Prog.XmlData.ComboISRMotor.ComboISRMotorDeviceData data) { throw new NotSupportedException("ComboISRMotorFrame is not yet in"); }
