@@ -278,6 +278,31 @@ namespace Dalmevio.Tests.ComboProg
         }
 
         [Fact]
+        public void ComboCanRefusesAShortBluetoothPin()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 161 --sw 200"))
+            {
+                ComboCanFrame w = Opened<ComboCanFrame>();
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
+                    C<TextBox>(w, "txb_device_password").Text = "ABCDE12345";
+                    C<TextBox>(w, "tb_gsmPin").Text = "12345";
+                    Ui.Field<TextBox>(C<Control>(w, "cardReaderControl"), "txb_tachographPort").Text = "5000";
+                    Ui.Field<TextBox>(C<Control>(w, "cardReaderControl"), "txbFirmNumber").Text = "1";
+                    C<CheckBox>(w, "chbBlueTooth").Checked = true;
+                    C<TextBox>(w, "tb_BlueToothName").Text = "COMBO-7";
+                    C<TextBox>(w, "tb_BlueToothPin").Text = "12";
+                    Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                    Assert.Equal(ComboBaseForm.UserDemand.NONE, Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand"));
+                    Assert.NotEqual("", Ui.Field<ErrorProvider>(w, "errorProvider").GetError(C<TextBox>(w, "tb_BlueToothPin")));
+                });
+                Assert.False(device.WaitFor("write 0 4", 1000));
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        [Fact]
         public void ComboMiniOnASerialLineWritesItsCommunicationVerifiesItAndShowsGpsGsmStatus()
         {
             Assert.True(File.ReadAllText("/proc/self/maps").Contains("ptyshim.so"), "run the tests with LD_PRELOAD=<repo>/stubs/ptyshim/ptyshim.so (see README)");
