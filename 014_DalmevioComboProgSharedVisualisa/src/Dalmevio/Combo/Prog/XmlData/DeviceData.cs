@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Text;
 using System.Xml.Linq;
+using Dalmevio.Combo.Prog.Utils;
 
 namespace Dalmevio.Combo.Prog.XmlData
 {
@@ -140,7 +143,7 @@ namespace Dalmevio.Combo.Prog.XmlData
         {
             get
             {
-                foreach (XElement e in element.DescendantsAndSelf())
+                foreach (XElement e in element.DescendantsAndSelf().ToList())
                 {
                     byte[] table = e.Annotation<byte[]>();
                     if (table != null)
@@ -262,28 +265,6 @@ namespace Dalmevio.Combo.Prog.XmlData
                 element.Add(new XElement(tag, XElement.Parse(section.ConfigXml).Nodes()));
         }
 
-        /// <summary>
-        /// A configuration file of an XML-configured device (plain XML, or encrypted: .fpf) as its
-        /// document; null for a file of another kind.
-        /// </summary>
-        public static DeviceData OpenFile(string fileName)
-        {
-            string text;
-            if (System.IO.Path.GetExtension(fileName).ToLower() == ".fpf")
-            {
-                using (System.IO.MemoryStream stream = (System.IO.MemoryStream)Dalmevio.Combo.Prog.Utils.FileEncryptor.fileDecryptToStream(fileName))
-                {
-                    text = System.Text.Encoding.UTF8.GetString(stream.ToArray()).TrimEnd('\0');
-                }
-            }
-            else
-            {
-                text = System.IO.File.ReadAllText(fileName);
-            }
-            Combo3.Combo3DeviceData combo3;
-            return Combo3.Combo3DeviceData.TryParse(text, out combo3) ? combo3 : null;
-        }
-
         /// <summary>A document or section read from its XML text (as a device's status answer).</summary>
         public static T Parse<T>(string xml) where T : DeviceData, new()
         {
@@ -291,5 +272,68 @@ namespace Dalmevio.Combo.Prog.XmlData
             data.element = XElement.Parse(xml);
             return data;
         }
+
+        public static string GetOpenXmlTag(string tag)
+        {
+            return "<" + tag + ">";
+        }
+
+        public static string GetCloseXmlTag(string tag)
+        {
+            return "</" + tag + ">";
+        }
+
+        /// <summary>Saves the configuration: plain XML in a ".xml" file, else encrypted (FileEncryptor).</summary>
+        public static void SaveToXmlFile(string fileName, DeviceData data)
+        {
+            if (Path.GetExtension(fileName).ToLower() == ".xml")
+                File.WriteAllText(fileName, data.ConfigXml);
+            else
+                FileEncryptor.fileEncrypt(new MemoryStream(Encoding.UTF8.GetBytes(data.ConfigXml)), fileName);
+        }
+
+        /// <summary>
+        /// The configuration in a file of an XML-configured device (plain in a ".xml" file, else
+        /// encrypted, as .fpf), or null when the file holds none.
+        /// </summary>
+        public static DeviceData OpenFile(string fileName)
+        {
+            try
+            {
+                string xml;
+                if (Path.GetExtension(fileName).ToLower() == ".xml")
+                    xml = File.ReadAllText(fileName);
+                else
+                    using (StreamReader reader = new StreamReader(FileEncryptor.fileDecryptToStream(fileName)))
+                        xml = reader.ReadToEnd().TrimEnd('\0');
+                Combo3.Combo3DeviceData combo3;
+                if (Combo3.Combo3DeviceData.TryParse(xml, out combo3))
+                    return combo3;
+                ComboMini.ComboMiniDeviceData mini;
+                if (ComboMini.ComboMiniDeviceData.TryParse(xml, out mini))
+                    return mini;
+                ComboCan.ComboCanDeviceData can;
+                if (ComboCan.ComboCanDeviceData.TryParse(xml, out can))
+                    return can;
+            }
+            catch (Exception)
+            {
+            }
+            return null;
+        }
+
+        // Tags of the COMBO CAN configuration that a saved file keeps in this order, and the
+        // prefixes of its CAN and own tags.
+        public const string ArbitrationGprsOffRelativeOffsetTag = "ArbitrationGprsOffRelativeOffset";
+        public const string ArbitrationSpeedTolerantMgfRelativeOffsetTag = "ArbitrationSpeedTolerantMgfRelativeOffset";
+        public const string ArbitrationTableRelativeOffsetTag = "ArbitrationTableRelativeOffset";
+        public const string CheckEngineTag = "CheckEngine";
+        public const string CyclicCanConfigRecordTag = "CyclicCanConfigRecord";
+        public const string DiagnosticOptionsTag = "DiagnosticOptions";
+        public const string ExpanderConfigRecordTag = "ExpanderConfigRecord";
+        public const string InputOutputDescriptionTag = "InputOutputDescription";
+        public const string VehicleNrTag = "VehicleNr";
+        public const string XmlTagPrefixCan = "Can";
+        public const string XmlTagPrefixCombo = "Combo";
     }
 }

@@ -60,5 +60,7 @@ namespace Dalmevio.Combo.Prog.Shared.Data
 
         /// <summary>Extension of the configuration files that carry the fuel chart too.</summary>
         public const string XML_EXTENSION = ".kchar";
+        /// <summary>Marks a car whose name the database does not know.</summary>
+        public const string UnknownCarSymbol = "?";
     }
 }

@@ -64,5 +64,14 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         // The COMBO 2.5 LT has no fuel chart.
         public string FullLTFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo|" + T("Wszystkie pliki") + "|*.*"; } }
         public string ShortLTFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo"; } }
+        public string SaveFileSuccessfully { get { return T("Zapis pliku"); } }
+        public string SaveFileSuccessfullyMessage { get { return T("Plik został zapisany."); } }
+        public string OpenNonExistingFile { get { return T("Nieobsługiwany rodzaj pliku."); } }
+        public string ErrorOpenFile { get { return T("Nie można otworzyć pliku."); } }
+        public string ErrorOpenFileData { get { return T("Plik nie zawiera wersji urządzenia."); } }
+        public string SuccessfullyOpenHeader { get { return T("Otwarcie pliku"); } }
+        public string SuccessfullyOpenData { get { return T("Plik został otwarty."); } }
+        public string SuccessfullyOpenErrorHeader { get { return T("Błąd pliku"); } }
+        public string BluetoothName { get { return T("Nazwa Bluetooth: 1-16 znaków, PIN: 4 cyfry."); } }
     }
 }

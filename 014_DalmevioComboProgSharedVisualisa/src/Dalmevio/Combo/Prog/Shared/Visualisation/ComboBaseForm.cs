@@ -49,7 +49,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             FIREMWARE_PREPARING,
             CanExpanderStatus,
             CAN,
-            CanTranslatorStatus
+            CanTranslatorStatus,
+            CUSTOM_COMMAND
         }
 
         /// <summary>The user's pending request, run by the worker before any poll.</summary>
@@ -429,6 +430,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
         protected ToolTip toolTip;
 
+        /// <summary>Enables the pages of the window's tab control (the XML-configured windows override it).</summary>
         protected virtual void EnableControls(TabControl tbc, bool enable)
         {
             EnableControls((Control)tbc, enable);
@@ -511,6 +513,30 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 voltageChart.Save(Path.Combine(dir, name + "_voltage.png"));
             }
         }
+        /// <summary>Sets the value; one outside the field's range is not set and, with a message, logged with it.</summary>
+        protected void trySetNumericUpDownValue(NumericUpDown nud, decimal value, string message)
+        {
+            if (value < nud.Minimum || value > nud.Maximum)
+            {
+                if (message != null)
+                    log.Info(message + " " + nud.Name + ": " + value);
+                return;
+            }
+            nud.Value = value;
+        }
+
+        /// <summary>The status strip of a configuration opened from a file, with the versions it was read with.</summary>
+        protected void UpdateStatusStrip(StatusStrip strip, DeviceVersionData version)
+        {
+            DeviceData.DeviceData data = new DeviceData.DeviceData();
+            data.DeviceVersionData = version;
+            UpdateStatusStrip(strip, data);
+        }
+
+        protected IAsyncResult tryBeginInvoke(Action command)
+        {
+            return tryBeginInvoke((Delegate)command);
+        }
         #endregion
 
         /// <summary>Sets a value; one out of the field's range is logged and the field keeps its value.</summary>
@@ -524,12 +550,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 DeviceManager.instance().LogError(new Exception(ComboDeviceMessage.Instance.OutOfBoundsException + " " + nud.Name + ": " + value));
             }
-        }
-
-        /// <summary>The windows also pass a bare lambda to run on the UI thread.</summary>
-        protected IAsyncResult tryBeginInvoke(Action command)
-        {
-            return tryBeginInvoke((Delegate)command);
         }
     }
 }
