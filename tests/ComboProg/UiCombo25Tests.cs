@@ -49,6 +49,46 @@ namespace Dalmevio.Tests.ComboProg
             Idle(w);
         }
 
+        /// <summary>
+        /// The window and every tab page it holds (hidden ones too) show words; the window and each
+        /// tab page, once shown, are laid out.
+        /// </summary>
+        internal static void ShowsWordsLaidOut(Form w)
+        {
+            TabPage[] pages = Ui.Get(() => w.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Where(f => typeof(TabPage).IsAssignableFrom(f.FieldType)).Select(f => (TabPage)f.GetValue(w)).Where(p => p != null).ToArray());
+            Ui.Do(() =>
+            {
+                // The error provider's icons beside fields that a blank or hidden-pattern check refused are
+                // not the window's layout: they are cleared first.
+                foreach (System.Reflection.FieldInfo f in w.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(ErrorProvider) && f.GetValue(w) != null))
+                {
+                    ((ErrorProvider)f.GetValue(w)).Clear();
+                }
+                UiMainWindowTests.AssertShowsWords(w);
+                UiMainWindowTests.AssertLaidOut(w);
+                foreach (TabPage page in pages)
+                {
+                    UiMainWindowTests.AssertShowsWords(page);
+                }
+            });
+            foreach (TabPage page in pages.Where(p => Ui.Get(() => p.Parent) is TabControl))
+            {
+                Ui.Do(() =>
+                {
+                    for (Control c = page; c != w; c = c.Parent)
+                    {
+                        if (c is TabPage && c.Parent is TabControl)
+                        {
+                            ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+                        }
+                    }
+                });
+                Ui.Do(() => UiMainWindowTests.AssertLaidOut(page));
+            }
+        }
+
         /// <summary>Fields on the communication, inputs and configuration tabs, written and read back.</summary>
         private static void WriteAndReadBack(ComboBaseForm w, DeviceStandIn device)
         {
@@ -76,6 +116,7 @@ namespace Dalmevio.Tests.ComboProg
                 Assert.Equal(7, C<NumericUpDown>(w, "nud_gps_sleep").Value);
                 Assert.True(C<CheckBox>(w, "chb_wejscieniskiegozasilania").Checked);
             });
+            ShowsWordsLaidOut(w);
         }
 
         [Fact]

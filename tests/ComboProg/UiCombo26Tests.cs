@@ -97,6 +97,7 @@ namespace Dalmevio.Tests.ComboProg
                     Assert.Equal(226, Ui.Field<ComboBox>(w, "cmb_roamingCzasRejestracji").SelectedIndex);
                     Assert.True(Ui.Field<CheckBox>(w, "chb_wejscieniskiegozasilania").Checked);
                 });
+                UiCombo25Tests.ShowsWordsLaidOut(w);
                 UiDetectTests.CloseAndStop(w);
             }
         }
@@ -139,6 +140,7 @@ namespace Dalmevio.Tests.ComboProg
                     Assert.True(Ui.Field<CheckBox>(w, "chb_wejscieedw").Checked);
                     Assert.False(Ui.Field<CanTranslatorControl>(w, "canTranslatorControl").CanExpanderEnabled);
                 });
+                UiCombo25Tests.ShowsWordsLaidOut(w);
                 UiDetectTests.CloseAndStop(w);
             }
         }

@@ -84,6 +84,7 @@ namespace Dalmevio.Tests.ComboProg
                         Assert.True(C<CheckBox>(w, "chb_alarmwedss").Checked);
                         Assert.Equal(500m, C<NumericUpDown>(w, "nud_czasreakcjinawejscia").Value);
                     });
+                    UiCombo25Tests.ShowsWordsLaidOut(w);
                     UiDetectTests.CloseAndStop(w);
                 }
             }
@@ -140,6 +141,7 @@ namespace Dalmevio.Tests.ComboProg
                     Assert.Equal(200m, C<NumericUpDown>(w, "urzadzenieCzasReakcjiStacyjka").Value);
                     Assert.Equal(3m, C<NumericUpDown>(w, "urzadzenieIloscPowtorzenSMSCzujnikWypadku").Value);
                 });
+                UiCombo25Tests.ShowsWordsLaidOut(w);
                 UiDetectTests.CloseAndStop(w);
             }
         }
@@ -267,6 +269,7 @@ namespace Dalmevio.Tests.ComboProg
                     Assert.Equal(2, C<ComboBox>(w, "edwEntriesList").SelectedIndex);
                     Assert.Equal(3, C<ComboBox>(w, "edwTimeList").SelectedIndex);
                 });
+                UiCombo25Tests.ShowsWordsLaidOut(w);
                 UiDetectTests.CloseAndStop(w);
             }
         }

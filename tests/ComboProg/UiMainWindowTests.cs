@@ -21,7 +21,7 @@ namespace Dalmevio.Tests.ComboProg
         }
 
         /// <summary>Every visible control lies inside its parent and overlaps no visible sibling.</summary>
-        private static void AssertLaidOut(Control parent)
+        internal static void AssertLaidOut(Control parent)
         {
             Control[] shown = parent.Controls.Cast<Control>().Where(c => c.Visible && !(c is ToolStrip) && !(c is TabPage)).ToArray();
             foreach (Control c in shown)
@@ -33,7 +33,11 @@ namespace Dalmevio.Tests.ComboProg
                 {
                     Assert.False(c.Bounds.IntersectsWith(d.Bounds), c.Name + " overlaps " + d.Name);
                 }
-                AssertLaidOut(c);
+                if (!(c is UpDownBase))
+                {
+                    // (Mono lays an up-down's spinner over its own text box.)
+                    AssertLaidOut(c);
+                }
             }
         }
 

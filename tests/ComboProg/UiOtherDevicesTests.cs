@@ -57,6 +57,7 @@ namespace Dalmevio.Tests.ComboProg
                 Assert.True(device.WaitFor("write 0 128", 20000), "file not written into the device");
                 Ui.NextFile = null;
                 Idle(w);
+                UiCombo25Tests.ShowsWordsLaidOut(w);
                 UiDetectTests.CloseAndStop(w);
             }
         }
