@@ -5,6 +5,7 @@ using Dalmevio.Combo.Prog.Shared.Devices;
 using Dalmevio.Combo.Prog.Shared.Visualisation;
 using Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl;
 using Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl;
+using Dalmevio.Development.Translator;
 using Xunit;
 
 namespace Dalmevio.Tests.ComboProg
@@ -170,6 +171,7 @@ namespace Dalmevio.Tests.ComboProg
                 Ui.Do(() => Ui.Field<TabControl>(w, "canTabControl").SelectedTab = Ui.Field<TabPage>(w, "canTranslatorTabPage"));
                 Assert.True(device.WaitFor("status 8", 20000), "no translator status");
                 Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(Ui.Field<CanTranslatorControl>(w, "canTranslatorControl"), "canTranslatorAlarm").BackColor == System.Drawing.Color.LightGreen), "translator alarm not shown");
+                Assert.Equal(Ui.Get(() => DbTranslator.Translate("%MessageCanExpanderControl057%")), Ui.Get(() => Ui.Field<TextBox>(Ui.Field<CanTranslatorControl>(w, "canTranslatorControl"), "canTranslatorAlarm").Text));
                 Ui.Do(() =>
                 {
                     Ui.Field<TabControl>(w, "canTabControl").SelectedTab = Ui.Field<TabPage>(w, "canExpanderTabPage");

@@ -196,7 +196,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl
                 // index below 1 means no marque was chosen.
                 if (this.canTranslatorCarMarque.SelectedIndex < 1)
                 {
-                    errorProvider.SetError(this.canTranslatorCarMarque, "%MessageCanExpanderControl051%");
+                    errorProvider.SetError(this.canTranslatorCarMarque, DbTranslator.Translate("%MessageCanExpanderControl051%"));
                     isValid = false;
                     throw new Exception("Please select a correct car marque (minimum one marque is required beside Translator Table).");
                 }
@@ -208,7 +208,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl
                 // rejected here.
                 if (this.canTranslatorCarModel.SelectedIndex < 0)
                 {
-                    errorProvider.SetError(this.canTranslatorCarModel, "%MessageCanExpanderControl052%");
+                    errorProvider.SetError(this.canTranslatorCarModel, DbTranslator.Translate("%MessageCanExpanderControl052%"));
                     isValid = false;
                     throw new Exception("Please select a correct car model (minimum one model is required beside Translator Table).");
                 }
@@ -526,21 +526,21 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.CanExpanderControl
                 // is absent.
                 if (data.DeviceCanTranslatorData.Alarm)
                 {
-                    canTranslatorAlarm.Text = "%MessageCanExpanderControl057%";
+                    canTranslatorAlarm.Text = DbTranslator.Translate("%MessageCanExpanderControl057%");
                     canTranslatorAlarm.BackColor = System.Drawing.Color.LightGreen;
                 }
                 else
                 {
-                    canTranslatorAlarm.Text = "%MessageCanExpanderControl058%";
+                    canTranslatorAlarm.Text = DbTranslator.Translate("%MessageCanExpanderControl058%");
                     canTranslatorAlarm.BackColor = System.Drawing.Color.LightGray;
                 }
-                canTranslatorState.Text = "%MessageCanExpanderControl059%";
+                canTranslatorState.Text = DbTranslator.Translate("%MessageCanExpanderControl059%");
                 canTranslatorState.BackColor = System.Drawing.Color.LightGreen;
                 canTranslatorState.ForeColor = System.Drawing.Color.Black;
             }
             else
             {
-                canTranslatorState.Text = "%MessageCanExpanderControl060%";
+                canTranslatorState.Text = DbTranslator.Translate("%MessageCanExpanderControl060%");
                 canTranslatorState.BackColor = System.Drawing.Color.Red;
                 canTranslatorState.ForeColor = System.Drawing.Color.Black;
             }
