@@ -52,6 +52,18 @@ namespace Dalmevio.Tests.ComboProg
             Idle((ComboBaseForm)w);
         }
 
+        /// <summary>The fields a blank COMBO CAN configuration leaves invalid, filled validly.</summary>
+        private static void FillValidCan(ComboCanFrame w)
+        {
+            C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
+            C<TextBox>(w, "txb_device_password").Text = "ABCDE12345";
+            C<TextBox>(w, "tb_gsmPin").Text = "12345";
+            C<TextBox>(w, "tb_BlueToothName").Text = "COMBO-7";
+            C<TextBox>(w, "tb_BlueToothPin").Text = "4321";
+            Ui.Field<TextBox>(C<Control>(w, "cardReaderControl"), "txb_tachographPort").Text = "5000";
+            Ui.Field<TextBox>(C<Control>(w, "cardReaderControl"), "txbFirmNumber").Text = "1";
+        }
+
         [Fact]
         public void ComboMiniAWrittenConfigurationComesBackOnTheNextRead()
         {
@@ -245,16 +257,10 @@ namespace Dalmevio.Tests.ComboProg
                 ComboCanFrame w = Opened<ComboCanFrame>();
                 Ui.Do(() =>
                 {
-                    C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
+                    FillValidCan(w);
                     C<NumericUpDown>(w, "nud_gps_sleep").Value = 5;
                     C<CheckBox>(w, "comboFindFix").Checked = true;
                     C<CheckBox>(w, "chb_ti_wesilnik").Checked = true;
-                    C<TextBox>(w, "tb_BlueToothName").Text = "COMBO-7";
-                    C<TextBox>(w, "tb_BlueToothPin").Text = "4321";
-                    C<TextBox>(w, "txb_device_password").Text = "ABCDE12345";
-                    C<TextBox>(w, "tb_gsmPin").Text = "12345";
-                    Ui.Field<TextBox>(C<Control>(w, "cardReaderControl"), "txb_tachographPort").Text = "5000";
-                    Ui.Field<TextBox>(C<Control>(w, "cardReaderControl"), "txbFirmNumber").Text = "1";
                 });
                 Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
                 Assert.True(device.WaitFor("write 0 4", 20000), "nothing written");
@@ -285,19 +291,48 @@ namespace Dalmevio.Tests.ComboProg
                 ComboCanFrame w = Opened<ComboCanFrame>();
                 Ui.Do(() =>
                 {
-                    C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
-                    C<TextBox>(w, "txb_device_password").Text = "ABCDE12345";
-                    C<TextBox>(w, "tb_gsmPin").Text = "12345";
-                    Ui.Field<TextBox>(C<Control>(w, "cardReaderControl"), "txb_tachographPort").Text = "5000";
-                    Ui.Field<TextBox>(C<Control>(w, "cardReaderControl"), "txbFirmNumber").Text = "1";
+                    FillValidCan(w);
                     C<CheckBox>(w, "chbBlueTooth").Checked = true;
-                    C<TextBox>(w, "tb_BlueToothName").Text = "COMBO-7";
                     C<TextBox>(w, "tb_BlueToothPin").Text = "12";
                     Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
                     Assert.Equal(ComboBaseForm.UserDemand.NONE, Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand"));
                     Assert.NotEqual("", Ui.Field<ErrorProvider>(w, "errorProvider").GetError(C<TextBox>(w, "tb_BlueToothPin")));
                 });
                 Assert.False(device.WaitFor("write 0 4", 1000));
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        [Fact]
+        public void ComboCanSavesAsFilesAndOpensThemAgain()
+        {
+            string plain = Path.Combine(Ui.Dir, "can-saved.xml");
+            string encrypted = Path.Combine(Ui.Dir, "can-saved.c3e");
+            foreach (string f in new[] { plain, encrypted })
+                if (File.Exists(f)) { File.SetAttributes(f, FileAttributes.Normal); File.Delete(f); }
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 160 --sw 200"))
+            {
+                ComboCanFrame w = Opened<ComboCanFrame>();
+                Ui.Do(() =>
+                {
+                    FillValidCan(w);
+                    C<NumericUpDown>(w, "nud_gps_sleep").Value = 7;
+                });
+                foreach (string path in new[] { plain, encrypted })
+                {
+                    Ui.NextFile = path;
+                    Ui.Post(() => Ui.Click(w, "zapiszJakoToolStripMenuItem_Click"));
+                    Assert.True(Ui.WaitFor(() => File.Exists(path) && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "not saved: " + path);
+                }
+                foreach (string path in new[] { plain, encrypted })
+                {
+                    Ui.Do(() => C<NumericUpDown>(w, "nud_gps_sleep").Value = 0);
+                    Ui.NextFile = path;
+                    Ui.Post(() => Ui.Click(w, "otwórzToolStripMenuItem_Click"));
+                    Assert.True(Ui.WaitFor(() => C<NumericUpDown>(w, "nud_gps_sleep").Value == 7), "not opened: " + path);
+                    Assert.True(Ui.WaitFor(() => !Application.OpenForms.OfType<Form>().Any(f => f.Modal)));
+                }
+                Ui.NextFile = null;
                 UiDetectTests.CloseAndStop(w);
             }
         }

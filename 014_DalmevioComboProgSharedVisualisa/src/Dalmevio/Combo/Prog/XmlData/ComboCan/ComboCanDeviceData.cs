@@ -20,13 +20,17 @@ namespace Dalmevio.Combo.Prog.XmlData.ComboCan
             element = new XElement(RootXmlTagName);
         }
 
-        /// <summary>Reads a configuration document; false (and null) when the text is no ComboCan document.</summary>
+        /// <summary>
+        /// Reads a configuration document; false (and null) when the text is none. A saved file's
+        /// header line before the document and the zero bytes an encrypted one ends with
+        /// (ComboCanFrame.saveConfiguration) are passed over.
+        /// </summary>
         public static bool TryParse(string xml, out ComboCanDeviceData data)
         {
             data = null;
             try
             {
-                XElement root = XElement.Parse(xml);
+                XElement root = XElement.Parse(xml.Substring(Math.Max(0, xml.IndexOf('<'))).TrimEnd('\0'));
                 if (root.Name.LocalName != RootXmlTagName)
                     return false;
                 data = new ComboCanDeviceData();
