@@ -335,6 +335,17 @@ namespace Dalmevio.Tests.ComboProg
                 Ui.NextFile = null;
                 UiDetectTests.CloseAndStop(w);
             }
+
+            // Main window, file tab: the saved file opens the window without a device.
+            Ui.NextFile = plain;
+            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
+            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is ComboCanFrame
+                && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "file did not open the window");
+            Ui.NextFile = null;
+            ComboCanFrame file = (ComboCanFrame)DeviceManager.instance().CurrentWindow;
+            Assert.Equal(7, Ui.Get(() => C<NumericUpDown>(file, "nud_gps_sleep").Value));
+            Ui.Post(() => Ui.Click(file, "zakonczToolStripMenuItem_Click"));
+            Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null));
         }
 
         [Fact]

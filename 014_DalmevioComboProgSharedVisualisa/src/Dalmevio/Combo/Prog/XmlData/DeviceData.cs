@@ -305,6 +305,9 @@ namespace Dalmevio.Combo.Prog.XmlData
                 ComboMini.ComboMiniDeviceData mini;
                 if (ComboMini.ComboMiniDeviceData.TryParse(xml, out mini))
                     return mini;
+                ComboCan.ComboCanDeviceData can;
+                if (ComboCan.ComboCanDeviceData.TryParse(xml, out can))
+                    return can;
             }
             catch (Exception)
             {
