@@ -279,6 +279,12 @@ namespace Dalmevio.Tests.ComboProg
                     Assert.True(C<CheckBox>(w, "comboFindFix").Checked);
                     Assert.True(C<CheckBox>(w, "chb_ti_wesilnik").Checked);
                 });
+                // A command reads a tag of the configuration the device holds; the history's menu clears it.
+                Ui.Do(() => C<TextBox>(w, "txb_command").Text = "get GPSTimeToStandby");
+                Ui.Post(() => Ui.Click(w, "btn_sendCommand_Click"));
+                Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_commandHistory").Text.Contains(" 300")), "no answer shown");
+                Ui.Do(() => C<TextBox>(w, "txb_commandHistory").ContextMenu.MenuItems[0].PerformClick());
+                Assert.Equal("", Ui.Get(() => C<TextBox>(w, "txb_commandHistory").Text));
                 UiDetectTests.CloseAndStop(w);
             }
         }
