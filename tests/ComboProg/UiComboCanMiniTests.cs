@@ -396,5 +396,44 @@ namespace Dalmevio.Tests.ComboProg
                 Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
             }
         }
+
+        [Fact]
+        public void ComboCanOnASerialLineShowsStatusGpsGsmSetsOutputsAndShowsInputs()
+        {
+            Assert.True(File.ReadAllText("/proc/self/maps").Contains("ptyshim.so"), "run the tests with LD_PRELOAD=<repo>/stubs/ptyshim/ptyshim.so (see README)");
+            using (UiSerialTests.Line line = new UiSerialTests.Line())
+            using (DeviceStandIn device = line.Device("--hw 160 --sw 200 --in-voltage 1250 --gps-fix 1 --satellites 7 --lat 52.25 --lon 21.0 --gsm-registered 1 --gsm-signal 20 --operator TestNet"))
+            {
+                Ui.Do(() =>
+                {
+                    ComboBox c = Ui.Field<ComboBox>(Ui.Main, "cmb_port");
+                    c.Items.Add(line.Com);
+                    c.SelectedItem = line.Com;
+                });
+                Ui.Post(() => Ui.Click(Ui.Main, "btn_serialDetect_Click"));
+                ComboCanFrame w = Opened<ComboCanFrame>();
+                Ui.Do(() => FillValidCan(w));
+                Ui.Do(() => C<TabControl>(w, "tbc_properties").SelectedTab = C<TabPage>(w, "tbp_status"));
+                Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_in_voltage").Text == 12.5.ToString()), "no status");
+
+                Ui.Do(() => C<TabControl>(w, "tbc_properties").SelectedTab = C<TabPage>(w, "tbp_statusgps"));
+                GpsControl gps = C<GpsControl>(w, "grp_gps");
+                GsmControl gsm = C<GsmControl>(w, "grp_gsm");
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(gps, "txb_latitude").Text == "52.250000"), "no GPS status");
+                Ui.Do(() =>
+                {
+                    Assert.Equal("7", Ui.Field<TextBox>(gps, "txb_satellites").Text);
+                    Assert.Equal("TestNet", Ui.Field<TextBox>(gsm, "txb_operator").Text);
+                });
+
+                Ui.Do(() => C<TabControl>(w, "tbc_properties").SelectedTab = C<TabPage>(w, "tbp_diagnostic"));
+                Ui.Do(() => C<CheckBox>(w, "chb_out_buzzer").Checked = true);
+                Assert.True(device.WaitFor("outputs 8", 20000), "output not set");
+                device.Send("inputs 1");
+                Assert.True(Ui.WaitFor(() => C<CheckBox>(w, "chb_dgn_in_ignition").Checked && !C<CheckBox>(w, "chb_dgn_in_alarm").Checked), "inputs not shown");
+                Ui.Post(() => Ui.Click(w, "zakonczToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
+            }
+        }
     }
 }

@@ -37,7 +37,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             DeviceData.DeviceData d = data as DeviceData.DeviceData;
             XmlData.ComboMini.ComboMiniDeviceData mini = data as XmlData.ComboMini.ComboMiniDeviceData;
-            GpsStatusData gps = d != null ? d.GpsStatus : data is XmlData.Combo3.Combo3DeviceData ? ((XmlData.Combo3.Combo3DeviceData)data).GpsStatus : mini != null ? mini.GpsStatus : null;
+            GpsStatusData gps = d != null ? d.GpsStatus : data is XmlData.Combo3.Combo3DeviceData ? ((XmlData.Combo3.Combo3DeviceData)data).GpsStatus : mini != null ? mini.GpsStatus : data is XmlData.ComboCan.ComboCanDeviceData ? ((XmlData.ComboCan.ComboCanDeviceData)data).GpsStatus : null;
             if (gps == null)
             {
                 return;
@@ -67,7 +67,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         {
             DeviceData.DeviceData d = data as DeviceData.DeviceData;
             XmlData.ComboMini.ComboMiniDeviceData mini = data as XmlData.ComboMini.ComboMiniDeviceData;
-            GsmStatusData gsm = d != null ? d.GsmStatus : data is XmlData.Combo3.Combo3DeviceData ? ((XmlData.Combo3.Combo3DeviceData)data).GsmStatus : mini != null ? mini.GsmStatus : null;
+            GsmStatusData gsm = d != null ? d.GsmStatus : data is XmlData.Combo3.Combo3DeviceData ? ((XmlData.Combo3.Combo3DeviceData)data).GsmStatus : mini != null ? mini.GsmStatus : data is XmlData.ComboCan.ComboCanDeviceData ? ((XmlData.ComboCan.ComboCanDeviceData)data).GsmStatus : null;
             if (gsm == null)
             {
                 return;
