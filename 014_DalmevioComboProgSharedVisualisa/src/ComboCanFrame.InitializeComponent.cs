@@ -1954,6 +1954,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.grp_dgn_inputsettings.TabStop = false;
             resources.ApplyResources(this.sirenInputPicture, "sirenInputPicture");
             this.sirenInputPicture.Name = "sirenInputPicture";
+            this.sirenInputPicture.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
             this.sirenInputPicture.TabStop = false;
             resources.ApplyResources(this.label54, "label54");
             this.label54.Name = "label54";
@@ -1964,9 +1965,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.chb_dgn_in_siren.UseVisualStyleBackColor = true;
             resources.ApplyResources(this.alarmInputPicture, "alarmInputPicture");
             this.alarmInputPicture.Name = "alarmInputPicture";
+            this.alarmInputPicture.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
             this.alarmInputPicture.TabStop = false;
             resources.ApplyResources(this.ignitionInputPicture, "ignitionInputPicture");
             this.ignitionInputPicture.Name = "ignitionInputPicture";
+            this.ignitionInputPicture.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
             this.ignitionInputPicture.TabStop = false;
             resources.ApplyResources(this.chb_dgn_in_alarm, "chb_dgn_in_alarm");
             this.chb_dgn_in_alarm.Name = "chb_dgn_in_alarm";
@@ -1979,6 +1982,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.chb_dgn_in_additional.UseVisualStyleBackColor = true;
             resources.ApplyResources(this.addInputPicture, "addInputPicture");
             this.addInputPicture.Name = "addInputPicture";
+            this.addInputPicture.Image = global::Dalmevio.Combo.Prog.Shared.Properties.Resources.szary2;
             this.addInputPicture.TabStop = false;
             this.tbp_superTilt.Controls.Add(this.superTiltControl);
             resources.ApplyResources(this.tbp_superTilt, "tbp_superTilt");
