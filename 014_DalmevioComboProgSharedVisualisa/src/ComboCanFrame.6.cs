@@ -268,7 +268,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 DialogResult res = DialogResult.No;
                 // Waits for the warning dialog on the UI thread; anything but OK, including
                 // closing the dialog, cancels the load before the file is read.
-                WaitHandle.WaitAll(new[] { this.tryBeginInvoke(() => res = Shared.Authentication.ComboProgAuthentication.ShowLoadXmlWarningMessageBox()).AsyncWaitHandle });
+                WaitHandle.WaitAll(new[] { this.tryBeginInvoke(() => res = Shared.Authentication.ComboProgAuthentication.ShowLoadXmlWarningMessageBox() == DialogResult.OK ? this.openImageFileDialog.ShowDialog() : DialogResult.Cancel).AsyncWaitHandle });
                 if (res != DialogResult.OK)
                     return;
 
@@ -276,7 +276,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // Encrypted files are always decrypted; plain files are read only when the
                 // communication tab is present, so for other users text stays null and nothing is
                 // written.
-                if (Path.GetExtension(this.openImageFileDialog.FileName).ToLower() == "<encrypted file extension>")
+                if (Path.GetExtension(this.openImageFileDialog.FileName).ToLower() == EncryptedArchivesExtension)
                 {
                     using (StreamReader str = new StreamReader(Dalmevio.Combo.Prog.Utils.FileEncryptor.fileDecryptToStream(this.openImageFileDialog.FileName)))
                     {

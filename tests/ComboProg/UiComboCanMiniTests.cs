@@ -398,6 +398,45 @@ namespace Dalmevio.Tests.ComboProg
         }
 
         [Fact]
+        public void ComboCanReadsAndSavesToAFileAndWritesAFileIntoTheDevice()
+        {
+            string saved = Path.Combine(Ui.Dir, "can-into-device.xml");
+            string read = Path.Combine(Ui.Dir, "can-read.xml");
+            foreach (string f in new[] { saved, read })
+                if (File.Exists(f)) { File.SetAttributes(f, FileAttributes.Normal); File.Delete(f); }
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 160 --sw 200"))
+            {
+                ComboCanFrame w = Opened<ComboCanFrame>();
+                Ui.Do(() =>
+                {
+                    FillValidCan(w);
+                    C<NumericUpDown>(w, "nud_gps_sleep").Value = 9;
+                });
+                Ui.NextFile = saved;
+                Ui.Post(() => Ui.Click(w, "zapiszJakoToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => File.Exists(saved) && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "not saved");
+
+                // Device > Read and save to file: the device's own configuration.
+                Ui.NextFile = read;
+                Ui.Post(() => Ui.Click(w, "odczytajIZapiszDoPlikuToolStripMenuItem_Click_1"));
+                Assert.True(Ui.WaitFor(() => File.Exists(read) && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "read configuration not saved");
+                Assert.Contains("<ComboCan", File.ReadAllText(read));
+                Idle(w);
+
+                // File > Save into device: the saved file goes to the device and is read back.
+                Ui.NextFile = saved;
+                Ui.Post(() => Ui.Click(w, "saveIntoDeviceToolStripMenuItem_Click"));
+                Assert.True(device.WaitFor("write 0 4", 20000), "file not written into the device");
+                Idle(w);
+                Ui.NextFile = null;
+                Ui.Do(() => C<NumericUpDown>(w, "nud_gps_sleep").Value = 0);
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => C<NumericUpDown>(w, "nud_gps_sleep").Value == 9), "written file not read back");
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        [Fact]
         public void ComboCanOnASerialLineShowsStatusGpsGsmSetsOutputsAndShowsInputs()
         {
             Assert.True(File.ReadAllText("/proc/self/maps").Contains("ptyshim.so"), "run the tests with LD_PRELOAD=<repo>/stubs/ptyshim/ptyshim.so (see README)");

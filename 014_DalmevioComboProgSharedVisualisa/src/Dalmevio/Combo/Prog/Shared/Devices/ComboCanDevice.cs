@@ -85,6 +85,8 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
         /// <summary>Writes a configuration document (refused when it is no XML or too long).</summary>
         public void SetDeviceData(string xml)
         {
+            // A saved file's header line stands before the document.
+            xml = xml.Substring(Math.Max(0, xml.IndexOf('<')));
             XElement.Parse(xml);
             byte[] text = Encoding.UTF8.GetBytes(xml);
             if (text.Length > MAX_XML_SIZE)
