@@ -283,7 +283,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // controls and closes the window.
                 if (res != DialogResult.OK)
                     return;
-
+                ((ComboCanDevice)currentDevice).OpenAndPerformFirmwareFromFile(openFirmwareFileDialog.FileName);
             }
             catch (Exception e)
             {
