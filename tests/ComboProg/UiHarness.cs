@@ -41,6 +41,8 @@ namespace Dalmevio.Tests.ComboProg
                 return;
             }
             Directory.CreateDirectory(Dir);
+            // Mono's file dialogs open in the desktop folder and refuse to work where it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory, Environment.SpecialFolderOption.DoNotVerify));
             File.Delete(Settings.FileName);
             typeof(Settings).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             ManualResetEvent ready = new ManualResetEvent(false);
@@ -151,12 +153,42 @@ namespace Dalmevio.Tests.ComboProg
         /// <summary>Runs the action on the UI thread and waits for it (it must not open a modal dialog).</summary>
         public static void Do(Action a)
         {
-            Main.Invoke(a);
+            Get<object>(() =>
+            {
+                a();
+                return null;
+            });
         }
 
+        /// <summary>Evaluates on the UI thread; a UI thread that stays busy fails the test instead of hanging the run.</summary>
         public static T Get<T>(Func<T> f)
         {
-            return (T)Main.Invoke(f);
+            if (!Main.InvokeRequired)
+            {
+                return f();
+            }
+            T result = default(T);
+            Exception error = null;
+            IAsyncResult done = Main.BeginInvoke((Action)(() =>
+            {
+                try
+                {
+                    result = f();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            }));
+            if (!done.AsyncWaitHandle.WaitOne(120000))
+            {
+                throw new TimeoutException("the UI thread did not answer");
+            }
+            if (error != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            }
+            return result;
         }
 
         /// <summary>Starts the action on the UI thread without waiting (for handlers that open dialogs).</summary>

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -93,7 +94,7 @@ namespace Dalmevio.Tests.ComboProg
                 string thrown = new System.Reflection.TargetInvocationException(null).Message;
                 Assert.NotNull(Ui.WaitForMessage(m => m == thrown, 40000));
                 // The cause: a hidden token given to FileDialog.Filter.
-                Assert.Contains("filter", Assert.Throws<System.Reflection.TargetInvocationException>(() => Ui.Do(() => new AccelerometerDeviceFrame())).InnerException.Message);
+                Assert.Contains("filter", Assert.Throws<ArgumentException>(() => Ui.Do(() => new AccelerometerDeviceFrame())).Message);
                 Assert.Null(DeviceManager.instance().CurrentWindow);
                 Ui.Do(() => DeviceManager.instance().CurrentDevice = null);
                 Ui.Reset();
