@@ -609,8 +609,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 Thread.Sleep(1000);
                 // A null Tag means the image was already restored, so a second timer for the same
-                // picture does nothing.
-                if (picture.Image.Tag == null)
+                // picture does nothing; a closed window's picture has no image left.
+                if (picture.Image?.Tag == null)
                     return;
 
                 picture.Image = (Image)picture.Image.Tag;
@@ -665,9 +665,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             else
             {
-                // Invoke blocks the caller until the UI thread has applied the sample, which keeps
-                // lastDiagnosticData updates in order.
-                Invoke(new InitInputsDelegateHandler(InitInputs), new object[] { diagnosticData });
+                // Posted in order, so lastDiagnosticData updates keep their order; the poll holds the
+                // form's lock, which closing the window waits for, so it must not wait for the UI thread.
+                BeginInvoke(new InitInputsDelegateHandler(InitInputs), new object[] { diagnosticData });
             }
         }
 
