@@ -214,7 +214,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tbc_properties_SelectedIndexChanged_Calibration(object sender, EventArgs e)
         {
-            if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_fuelMode"])
+            if (tbc_properties.SelectedTab == tbc_properties.TabPages["tbp_calibration"])
                 fuelChartControl.Focus();
             else
             {

@@ -22,7 +22,7 @@ namespace Dalmevio.Tests.ComboProg
             Ui.Reset();
         }
 
-        private static T Opened<T>() where T : ComboBaseForm
+        internal static T Opened<T>() where T : ComboBaseForm
         {
             Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is T
                 && ((Form)DeviceManager.instance().CurrentWindow).Visible, 40000), typeof(T).Name + " not opened");
@@ -32,7 +32,7 @@ namespace Dalmevio.Tests.ComboProg
         }
 
         /// <summary>Waits until the configuration is read and no request is pending.</summary>
-        private static void Idle(ComboBaseForm w)
+        internal static void Idle(ComboBaseForm w)
         {
             Assert.True(Ui.WaitFor(() => Ui.Field<object>(w, "xmlDeviceData") != null
                 && Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand") == ComboBaseForm.UserDemand.NONE
@@ -45,7 +45,7 @@ namespace Dalmevio.Tests.ComboProg
             return Ui.Field<T>(w, name);
         }
 
-        private static void Request(Form w, string handler)
+        internal static void Request(Form w, string handler)
         {
             Ui.Post(() => Ui.Click(w, handler));
             System.Threading.Thread.Sleep(500);
@@ -53,7 +53,7 @@ namespace Dalmevio.Tests.ComboProg
         }
 
         /// <summary>The fields a blank COMBO CAN configuration leaves invalid, filled validly.</summary>
-        private static void FillValidCan(ComboCanFrame w)
+        internal static void FillValidCan(ComboCanFrame w)
         {
             C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
             C<TextBox>(w, "txb_device_password").Text = "ABCDE12345";
