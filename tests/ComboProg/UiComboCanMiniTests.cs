@@ -290,6 +290,25 @@ namespace Dalmevio.Tests.ComboProg
         }
 
         [Fact]
+        public void ComboCanSendsFirmwareFromItsMenuToTheDevicesLoaderAndCloses()
+        {
+            string bin = Path.Combine(Ui.Dir, "combocan-firmware.bin");
+            string received = Path.Combine(Ui.Dir, "combocan-firmware-received.bin");
+            byte[] firmware = Enumerable.Range(0, 2000).Select(i => (byte)(i * 3)).ToArray();
+            File.WriteAllBytes(bin, firmware);
+            File.Delete(received);
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 160 --sw 200 --firmware-out " + received))
+            {
+                ComboCanFrame w = Opened<ComboCanFrame>();
+                Ui.NextFile = bin;
+                Ui.Post(() => Ui.Click(w, "wgrajFirmwareToolStripMenuItem_Click"));
+                Assert.True(device.WaitFor("firmware " + firmware.Length + " bytes -> " + received, 60000), "firmware not received");
+                Assert.Equal(firmware, File.ReadAllBytes(received));
+                Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow == null), "the window stayed open");
+            }
+        }
+
+        [Fact]
         public void ComboCanRefusesAShortBluetoothPin()
         {
             using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 161 --sw 200"))
