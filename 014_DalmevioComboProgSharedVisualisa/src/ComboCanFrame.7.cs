@@ -84,7 +84,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     // no live data fall back to 1500 ms.
                     tmr_status.Interval = 50;
                 }
-                else if (tbc_properties.SelectedTab == canExpanderTabPage)
+                else if (tbc_properties.SelectedTab == tbp_can)
                 {
                     tmr_status.Interval = 200;
                     state = State.CAN_BUS;

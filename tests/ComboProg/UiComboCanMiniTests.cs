@@ -378,7 +378,7 @@ namespace Dalmevio.Tests.ComboProg
         {
             Assert.True(File.ReadAllText("/proc/self/maps").Contains("ptyshim.so"), "run the tests with LD_PRELOAD=<repo>/stubs/ptyshim/ptyshim.so (see README)");
             using (UiSerialTests.Line line = new UiSerialTests.Line())
-            using (DeviceStandIn device = line.Device("--hw 140 --sw 200 --gps-fix 1 --satellites 7 --lat 52.25 --lon 21.0 --gsm-registered 1 --gsm-signal 20 --operator TestNet --can-fuel 55"))
+            using (DeviceStandIn device = line.Device("--hw 140 --sw 200 --gps-fix 1 --satellites 7 --lat 52.25 --lon 21.0 --gsm-registered 1 --gsm-signal 20 --operator TestNet"))
             {
                 Ui.Do(() =>
                 {
@@ -401,10 +401,6 @@ namespace Dalmevio.Tests.ComboProg
                 Ui.Do(() => C<TextBox>(w, "txb_apn_name").Text = "");
                 Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
                 Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_apn_name").Text == "serial.apn"), "communication not written");
-
-                Ui.Do(() => C<TabControl>(w, "tbc_properties").SelectedTab = C<TabPage>(w, "canExpanderTabPage"));
-                Control can = C<Control>(w, "canExpanderControl");
-                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(can, "txb_canStatus").Text.Contains(": 55")), "no CAN status");
 
                 Ui.Do(() => C<TabControl>(w, "tbc_properties").SelectedTab = C<TabPage>(w, "tbp_statusgps"));
                 GpsControl gps = C<GpsControl>(w, "grp_gps");
@@ -477,6 +473,10 @@ namespace Dalmevio.Tests.ComboProg
                 Ui.Do(() => FillValidCan(w));
                 Ui.Do(() => C<TabControl>(w, "tbc_properties").SelectedTab = C<TabPage>(w, "tbp_status"));
                 Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_in_voltage").Text == 12.5.ToString()), "no status");
+
+                Ui.Do(() => C<TabControl>(w, "tbc_properties").SelectedTab = C<TabPage>(w, "tbp_can"));
+                Control can = C<Control>(w, "canExpanderControl");
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(can, "txb_canStatus").Text.Contains(": 55")), "no CAN status");
 
                 Ui.Do(() => C<TabControl>(w, "tbc_properties").SelectedTab = C<TabPage>(w, "tbp_statusgps"));
                 GpsControl gps = C<GpsControl>(w, "grp_gps");
