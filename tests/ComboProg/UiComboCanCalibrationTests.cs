@@ -64,6 +64,7 @@ namespace Dalmevio.Tests.ComboProg
                 Assert.True(Ui.WaitFor(() => Ui.Messages.Count > 0 && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)));
                 System.Threading.Thread.Sleep(500);
                 Assert.True(Ui.Messages.Count == 1, string.Join(" | ", Ui.Messages));
+                Assert.Contains("W celu wyjścia z trybu kalibracji, należy przejść do zakładki", Ui.Messages[0]);
                 Assert.Same(Ui.Field<TabPage>(w, "tbp_calibration"), Ui.Get(() => Ui.Field<TabControl>(w, "tbc_properties").SelectedTab));
                 Ui.Post(() => Ui.Call(chart, "btn_endCharacteristic_Click", chart, EventArgs.Empty));
                 Assert.True(Ui.WaitFor(() => !Application.OpenForms.OfType<Form>().Any(f => f.Modal) && Ui.Field<MenuStrip>(w, "menu_main").Enabled));
@@ -80,6 +81,11 @@ namespace Dalmevio.Tests.ComboProg
                 // Get characteristic: the curve read back is drawn again.
                 Ui.Post(() => Ui.Call(chart, "btn_read_Click", chart, EventArgs.Empty));
                 Assert.True(Ui.WaitFor(() => Ui.Field<ZedGraph.LineItem>(chart, "characteristicCurve").Points.Count > 1), "curve not shown");
+                // Deleting the characteristic leaves the tank without capacity and its table empty.
+                Assert.True(Ui.WaitFor(() => Ui.Field<Button>(chart, "btn_del").Enabled), "delete not offered");
+                Ui.Post(() => Ui.Call(chart, "btn_del_Click", chart, EventArgs.Empty));
+                Assert.True(Ui.WaitFor(() => !chart.IsCalibrationPresent && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "characteristic not deleted");
+                Assert.DoesNotContain(Ui.Get(() => Ui.Field<Dalmevio.Combo.Prog.XmlData.ComboCan.ComboCanCalibrationData>(chart, "calibrationData").FuelTable1), b => b != 0);
                 Ui.Post(() => Ui.Click(w, "zakonczToolStripMenuItem_Click"));
                 Assert.True(Ui.WaitFor(() => Ui.Main.Visible && Dalmevio.Combo.Prog.Shared.Devices.DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
             }

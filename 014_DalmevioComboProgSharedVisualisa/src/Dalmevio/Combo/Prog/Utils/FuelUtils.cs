@@ -48,16 +48,23 @@ namespace Dalmevio.Combo.Prog.Utils
 
         /// <summary>
         /// Fills the tank's table from the points of a characteristic (reading, volume), linearly
-        /// between them, and sets the tank's capacity to the largest volume.
+        /// between them, and sets the tank's capacity to the largest volume. No points (a deleted
+        /// characteristic) leave the tank without capacity and its table empty.
         /// </summary>
         public static void WriteToDeviceImage(List<FuelPointInfo> points, Combo3CalibrationData calibration, FuelConsts.TankType tank)
         {
-            if (points == null || points.Count == 0 || (tank != FuelConsts.TankType.TANK1 && tank != FuelConsts.TankType.TANK2))
+            if (points == null || (tank != FuelConsts.TankType.TANK1 && tank != FuelConsts.TankType.TANK2))
                 return;
             List<FuelPointInfo> sorted = points.OrderBy(p => p.XVal).ToList();
-            double min = sorted[0].XVal, max = sorted[sorted.Count - 1].XVal, capacity = sorted.Max(p => p.YVal);
+            double min = 0, max = 0, capacity = 0;
+            if (sorted.Count > 0)
+            {
+                min = sorted[0].XVal;
+                max = sorted[sorted.Count - 1].XVal;
+                capacity = sorted.Max(p => p.YVal);
+            }
             ushort[] levels = new ushort[FUEL_POINTS];
-            for (int i = 0; i < FUEL_POINTS; i++)
+            for (int i = 0; i < FUEL_POINTS && sorted.Count > 0; i++)
             {
                 double x = ApproximateX(i, max, min);
                 int k = sorted.FindIndex(p => p.XVal >= x);
