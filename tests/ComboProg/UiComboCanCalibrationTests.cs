@@ -30,15 +30,7 @@ namespace Dalmevio.Tests.ComboProg
             using (UiSerialTests.Line line = new UiSerialTests.Line())
             using (DeviceStandIn device = line.Device("--hw 160 --sw 200 --fuel1 1500"))
             {
-                Ui.Do(() =>
-                {
-                    ComboBox c = Ui.Field<ComboBox>(Ui.Main, "cmb_port");
-                    c.Items.Add(line.Com);
-                    c.SelectedItem = line.Com;
-                });
-                Ui.Post(() => Ui.Click(Ui.Main, "btn_serialDetect_Click"));
-                ComboCanFrame w = UiComboCanMiniTests.Opened<ComboCanFrame>();
-                Ui.Do(() => UiComboCanMiniTests.FillValidCan(w));
+                ComboCanFrame w = UiComboCanMiniTests.DetectCanSerial(line);
                 ComboCanFuelChartControl chart = Ui.Field<ComboCanFuelChartControl>(w, "fuelChartControl");
                 Ui.Dialogs[typeof(ChooseFuelSource)] = f => f.DialogResult = DialogResult.OK;
                 double[][] points = { new[] { 4.5, 60.0 }, new[] { 0.5, 0.0 } };

@@ -52,6 +52,16 @@ namespace Dalmevio.Tests.ComboProg
             Idle((ComboBaseForm)w);
         }
 
+        /// <summary>Serial detection of a COMBO CAN on the pty; its window with the required fields valid.</summary>
+        internal static ComboCanFrame DetectCanSerial(UiSerialTests.Line line)
+        {
+            UiSerialTests.ChoosePort("cmb_port", line.Com);
+            Ui.Post(() => Ui.Click(Ui.Main, "btn_serialDetect_Click"));
+            ComboCanFrame w = Opened<ComboCanFrame>();
+            Ui.Do(() => FillValidCan(w));
+            return w;
+        }
+
         /// <summary>The fields a blank COMBO CAN configuration leaves invalid, filled validly.</summary>
         internal static void FillValidCan(ComboCanFrame w)
         {
@@ -462,15 +472,7 @@ namespace Dalmevio.Tests.ComboProg
             using (UiSerialTests.Line line = new UiSerialTests.Line())
             using (DeviceStandIn device = line.Device("--hw 160 --sw 200 --in-voltage 1250 --gps-fix 1 --satellites 7 --lat 52.25 --lon 21.0 --gsm-registered 1 --gsm-signal 20 --operator TestNet --can-fuel 55"))
             {
-                Ui.Do(() =>
-                {
-                    ComboBox c = Ui.Field<ComboBox>(Ui.Main, "cmb_port");
-                    c.Items.Add(line.Com);
-                    c.SelectedItem = line.Com;
-                });
-                Ui.Post(() => Ui.Click(Ui.Main, "btn_serialDetect_Click"));
-                ComboCanFrame w = Opened<ComboCanFrame>();
-                Ui.Do(() => FillValidCan(w));
+                ComboCanFrame w = DetectCanSerial(line);
                 Ui.Do(() => C<TabControl>(w, "tbc_properties").SelectedTab = C<TabPage>(w, "tbp_status"));
                 Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_in_voltage").Text == 12.5.ToString()), "no status");
 

@@ -22,20 +22,6 @@ namespace Dalmevio.Tests.ComboProg
             Ui.Reset();
         }
 
-        private static ComboCanFrame DetectSerial(UiSerialTests.Line line)
-        {
-            Ui.Do(() =>
-            {
-                ComboBox c = Ui.Field<ComboBox>(Ui.Main, "cmb_port");
-                c.Items.Add(line.Com);
-                c.SelectedItem = line.Com;
-            });
-            Ui.Post(() => Ui.Click(Ui.Main, "btn_serialDetect_Click"));
-            ComboCanFrame w = Opened<ComboCanFrame>();
-            Ui.Do(() => FillValidCan(w));
-            return w;
-        }
-
         private static void Close(ComboCanFrame w)
         {
             Ui.Post(() => C<ToolStripMenuItem>(w, "zakonczToolStripMenuItem").PerformClick());
@@ -48,7 +34,7 @@ namespace Dalmevio.Tests.ComboProg
             using (UiSerialTests.Line line = new UiSerialTests.Line())
             using (DeviceStandIn device = line.Device("--hw 160 --sw 200"))
             {
-                ComboCanFrame w = DetectSerial(line);
+                ComboCanFrame w = DetectCanSerial(line);
                 Ui.Do(() =>
                 {
                     C<CheckBox>(w, "chbBlueTooth").Checked = true;
@@ -106,7 +92,7 @@ namespace Dalmevio.Tests.ComboProg
             using (UiSerialTests.Line line = new UiSerialTests.Line())
             using (DeviceStandIn device = line.Device("--hw 161 --sw 200 --tilt-state 1 --tilt-flags 16 --tilt 500,-250,866,0,0,0"))
             {
-                ComboCanFrame w = DetectSerial(line);
+                ComboCanFrame w = DetectCanSerial(line);
                 Control tilt = C<Control>(w, "superTiltControl");
                 Ui.Do(() => C<TabControl>(w, "tbc_properties").SelectedTab = C<TabPage>(w, "tbp_superTilt"));
                 Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(tilt, "tiltXVal").Text == 0.5.ToString("0.00")), "no tilt reading");

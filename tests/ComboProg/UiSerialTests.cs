@@ -61,7 +61,7 @@ namespace Dalmevio.Tests.ComboProg
             }
         }
 
-        private static void ChoosePort(string combo, string port)
+        internal static void ChoosePort(string combo, string port)
         {
             Ui.Do(() =>
             {
