@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows;
 using System.Windows.Threading;
 using Dalmevio.Combo.ClientData;
 using Dalmevio.Combo.Device;
@@ -48,6 +49,8 @@ namespace Dalmevio.Examples.MainPlugin
             WebClientShell shell = new WebClientShell(map, login, user);
             // The history and alarm plug-ins' group is loaded (they are in the shell's assembly here).
             shell.IsHistoryGroupLoaded = true;
+            // The host shows its workspace, where the shell puts the plug-ins it starts: only a shown plug-in runs its Loaded handler.
+            new Window { Title = "Web client", Content = shell.Workspace, Width = 1024, Height = 768 }.Show();
             MainPluginControl plugin = new MainPluginControl();
             // Positional data, read by type and index: bools (track-faulty alarm, auto-centre), the login, the service
             // addresses (user, history, rules, prog, talk, schedules, reports, shipment, group to find, object to find,

@@ -44,7 +44,8 @@ namespace Dalmevio.Combo.AdminWcfServiceProxy
                 factory.Abort();
             bool useHttps = wcfServiceAddress.StartsWith("https");
             Uri uri = new Uri(wcfServiceAddress + "/" + bindingType);
-            // Over http the messages are secured with the services' certificate, read from beside the program.
+            // The service certificate and the user's credentials serve a binding with message security over http (WS); the
+            // host's Ws2007HttpWithTCPAuthentication has none (no security over http, transport only over https) and sends neither.
             factory = new ChannelFactory<IAdminWcfService>(ComboCustomBinding.CreateCustomBinding(bindingType, useHttps),
                 useHttps ? new EndpointAddress(uri) : new EndpointAddress(uri, EndpointIdentity.CreateDnsIdentity("DalmevioComboServices")));
             if (!useHttps)
