@@ -84,6 +84,16 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveCzasReakcji(ComboSTSIM151DeviceImageData image)
         {
+            // The inverse of InitCzasReakcji: three times in steps of timeStep, the power-loss time raw.
+            // InitUstawieniaSMS shows the tilt, crash and power-loss bytes too: written last, these win.
+            if (image == null)
+            {
+                return;
+            }
+            image.SetTiltRepTime((int)(this.urzadzenieCzasReakcjiCzujnikPolozenia.Value / this.timeStep));
+            image.SetAccTime((int)(this.urzadzenieCzasReakcjiStacyjka.Value / this.timeStep));
+            image.SetCrashRepTime((int)(this.urzadzenieCzasReakcjiWypadek.Value / this.timeStep));
+            image.SetPowerRepTime((int)this.urzadzenieCzasReakcjiZanikZasilania.Value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

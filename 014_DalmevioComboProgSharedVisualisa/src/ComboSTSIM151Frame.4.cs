@@ -247,6 +247,22 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveUstawieniaSMS(ComboSTSIM151DeviceImageData image)
         {
+            // The inverse of InitUstawieniaSMS.
+            if (image == null)
+            {
+                return;
+            }
+            image.SetTiltRep((int)this.urzadzenieIloscPowtorzenSMSCzujnikPolozenia.Value);
+            image.SetCrashRep((int)this.urzadzenieIloscPowtorzenSMSCzujnikWypadku.Value);
+            image.SetPowerRep((int)this.urzadzenieIloscPowtorzenSMSZanikZasilania.Value);
+            image.SetTiltRepTime((int)this.urzadzenieCzasPowtorzeniaSMSCzujnikPolozenia.Value);
+            image.SetCrashRepTime((int)this.urzadzenieCzasPowtorzeniaSMSWypadek.Value);
+            image.SetPowerRepTime((int)this.urzadzenieCzasPowtorzeniaSMSZanikZasilania.Value);
+            image.SetReTryEE((int)this.urzadzenieCzasOpoznieniaWyslaniaSMSCzujnikPolozenia.Value);
+            image.SetFailRepTime((int)this.urzadzenieCzasOpoznieniaSMSTiltBroken.Value);
+            image.SetFailRep((int)this.urzadzenieIloscPowtorzenSMSTiltBroken.Value);
+            image.SetSirenRepTime((int)this.urzadzenieCzasOpoznieniaWyslaniaSMSSyrenka.Value);
+            image.SetSirenRep((int)this.urzadzenieIloscPowtorzenSMSSyrenka.Value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -236,8 +236,9 @@ namespace Dalmevio.Tests.ComboProg
         }
 
         /// <summary>
-        /// Read, change the phone number and the EDW choice (option, entry, delay), write, read back:
-        /// the EDW table the window writes is found again among its entries.
+        /// Read, change the phone number, the EDW choice (option, entry, delay), reaction times and
+        /// coder-button and roaming boxes, write, spoil, read back: the EDW table the window writes
+        /// is found again among its entries, and each box comes back as it was written.
         /// </summary>
         [Fact]
         public void Stsim151WrittenConfigurationAndEdwChoiceComeBackOnTheNextRead()
@@ -251,6 +252,10 @@ namespace Dalmevio.Tests.ComboProg
                     C<ComboBox>(w, "edwOptionsList").SelectedIndex = 1;
                     C<ComboBox>(w, "edwEntriesList").SelectedIndex = 2;
                     C<ComboBox>(w, "edwTimeList").SelectedIndex = 3;
+                    C<NumericUpDown>(w, "urzadzenieCzasReakcjiStacyjka").Value = 150;
+                    C<NumericUpDown>(w, "urzadzenieCzasReakcjiZanikZasilania").Value = 2;
+                    C<CheckBox>(w, "chbRedButton").Checked = true;
+                    C<CheckBox>(w, "chbRoamingSMS").Checked = true;
                 });
                 Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
                 Assert.True(device.WaitFor("write 0 128"), "nothing written");
@@ -259,6 +264,12 @@ namespace Dalmevio.Tests.ComboProg
                 {
                     C<TextBox>(w, "urzadzenieNumerTelefonu").Text = "";
                     C<ComboBox>(w, "edwOptionsList").SelectedIndex = 0;
+                    C<NumericUpDown>(w, "urzadzenieCzasReakcjiStacyjka").Value = 0;
+                    C<NumericUpDown>(w, "urzadzenieCzasReakcjiZanikZasilania").Value = 0;
+                    C<CheckBox>(w, "chbRedButton").Checked = false;
+                    C<CheckBox>(w, "chbYellowButton").Checked = true;
+                    C<CheckBox>(w, "chbRoamingSMS").Checked = false;
+                    C<CheckBox>(w, "chbRoamingAllNumbers").Checked = true;
                 });
                 Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
                 Assert.True(Ui.WaitFor(() => C<TextBox>(w, "urzadzenieNumerTelefonu").Text == "+48600100200"));
@@ -268,6 +279,12 @@ namespace Dalmevio.Tests.ComboProg
                     Assert.Equal(10, C<ComboBox>(w, "edwEntriesList").Items.Count);
                     Assert.Equal(2, C<ComboBox>(w, "edwEntriesList").SelectedIndex);
                     Assert.Equal(3, C<ComboBox>(w, "edwTimeList").SelectedIndex);
+                    Assert.Equal(150m, C<NumericUpDown>(w, "urzadzenieCzasReakcjiStacyjka").Value);
+                    Assert.Equal(2m, C<NumericUpDown>(w, "urzadzenieCzasReakcjiZanikZasilania").Value);
+                    Assert.True(C<CheckBox>(w, "chbRedButton").Checked);
+                    Assert.False(C<CheckBox>(w, "chbYellowButton").Checked);
+                    Assert.True(C<CheckBox>(w, "chbRoamingSMS").Checked);
+                    Assert.False(C<CheckBox>(w, "chbRoamingAllNumbers").Checked);
                 });
                 UiCombo25Tests.ShowsWordsLaidOut(w);
                 UiDetectTests.CloseAndStop(w);

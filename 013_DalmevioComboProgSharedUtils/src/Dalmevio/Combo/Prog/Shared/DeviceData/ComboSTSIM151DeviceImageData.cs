@@ -11,6 +11,8 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
     ///  16    flags: 0 sleep, 1 service mode, 2 incoming calls
     ///  17    SMS of the coder buttons: 0 red, 1 yellow, 2 blue, 3 yellow-blue
     ///  18    roaming: 0 SMS, 1 alarm calls received, 2 calls to all numbers, 3 calls to alarm numbers
+    ///        (17 and 18: the window gives the setters !Checked and reads the bits as Checked,
+    ///        so the setters store the inverse of what they are given)
     ///  19    inputs: 0 accident, 1 EDW, 2 low power, 3 tilt sensor error, 4 towing
     ///  20    EDW options   21 GPS down time   22 test time   23 test before GPS (stored one lower)
     ///  24    automatic SMS   25 tilt SMS repeats   26 crash SMS repeats   27 power-loss SMS repeats
@@ -64,22 +66,22 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
         public void SetIncomingEn(bool v) { SetBit(FLAGS, 2, v); }
 
         public bool GetSMSRedButton() { return GetBit(BUTTONS, 0); }
-        public void SetSMSRedButton(bool v) { SetBit(BUTTONS, 0, v); }
+        public void SetSMSRedButton(bool v) { SetBit(BUTTONS, 0, !v); }
         public bool GetSMSYellowButton() { return GetBit(BUTTONS, 1); }
-        public void SetSMSYellowButton(bool v) { SetBit(BUTTONS, 1, v); }
+        public void SetSMSYellowButton(bool v) { SetBit(BUTTONS, 1, !v); }
         public bool GetSMSBlueButton() { return GetBit(BUTTONS, 2); }
-        public void SetSMSBlueButton(bool v) { SetBit(BUTTONS, 2, v); }
+        public void SetSMSBlueButton(bool v) { SetBit(BUTTONS, 2, !v); }
         public bool GetSMSYellowBlueButton() { return GetBit(BUTTONS, 3); }
-        public void SetSMSYellowBlueButton(bool v) { SetBit(BUTTONS, 3, v); }
+        public void SetSMSYellowBlueButton(bool v) { SetBit(BUTTONS, 3, !v); }
 
         public bool GetRoamingSMS() { return GetBit(ROAMING, 0); }
-        public void SetRoamingSMS(bool v) { SetBit(ROAMING, 0, v); }
+        public void SetRoamingSMS(bool v) { SetBit(ROAMING, 0, !v); }
         public bool GetRoamingReceiveAlarmCalls() { return GetBit(ROAMING, 1); }
-        public void SetRoamingReceiveAlarmCalls(bool v) { SetBit(ROAMING, 1, v); }
+        public void SetRoamingReceiveAlarmCalls(bool v) { SetBit(ROAMING, 1, !v); }
         public bool GetRoamingCallAllNumbers() { return GetBit(ROAMING, 2); }
-        public void SetRoamingCallAllNumbers(bool v) { SetBit(ROAMING, 2, v); }
+        public void SetRoamingCallAllNumbers(bool v) { SetBit(ROAMING, 2, !v); }
         public bool GetRoamingCallAlarmNumbers() { return GetBit(ROAMING, 3); }
-        public void SetRoamingCallAlarmNumbers(bool v) { SetBit(ROAMING, 3, v); }
+        public void SetRoamingCallAlarmNumbers(bool v) { SetBit(ROAMING, 3, !v); }
 
         public bool GetWejscieWypadek() { return GetBit(INPUTS, 0); }
         public void SetWejscieWypadek(bool v) { SetBit(INPUTS, 0, v); }
@@ -101,17 +103,29 @@ namespace Dalmevio.Combo.Prog.Shared.DeviceData
         public int GetTestPre() { return image[23]; }
         public int GetSMSDownTime() { return image[24]; }
         public int GetTiltRep() { return image[25]; }
+        public void SetTiltRep(int v) { image[25] = (byte)v; }
         public int GetCrashRep() { return image[26]; }
+        public void SetCrashRep(int v) { image[26] = (byte)v; }
         public int GetPowerRep() { return image[27]; }
+        public void SetPowerRep(int v) { image[27] = (byte)v; }
         public int GetTiltRepTime() { return image[28]; }
+        public void SetTiltRepTime(int v) { image[28] = (byte)v; }
         public int GetCrashRepTime() { return image[29]; }
+        public void SetCrashRepTime(int v) { image[29] = (byte)v; }
         public int GetPowerRepTime() { return image[30]; }
+        public void SetPowerRepTime(int v) { image[30] = (byte)v; }
         public int GetReTryEE() { return image[31]; }
+        public void SetReTryEE(int v) { image[31] = (byte)v; }
         public int GetAccTime() { return image[32]; }
+        public void SetAccTime(int v) { image[32] = (byte)v; }
         public int GetFailRep() { return image[33]; }
+        public void SetFailRep(int v) { image[33] = (byte)v; }
         public int GetFailRepTime() { return image[34]; }
+        public void SetFailRepTime(int v) { image[34] = (byte)v; }
         public int GetSirenRep() { return image[35]; }
+        public void SetSirenRep(int v) { image[35] = (byte)v; }
         public int GetSirenRepTime() { return image[36]; }
+        public void SetSirenRepTime(int v) { image[36] = (byte)v; }
         public int GetPowerEngine() { return image[37]; }
         public void SetPowerEngine(int v) { image[37] = (byte)v; }
         public int GetPowerLeveLEE() { return image[38]; }
