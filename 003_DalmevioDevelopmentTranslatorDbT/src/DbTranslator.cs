@@ -21,6 +21,10 @@ namespace Dalmevio.Development.Translator
         // Culture that the application started in.
         private static readonly string applicationCulture = Thread.CurrentThread.CurrentUICulture.Name;
 
+        // Window whose texts this thread sets: its own entries "<window>:<key>" come before the plain key.
+        [ThreadStatic]
+        private static string window;
+
         public static string Translate(string key)
         {
             return Translate(key, null, null);
@@ -28,7 +32,8 @@ namespace Dalmevio.Development.Translator
 
         /// <summary>
         /// Translation of the key in the thread's culture. TranslationData holds no context, so the context does
-        /// not select an entry; args fill the placeholders {0}, {1}... of the translation.
+        /// not select an entry; the entry "&lt;window&gt;:&lt;key&gt;" of the window set by SetWindow comes before the
+        /// plain key; args fill the placeholders {0}, {1}... of the translation.
         /// </summary>
         public static string Translate(string key, string context, List<string> args = null)
         {
@@ -38,12 +43,21 @@ namespace Dalmevio.Development.Translator
             }
 
             string text;
-            if (!GetTable(GetThreadCulture()).TryGetValue(key, out text))
+            Dictionary<string, string> table = GetTable(GetThreadCulture());
+            if ((window == null || !table.TryGetValue(window + ":" + key, out text)) && !table.TryGetValue(key, out text))
             {
                 text = key;
             }
 
             return args != null && args.Count > 0 ? string.Format(text, args.ToArray()) : text;
+        }
+
+        /// <summary>
+        /// Window (its class name) whose own entries the translations on this thread look up first; null for none.
+        /// </summary>
+        public static void SetWindow(string name)
+        {
+            window = name;
         }
 
         public static void SetThreadCulture(string culture)

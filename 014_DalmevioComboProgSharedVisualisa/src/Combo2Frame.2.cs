@@ -17,6 +17,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 		/// </summary>
 		private void TranslateForm()
 		{
+			DbTranslator.SetWindow("Combo2Frame");
 			// Each key is the control's field name followed by ".Text", so renaming a control in
 			// the designer also means renaming its key in the translation database, or the new
 			// name will not match any entry.
@@ -229,6 +230,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			zapiszDoBazyDanychToolStripMenuItem.Text = DbTranslator.Translate("zapiszDoBazyDanychToolStripMenuItem.Text", null, null);
 			zapiszJakoToolStripMenuItem.Text = DbTranslator.Translate("zapiszJakoToolStripMenuItem.Text", null, null);
 			zapiszKonfiguracjeToolStripMenuItem.Text = DbTranslator.Translate("zapiszKonfiguracjeToolStripMenuItem.Text", null, null);
+			DbTranslator.SetWindow(null);
 		}
 
 	}

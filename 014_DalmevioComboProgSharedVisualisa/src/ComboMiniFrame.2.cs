@@ -17,6 +17,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void TranslateForm()
         {
+            DbTranslator.SetWindow("ComboMiniFrame");
             // Each translation key is the control name followed by ".Text". Renaming a control in
             // the designer needs a matching key in the translation database.
             adzenieToolStripMenuItem.Text = DbTranslator.Translate("adzenieToolStripMenuItem.Text");
@@ -116,6 +117,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             grpHomeNetwork.Text = DbTranslator.Translate("grpHomeNetwork.Text");
             label7.Text = DbTranslator.Translate("label7.Text");
             label55.Text = DbTranslator.Translate("label55.Text");
+            DbTranslator.SetWindow(null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

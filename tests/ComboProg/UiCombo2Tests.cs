@@ -76,6 +76,8 @@ namespace Dalmevio.Tests.ComboProg
                     }
                     StatusStrip strip = C<StatusStrip>(w, "status_strip");
                     Assert.True(strip.Items.Cast<ToolStripItem>().All(i => i.Bounds.Right <= strip.ClientSize.Width), "status strip cut off");
+                    // A key that COMBO MINI uses for another text ("PIN karty SIM") shows this window's own.
+                    Assert.Equal("Czas reakcji:", C<Label>(w, "label7").Text);
                 });
                 Ui.Do(() =>
                 {

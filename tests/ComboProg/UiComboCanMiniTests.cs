@@ -82,6 +82,8 @@ namespace Dalmevio.Tests.ComboProg
                 ComboMiniFrame w = Opened<ComboMiniFrame>();
                 Ui.Do(() =>
                 {
+                    // A key that COMBO 2 uses for another text ("Czas reakcji:") shows this window's own.
+                    Assert.Equal("PIN karty SIM", C<Label>(w, "label7").Text);
                     C<TextBox>(w, "txb_apn_name").Text = "internet.mini";
                     C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
                     C<NumericUpDown>(w, "nud_gps_sleep").Value = 5;
