@@ -322,7 +322,7 @@ namespace Dalmevio.Tests.ComboProg
                     ((ChooseTank)f).Tank1 = true;
                     f.DialogResult = DialogResult.OK;
                 };
-                double[][] points = { new[] { 4.5, 60.0 }, new[] { 0.5, 0.0 } };
+                double[][] points = { new[] { 4500.0, 60.0 }, new[] { 500.0, 0.0 } };
                 int n = 0;
                 Ui.Dialogs[typeof(AddPointForm)] = f =>
                 {

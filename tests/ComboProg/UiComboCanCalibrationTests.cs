@@ -33,7 +33,7 @@ namespace Dalmevio.Tests.ComboProg
                 ComboCanFrame w = UiComboCanMiniTests.DetectCanSerial(line);
                 ComboCanFuelChartControl chart = Ui.Field<ComboCanFuelChartControl>(w, "fuelChartControl");
                 Ui.Dialogs[typeof(ChooseFuelSource)] = f => f.DialogResult = DialogResult.OK;
-                double[][] points = { new[] { 4.5, 60.0 }, new[] { 0.5, 0.0 } };
+                double[][] points = { new[] { 4500.0, 60.0 }, new[] { 500.0, 0.0 } };
                 int n = 0;
                 Ui.Dialogs[typeof(AddPointForm)] = f =>
                 {

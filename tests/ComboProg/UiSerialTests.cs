@@ -174,7 +174,7 @@ namespace Dalmevio.Tests.ComboProg
                     ((ChooseTank)f).Tank1 = true;
                     f.DialogResult = DialogResult.OK;
                 };
-                double[][] points = { new[] { 4.5, 60.0 }, new[] { 0.5, 0.0 } };
+                double[][] points = { new[] { 4500.0, 60.0 }, new[] { 500.0, 0.0 } };
                 int n = 0;
                 Ui.Dialogs[typeof(AddPointForm)] = f =>
                 {
@@ -208,6 +208,8 @@ namespace Dalmevio.Tests.ComboProg
                     Thread.Sleep(300);
                     UiCombo2Tests.Idle(w);
                     Assert.Equal(curve, Ui.Get(() => Ui.Field<DeviceData>(w, "deviceData").DeviceImageData.GetBytes(1280, 1535)));
+                    // The points typed in mV come back from the device as the steps of those voltages (2.44140625 mV a step).
+                    Assert.Equal(new[] { 204, 1843 }, Ui.Get(() => new[] { Ui.Field<DeviceData>(w, "deviceData").DeviceImageData.GetLong(226), Ui.Field<DeviceData>(w, "deviceData").DeviceImageData.GetLong(228) }));
                 }
                 finally
                 {

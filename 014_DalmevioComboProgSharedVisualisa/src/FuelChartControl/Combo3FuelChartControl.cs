@@ -1213,6 +1213,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
 
                 AddPointForm dlgForm = new AddPointForm();
                 dlgForm.SetSource(FuelSource);
+                dlgForm.SetRange(FuelSource == FuelSourceEnum.Can ? 0xFFFF : 0xFFFF * voltageDegree, double.NaN);
 
                 if (list.Count > 0)
                 {

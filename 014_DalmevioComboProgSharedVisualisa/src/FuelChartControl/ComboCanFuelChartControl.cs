@@ -981,6 +981,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 				PointPairList points_now = new PointPairList(characteristicCurve.Points);
 				AddPointForm addPointForm = new AddPointForm();
 				addPointForm.SetSource(FuelSource);
+				addPointForm.SetRange(FuelSource == FuelSourceEnum.Can ? 0xFFFF : 0xFFFF * voltageDegree, fuelVoltageAcc.Points[0].X);
 				if (points_now.Count > 0) {
 					addPointForm.FirstPoint = false;
 					addPointForm.FuelLevel = points_now[points_now.Count - 1].Y;

@@ -1105,6 +1105,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
             {
                 PointPairList list = new PointPairList(characteristicCurve.Points);
                 AddPointForm f = new AddPointForm();
+                // Asked in the chart's unit: a status word's range of readings, from the live reading.
+                f.SetRange(0xFFFF * voltageDegree, fuelVoltageAcc.Points[0].X);
 
                 if (list.Count > 0)
                 {

@@ -21,8 +21,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
             StartPosition = FormStartPosition.CenterParent;
             MinimizeBox = MaximizeBox = false;
             ClientSize = new Size(280, 150);
-            Controls.Add(new Label { Location = new Point(12, 14), Size = new Size(130, 20), Text = DbTranslator.Translate("Napięcie [V]") });
-            nud_voltage = new NumericUpDown { Name = "nud_voltage", Location = new Point(150, 12), Size = new Size(110, 20), DecimalPlaces = 3, Maximum = 100, Increment = 0.01m };
+            Controls.Add(new Label { Location = new Point(12, 14), Size = new Size(130, 20), Text = DbTranslator.Translate("Napięcie [mV]") });
+            nud_voltage = new NumericUpDown { Name = "nud_voltage", Location = new Point(150, 12), Size = new Size(110, 20), Maximum = 100000 };
             Controls.Add(new Label { Location = new Point(12, 44), Size = new Size(130, 20), Text = DbTranslator.Translate("Poziom paliwa [l]") });
             nud_level = new NumericUpDown { Name = "nud_level", Location = new Point(150, 42), Size = new Size(110, 20), DecimalPlaces = 1, Maximum = 100000 };
             lbl_first = new Label { Location = new Point(12, 72), Size = new Size(256, 20), Text = DbTranslator.Translate("Pierwszy punkt: pusty zbiornik"), Visible = false };
@@ -53,7 +53,17 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
         /// <summary>The reading is a CAN value instead of a voltage for the CAN source.</summary>
         public void SetSource(Dalmevio.Combo.Prog.Utils.FuelSourceEnum source)
         {
-            Controls[0].Text = DbTranslator.Translate(source == Dalmevio.Combo.Prog.Utils.FuelSourceEnum.Can ? "Wartość CAN" : "Napięcie [V]");
+            Controls[0].Text = DbTranslator.Translate(source == Dalmevio.Combo.Prog.Utils.FuelSourceEnum.Can ? "Wartość CAN" : "Napięcie [mV]");
+        }
+
+        /// <summary>The chart's range, 0 to its largest reading, and the live reading the dialog starts from (NaN: none).</summary>
+        public void SetRange(double maximum, double reading)
+        {
+            nud_voltage.Maximum = (decimal)maximum;
+            if (!double.IsNaN(reading))
+            {
+                nud_voltage.Value = (decimal)System.Math.Max(0, System.Math.Min(maximum, System.Math.Round(reading)));
+            }
         }
     }
 }
