@@ -49,6 +49,31 @@ namespace Dalmevio.Tests.ComboProg
             Idle(w);
         }
 
+        /// <summary>Over the serial line the status tab shows the device's input voltage in volts.</summary>
+        [Fact]
+        public void GprsStatusShowsTheDevicesInputVoltage()
+        {
+            Settings.Instance.ValidateData = false;
+            try
+            {
+                using (UiSerialTests.Line line = new UiSerialTests.Line())
+                using (DeviceStandIn device = line.Device("--hw 105 --sw 200 --in-voltage 12.6"))
+                {
+                    UiSerialTests.ChoosePort("cmb_port", line.Com);
+                    Ui.Post(() => Ui.Click(Ui.Main, "btn_serialDetect_Click"));
+                    ComboGprsFrame w = Opened<ComboGprsFrame>();
+                    Ui.Do(() => C<TabControl>(w, "tbc_properties").SelectedTab = C<TabPage>(w, "tbp_status"));
+                    Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_in_voltage").Text == 12.6.ToString("f1")), "no input voltage");
+                    Ui.Post(() => Ui.Click(w, "zakonczToolStripMenuItem_Click"));
+                    Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null), "the detector did not come back");
+                }
+            }
+            finally
+            {
+                Settings.Instance.ValidateData = true;
+            }
+        }
+
         /// <summary>
         /// The password and address patterns of the GPRS window are hidden strings (not decoded),
         /// so its communication fields never pass the check: the write runs with validation off.
