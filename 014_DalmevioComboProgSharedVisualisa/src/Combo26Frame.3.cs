@@ -637,8 +637,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 Match match2 = System.Text.RegularExpressions.Regex.Match(txb_device_password.Text, @"^\d\d\-\d\d\d$");
                 if (!match2.Success)
                 {
-                    errorProvider.SetError(txb_device_password, ComboDeviceMessage.Instance.ErrorDevicePassword);
-                    throw new Exception(ComboDeviceMessage.Instance.ErrorDevicePassword);
+                    errorProvider.SetError(txb_device_password, ComboDeviceMessage.Instance.ErrorDevicePasswordCombo26);
+                    throw new Exception(ComboDeviceMessage.Instance.ErrorDevicePasswordCombo26);
                 }
                 errorProvider.SetError(txb_device_password, "");
 

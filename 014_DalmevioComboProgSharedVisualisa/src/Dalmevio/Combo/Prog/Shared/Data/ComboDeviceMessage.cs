@@ -35,9 +35,11 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string ErrorApnName { get { return T("Niepoprawna nazwa APN."); } }
         public string ErrorApnPassword { get { return T("Niepoprawne hasło APN."); } }
         public string ErrorCompanyId { get { return T("Niepoprawny numer firmy."); } }
-        public string ErrorDevicePassword { get { return T("Hasło urządzenia musi mieć 4 cyfry."); } }
+        // The windows check their passwords and phone numbers by rules of their own: the shared messages name none.
+        public string ErrorDevicePassword { get { return T("Niepoprawne hasło urządzenia."); } }
+        public string ErrorDevicePasswordCombo26 { get { return T("Hasło urządzenia ma postać dd-ddd (np. 12-345)."); } }
         public string ErrorIpPort { get { return T("Niepoprawny adres IP:port (np. 192.168.1.10:5000)."); } }
-        public string ErrorPhoneNumber { get { return T("Niepoprawny numer telefonu (np. +48600100200)."); } }
+        public string ErrorPhoneNumber { get { return T("Niepoprawny numer telefonu."); } }
 
         // File-dialog filters: full lists for the advanced role, short ones for the others.
         public string AllDeviceFullOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.combo;*.kchar;*.fuel|" + T("Wszystkie pliki") + "|*.*"; } }
