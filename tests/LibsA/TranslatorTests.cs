@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dalmevio.Development.Translator;
 using Xunit;
 
@@ -26,6 +27,15 @@ namespace Dalmevio.Tests.LibsA
             {
                 DbTranslator.SetThreadCulture(before);
             }
+        }
+
+        /// <summary>A key written twice would keep only its last text, whichever window it was meant for.</summary>
+        [Fact]
+        public void TheTableHoldsEachKeyOnce()
+        {
+            System.Xml.Linq.XNamespace ns = "http://schemas.datacontract.org/2004/07/Dalmevio.Development.Translator.DbTranslatorShared.Data";
+            string file = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Translations", "pl-PL.xml");
+            Assert.Empty(System.Xml.Linq.XDocument.Load(file).Descendants(ns + "Key").GroupBy(k => k.Value).Where(g => g.Count() > 1).Select(g => g.Key));
         }
     }
 }
