@@ -61,6 +61,23 @@ namespace Dalmevio.Tests.ComboProg
                 UiCombo25Tests.ShowsWordsLaidOut(w);
                 UiDetectTests.CloseAndStop(w);
             }
+
+            // Main window, file tab: the saved file opens the MotoGuard window without a device, its versions in the strip.
+            Ui.NextFile = saved;
+            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
+            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is ComboMotoGuardFrame
+                && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "file did not open the MotoGuard window");
+            Ui.NextFile = null;
+            Form file = (Form)DeviceManager.instance().CurrentWindow;
+            Ui.Do(() =>
+            {
+                StatusStrip fileStrip = Ui.Field<StatusStrip>(file, "status_strip");
+                Assert.Equal("1.11", fileStrip.Items["hard"].Text);
+                Assert.Equal("1.23", fileStrip.Items["vsoft"].Text);
+                Assert.True(fileStrip.Items.Cast<ToolStripItem>().All(i => i.Bounds.Right <= fileStrip.ClientSize.Width), "status strip cut off");
+            });
+            Ui.Post(() => Ui.Click(file, "zakonczToolStripMenuItem_Click"));
+            Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null));
         }
 
         [Fact]

@@ -28,7 +28,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         public ComboMotoGuardFrame()
         {
             Text = DbTranslator.Translate("COMBO MotoGuard");
-            ClientSize = new Size(520, 120);
+            ClientSize = new Size(900, 120);
             MenuStrip menu = new MenuStrip { Name = "menuStrip" };
             ToolStripMenuItem plik = new ToolStripMenuItem(DbTranslator.Translate("Plik")) { Name = "plikToolStripMenuItem" };
             ToolStripMenuItem zapiszJako = new ToolStripMenuItem(DbTranslator.Translate("Zapisz jako..."), null, zapiszJakoToolStripMenuItem_Click) { Name = "zapiszJakoToolStripMenuItem" };
@@ -69,6 +69,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             deviceData.DeviceVersionData = data.DeviceVersion;
             urzadzenieToolStripMenuItem.Visible = saveIntoDeviceToolStripMenuItem.Visible = odczytajIZapiszDoPlikuToolStripMenuItem.Visible = false;
             UpdateStatusStrip(status_strip, deviceData);
+            Visible = true;
         }
 
         protected override bool HandleUserDemand(out object ret)
