@@ -58,8 +58,19 @@ namespace Dalmevio.Tests.ComboProg
             {
                 ComboISRMotorFrame w = Opened();
                 Assert.True(Ui.WaitFor(() => C<ToolStripStatusLabel>(w, "sn").Text == "815"));
-                // Every tab, group, label and menu item shows words.
-                Ui.Do(() => UiMainWindowTests.AssertShowsWords(w));
+                // Every tab, group, label and menu item shows words, each tab laid out, the window no bigger than a 1400x1000 screen.
+                UiCombo25Tests.ShowsWordsLaidOut(w);
+                Ui.Do(() =>
+                {
+                    Assert.True(w.Width <= 1400 && w.Height <= 1000, "the window " + w.Size + " is bigger than a 1400x1000 screen");
+                    // A label stands on its field's row, before it.
+                    foreach (string field in new[] { "nocycles", "currentref" })
+                    {
+                        Label label = C<Label>(w, "lbl_lanririo_config_" + field);
+                        NumericUpDown box = C<NumericUpDown>(w, "nud_lanririo_config_" + field);
+                        Assert.True(label.Parent == box.Parent && label.Right <= box.Left && System.Math.Abs(label.Top - box.Top) < box.Height, field + ": label " + label.Bounds + ", field " + box.Bounds);
+                    }
+                });
                 Ui.Do(() =>
                 {
                     C<TextBox>(w, "txb_apn_name").Text = "isr.apn";
