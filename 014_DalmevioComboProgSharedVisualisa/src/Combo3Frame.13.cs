@@ -82,16 +82,20 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             chb_enableExtendedRecord.Enabled = true;
         }
 
-        /// <summary>The internal card reader needs the extended record: it is switched on (the user confirms).</summary>
+        /// <summary>
+        /// The internal card reader needs the extended record: a configuration without it has it
+        /// switched on (the user confirms), the box ticked without its handler, as ComboCanFrame does.
+        /// </summary>
         public bool DisableExternalCardReaderSettings()
         {
-            if (!chb_enableExtendedRecord.Checked)
+            if (((Combo3DeviceData)xmlDeviceData).ConfigData.ExtendRecord == 0)
             {
                 if (MessageBox.Show(DbTranslator.Translate("Czytnik kart wymaga rozszerzonego rekordu. Włączyć go?"), DbTranslator.Translate("Uwaga"),
                     MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                     return false;
-                chb_enableExtendedRecord.Checked = true;
+                ((Combo3DeviceData)xmlDeviceData).ConfigData.ExtendRecord = 1;
             }
+            setIsCheckedWithoutCallingEventHandler(chb_enableExtendedRecord, chb_enableExtendedRecord_CheckedChanged, true);
             chb_enableExtendedRecord.Enabled = false;
             return true;
         }

@@ -336,9 +336,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // Obsługa zdarzeń urządzenia
                 ((Device)currentDevice).IODataEvent += this.currentDevice_iodataevent;
 
-                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
+                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.OPERATOR))
                     {
-                    // Chief users lose the communication tab for software type 400, and always
+                    // Operators lose the communication tab for software type 400, and always
                     // lose the save menu items and the custom command tab.
                     if (((ComboCanDevice)currentDevice).DeviceVersionData.GetSoftwareType() == 400 && this.tbc_properties.TabPages.Contains(tbp_comm))
                         {
@@ -421,7 +421,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 {
                 base.xmlDeviceData = data;
 
-                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
+                if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.OPERATOR))
                     {
                     if (data.VersionData.SoftwareType == 400 && this.tbc_properties.TabPages.Contains(tbp_comm))
                         {

@@ -33,7 +33,7 @@ namespace Dalmevio.Stubs.ComboDevice
         {
             int length = BitConverter.ToInt32(memory, 0);
             if (length <= 0 || length > memory.Length - 4)
-                return new XElement("Combo3");
+                return new XElement(Num("hw", 0) >= 160 ? "ComboCan" : "Combo3");
             return XElement.Parse(Encoding.UTF8.GetString(memory, 4, length));
         }
 
@@ -53,12 +53,35 @@ namespace Dalmevio.Stubs.ComboDevice
                 new XElement("SerialNo", Num("serial", 1)), new XElement("ProductionDateString", "2020-01-15"));
         }
 
-        /// <summary>"get Tag" gives the tag's value in the configuration, "set Tag value" changes it.</summary>
+        /// <summary>
+        /// "get Tag" gives the tag's value in the configuration, "set Tag value" changes it; a request
+        /// as an element (the window's &lt;set ExtendRecord="1" /&gt;) sets its attributes' tags, a
+        /// missing one added to the Config section.
+        /// </summary>
         static byte[] Combo3Command(byte[] data)
         {
-            string[] words = Encoding.UTF8.GetString(data).Trim().Split(new[] { ' ' }, 3);
-            Say("command " + string.Join(" ", words));
+            string request = Encoding.UTF8.GetString(data).Trim();
             XElement configuration = Combo3Configuration();
+            if (request.StartsWith("<"))
+            {
+                Say("command " + request);
+                XElement element = XElement.Parse(request);
+                if (element.Name.LocalName != "set")
+                    return Encoding.UTF8.GetBytes("ERROR unknown command");
+                if (configuration.Element("Config") == null)
+                    configuration.Add(new XElement("Config"));
+                foreach (XAttribute a in element.Attributes())
+                {
+                    XElement target = configuration.Descendants(a.Name.LocalName).FirstOrDefault();
+                    if (target == null)
+                        configuration.Element("Config").Add(target = new XElement(a.Name.LocalName));
+                    target.Value = a.Value;
+                }
+                StoreCombo3Configuration(configuration);
+                return Encoding.UTF8.GetBytes("OK");
+            }
+            string[] words = request.Split(new[] { ' ' }, 3);
+            Say("command " + string.Join(" ", words));
             XElement tag = words.Length > 1 ? configuration.Descendants(words[1]).FirstOrDefault() : null;
             string answer;
             if (words[0] == "get" && tag != null)
@@ -68,9 +91,7 @@ namespace Dalmevio.Stubs.ComboDevice
             else if (words[0] == "set" && tag != null && words.Length == 3)
             {
                 tag.Value = words[2];
-                byte[] text = Encoding.UTF8.GetBytes(configuration.ToString());
-                Array.Copy(BitConverter.GetBytes(text.Length), memory, 4);
-                Array.Copy(text, 0, memory, 4, text.Length);
+                StoreCombo3Configuration(configuration);
                 answer = "OK";
             }
             else
@@ -78,6 +99,13 @@ namespace Dalmevio.Stubs.ComboDevice
                 answer = "ERROR " + (words.Length > 1 && tag == null ? "no tag " + words[1] : "unknown command");
             }
             return Encoding.UTF8.GetBytes(answer);
+        }
+
+        static void StoreCombo3Configuration(XElement configuration)
+        {
+            byte[] text = Encoding.UTF8.GetBytes(configuration.ToString());
+            Array.Copy(BitConverter.GetBytes(text.Length), memory, 4);
+            Array.Copy(text, 0, memory, 4, text.Length);
         }
     }
 }

@@ -90,6 +90,69 @@ namespace Dalmevio.Tests.ComboProg
             }
         }
 
+        /// <summary>
+        /// Save as writes a plain .xml and an encrypted .fpf; both open again in the window with the saved
+        /// values, and the file, its card reader on, opens the window from the main window without a device.
+        /// </summary>
+        [Fact]
+        public void SavedXmlAndFpfFilesOpenAgainAndACardReaderFileOpensWithoutADevice()
+        {
+            string plain = Path.Combine(Ui.Dir, "combo3-saved.xml");
+            string encrypted = Path.Combine(Ui.Dir, "combo3-saved.fpf");
+            foreach (string f in new[] { plain, encrypted })
+                if (File.Exists(f)) { File.SetAttributes(f, FileAttributes.Normal); File.Delete(f); }
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 130 --sw 200"))
+            {
+                Combo3Frame w = Opened();
+                CheckBox cardReader = Ui.Field<CheckBox>(C<Control>(w, "cardReaderControl"), "cbCardReaderEnabled");
+                Ui.Do(() =>
+                {
+                    C<TextBox>(w, "tb_gsmPin").Text = "1234";
+                    C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
+                    C<NumericUpDown>(w, "nud_makspred").Value = 90;
+                    C<Dalmevio.Combo.Prog.Shared.Visualisation.DriverCard.CardReaderControl>(w, "cardReaderControl").TachographPort = "6000";
+                });
+                Ui.Post(() => cardReader.Checked = true);
+                Assert.NotNull(Ui.WaitForMessage(m => m == "Czytnik kart wymaga rozszerzonego rekordu. Włączyć go?"));
+                Assert.True(Ui.WaitFor(() => C<CheckBox>(w, "chb_enableExtendedRecord").Checked), "extended record not on");
+                foreach (string path in new[] { plain, encrypted })
+                {
+                    Ui.NextFile = path;
+                    Ui.Post(() => Ui.Click(w, "zapiszJakoToolStripMenuItem_Click"));
+                    Assert.True(Ui.WaitFor(() => File.Exists(path) && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "not saved: " + path);
+                }
+                foreach (string path in new[] { plain, encrypted })
+                {
+                    Ui.Do(() => C<NumericUpDown>(w, "nud_makspred").Value = 10);
+                    Ui.NextFile = path;
+                    Ui.Post(() => Ui.Click(w, "otwórzToolStripMenuItem_Click"));
+                    Assert.True(Ui.WaitFor(() => C<NumericUpDown>(w, "nud_makspred").Value == 90), "not opened: " + path);
+                    Assert.True(Ui.WaitFor(() => !Application.OpenForms.OfType<Form>().Any(f => f.Modal)));
+                }
+                Ui.NextFile = null;
+                UiDetectTests.CloseAndStop(w);
+            }
+
+            // The file holds the extended record the card reader needs: nothing is asked (the box's
+            // handler, which needs a shown window, is not run).
+            Ui.ClearMessages();
+            Ui.NextFile = encrypted;
+            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
+            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is Combo3Frame
+                && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "file did not open the window");
+            Ui.NextFile = null;
+            Combo3Frame file = (Combo3Frame)DeviceManager.instance().CurrentWindow;
+            Ui.Do(() =>
+            {
+                Assert.Equal(90, C<NumericUpDown>(file, "nud_makspred").Value);
+                Assert.True(Ui.Field<CheckBox>(C<Control>(file, "cardReaderControl"), "cbCardReaderEnabled").Checked);
+                Assert.True(C<CheckBox>(file, "chb_enableExtendedRecord").Checked);
+            });
+            Assert.Empty(Ui.Messages);
+            Ui.Post(() => Ui.Click(file, "zakonczToolStripMenuItem_Click"));
+            Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null));
+        }
+
         /// <summary>Every kind of value the window writes comes back from the document's text as it was set.</summary>
         [Fact]
         public void AConfigurationComesBackFromItsXml()

@@ -35,6 +35,11 @@ namespace Dalmevio.Tests.ComboProg
             using (DeviceStandIn device = line.Device("--hw 160 --sw 200"))
             {
                 ComboCanFrame w = DetectCanSerial(line);
+                // The card reader needs the extended record: asked, the device is told to switch it on.
+                CheckBox cardReader = Ui.Field<CheckBox>(C<Control>(w, "cardReaderControl"), "cbCardReaderEnabled");
+                Ui.Post(() => cardReader.Checked = true);
+                Assert.True(device.WaitFor("command <set ExtendRecord=\"1\" />"), "extended record not asked of the device");
+                Assert.True(Ui.WaitFor(() => C<MenuStrip>(w, "menu_main").Enabled && C<CheckBox>(w, "chb_enableExtendedRecord").Checked), "extended record not on");
                 Ui.Do(() =>
                 {
                     C<CheckBox>(w, "chbBlueTooth").Checked = true;
@@ -60,6 +65,7 @@ namespace Dalmevio.Tests.ComboProg
                     C<NumericUpDown>(w, "nud_HomeNetwork").Value = 0;
                     C<CheckBox>(w, "chb_superTilt").Checked = false;
                     C<CheckBox>(w, "chb_temperature").Checked = false;
+                    cardReader.Checked = false;
                 });
                 Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
                 Assert.True(Ui.WaitFor(() => C<TextBox>(w, "tb_BlueToothName").Text == "TRUCK-12"), "Bluetooth not read back");
@@ -72,6 +78,8 @@ namespace Dalmevio.Tests.ComboProg
                     Assert.Equal(30, C<NumericUpDown>(w, "nud_HomeNetwork").Value);
                     Assert.True(C<CheckBox>(w, "chb_superTilt").Checked);
                     Assert.True(C<CheckBox>(w, "chb_temperature").Checked);
+                    Assert.True(cardReader.Checked, "card reader not read back");
+                    Assert.True(C<CheckBox>(w, "chb_enableExtendedRecord").Checked, "extended record not read back");
                 });
 
                 // A home network's operator code has three digits: two are refused, nothing is written.

@@ -55,7 +55,7 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string CountryMMC { get { return T("Kod sieci macierzystej (MCC) to trzy cyfry, np. 260."); } }
         public string RoamingTime { get { return T("Czas rejestracji w roamingu: 0 albo co najmniej 10."); } }
         // File-dialog filters of the XML-configured devices: encrypted (.fpf) or plain XML files, fuel calibrations.
-        public string XmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.fpf;*.xml;*.ixml|" + T("Wszystkie pliki") + "|*.*"; } }
+        public string XmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.fpf;*.xml|" + T("Wszystkie pliki") + "|*.*"; } }
         public string ShortXmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.fpf"; } }
         public string XmlSaveFilesExtensions { get { return T("Plik konfiguracji (szyfrowany)") + "|*.fpf|" + T("Plik konfiguracji XML") + "|*.xml|" + T("Kalibracja paliwa") + "|*.cal"; } }
         public string ShortXmlSaveFilesExtensions { get { return T("Plik konfiguracji (szyfrowany)") + "|*.fpf"; } }

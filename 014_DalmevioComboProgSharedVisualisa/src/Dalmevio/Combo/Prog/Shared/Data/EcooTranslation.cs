@@ -15,8 +15,9 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public const string EDWSettingGroup = "EdwMatrix";
         public const string EDWSettingInstalationGroup = "EdwMatrixInstalation";
 
-        public const string XmlExtension = ".xml";
-        public const string XmlInstallAppExtension = ".ixml";
+        /// <summary>Encrypted configuration files (save as writes them) and plain XML ones.</summary>
+        public const string XmlExtension = ".fpf";
+        public const string XmlInstallAppExtension = ".xml";
         public const string FuelCalibrationFileExtension = ".cal";
         public const string FuelCalibrationPointsFileExtension = ".fuel";
 
