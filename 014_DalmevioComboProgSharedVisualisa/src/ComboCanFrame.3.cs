@@ -192,8 +192,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 						this.tbc_properties.TabPages.Remove(this.tbp_comm);
 					}
 				}
-				this.saveImageFileDialog.Filter = ComboDeviceMessage.Instance.ShortXmlSaveFilesExtensions;
-				this.openImageFileDialog.Filter = ComboDeviceMessage.Instance.ShortXmlOpenFilesExtensions;
+				this.saveImageFileDialog.Filter = ComboDeviceMessage.Instance.CanShortXmlSaveFilesExtensions;
+				this.openImageFileDialog.Filter = ComboDeviceMessage.Instance.CanShortXmlOpenFilesExtensions;
 				this.grp_zkonfiguacja.Visible = false;
 				this.grp_zkomunikacja.Visible = false;
 				this.grp_rstatuszaawansowane.Visible = false;
@@ -222,8 +222,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 						this.txb_device_password.Enabled = false;
 						this.tb_gsmPin.Enabled = false;
 					}
-					this.saveImageFileDialog.Filter = ComboDeviceMessage.Instance.XmlSaveFilesExtensions;
-					this.openImageFileDialog.Filter = ComboDeviceMessage.Instance.XmlOpenFilesExtensions;
+					this.saveImageFileDialog.Filter = ComboDeviceMessage.Instance.CanXmlSaveFilesExtensions;
+					this.openImageFileDialog.Filter = ComboDeviceMessage.Instance.CanXmlOpenFilesExtensions;
 					this.grp_zkonfiguacja.Visible = true;
 					this.grp_zkomunikacja.Visible = true;
 					this.grp_rstatuszaawansowane.Visible = true;

@@ -76,11 +76,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
             {
-                saveImageFileDialog.Filter = ComboDeviceMessage.Instance.XmlSaveFilesExtensions;
+                saveImageFileDialog.Filter = ComboDeviceMessage.Instance.CanXmlSaveFilesExtensions;
             }
             else
             {
-                saveImageFileDialog.Filter = ComboDeviceMessage.Instance.ShortXmlSaveFilesExtensions;
+                saveImageFileDialog.Filter = ComboDeviceMessage.Instance.CanShortXmlSaveFilesExtensions;
             }
 
             if (saveImageFileDialog.ShowDialog() == DialogResult.OK)
@@ -188,11 +188,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
             else if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Advanced))
             {
-                openImageFileDialog.Filter = ComboDeviceMessage.Instance.XmlOpenFilesExtensions;
+                openImageFileDialog.Filter = ComboDeviceMessage.Instance.CanXmlOpenFilesExtensions;
             }
             else
             {
-                openImageFileDialog.Filter = ComboDeviceMessage.Instance.ShortXmlOpenFilesExtensions;
+                openImageFileDialog.Filter = ComboDeviceMessage.Instance.CanShortXmlOpenFilesExtensions;
             }
             if (openImageFileDialog.ShowDialog() == DialogResult.OK)
             {

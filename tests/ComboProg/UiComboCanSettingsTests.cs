@@ -81,6 +81,17 @@ namespace Dalmevio.Tests.ComboProg
                     Assert.True(cardReader.Checked, "card reader not read back");
                     Assert.True(C<CheckBox>(w, "chb_enableExtendedRecord").Checked, "extended record not read back");
                 });
+                // Saved as an encrypted file (the name the window's filter gives) and opened again.
+                string saved = System.IO.Path.Combine(Ui.Dir, "can-serial");
+                System.IO.File.Delete(saved + ".c3e");
+                Ui.NextFile = saved;
+                Ui.Post(() => Ui.Click(w, "zapiszJakoToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => System.IO.File.Exists(saved + ".c3e") && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "not saved");
+                Ui.Do(() => cardReader.Checked = false);
+                Ui.NextFile = saved + ".c3e";
+                Ui.Post(() => Ui.Click(w, "otwórzToolStripMenuItem_Click"));
+                Assert.True(Ui.WaitFor(() => cardReader.Checked && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "not opened: " + string.Join(" | ", Ui.Messages));
+                Ui.NextFile = null;
 
                 // A home network's operator code has three digits: two are refused, nothing is written.
                 Ui.Do(() =>

@@ -63,11 +63,12 @@ namespace Dalmevio.Combo.Prog.XmlData
 
         /// <summary>
         /// Removes every element of that name: with its content, or (withContent false) only its
-        /// own tags, its children taking its place. A fragment of several top-level tags is allowed.
+        /// own tags, its children taking its place. A fragment of several top-level tags is allowed
+        /// (a decrypted file's zero padding after it is left out, here and in GetTagsStartedWithPrefix).
         /// </summary>
         public static string RemoveTag(string tag, string xml, bool withContent)
         {
-            XElement root = XElement.Parse("<fragment>" + xml + "</fragment>");
+            XElement root = XElement.Parse("<fragment>" + xml.TrimEnd('\0') + "</fragment>");
             foreach (XElement e in root.Descendants(tag).ToList())
             {
                 if (withContent)
@@ -95,7 +96,7 @@ namespace Dalmevio.Combo.Prog.XmlData
         {
             if (string.IsNullOrEmpty(xml) || string.IsNullOrEmpty(prefix))
                 return string.Empty;
-            return string.Concat(XElement.Parse("<fragment>" + xml + "</fragment>").Descendants()
+            return string.Concat(XElement.Parse("<fragment>" + xml.TrimEnd('\0') + "</fragment>").Descendants()
                 .Where(e => e.Name.LocalName.StartsWith(prefix)).Select(e => e.ToString()));
         }
 

@@ -59,6 +59,11 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string ShortXmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.fpf"; } }
         public string XmlSaveFilesExtensions { get { return T("Plik konfiguracji (szyfrowany)") + "|*.fpf|" + T("Plik konfiguracji XML") + "|*.xml|" + T("Kalibracja paliwa") + "|*.cal"; } }
         public string ShortXmlSaveFilesExtensions { get { return T("Plik konfiguracji (szyfrowany)") + "|*.fpf"; } }
+        // The same for COMBO CAN, whose window encrypts a configuration saved as .c3e.
+        public string CanXmlOpenFilesExtensions { get { return XmlOpenFilesExtensions.Replace("*.fpf", "*.c3e"); } }
+        public string CanShortXmlOpenFilesExtensions { get { return ShortXmlOpenFilesExtensions.Replace("*.fpf", "*.c3e"); } }
+        public string CanXmlSaveFilesExtensions { get { return XmlSaveFilesExtensions.Replace("*.fpf", "*.c3e"); } }
+        public string CanShortXmlSaveFilesExtensions { get { return ShortXmlSaveFilesExtensions.Replace("*.fpf", "*.c3e"); } }
         public string CalibrationFileExtensions { get { return T("Kalibracja paliwa") + "|*.cal;*.fuel"; } }
         public string CalibrationXmlFileExtensions { get { return T("Kalibracja paliwa (XML)") + "|*.xml"; } }
         // The COMBO 2.5 LT has no fuel chart.
