@@ -57,10 +57,15 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string CountryMMC { get { return T("Kod sieci macierzystej (MCC) to trzy cyfry, np. 260."); } }
         public string RoamingTime { get { return T("Czas rejestracji w roamingu: 0 albo co najmniej 10."); } }
         // File-dialog filters of the XML-configured devices: encrypted (.fpf) or plain XML files, fuel calibrations.
-        public string XmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.fpf;*.xml;*.ixml|" + T("Wszystkie pliki") + "|*.*"; } }
+        public string XmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.fpf;*.xml|" + T("Wszystkie pliki") + "|*.*"; } }
         public string ShortXmlOpenFilesExtensions { get { return T("Pliki konfiguracji") + "|*.fpf"; } }
         public string XmlSaveFilesExtensions { get { return T("Plik konfiguracji (szyfrowany)") + "|*.fpf|" + T("Plik konfiguracji XML") + "|*.xml|" + T("Kalibracja paliwa") + "|*.cal"; } }
         public string ShortXmlSaveFilesExtensions { get { return T("Plik konfiguracji (szyfrowany)") + "|*.fpf"; } }
+        // The same for COMBO CAN, whose window encrypts a configuration saved as .c3e.
+        public string CanXmlOpenFilesExtensions { get { return XmlOpenFilesExtensions.Replace("*.fpf", "*.c3e"); } }
+        public string CanShortXmlOpenFilesExtensions { get { return ShortXmlOpenFilesExtensions.Replace("*.fpf", "*.c3e"); } }
+        public string CanXmlSaveFilesExtensions { get { return XmlSaveFilesExtensions.Replace("*.fpf", "*.c3e"); } }
+        public string CanShortXmlSaveFilesExtensions { get { return ShortXmlSaveFilesExtensions.Replace("*.fpf", "*.c3e"); } }
         public string CalibrationFileExtensions { get { return T("Kalibracja paliwa") + "|*.cal;*.fuel"; } }
         public string CalibrationXmlFileExtensions { get { return T("Kalibracja paliwa (XML)") + "|*.xml"; } }
         // The COMBO 2.5 LT has no fuel chart.
