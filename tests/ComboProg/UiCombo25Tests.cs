@@ -181,7 +181,8 @@ namespace Dalmevio.Tests.ComboProg
         /// <summary>
         /// COMBO 2.5 CAN expander tab: a car that needs a newer expander than the device's is
         /// refused; a fitting one is written with its table, car ID, options and tank 1 read over
-        /// CAN with the capacity given, and comes back on the next read.
+        /// CAN with the capacity given, and comes back on the next read with the phone, APN and
+        /// device password set before, unchanged (the table does not cover them).
         /// </summary>
         [Fact]
         public void Combo25CanExpanderWritesAFittingCarAndRefusesOneNeedingNewerFirmware()
@@ -194,6 +195,8 @@ namespace Dalmevio.Tests.ComboProg
                 {
                     C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
                     C<TextBox>(w, "txb_device_password").Text = "1234";
+                    C<TextBox>(w, "txb_apn_name").Text = "internet.test";
+                    C<TextBox>(w, "txb_apn_telephone").Text = "600700800";
                     can.CanExpanderEnabled = true;
                     Ui.Field<ComboBox>(can, "cmb_marque").SelectedItem = "Volkswagen";
                     Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
@@ -220,6 +223,8 @@ namespace Dalmevio.Tests.ComboProg
                 Assert.Equal(70, image.GetLong(224));
                 Assert.Equal(255, image.GetByte(512 + 255));
                 Assert.Equal("Skoda", Ui.Get(() => (string)Ui.Field<ComboBox>(can, "cmb_marque").SelectedItem));
+                Assert.Equal(new[] { "600700800", "internet.test", "10.1.2.3:5000", "1234" }, Ui.Get(() => new[] { "txb_apn_telephone",
+                    "txb_apn_name", "txb_apn_ipport", "txb_device_password" }.Select(n => C<TextBox>(w, n).Text).ToArray()));
                 UiDetectTests.CloseAndStop(w);
             }
         }

@@ -3,13 +3,11 @@ using System;
 namespace Dalmevio.Combo.Prog.Shared.DeviceData
 {
     /// <summary>
-    /// COMBO 2.5 LT configuration image: the COMBO2 memory map (see Combo2DeviceImageData), with this
-    /// device's EDW and modem options at the same addresses and the fields below.
-    /// <code>
-    /// </code>
+    /// COMBO 2.5 LT configuration image: the COMBO 2.5 memory map (Combo25DeviceImageData: its texts
+    /// at 768 on), with this device's EDW and modem options at the same addresses.
     /// </summary>
     [Serializable]
-    public class Combo25LTDeviceImageData : Combo2DeviceImageData
+    public class Combo25LTDeviceImageData : Combo25DeviceImageData
     {
         public new enum EdwOptions { DISABLED, ENABLE_AND_STOP, SHOW_MESSAGE }
 
