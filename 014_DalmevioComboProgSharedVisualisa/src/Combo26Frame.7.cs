@@ -517,7 +517,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // grp_dostepDoUrzadzenia
             // 
             this.grp_dostepDoUrzadzenia.Controls.Add(this.txb_device_password);
-            this.grp_dostepDoUrzadzenia.Controls.Add(this.label3);
+            this.grp_zdaneurzadzenia.Controls.Add(this.label3);
             resources.ApplyResources(this.grp_dostepDoUrzadzenia, "grp_dostepDoUrzadzenia");
             this.grp_dostepDoUrzadzenia.Name = "grp_dostepDoUrzadzenia";
             this.grp_dostepDoUrzadzenia.TabStop = false;
@@ -576,7 +576,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.grp_zkomunikacja.Controls.Add(this.nud_smsspace);
             this.grp_zkomunikacja.Controls.Add(this.lbl_transmission_time);
             this.grp_zkomunikacja.Controls.Add(this.cmb_modemType);
-            this.grp_zkomunikacja.Controls.Add(this.lbl_typmodemu);
+            this.grp_voltage.Controls.Add(this.lbl_typmodemu);
             resources.ApplyResources(this.grp_zkomunikacja, "grp_zkomunikacja");
             this.grp_zkomunikacja.Name = "grp_zkomunikacja";
             this.grp_zkomunikacja.TabStop = false;
@@ -1006,7 +1006,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.groupBox3.Controls.Add(this.nud_czasrejestracjirekordow);
             this.groupBox3.Controls.Add(this.nud_gps_sleep);
             this.groupBox3.Controls.Add(this.label9);
-            this.groupBox3.Controls.Add(this.label8);
+            this.grp_zdaneurzadzenia.Controls.Add(this.label8);
             this.groupBox3.Controls.Add(this.label5);
             this.groupBox3.Controls.Add(this.label1);
             this.groupBox3.Controls.Add(this.lbl_channel_2);
@@ -1598,9 +1598,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // 
             // grp_temperature
             // 
-            this.grp_temperature.Controls.Add(this.label48);
+            this.grp_voltage.Controls.Add(this.label48);
             this.grp_temperature.Controls.Add(this.tb_temp);
-            this.grp_temperature.Controls.Add(this.label50);
+            this.grp_zkomunikacja.Controls.Add(this.label50);
             resources.ApplyResources(this.grp_temperature, "grp_temperature");
             this.grp_temperature.Name = "grp_temperature";
             this.grp_temperature.TabStop = false;
@@ -1814,9 +1814,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // grp_zdaneurzadzenia
             // 
             this.grp_zdaneurzadzenia.Controls.Add(this.txb_numerseryjny);
-            this.grp_zdaneurzadzenia.Controls.Add(this.label40);
+            this.groupBox3.Controls.Add(this.label40);
             this.grp_zdaneurzadzenia.Controls.Add(this.txb_dataprodukcji);
-            this.grp_zdaneurzadzenia.Controls.Add(this.label46);
+            this.groupBox3.Controls.Add(this.label46);
             resources.ApplyResources(this.grp_zdaneurzadzenia, "grp_zdaneurzadzenia");
             this.grp_zdaneurzadzenia.Name = "grp_zdaneurzadzenia";
             this.grp_zdaneurzadzenia.TabStop = false;
@@ -1920,7 +1920,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // 
             // grp_voltage
             // 
-            this.grp_voltage.Controls.Add(this.label42);
+            this.grp_temperature.Controls.Add(this.label42);
             this.grp_voltage.Controls.Add(this.label43);
             this.grp_voltage.Controls.Add(this.txb_additionalacc);
             this.grp_voltage.Controls.Add(this.label44);
