@@ -130,14 +130,24 @@ namespace Dalmevio.Tests.ComboProg
             }
         }
 
+        /// <summary>In the Advanced role, which shows the LT's communication settings too.</summary>
         [Fact]
         public void Combo25LTWritesItsConfigurationAndReadsItBack()
         {
-            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 123 --sw 200"))
+            Dalmevio.Combo.Prog.Shared.Configuration.Settings.Instance.UserRole = "Advanced";
+            try
             {
-                Combo25LTFrame w = Opened<Combo25LTFrame>();
-                WriteAndReadBack(w, device);
-                UiDetectTests.CloseAndStop(w);
+                using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 123 --sw 200"))
+                {
+                    Combo25LTFrame w = Opened<Combo25LTFrame>();
+                    Assert.True(Ui.Get(() => C<GroupBox>(w, "grp_zkomunikacjaustawienia").Visible));
+                    WriteAndReadBack(w, device);
+                    UiDetectTests.CloseAndStop(w);
+                }
+            }
+            finally
+            {
+                Dalmevio.Combo.Prog.Shared.Configuration.Settings.Instance.UserRole = "Normal";
             }
         }
 
