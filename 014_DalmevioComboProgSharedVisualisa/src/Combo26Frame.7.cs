@@ -1266,11 +1266,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.grp_entriesMatrix.Controls.Add(this.chb_alarmwenapadowe);
             this.grp_entriesMatrix.Controls.Add(this.label47);
             this.grp_entriesMatrix.Controls.Add(this.chb_wejscieedw);
-            this.grp_entriesMatrix.Controls.Add(this.label38);
+            this.groupBox3.Controls.Add(this.label38);
             this.grp_entriesMatrix.Controls.Add(this.chb_wejscieprzedzialuladunkowego);
             this.grp_entriesMatrix.Controls.Add(this.label29);
             this.grp_entriesMatrix.Controls.Add(this.chb_wejscienaczepy);
-            this.grp_entriesMatrix.Controls.Add(this.label30);
+            this.groupBox3.Controls.Add(this.label30);
             this.grp_entriesMatrix.Controls.Add(this.chb_wejscienapadowe);
             this.grp_entriesMatrix.Controls.Add(this.label27);
             this.grp_entriesMatrix.Controls.Add(this.label28);
@@ -2001,7 +2001,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // 
             this.grp_zbiornikpaliwa2.Controls.Add(this.label56);
             this.grp_zbiornikpaliwa2.Controls.Add(this.tb_poziomPaliwa2Litry);
-            this.grp_zbiornikpaliwa2.Controls.Add(this.label36);
+            this.groupBox3.Controls.Add(this.label36);
             this.grp_zbiornikpaliwa2.Controls.Add(this.tb_poziompaliwa2);
             this.grp_zbiornikpaliwa2.Controls.Add(this.label37);
             this.grp_zbiornikpaliwa2.Controls.Add(this.label31);
