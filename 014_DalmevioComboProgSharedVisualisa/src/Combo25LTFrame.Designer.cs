@@ -1173,7 +1173,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // grp_daneRozszerzoneUrzadzenia
             // 
             this.grp_daneRozszerzoneUrzadzenia.Controls.Add(this.lbl_liczbazalaczenurzadzenia);
-            this.grp_daneRozszerzoneUrzadzenia.Controls.Add(this.textBox1);
+            this.grp_daneRozszerzoneUrzadzenia.Controls.Add(this.txb_liczbazalaczenurzadzenia);
             this.grp_daneRozszerzoneUrzadzenia.Controls.Add(this.lbl_czaspracyurzadzenia);
             this.grp_daneRozszerzoneUrzadzenia.Controls.Add(this.txb_czaspracyurzadzenia);
             this.grp_daneRozszerzoneUrzadzenia.Controls.Add(this.txb_datainstalacji);
@@ -1251,7 +1251,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // 
             this.grp_zdanedodatkowe.Controls.Add(this.label33);
             this.grp_zdanedodatkowe.Controls.Add(this.nud_makspred);
-            this.grp_zdanedodatkowe.Controls.Add(this.txb_liczbazalaczenurzadzenia);
+            this.grp_zdanedodatkowe.Controls.Add(this.textBox1);
             this.grp_zdanedodatkowe.Controls.Add(this.label18);
             this.grp_zdanedodatkowe.Controls.Add(this.lbl_maxpredkosc);
             resources.ApplyResources(this.grp_zdanedodatkowe, "grp_zdanedodatkowe");
