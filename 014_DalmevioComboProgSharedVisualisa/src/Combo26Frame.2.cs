@@ -23,6 +23,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         /// </summary>
         private void TranslateForm()
         {
+            DbTranslator.SetWindow("Combo26Frame");
             // The address item is listed first, in rough alphabetical order by control name. The
             // assignments do not depend on each other, so their order is free.
             adzenieToolStripMenuItem.Text = DbTranslator.Translate("&Address", null, null);
@@ -270,6 +271,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             zapiszDoBazyDanychToolStripMenuItem.Text = DbTranslator.Translate("Zapisz do bazy danych", null, null);
             zapiszJakoToolStripMenuItem.Text = DbTranslator.Translate("Zapisz jako", null, null);
             zapiszKonfiguracjeToolStripMenuItem.Text = DbTranslator.Translate("Zapisz konfigurację do (BIN 16kB/2kB)", null, null);
+            DbTranslator.SetWindow(null);
         }
         #endregion
         #endregion
