@@ -140,6 +140,8 @@ namespace Dalmevio.Tests.ComboProg
                     Assert.Equal(1, Ui.Field<ComboBox>(w, "cmb_modemType").SelectedIndex);
                     Assert.True(Ui.Field<CheckBox>(w, "chb_wejscieedw").Checked);
                     Assert.False(Ui.Field<CanTranslatorControl>(w, "canTranslatorControl").CanExpanderEnabled);
+                    // The window's own table entry (Combo26Frame:) names the field its label stands beside.
+                    Assert.Equal("Napięcie zasilania [V]:", Ui.Field<Label>(w, "label45").Text);
                 });
                 UiCombo25Tests.ShowsWordsLaidOut(w);
                 UiDetectTests.CloseAndStop(w);
