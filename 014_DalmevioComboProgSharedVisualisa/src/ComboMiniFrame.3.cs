@@ -390,8 +390,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitKonfiguracja(ComboMiniDeviceData data)
         {
-            // Serwisant is checked first, so it wins if both roles apply. With neither role, these
-            // controls keep their current state.
+            // The file filters offer what the window's open reads (.crc encrypted, .xml): the short
+            // ones for every role, the full ones for the Advanced role.
+            this.saveImageFileDialog.Filter = ComboDeviceMessage.Instance.MiniShortXmlSaveFilesExtensions;
+            this.openImageFileDialog.Filter = ComboDeviceMessage.Instance.MiniShortXmlOpenFilesExtensions;
+            // Serwisant is checked first, so it wins if both roles apply. With neither role, the
+            // other controls keep their current state.
             if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.Technician))
             {
                 // With software type 400, the communication tab is removed for this role. The
@@ -402,8 +406,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     this.tbc_properties.TabPages.Remove(this.tbp_comm);
                 }
 
-                this.saveImageFileDialog.Filter = ComboDeviceMessage.Instance.ShortXmlSaveFilesExtensions;
-                this.openImageFileDialog.Filter = ComboDeviceMessage.Instance.ShortXmlOpenFilesExtensions;
                 this.cmb_servertype.Enabled = false;
                 this.saveIntoDeviceToolStripMenuItem.Visible = false;
             }
@@ -415,8 +417,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     this.txb_device_password.Enabled = false;
                 }
 
-                this.saveImageFileDialog.Filter = ComboDeviceMessage.Instance.XmlSaveFilesExtensions;
-                this.openImageFileDialog.Filter = ComboDeviceMessage.Instance.XmlOpenFilesExtensions;
+                this.saveImageFileDialog.Filter = ComboDeviceMessage.Instance.MiniXmlSaveFilesExtensions;
+                this.openImageFileDialog.Filter = ComboDeviceMessage.Instance.MiniXmlOpenFilesExtensions;
                 this.cmb_servertype.Enabled = true;
                 this.saveIntoDeviceToolStripMenuItem.Visible = true;
             }

@@ -130,7 +130,7 @@ namespace Dalmevio.Tests.ComboProg
             using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 141 --sw 200"))
             {
                 ComboMiniFrame w = Opened<ComboMiniFrame>();
-                // File > Save as, plain XML and encrypted.
+                // File > Save as, plain XML and encrypted (named without an extension: the filter's own, .crc).
                 Ui.Do(() =>
                 {
                     C<NumericUpDown>(w, "nud_engine12V").Value = 13.2m;
@@ -138,7 +138,7 @@ namespace Dalmevio.Tests.ComboProg
                 });
                 foreach (string path in new[] { saved, encrypted })
                 {
-                    Ui.NextFile = path;
+                    Ui.NextFile = path == encrypted ? Path.ChangeExtension(path, null) : path;
                     Ui.Post(() => Ui.Click(w, "zapiszJakoToolStripMenuItem_Click"));
                     Assert.True(Ui.WaitFor(() => File.Exists(path) && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "not saved: " + path);
                 }

@@ -66,6 +66,11 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string CanShortXmlOpenFilesExtensions { get { return ShortXmlOpenFilesExtensions.Replace("*.fpf", "*.c3e"); } }
         public string CanXmlSaveFilesExtensions { get { return XmlSaveFilesExtensions.Replace("*.fpf", "*.c3e"); } }
         public string CanShortXmlSaveFilesExtensions { get { return ShortXmlSaveFilesExtensions.Replace("*.fpf", "*.c3e"); } }
+        // COMBO MINI's open reads .crc (encrypted) and .xml; it has no fuel chart.
+        public string MiniXmlOpenFilesExtensions { get { return XmlOpenFilesExtensions.Replace("*.fpf", "*.crc"); } }
+        public string MiniShortXmlOpenFilesExtensions { get { return ShortXmlOpenFilesExtensions.Replace("*.fpf", "*.crc"); } }
+        public string MiniXmlSaveFilesExtensions { get { return MiniShortXmlSaveFilesExtensions + "|" + T("Plik konfiguracji XML") + "|*.xml"; } }
+        public string MiniShortXmlSaveFilesExtensions { get { return ShortXmlSaveFilesExtensions.Replace("*.fpf", "*.crc"); } }
         public string CalibrationFileExtensions { get { return T("Kalibracja paliwa") + "|*.cal;*.fuel"; } }
         public string CalibrationXmlFileExtensions { get { return T("Kalibracja paliwa (XML)") + "|*.xml"; } }
         // The COMBO 2.5 LT has no fuel chart.
