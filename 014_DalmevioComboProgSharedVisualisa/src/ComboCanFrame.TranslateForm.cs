@@ -138,7 +138,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             label109.Text = DbTranslator.Translate("Wolne");
             label11.Text = DbTranslator.Translate("Kąt na płaszczyźnie poziomej:");
             label110.Text = DbTranslator.Translate("Częstotliwość odczytów 12V");
-            label111.Text = DbTranslator.Translate("Licznik pierwszego wejścia przyspieszonego odczytu ADC");
+            label111.Text = DbTranslator.Translate("Tolerancja sygnału z akcelerometru");
             label112.Text = DbTranslator.Translate("V");
             label113.Text = DbTranslator.Translate("V");
             label114.Text = DbTranslator.Translate("Identyfikatory odbierane");
