@@ -8,6 +8,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void TranslateForm()
         {
+            Dalmevio.Development.Translator.DbTranslator.SetWindow("Combo3Frame");
             adzenieToolStripMenuItem.Text = Dalmevio.Development.Translator.DbTranslator.Translate("Informacje");
             bazaDanychToolStripMenuItem.Text = Dalmevio.Development.Translator.DbTranslator.Translate("Baza danych");
             btn_refreshInputsState.Text = Dalmevio.Development.Translator.DbTranslator.Translate("Odœwie¿");
@@ -378,6 +379,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             chb_TachoDriverId.Text = Dalmevio.Development.Translator.DbTranslator.Translate("Identyfikacja kierowcy: 1");
             chb_TachoDriverId2.Text = Dalmevio.Development.Translator.DbTranslator.Translate("Identyfikacja kierowcy: 2");
             chb_TachoDriverStatus.Text = Dalmevio.Development.Translator.DbTranslator.Translate("Stan kierowcy;");
+            Dalmevio.Development.Translator.DbTranslator.SetWindow(null);
         }
     }
 }
