@@ -11,10 +11,16 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 {
     public partial class ComboCanFrame
     {
+        // Captions of the fifth phone and the server type, which the window's sibling does not have.
+        private System.Windows.Forms.Label lbl_phone5;
+        private System.Windows.Forms.Label lbl_servertype;
+
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(ComboCanFrame));
             this.cmb_servertype = new System.Windows.Forms.ComboBox();
+            this.lbl_phone5 = new System.Windows.Forms.Label();
+            this.lbl_servertype = new System.Windows.Forms.Label();
             this.grp_rstatuszaawansowane = new System.Windows.Forms.GroupBox();
             this.chb_pomiarciagly = new System.Windows.Forms.CheckBox();
             this.chb_powerGsm = new System.Windows.Forms.CheckBox();
@@ -2127,9 +2133,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.grp_dgn_outputsettings.Controls.Add(this.chb_out_ISR_Blue);
             resources.ApplyResources(this.chb_out_ISR_Blue, "chb_out_ISR_Blue");
             this.chb_out_ISR_Blue.Name = "chb_out_ISR_Blue";
+            this.groupBox9.Controls.Add(this.lbl_phone5);
+            resources.ApplyResources(this.lbl_phone5, "lbl_phone5");
+            this.lbl_phone5.Name = "lbl_phone5";
             this.groupBox9.Controls.Add(this.tb_phone5);
             resources.ApplyResources(this.tb_phone5, "tb_phone5");
             this.tb_phone5.Name = "tb_phone5";
+            this.grp_komunikacja.Controls.Add(this.lbl_servertype);
+            resources.ApplyResources(this.lbl_servertype, "lbl_servertype");
+            this.lbl_servertype.Name = "lbl_servertype";
             this.grp_komunikacja.Controls.Add(this.cmb_servertype);
             resources.ApplyResources(this.cmb_servertype, "cmb_servertype");
             this.cmb_servertype.Name = "cmb_servertype";

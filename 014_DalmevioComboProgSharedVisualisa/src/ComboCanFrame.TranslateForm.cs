@@ -161,6 +161,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // "B" and "->" are short, so an entry for one of these keys changes every control that
             // uses it.
             label133.Text = DbTranslator.Translate("Telefon 4");
+            lbl_phone5.Text = DbTranslator.Translate("Telefon 5");
+            lbl_servertype.Text = DbTranslator.Translate("Typ serwera");
             label16.Text = DbTranslator.Translate("Odstęp interwału przyspieszonego odczytu (3-100)");
             label17.Text = DbTranslator.Translate("Urządzenie - Dane rozszerzone");
             label19.Text = DbTranslator.Translate("(cm)");
