@@ -27,10 +27,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             canTranslatorTabPage.Text = DbTranslator.Translate("Translator CAN");
             chb_accessBeep.Text = DbTranslator.Translate("Sygnał dźwiękowy dostępu");
             chb_allow_gprs.Text = DbTranslator.Translate("Włącz transmisję GPRS");
-            chb_charger.Text = DbTranslator.Translate("Tryb dodatkowy - obsługa zewnętrznej ładowarki");
+            chb_charger.Text = DbTranslator.Translate("Zewnętrzna ładowarka");
             chb_continous_gprs.Text = DbTranslator.Translate("Utrzymuj stałe połączenie z serwerem");
             chb_czujnikholowania.Text = DbTranslator.Translate("Czujnik holowania");
-            chb_dgn_in_additional.Text = DbTranslator.Translate("Dodatkowa funkcjonalność (blokada/alarm, siren lub ignition/gps equipment lub blokada/alarm, gps/ignition)");
+            chb_dgn_in_additional.Text = DbTranslator.Translate("Wejście dodatkowe");
             chb_dgn_in_alarm.Text = DbTranslator.Translate("Alarm");
             chb_dgn_in_ignition.Text = DbTranslator.Translate("Stacyjka");
             chb_dgn_in_siren.Text = DbTranslator.Translate("Syrena");
@@ -310,7 +310,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             label55.Text = DbTranslator.Translate("Dołącz informację o stanie napięcia AUX do wysyłanych danych");
             // The word CompleteStateFlag is part of the key, so a translation can keep or replace
             // it as a whole.
-            chb_enableExtendedRecord.Text = DbTranslator.Translate("Dołączaj multiplę w polu zawierającym CompleteStateFlag");
+            chb_enableExtendedRecord.Text = DbTranslator.Translate("Włącz rozszerzony zapis");
         }
     }
 }
