@@ -36,10 +36,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             chb_dgn_in_siren.Text = DbTranslator.Translate("Syrena");
             chb_enableGsm.Text = DbTranslator.Translate("Włącz obsługę transmisji gsm");
             chb_keyboard.Text = DbTranslator.Translate("Włącz klawiaturę");
-            chb_out_buzzer.Text = DbTranslator.Translate("Włącz głośnik");
+            chb_out_buzzer.Text = DbTranslator.Translate("Brzęczyk");
             chb_out_dioda.Text = DbTranslator.Translate("Włącz diodę");
-            chb_out_ISR_Green.Text = DbTranslator.Translate("Włącz diodę zielona");
-            chb_out_ISR_Red.Text = DbTranslator.Translate("Włącz diodę czerwona");
+            chb_out_ISR_Green.Text = DbTranslator.Translate("Dioda zielona");
+            chb_out_ISR_Red.Text = DbTranslator.Translate("Dioda czerwona");
             chb_out_ISR_Blue.Text = DbTranslator.Translate("Włącz diodę niebieska");
             chb_pomiarciagly.Text = DbTranslator.Translate("Włącz tryb ciągły (uruchomione czujniki mogą wyłączyć zasilanie co 30 minut) ");
             chb_powerGsm.Text = DbTranslator.Translate("Włącz moduł GSM/GPRS");
@@ -53,10 +53,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             chbPhone2.Text = DbTranslator.Translate("SMS na telefon 2");
             chbPhone3.Text = DbTranslator.Translate("SMS na telefon 3");
             chbPhone4.Text = DbTranslator.Translate("SMS na telefon 4");
-            comboFindFix.Text = DbTranslator.Translate("Określ pozycję co");
+            comboFindFix.Text = DbTranslator.Translate("Znajdź fix GPS");
             comboTurnDetect.Text = DbTranslator.Translate("Detekcja skrętu");
             connection.Text = DbTranslator.Translate("Połączenie");
-            edwCar.Text = DbTranslator.Translate("Edw Car");
+            edwCar.Text = DbTranslator.Translate("Według pojazdu");
             edwCarGroup.Text = DbTranslator.Translate("Pojazd");
             edwCarMarqueLabel.Text = DbTranslator.Translate("Marka pojazdu");
             // The list is cleared before it is refilled, so calling this method again replaces the
@@ -76,7 +76,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             edwCarModelLabel.Text = DbTranslator.Translate("Model pojazdu");
             edwEnabled.Text = DbTranslator.Translate("Włącz kom. EDW");
             edwGroup.Text = DbTranslator.Translate("EDW");
-            edwHL.Text = DbTranslator.Translate("Edw HL");
+            edwHL.Text = DbTranslator.Translate("Impuls H/L");
             edwHLGroup.Text = DbTranslator.Translate("Impuls EDW");
             // Cleared and refilled for the same reason as edwCarModel. The ten entries keep fixed
             // indexes from 0 to 9, with 0 being "nieokreślony".
@@ -93,7 +93,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             edwImpulsCombo.Items.Add(DbTranslator.Translate("E - 4-pośrednie odcięcie kluczykiem"));
             edwImpulsCombo.Items.Add(DbTranslator.Translate("ME - wewnętrzny proces obliczeniowy"));
             edwImpulsCombo.Items.Add(DbTranslator.Translate("ME - wewnętrzna metoda odcięcia"));
-            edwTypeGroup.Text = DbTranslator.Translate("Sygnał");
+            edwTypeGroup.Text = DbTranslator.Translate("Rodzaj EDW");
             // Cleared and refilled with three entries at fixed indexes from 0 to 2, in the order
             // set here.
             edwWhenAlarm.Items.Clear();
