@@ -242,12 +242,7 @@ namespace Dalmevio.Tests.ComboProg
                 Assert.True(Ui.WaitFor(() => Ui.Field<TextBox>(w, "txb_numerFirmy").Text == "0"), "not read back");
                 UiDetectTests.CloseAndStop(w);
             }
-            Ui.NextFile = saved;
-            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
-            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is Combo26Frame
-                && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "file did not open the Combo26 window");
-            Ui.NextFile = null;
-            Combo26Frame file = (Combo26Frame)DeviceManager.instance().CurrentWindow;
+            Combo26Frame file = UiDetectTests.OpenFromMainWindow<Combo26Frame>(saved);
             Ui.Do(() =>
             {
                 Assert.Equal("26", Ui.Field<TextBox>(file, "txb_numerFirmy").Text);

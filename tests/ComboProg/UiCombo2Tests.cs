@@ -166,12 +166,7 @@ namespace Dalmevio.Tests.ComboProg
             Ui.NextFile = null;
 
             // Main window, file tab: the saved file opens the Combo2 window without a device.
-            Ui.NextFile = saved;
-            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
-            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is Combo2Frame
-                && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "file did not open the Combo2 window");
-            Ui.NextFile = null;
-            Combo2Frame file = (Combo2Frame)DeviceManager.instance().CurrentWindow;
+            Combo2Frame file = UiDetectTests.OpenFromMainWindow<Combo2Frame>(saved);
             Ui.Do(() =>
             {
                 Assert.Equal("10.9.8.7", C<TextBox>(file, "txb_apn_ipport").Text);

@@ -136,12 +136,7 @@ namespace Dalmevio.Tests.ComboProg
             // The file holds the extended record the card reader needs: nothing is asked (the box's
             // handler, which needs a shown window, is not run).
             Ui.ClearMessages();
-            Ui.NextFile = encrypted;
-            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
-            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is Combo3Frame
-                && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "file did not open the window");
-            Ui.NextFile = null;
-            Combo3Frame file = (Combo3Frame)DeviceManager.instance().CurrentWindow;
+            Combo3Frame file = UiDetectTests.OpenFromMainWindow<Combo3Frame>(encrypted);
             Ui.Do(() =>
             {
                 Assert.Equal(90, C<NumericUpDown>(file, "nud_makspred").Value);

@@ -170,11 +170,7 @@ namespace Dalmevio.Tests.ComboProg
             }
 
             // Main window, file tab: the saved file opens the window without a device.
-            Ui.NextFile = saved;
-            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
-            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is ComboMiniFrame
-                && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "file did not open the window");
-            ComboMiniFrame file = (ComboMiniFrame)DeviceManager.instance().CurrentWindow;
+            ComboMiniFrame file = UiDetectTests.OpenFromMainWindow<ComboMiniFrame>(saved);
             Ui.Do(() =>
             {
                 Assert.Equal(13.2m, C<NumericUpDown>(file, "nud_engine12V").Value);
@@ -374,12 +370,7 @@ namespace Dalmevio.Tests.ComboProg
             }
 
             // Main window, file tab: the saved file opens the window without a device.
-            Ui.NextFile = plain;
-            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
-            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is ComboCanFrame
-                && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "file did not open the window");
-            Ui.NextFile = null;
-            ComboCanFrame file = (ComboCanFrame)DeviceManager.instance().CurrentWindow;
+            ComboCanFrame file = UiDetectTests.OpenFromMainWindow<ComboCanFrame>(plain);
             Assert.Equal(7, Ui.Get(() => C<NumericUpDown>(file, "nud_gps_sleep").Value));
             Ui.Post(() => Ui.Click(file, "zakonczToolStripMenuItem_Click"));
             Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null));

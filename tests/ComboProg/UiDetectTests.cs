@@ -38,6 +38,17 @@ namespace Dalmevio.Tests.ComboProg
             return new DeviceStandIn("--tcp " + port + " " + device);
         }
 
+        /// <summary>Main window, file tab: the file opens its device's window without a device (the detector hides).</summary>
+        internal static T OpenFromMainWindow<T>(string path) where T : Form
+        {
+            Ui.NextFile = path;
+            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
+            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is T
+                && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "file did not open the " + typeof(T).Name + " window");
+            Ui.NextFile = null;
+            return (T)DeviceManager.instance().CurrentWindow;
+        }
+
         /// <summary>Closes the device window through its menu and stops the TCP/IP detection.</summary>
         public static void CloseAndStop(Form window)
         {

@@ -63,12 +63,7 @@ namespace Dalmevio.Tests.ComboProg
             }
 
             // Main window, file tab: the saved file opens the MotoGuard window without a device, its versions in the strip.
-            Ui.NextFile = saved;
-            Ui.Post(() => Ui.Click(Ui.Main, "openFileButton_Click"));
-            Assert.True(Ui.WaitFor(() => DeviceManager.instance().CurrentWindow is ComboMotoGuardFrame
-                && ((Form)DeviceManager.instance().CurrentWindow).Visible && !Ui.Main.Visible, 20000), "file did not open the MotoGuard window");
-            Ui.NextFile = null;
-            Form file = (Form)DeviceManager.instance().CurrentWindow;
+            Form file = UiDetectTests.OpenFromMainWindow<ComboMotoGuardFrame>(saved);
             Ui.Do(() =>
             {
                 StatusStrip fileStrip = Ui.Field<StatusStrip>(file, "status_strip");
