@@ -162,6 +162,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             data.ConfigData.UartSW3 = this.chb_uart3.Checked;
             data.ConfigData.EngineSimulate = this.chb_engineSimulate.Checked;
             data.ConfigData.RideKidnaperLEDPolarization = this.chb_RideKidnaperLEDPolarization.Checked;
+            data.ConfigData.ExtendRecord = (byte)(this.chb_enableExtendedRecord.Checked ? 1 : 0);
             data.AccelerationData.AccidentDetect = this.chb_superTilt.Checked;
             data.AccelerationData.TrailDetect = this.chb_czujnikholowania.Checked;
             // The accident, towing and fault events are all enabled together whenever either the

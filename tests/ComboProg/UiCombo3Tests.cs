@@ -91,6 +91,41 @@ namespace Dalmevio.Tests.ComboProg
         }
 
         /// <summary>
+        /// Over TCP/IP the window writes no communication section: the device keeps its server and APN.
+        /// The extended record ticked and the GPS sleep are written and read back.
+        /// </summary>
+        [Fact]
+        public void ATcpWriteKeepsTheDevicesCommunicationAndWritesTheExtendedRecord()
+        {
+            using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 130 --sw 200"))
+            {
+                Combo3Frame w = Opened();
+                Ui.Do(() => C<Combo3Device>(w, "currentDevice").SetDeviceData("<Combo3><Communication><APN>internet.test</APN><GSMPIN>1234</GSMPIN><TachographPort>6000</TachographPort>"
+                    + "<GPRSServerIP>10.1.2.3</GPRSServerIP><GPRSServerPort>5000</GPRSServerPort></Communication></Combo3>"));
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => C<TextBox>(w, "txb_apn_name").Text == "internet.test"), "the device's APN not read");
+                Ui.Post(() => C<CheckBox>(w, "chb_enableExtendedRecord").Checked = true);
+                Idle(w);
+                Ui.Do(() =>
+                {
+                    C<NumericUpDown>(w, "nud_gps_sleep").Value = 7;
+                    C<TextBox>(w, "txb_apn_name").Text = "other.apn";
+                });
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Ui.Do(() => C<NumericUpDown>(w, "nud_gps_sleep").Value = 0);
+                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(Ui.WaitFor(() => C<NumericUpDown>(w, "nud_gps_sleep").Value == 7), "not written: " + string.Join(" | ", Ui.Messages));
+                Ui.Do(() =>
+                {
+                    Assert.True(C<CheckBox>(w, "chb_enableExtendedRecord").Checked, "extended record not written");
+                    Assert.Equal("internet.test", C<TextBox>(w, "txb_apn_name").Text);
+                    Assert.Equal("10.1.2.3:5000", C<TextBox>(w, "txb_apn_ipport").Text);
+                });
+                UiDetectTests.CloseAndStop(w);
+            }
+        }
+
+        /// <summary>
         /// Save as writes a plain .xml and an encrypted .fpf; both open again in the window with the saved
         /// values, and the file, its card reader on, opens the window from the main window without a device.
         /// </summary>
@@ -111,6 +146,10 @@ namespace Dalmevio.Tests.ComboProg
                     C<TextBox>(w, "txb_apn_ipport").Text = "10.1.2.3:5000";
                     C<NumericUpDown>(w, "nud_makspred").Value = 90;
                     C<Dalmevio.Combo.Prog.Shared.Visualisation.DriverCard.CardReaderControl>(w, "cardReaderControl").TachographPort = "6000";
+                    // A calibration gives the file its usual size (the encrypted text then ends in the save's zero padding).
+                    FuelUtils.WriteToDeviceImage(new[] { new FuelPointInfo(100, 0), new FuelPointInfo(900, 60) }.ToList(),
+                        C<Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl.Combo3FuelChartControl>(w, "fuelChartControl").DeviceData.CalibrationData,
+                        FuelConsts.TankType.TANK1);
                 });
                 Ui.Post(() => cardReader.Checked = true);
                 Assert.NotNull(Ui.WaitForMessage(m => m == "Czytnik kart wymaga rozszerzonego rekordu. Włączyć go?"));
@@ -140,6 +179,7 @@ namespace Dalmevio.Tests.ComboProg
             Ui.Do(() =>
             {
                 Assert.Equal(90, C<NumericUpDown>(file, "nud_makspred").Value);
+                Assert.Equal(60, C<Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl.Combo3FuelChartControl>(file, "fuelChartControl").DeviceData.CalibrationData.FuelCan1);
                 Assert.True(Ui.Field<CheckBox>(C<Control>(file, "cardReaderControl"), "cbCardReaderEnabled").Checked);
                 Assert.True(C<CheckBox>(file, "chb_enableExtendedRecord").Checked);
             });

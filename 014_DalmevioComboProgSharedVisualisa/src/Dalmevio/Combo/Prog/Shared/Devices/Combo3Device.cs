@@ -82,10 +82,13 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
             return data;
         }
 
-        /// <summary>Writes a configuration document (refused when it is no XML or too long).</summary>
+        /// <summary>
+        /// Writes a configuration document (refused when it is no XML or too long); a document without
+        /// the communication section leaves the device's own communication settings as they are.
+        /// </summary>
         public void SetDeviceData(string xml)
         {
-            XElement.Parse(xml);
+            xml = KeepCommunication(xml, lastXml ?? GetDeviceDataXmlString());
             byte[] text = Encoding.UTF8.GetBytes(xml);
             if (text.Length > MAX_XML_SIZE)
             {
@@ -102,6 +105,17 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
             {
                 busy = false;
             }
+        }
+
+        /// <summary>The document, given no communication section, with the one the device holds (when it holds one).</summary>
+        internal static string KeepCommunication(string xml, string held)
+        {
+            XElement document = XElement.Parse(xml);
+            XElement communication = XElement.Parse(held).Element("Communication");
+            if (document.Element("Communication") != null || communication == null)
+                return xml;
+            document.Add(communication);
+            return document.ToString();
         }
 
         /// <summary>The configuration is read again from the device at the next read.</summary>

@@ -82,12 +82,15 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
             return data;
         }
 
-        /// <summary>Writes a configuration document (refused when it is no XML or too long).</summary>
+        /// <summary>
+        /// Writes a configuration document (refused when it is no XML or too long); a document without
+        /// the communication section leaves the device's own communication settings as they are.
+        /// </summary>
         public void SetDeviceData(string xml)
         {
             // A saved file's header line stands before the document.
             xml = xml.Substring(Math.Max(0, xml.IndexOf('<')));
-            XElement.Parse(xml);
+            xml = Combo3Device.KeepCommunication(xml, lastXml ?? GetDeviceDataXmlString());
             byte[] text = Encoding.UTF8.GetBytes(xml);
             if (text.Length > MAX_XML_SIZE)
             {

@@ -20,13 +20,16 @@ namespace Dalmevio.Combo.Prog.XmlData.Combo3
             element = new XElement(RootXmlTagName);
         }
 
-        /// <summary>Reads a configuration document; false (and null) when the text is no Combo3 document.</summary>
+        /// <summary>
+        /// Reads a configuration document (a decrypted file's zero padding after it left out); false (and
+        /// null) when the text is no Combo3 document.
+        /// </summary>
         public static bool TryParse(string xml, out Combo3DeviceData data)
         {
             data = null;
             try
             {
-                XElement root = XDocument.Parse(xml).Root;
+                XElement root = XDocument.Parse(xml.TrimEnd('\0')).Root;
                 if (root.Name.LocalName != RootXmlTagName)
                     return false;
                 data = new Combo3DeviceData();
