@@ -30,7 +30,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
         private void SaveKonfiguracja(ComboGprsDeviceImageData c2id)
         {
-            c2id.SetGpsDownTime((int)nud_gps_sleep.Value);
+            c2id.SetGpsDownTime((int)(nud_gps_sleep.Value * 2));
             c2id.SetChannel0Time((int)nud_channel_1.Value);
             c2id.SetChannel1Time((int)nud_channel_2.Value);
             // The form shows input reaction time in units of inputTimeDegree; dividing converts
@@ -490,8 +490,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             // GPS sleep is stored in half units: a stored 6 shows as 3. 0xFF shows as 0.
             if (c2id.GetGpsDownTime() != 0xFF)
             {
-                // SaveKonfiguracja writes the shown value without doubling it back, so the scale
-                // differs between reading and writing this field.
                 nud_gps_sleep.Value = Convert.ToDecimal(0.5 * c2id.GetGpsDownTime());
             }
             else
@@ -536,7 +534,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         private void InitControls()
         {
             nud_gps_sleep.Minimum           = decimal.Zero;
-            nud_gps_sleep.Maximum           = new decimal(255);
+            nud_gps_sleep.Maximum           = new decimal(127);
 
             // The range matches a one-byte device count: 0 to 255 steps of inputTimeDegree (a
             // minimum of 1 was stored as 0 steps, which then could not be shown).

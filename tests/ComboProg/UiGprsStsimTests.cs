@@ -92,6 +92,7 @@ namespace Dalmevio.Tests.ComboProg
                     {
                         C<TextBox>(w, "txb_apn_name").Text = "gprs.test";
                         C<NumericUpDown>(w, "nud_czasreakcjinawejscia").Value = 500;
+                        C<NumericUpDown>(w, "nud_gps_sleep").Value = 45;
                         C<CheckBox>(w, "chb_alarmwedss").Checked = true;
                     });
                     Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
@@ -100,6 +101,7 @@ namespace Dalmevio.Tests.ComboProg
                     Ui.Do(() =>
                     {
                         C<TextBox>(w, "txb_apn_name").Text = "";
+                        C<NumericUpDown>(w, "nud_gps_sleep").Value = 0;
                         C<CheckBox>(w, "chb_alarmwedss").Checked = false;
                     });
                     Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
@@ -108,6 +110,7 @@ namespace Dalmevio.Tests.ComboProg
                     {
                         Assert.True(C<CheckBox>(w, "chb_alarmwedss").Checked);
                         Assert.Equal(500m, C<NumericUpDown>(w, "nud_czasreakcjinawejscia").Value);
+                        Assert.Equal(45m, C<NumericUpDown>(w, "nud_gps_sleep").Value);
                     });
                     UiCombo25Tests.ShowsWordsLaidOut(w);
                     UiDetectTests.CloseAndStop(w);
