@@ -141,7 +141,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             label110.Text = DbTranslator.Translate("Częstotliwość odczytów 12V");
             label111.Text = DbTranslator.Translate("Licznik pierwszego wejścia przyspieszonego odczytu ADC");
             label112.Text = DbTranslator.Translate("V");
-            label113.Text = DbTranslator.Translate("V");
+            label113.Text = DbTranslator.Translate("PozycjaGps");
             label114.Text = DbTranslator.Translate("Identyfikatory odbierane");
             label115.Text = DbTranslator.Translate("Domyślna wartość");
             label116.Text = DbTranslator.Translate("Domyślna wartość");

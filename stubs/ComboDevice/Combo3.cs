@@ -65,7 +65,15 @@ namespace Dalmevio.Stubs.ComboDevice
             if (request.StartsWith("<"))
             {
                 Say("command " + request);
-                XElement element = XElement.Parse(request);
+                XElement element;
+                try
+                {
+                    element = XElement.Parse(request);
+                }
+                catch (System.Xml.XmlException)
+                {
+                    return Encoding.UTF8.GetBytes("ERROR unknown command");
+                }
                 if (element.Name.LocalName != "set")
                     return Encoding.UTF8.GetBytes("ERROR unknown command");
                 if (configuration.Element("Config") == null)
@@ -82,7 +90,7 @@ namespace Dalmevio.Stubs.ComboDevice
             }
             string[] words = request.Split(new[] { ' ' }, 3);
             Say("command " + string.Join(" ", words));
-            XElement tag = words.Length > 1 ? configuration.Descendants(words[1]).FirstOrDefault() : null;
+            XElement tag = words.Length > 1 && IsXmlName(words[1]) ? configuration.Descendants(words[1]).FirstOrDefault() : null;
             string answer;
             if (words[0] == "get" && tag != null)
             {
@@ -99,6 +107,20 @@ namespace Dalmevio.Stubs.ComboDevice
                 answer = "ERROR " + (words.Length > 1 && tag == null ? "no tag " + words[1] : "unknown command");
             }
             return Encoding.UTF8.GetBytes(answer);
+        }
+
+        /// <summary>A tag that is no XML name is no tag of the configuration.</summary>
+        static bool IsXmlName(string name)
+        {
+            try
+            {
+                System.Xml.XmlConvert.VerifyName(name);
+                return true;
+            }
+            catch (Exception e) when (e is System.Xml.XmlException || e is ArgumentException)
+            {
+                return false;
+            }
         }
 
         static void StoreCombo3Configuration(XElement configuration)
