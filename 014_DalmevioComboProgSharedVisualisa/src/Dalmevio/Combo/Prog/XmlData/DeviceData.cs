@@ -79,6 +79,17 @@ namespace Dalmevio.Combo.Prog.XmlData
             return string.Concat(root.Nodes().Select(n => n.ToString()));
         }
 
+        /// <summary>The document, given no communication section, with the one the device holds (when it holds one).</summary>
+        public static string KeepCommunication(string xml, string held)
+        {
+            XElement document = XElement.Parse(xml);
+            XElement communication = XElement.Parse(held).Element("Communication");
+            if (document.Element("Communication") != null || communication == null)
+                return xml;
+            document.Add(communication);
+            return document.ToString();
+        }
+
         /// <summary>The names of all elements of a document, each once.</summary>
         public static List<string> GetXmlTagNames(string xml)
         {

@@ -88,7 +88,7 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
         /// </summary>
         public void SetDeviceData(string xml)
         {
-            xml = KeepCommunication(xml, lastXml ?? GetDeviceDataXmlString());
+            xml = XmlData.DeviceData.KeepCommunication(xml, lastXml ?? GetDeviceDataXmlString());
             byte[] text = Encoding.UTF8.GetBytes(xml);
             if (text.Length > MAX_XML_SIZE)
             {
@@ -105,17 +105,6 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
             {
                 busy = false;
             }
-        }
-
-        /// <summary>The document, given no communication section, with the one the device holds (when it holds one).</summary>
-        internal static string KeepCommunication(string xml, string held)
-        {
-            XElement document = XElement.Parse(xml);
-            XElement communication = XElement.Parse(held).Element("Communication");
-            if (document.Element("Communication") != null || communication == null)
-                return xml;
-            document.Add(communication);
-            return document.ToString();
         }
 
         /// <summary>The configuration is read again from the device at the next read.</summary>

@@ -90,7 +90,7 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
         {
             // A saved file's header line stands before the document.
             xml = xml.Substring(Math.Max(0, xml.IndexOf('<')));
-            xml = Combo3Device.KeepCommunication(xml, lastXml ?? GetDeviceDataXmlString());
+            xml = XmlData.DeviceData.KeepCommunication(xml, lastXml ?? GetDeviceDataXmlString());
             byte[] text = Encoding.UTF8.GetBytes(xml);
             if (text.Length > MAX_XML_SIZE)
             {
