@@ -288,9 +288,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     }
                     catch
                     {
-                        tbcConfig.SelectedIndex = 0;
                         ret = false;
-                        lastTabPage = tbp_ustawienia;
+                        lastTabPage = tbp_comm;
                         throw;
                     }
                     #endregion
@@ -304,14 +303,13 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                     // Run separately rather than inside the && so the Bluetooth fields get their
                     // error marks even when the card reader check has already failed.
+                    // The Bluetooth fields stand on the communication tab.
                     var blueToothOK = validateBlueToothControls();
-                    if (!blueToothOK)
-                        tbcConfig.SelectedIndex = 0;
                     ret = ret && blueToothOK;
 
                     if (!ret)
                     {
-                        lastTabPage = tbp_ustawienia;
+                        lastTabPage = blueToothOK ? tbp_ustawienia : tbp_comm;
                         throw new Exception();
                     }
 

@@ -576,7 +576,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             //Проверка на то, что файл открылся прежде чем данные будут загружены в контроллы формы
             if (xmlOpenFileData == null)
+            {
+                this.EnableControls(tbc_properties, true);
                 return;
+            }
 
             // Without a connected device the file is opened as an image for editing.
             if (currentDevice == null)

@@ -181,7 +181,11 @@ namespace Dalmevio.Tests.ComboProg
             Ui.NextFile = broken;
             Ui.Post(() => Ui.Click(file, "otwórzToolStripMenuItem_Click"));
             Assert.NotNull(Ui.WaitForMessage(m => m.Contains("ComboMini") || m.Contains("end of file") || m.Contains("Unexpected")));
+            // A cancelled Open leaves the window's pages usable.
             Ui.NextFile = null;
+            Ui.Post(() => Ui.Click(file, "otwórzToolStripMenuItem_Click"));
+            Assert.True(Ui.WaitFor(() => !Application.OpenForms.OfType<Form>().Any(f => f.Modal)
+                && C<TabControl>(file, "tbc_properties").TabPages.Cast<TabPage>().All(p => p.Enabled)), "pages left greyed");
             Ui.Post(() => Ui.Click(file, "zakonczToolStripMenuItem_Click"));
             Assert.True(Ui.WaitFor(() => Ui.Main.Visible && DeviceManager.instance().CurrentWindow == null));
         }
@@ -317,11 +321,12 @@ namespace Dalmevio.Tests.ComboProg
         }
 
         [Fact]
-        public void ComboCanRefusesAShortBluetoothPin()
+        public void ComboCanRefusesAShortBluetoothPinAndAWrongHomeNetworkOnTheirTabAndWritesThemPutRight()
         {
             using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 161 --sw 200"))
             {
                 ComboCanFrame w = Opened<ComboCanFrame>();
+                ErrorProvider marks = Ui.Field<ErrorProvider>(w, "errorProvider");
                 Ui.Do(() =>
                 {
                     FillValidCan(w);
@@ -329,9 +334,20 @@ namespace Dalmevio.Tests.ComboProg
                     C<TextBox>(w, "tb_BlueToothPin").Text = "12";
                     Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
                     Assert.Equal(ComboBaseForm.UserDemand.NONE, Ui.Field<ComboBaseForm.UserDemand>(w, "userDemand"));
-                    Assert.NotEqual("", Ui.Field<ErrorProvider>(w, "errorProvider").GetError(C<TextBox>(w, "tb_BlueToothPin")));
+                    Assert.NotEqual("", marks.GetError(C<TextBox>(w, "tb_BlueToothPin")));
+                    // The communication tab, which holds the marked fields, is shown.
+                    Assert.Same(C<TabPage>(w, "tbp_comm"), C<TabControl>(w, "tbc_properties").SelectedTab);
+
+                    C<TextBox>(w, "tb_BlueToothPin").Text = "4321";
+                    C<TextBox>(w, "tb_HomeNetworkCode").Text = "26";
+                    Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                    Assert.NotEqual("", marks.GetError(C<TextBox>(w, "tb_HomeNetworkCode")));
+                    Assert.Same(C<TabPage>(w, "tbp_comm"), C<TabControl>(w, "tbc_properties").SelectedTab);
+                    C<TextBox>(w, "tb_HomeNetworkCode").Text = "260";
                 });
                 Assert.False(device.WaitFor("write 0 4", 1000));
+                Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                Assert.True(device.WaitFor("write 0 4", 20000), "not written once put right");
                 UiDetectTests.CloseAndStop(w);
             }
         }
@@ -420,11 +436,12 @@ namespace Dalmevio.Tests.ComboProg
         }
 
         [Fact]
-        public void ComboCanReadsAndSavesToAFileAndWritesAFileIntoTheDevice()
+        public void ComboCanReadsAndSavesToAFileAndWritesItsPlainAndEncryptedFilesIntoTheDevice()
         {
             string saved = Path.Combine(Ui.Dir, "can-into-device.xml");
+            string encrypted = Path.Combine(Ui.Dir, "can-into-device.c3e");
             string read = Path.Combine(Ui.Dir, "can-read.xml");
-            foreach (string f in new[] { saved, read })
+            foreach (string f in new[] { saved, encrypted, read })
                 if (File.Exists(f)) { File.SetAttributes(f, FileAttributes.Normal); File.Delete(f); }
             using (DeviceStandIn device = UiDetectTests.ConnectTcp("--hw 160 --sw 200"))
             {
@@ -432,11 +449,17 @@ namespace Dalmevio.Tests.ComboProg
                 Ui.Do(() =>
                 {
                     FillValidCan(w);
-                    C<NumericUpDown>(w, "nud_gps_sleep").Value = 9;
+                    C<CheckBox>(w, "comboFindFix").Checked = true;
+                    C<CheckBox>(w, "chb_ti_wesilnik").Checked = true;
                 });
-                Ui.NextFile = saved;
-                Ui.Post(() => Ui.Click(w, "zapiszJakoToolStripMenuItem_Click"));
-                Assert.True(Ui.WaitFor(() => File.Exists(saved) && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "not saved");
+                // Each file saved with its own GPS sleep (the encrypted one, over 1 KB, ends in the save's zero padding).
+                foreach (string path in new[] { saved, encrypted })
+                {
+                    Ui.Do(() => C<NumericUpDown>(w, "nud_gps_sleep").Value = path == saved ? 9 : 8);
+                    Ui.NextFile = path;
+                    Ui.Post(() => Ui.Click(w, "zapiszJakoToolStripMenuItem_Click"));
+                    Assert.True(Ui.WaitFor(() => File.Exists(path) && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "not saved: " + path);
+                }
 
                 // Device > Read and save to file: the device's own configuration.
                 Ui.NextFile = read;
@@ -445,15 +468,18 @@ namespace Dalmevio.Tests.ComboProg
                 Assert.Contains("<ComboCan", File.ReadAllText(read));
                 Idle(w);
 
-                // File > Save into device: the saved file goes to the device and is read back.
-                Ui.NextFile = saved;
-                Ui.Post(() => Ui.Click(w, "saveIntoDeviceToolStripMenuItem_Click"));
-                Assert.True(device.WaitFor("write 0 4", 20000), "file not written into the device");
-                Idle(w);
-                Ui.NextFile = null;
-                Ui.Do(() => C<NumericUpDown>(w, "nud_gps_sleep").Value = 0);
-                Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
-                Assert.True(Ui.WaitFor(() => C<NumericUpDown>(w, "nud_gps_sleep").Value == 9), "written file not read back");
+                // File > Save into device: each saved file goes to the device and is read back.
+                foreach (string path in new[] { saved, encrypted })
+                {
+                    Ui.NextFile = path;
+                    Ui.Post(() => Ui.Click(w, "saveIntoDeviceToolStripMenuItem_Click"));
+                    Assert.True(device.WaitFor("write 0 4", 20000), "file not written into the device: " + path);
+                    Idle(w);
+                    Ui.NextFile = null;
+                    Ui.Do(() => C<NumericUpDown>(w, "nud_gps_sleep").Value = 0);
+                    Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
+                    Assert.True(Ui.WaitFor(() => C<NumericUpDown>(w, "nud_gps_sleep").Value == (path == saved ? 9 : 8)), "written file not read back: " + path);
+                }
                 UiDetectTests.CloseAndStop(w);
             }
         }

@@ -79,9 +79,13 @@ namespace Dalmevio.Combo.Prog.XmlData
             return string.Concat(root.Nodes().Select(n => n.ToString()));
         }
 
-        /// <summary>The document, given no communication section, with the one the device holds (when it holds one).</summary>
+        /// <summary>
+        /// The document, given no communication section, with the one the device holds (when it holds one);
+        /// a decrypted file's zero padding after it is left out.
+        /// </summary>
         public static string KeepCommunication(string xml, string held)
         {
+            xml = xml.TrimEnd('\0');
             XElement document = XElement.Parse(xml);
             XElement communication = XElement.Parse(held).Element("Communication");
             if (document.Element("Communication") != null || communication == null)
