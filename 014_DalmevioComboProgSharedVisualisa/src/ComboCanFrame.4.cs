@@ -288,8 +288,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     }
                     catch
                     {
+                        tbcConfig.SelectedIndex = 0;
                         ret = false;
-                        lastTabPage = tbp_comm;
+                        // The home network code stands on the communication tab, the roaming time on the settings tab.
+                        lastTabPage = errorProvider.GetError(tb_HomeNetworkCode) != "" ? tbp_comm : tbp_ustawienia;
                         throw;
                     }
                     #endregion

@@ -2109,12 +2109,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.lblBlueToothName.Location = new System.Drawing.Point(8, 48);
             this.lblBlueToothName.Size = new System.Drawing.Size(80, 20);
             this.tb_BlueToothName.Location = new System.Drawing.Point(96, 46);
-            this.tb_BlueToothName.Size = new System.Drawing.Size(86, 20);
+            this.tb_BlueToothName.Size = new System.Drawing.Size(68, 20);
             this.tb_BlueToothName.Name = "tb_BlueToothName";
             this.lblBlueToothPIN.Location = new System.Drawing.Point(8, 74);
             this.lblBlueToothPIN.Size = new System.Drawing.Size(80, 20);
             this.tb_BlueToothPin.Location = new System.Drawing.Point(96, 72);
-            this.tb_BlueToothPin.Size = new System.Drawing.Size(86, 20);
+            this.tb_BlueToothPin.Size = new System.Drawing.Size(68, 20);
             this.tb_BlueToothPin.Name = "tb_BlueToothPin";
             this.tb_BlueToothPin.TextChanged += new System.EventHandler(this.tb_BlueToothPin_TextChanged);
             this.grpBlueTooth.Controls.AddRange(new System.Windows.Forms.Control[] { this.chbBlueTooth, this.lblBlueToothName, this.tb_BlueToothName, this.lblBlueToothPIN, this.tb_BlueToothPin });

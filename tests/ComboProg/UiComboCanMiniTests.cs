@@ -344,6 +344,11 @@ namespace Dalmevio.Tests.ComboProg
                     Assert.NotEqual("", marks.GetError(C<TextBox>(w, "tb_HomeNetworkCode")));
                     Assert.Same(C<TabPage>(w, "tbp_comm"), C<TabControl>(w, "tbc_properties").SelectedTab);
                     C<TextBox>(w, "tb_HomeNetworkCode").Text = "260";
+                    // The roaming time stands on the settings tab.
+                    C<NumericUpDown>(w, "nud_czasrejestracjiroaming").Value = 5;
+                    Ui.Click(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
+                    Assert.Same(C<TabPage>(w, "tbp_ustawienia"), C<TabControl>(w, "tbc_properties").SelectedTab);
+                    C<NumericUpDown>(w, "nud_czasrejestracjiroaming").Value = 10;
                 });
                 Assert.False(device.WaitFor("write 0 4", 1000));
                 Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
