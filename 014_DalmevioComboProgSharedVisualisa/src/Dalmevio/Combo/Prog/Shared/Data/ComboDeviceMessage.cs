@@ -84,6 +84,6 @@ namespace Dalmevio.Combo.Prog.Shared.Data
         public string SuccessfullyOpenHeader { get { return T("Otwarcie pliku"); } }
         public string SuccessfullyOpenData { get { return T("Plik został otwarty."); } }
         public string SuccessfullyOpenErrorHeader { get { return T("Błąd pliku"); } }
-        public string BluetoothName { get { return T("Nazwa Bluetooth: 1-16 znaków, PIN: 4 cyfry."); } }
+        public string BluetoothName { get { return T("Nazwa Bluetooth: 1-14 znaków, PIN: 4 cyfry."); } }
     }
 }
