@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Security.Principal;
 using System.Text;
 using System.Windows.Forms;
@@ -285,6 +286,8 @@ namespace Dalmevio.Combo.CrashCore.Utils
 
             //teraz wycinamy
 
+            if (p2 == -1) return new byte[0];
+
             byte[] ret = new byte[p2 - p1 + 1];
 
             for (int i = p1; i <= p2; i++) ret[i - p1] = data[i];
@@ -415,7 +418,7 @@ namespace Dalmevio.Combo.CrashCore.Utils
         {
             string s = "";
 
-            try { s = ((decimal)(Convert.ToDouble(p.Trim().Replace('.', ',')) / 100.0)).ToString("0.00000"); }
+            try { s = ((decimal)(Convert.ToDouble(p.Trim().Replace(',', '.'), CultureInfo.InvariantCulture) / 100.0)).ToString("0.00000"); }
             catch (Exception) { }
 
             return s;
