@@ -111,7 +111,10 @@ namespace Dalmevio.Combo.Signal.SignalWcfServiceProxy.Proxies
 
     public void Dispose()
     {
-      SignalService.Instance.Close();
+      if (SignalService.IsInitialized)
+      {
+        SignalService.Instance.Close();
+      }
     }
 
     public event ExceptionOccuredEventHandler ExceptionOccured
