@@ -28,7 +28,7 @@ namespace Dalmevio.Combo.Calc.FuelClient
         private List<double> originalFuels = new List<double>();
         private DateTime startDate;
         private DateTime stopDate;
-        private bool dateHasChanged;
+        private bool dateHasChanged = true;
         private LoadingWindow loadingWindow;
         int currentObjId;
         public FuelClient(int objId)
@@ -252,7 +252,7 @@ namespace Dalmevio.Combo.Calc.FuelClient
                 new FilterParam { Key = "WindowSize", Value = 
                     Int32.Parse(windowSizeNumeric.Value.ToString()) }, 
                 new FilterParam { Key = "InLimitsPercent", Value = 
-                    double.Parse(fillinPercentTextBox.Text.ToString())
+                    string.IsNullOrEmpty(fillinPercentTextBox.Text) ? 0.0 : double.Parse(fillinPercentTextBox.Text.ToString())
                 }
             };
 
