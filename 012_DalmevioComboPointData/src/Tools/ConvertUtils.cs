@@ -27,7 +27,8 @@ namespace Dalmevio.Combo.PointData.Tools
         public static Image toImage(byte[] imageBytes)
         {
             if (imageBytes == null) return null;
-            using (MemoryStream stream = new MemoryStream())
+            // The stream is left open because the Bitmap reads from it for its whole lifetime.
+            MemoryStream stream = new MemoryStream();
             {
                 stream.Write(imageBytes, 0, imageBytes.Length);
                 return new Bitmap(stream);
