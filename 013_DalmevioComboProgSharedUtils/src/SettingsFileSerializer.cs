@@ -51,7 +51,8 @@ namespace Dalmevio.Combo.Prog.Shared.Utils
 
 
             //check for enough space
-            if (!CheckDiskSpace(filename.Substring(0, 1), 1024 * 10))
+            string root = Path.GetPathRoot(Path.GetFullPath(filename));
+            if (root.Length >= 2 && root[1] == ':' && !CheckDiskSpace(root.Substring(0, 1), 1024 * 10))
             {
                 throw new Exception("notDiskSpace");
             }
