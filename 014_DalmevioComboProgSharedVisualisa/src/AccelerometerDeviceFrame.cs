@@ -128,8 +128,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 // Checks that this form type fits the current device before any I/O; a mismatch
                 // throws into the catch below.
-                DeviceManager.instance().CheckDeviceFormType(GetType(), currentDevice);
-                deviceData = currentDevice.GetDeviceData();
+                lock (toIOSync)
+                {
+                    DeviceManager.instance().CheckDeviceFormType(GetType(), currentDevice);
+                    deviceData = currentDevice.GetDeviceData();
+                }
                 if (deviceData != null)
                 {
                     UpdateControls(deviceData);
@@ -246,6 +249,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             // The handler is posted only while the form is visible, since BeginInvoke needs a
             // window handle; readings taken while hidden are dropped.
+            try
+            {
             if (Visible == true)
                 BeginInvoke(new EventHandler(delegate
             {
@@ -273,6 +278,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             cubeControl.Elevation = (float)elevationPom;
             cubeControl.Update();
             }));
+            }
+            catch (InvalidOperationException)
+            {
+                // The form was closed after the visibility check; the reading is dropped.
+            }
         }
 
         private void SaveUstawienia(AccelerometerDeviceImageData c2id)
@@ -507,6 +517,24 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             else if (baudrate == Devices.AccelerometerDevice.BaudRate.BR230400)
             {
                 settingsBaudRateOnline.SelectedIndex = 4;
+            }
+
+            Devices.AccelerometerDevice.BaudRate baudrateLog = img.GetBaudRate();
+            if (baudrateLog == Devices.AccelerometerDevice.BaudRate.BR2400)
+            {
+                settingsBaudRate.SelectedIndex = 0;
+            }
+            else if (baudrateLog == Devices.AccelerometerDevice.BaudRate.BR4800)
+            {
+                settingsBaudRate.SelectedIndex = 1;
+            }
+            else if (baudrateLog == Devices.AccelerometerDevice.BaudRate.BR9600)
+            {
+                settingsBaudRate.SelectedIndex = 2;
+            }
+            else if (baudrateLog == Devices.AccelerometerDevice.BaudRate.BR19200)
+            {
+                settingsBaudRate.SelectedIndex = 3;
             }
 
             switch (img.GetAxisSequence())
@@ -865,14 +893,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
         private void backgroundWorkerMemData_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Runs on the worker thread; the result replaces deviceData even when it is null.
-            deviceData = readAccelerometerData();
+            // Runs on the worker thread; the result replaces deviceData only when it is not null.
+            DeviceData.DeviceData registerData = readAccelerometerData();
+            if (registerData != null)
+            {
+                deviceData = registerData;
+            }
             // The handler is removed before the loading form closes, so closing it
             // programmatically does not count as a user cancel.
             LoadingDataInfoForm.LoadingFormClosing -= LoadingDataInfoForm_LoadingFormClosing;
             LoadingDataInfoForm.CloseForm();
 
-            if (deviceData == null)
+            if (registerData == null)
             {
                 // MessageBox is called from the worker thread here, not posted to the UI thread.
                 MessageBox.Show(DbTranslator.Translate("AC22F34D784A9BDEC3C3FC3D0B769B9C", null, null));
@@ -926,6 +958,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             else
             {
                 MessageBox.Show(ComboDeviceMessage.Instance.ActionCancelledByUser);
+                this.tmr_status.Start();
             }
         }
 
@@ -968,22 +1001,22 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     // version can be refused below.
                     ShortDeviceVersionData prev = deviceData.DeviceVersionData == null ? null : deviceData.DeviceVersionData.GetShortDeviceVersionData();
 
-                    deviceData = s.Deserialize(openDataFileDialog.FileName) as AccelerometerDeviceData;
+                    AccelerometerDeviceData loaded = s.Deserialize(openDataFileDialog.FileName) as AccelerometerDeviceData;
 
                     // CompareTo not equal to 0 means another device version; the exception is
-                    // caught and logged, but deviceData has already been replaced by the file
-                    // contents.
-                    if (prev != null && deviceData.DeviceVersionData != null && prev.CompareTo(deviceData.DeviceVersionData.GetShortDeviceVersionData()) != 0)
+                    // caught and logged, and deviceData keeps its previous value.
+                    if (prev != null && loaded.DeviceVersionData != null && prev.CompareTo(loaded.DeviceVersionData.GetShortDeviceVersionData()) != 0)
                     {
                         throw new Exception("C7119DBD3B7ACBC0B218A16BE9B3DFA8");
                     }
-                    if (deviceData.DeviceVersionData == null)
+                    if (loaded.DeviceVersionData == null)
                     {
                         // A file without version data gets the previous short version with -1 as
                         // the second argument; prev may be null here.
-                        deviceData.DeviceVersionData = new DeviceData.DeviceVersionData(prev, -1);
+                        loaded.DeviceVersionData = new DeviceData.DeviceVersionData(prev, -1);
                     }
 
+                    deviceData = loaded;
                     UpdateControls(deviceData);
                 }
             }
@@ -1048,7 +1081,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             ReadDeviceSettings();
             if (DeviceManager.instance().CurrentDeviceChanged != null)
             {
-                DeviceManager.instance().CurrentDeviceChanged.Invoke(deviceData.DeviceVersionData);
+                DeviceManager.instance().CurrentDeviceChanged.Invoke(GetDeviceVersionData());
             }
             Visible = true;
         }
