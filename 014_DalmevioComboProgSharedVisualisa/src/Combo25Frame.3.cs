@@ -192,15 +192,31 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 }
                 else
                 {
+                    if (args != null)
+                    {
+                        this.RestoreAfterCancelledCharacteristic();
+                    }
                     return false;
                 }
             }
             else
             {
+                if (args != null)
+                {
+                    this.RestoreAfterCancelledCharacteristic();
+                }
                 return false;
             }
 
             return true;
+        }
+
+        [ExcludeFromCodeCoverage]
+        private void RestoreAfterCancelledCharacteristic()
+        {
+            this.menu_main.Enabled = true;
+            this.tbc_properties.SelectedIndexChanged -= new System.EventHandler(this.tbc_properties_SelectedIndexChanged_Calibration);
+            this.tbc_properties.SelectedIndexChanged += new System.EventHandler(this.tbc_properties_SelectedIndexChanged);
         }
         #endregion
 
