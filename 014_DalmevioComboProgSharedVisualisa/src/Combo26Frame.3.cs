@@ -256,7 +256,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 }
 
                 // The menu and the digital-probe checkbox stay locked until fuel characteristic
-                // end restores them.
+                // end, or a cancelled tank choice, restores them.
                 menu_main.Enabled = false;
                 chb_digitFuelSond1.Enabled = false;
 
@@ -266,9 +266,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
 
             // If the dialog is cancelled here after args was non-null, the menu and tab handler
-            // stay in calibration mode.
+            // leave calibration mode.
             if (tankForm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            {
+                if (args != null)
+                {
+                    menu_main.Enabled = true;
+                    chb_digitFuelSond1.Enabled = true;
+                    tbc_properties.SelectedIndexChanged -= tbc_properties_SelectedIndexChanged_Calibration;
+                    tbc_properties.SelectedIndexChanged += this.tbc_properties_SelectedIndexChanged;
+                }
                 return false;
+            }
 
             // Tank1 is checked before Tank12 and Tank2, so if more than one is set, the first in
             // this order wins.
