@@ -103,7 +103,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     // The loaded image must carry the same short device version as the connected
                     // unit; a mismatch is raised as InvalidCastException so the catch below logs
                     // the file-not-matching message before the error itself.
-                    if (deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(chartData.ShortDeviceVersion) != 0)
+                    if (deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(chartData.ShortDeviceVersion) != 0)
                     {
                         throw new InvalidCastException(SHARED_DEVICE_INCOMPATIBLE_VERSION);
                     }
@@ -114,9 +114,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     deviceData.DeviceImageData.DeviceChartData = chartData.DeviceChartData;
                     deviceData.DeviceImageData.DeviceStatisticData = chartData.DeviceStatisticData;
 
-                    // This check runs only after the version compare above has already read
-                    // DeviceVersionData, so it matters only if that read did not fail on a missing
-                    // version.
+                    // When no device version is stored yet, the version compare above is skipped
+                    // and the version carried by the loaded file is taken.
                     if (deviceData.DeviceVersionData == null)
                         deviceData.DeviceVersionData = chartData.DeviceVersion;
 
