@@ -37,7 +37,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 string ip_port = txb_apn_fixedipport.Text.Trim();
 
                 // A fixed server address takes priority: filling it empties the ordinary IP/port
-                // field, which then fails its own check below because that field may not be empty.
+                // field, which is then not checked below.
                 if (ip_port.Trim().Length != 0)
                 {
                     txb_apn_ipport.Text = "";
@@ -102,7 +102,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 }
 
                 ip_port = txb_apn_ipport.Text;
-                if (Util.CzyAdresIPv4JestPoprawny(ip_port) == false || ip_port.Length > 21)
+                if (txb_apn_fixedipport.Text.Trim().Length == 0 && (Util.CzyAdresIPv4JestPoprawny(ip_port) == false || ip_port.Length > 21))
                 {
                     errorProvider.SetError(txb_apn_ipport, ComboDeviceMessage.Instance.ErrorIpPort);
                     throw new Exception(ComboDeviceMessage.Instance.ErrorIpPort);
@@ -146,7 +146,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // The device password is either up to 16 whitespace characters, or 1 to 16
                 // characters starting with an uppercase letter, using only uppercase letters,
                 // digits, spaces and _ ? % -, with none of "--", "??", "__" or "%%" appearing.
-                Regex password_pattern = new Regex(@"^[\s]{0,16}$|^(?!.*--)(?!.*\?\?)(?!.*__)(?!.*%%)([A-Z])+([\sA-Z_?%0-9-]){0,15}$");
+                Regex password_pattern = new Regex(@"^[\s]{0,16}$|^(?!.*--)(?!.*\?\?)(?!.*__)(?!.*%%)([A-Z])([\sA-Z_?%0-9-]){0,15}$");
                 Match password_matches = password_pattern.Match(txb_device_password.Text);
                 if (!password_matches.Success)
                 {
@@ -320,6 +320,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 if (image2 is DeviceChartData)
                 {
                     image = deviceData.DeviceImageData;
+                    DeviceChartData previousChartData = image.DeviceChartData;
                     image.DeviceChartData = (DeviceChartData)image2;
                     // The type check above already guarantees a non-null object, so this branch is
                     // always taken.
@@ -350,6 +351,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         {
                             // Cancelling the tank dialog aborts the load through the catch block,
                             // so nothing below runs and the current image is left as it was.
+                            image.DeviceChartData = previousChartData;
                             throw new Exception("Przerwane przez użytkownika.");
                         }
                     };
