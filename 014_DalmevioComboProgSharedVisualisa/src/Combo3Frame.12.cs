@@ -203,14 +203,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 if (Path.GetExtension(this.saveImageFileDialog.FileName).ToLower() == ".fpf")
                 {
                     MemoryStream mstr = new MemoryStream();
-                    // Disposing the writer flushes the text into mstr before its buffer is read.
-                    // GetBuffer still works after the stream is closed.
+                    // Disposing the writer flushes the text into mstr before its contents are read.
+                    // ToArray still works after the stream is closed.
                     using (StreamWriter swr = new StreamWriter(mstr))
                     {
                         swr.Write(comment + xmlToSave);
                     }
 
-                    FileEncryptor.fileEncrypt(new MemoryStream(mstr.GetBuffer()), this.saveImageFileDialog.FileName);
+                    FileEncryptor.fileEncrypt(new MemoryStream(mstr.ToArray()), this.saveImageFileDialog.FileName);
                     log.Info(Development.Translator.DbTranslator.Translate(@"Dane urz¹dzenia zapisane do pliku [*.fpf]."));
                 }
                 else if (Path.GetExtension(this.saveImageFileDialog.FileName).ToLower() == ".cal")
@@ -525,7 +525,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         swr.Write(comment + xmlToSave);
                     }
 
-                    FileEncryptor.fileEncrypt(new MemoryStream(mstr.GetBuffer()), this.saveImageFileDialog.FileName);
+                    FileEncryptor.fileEncrypt(new MemoryStream(mstr.ToArray()), this.saveImageFileDialog.FileName);
                 }
                 else
                 {
@@ -534,6 +534,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         // Otherwise nothing is written.
                         if (this.tbc_properties.TabPages.Contains(this.tbp_comm))
                         {
+                            if (File.Exists(this.saveImageFileDialog.FileName))
+                            {
+                                File.SetAttributes(this.saveImageFileDialog.FileName, FileAttributes.Normal);
+                            }
                             using (StreamWriter strmWr = new StreamWriter(this.saveImageFileDialog.FileName))
                             {
                                 strmWr.Write(comment + xmlToSave);
