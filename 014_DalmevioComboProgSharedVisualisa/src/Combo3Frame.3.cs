@@ -73,7 +73,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 cData.EDWType = Dalmevio.Combo.Prog.XmlData.Combo3.EdwType.None.ToString();
                 cData.EDWCarName = string.Empty;
             }
-            else if (this.edwImpulsCombo.SelectedIndex == 6)
+            else if (this.edwHL.Checked == true && this.edwImpulsCombo.SelectedIndex == 6)
             {
                 // The wave signal uses a fixed tolerance and filter; nothing on the form controls
                 // them.
