@@ -695,10 +695,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     }
                     try
                     {
-                        // The write runs later on the UI thread, so the catch below does not see
-                        // errors thrown while writing the file.
+                        // The write runs later on the UI thread; errors thrown while writing the
+                        // file are caught inside the delegate.
                         tryBeginInvoke(new MethodInvoker(() =>
                         {
+                            try
+                            {
                             if (sender == saveCalibrationToolStripMenuItem)
                             {
                                 #region Zapis pliku z kalibracja
@@ -727,6 +729,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                             else
                             {
                                 canExpanderControl_OnControlClick(sender, ExpanderControleState.Save);
+                            }
+                            }
+                            catch (Exception ex)
+                            {
+                                DeviceManager.instance().LogError(ex);
                             }
                             // The loading window and the tabs are restored only after the write
                             // finishes inside this delegate.
