@@ -176,6 +176,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         // null check below after logging the message.
                         xmlData = null;
                         DeviceManager.instance().LogMessage(DbTranslator.Translate(EcooTranslation.WrongFilePattern));
+                        EnableControls(tbc_properties, true);
                     }
                 }
                 catch (Exception ex)
