@@ -54,7 +54,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             chb_out_stop.Text = Dalmevio.Development.Translator.DbTranslator.Translate("Wyjście Stop");
             chb_RideKidnaperLEDPolarization.Text = Dalmevio.Development.Translator.DbTranslator.Translate("PolaryzacjaOgniaZ");
             chb_roaming_gprs.Text = Dalmevio.Development.Translator.DbTranslator.Translate("RoamingingGsm");
-            chb_roamingGsm.Text = Dalmevio.Development.Translator.DbTranslator.Translate("RoamingingSms");
+            chb_roamingGsm.Text = Dalmevio.Development.Translator.DbTranslator.Translate("Akceptuj połączenie z sieci w roamingu");
             chb_roamingSMS.Text = Dalmevio.Development.Translator.DbTranslator.Translate("RoamingingSms");
             chb_superTilt.Text = Dalmevio.Development.Translator.DbTranslator.Translate("Super Nachylenie");
             chb_uart1.Text = Dalmevio.Development.Translator.DbTranslator.Translate("WejścieUart11 GB");
