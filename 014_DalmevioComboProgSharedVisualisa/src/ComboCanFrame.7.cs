@@ -658,6 +658,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             catch (Exception ex)
             {
                 DeviceManager.instance().LogError(ex);
+                EnableControls(tbc_properties, true);
+                LoadingDataInfoForm.CloseForm();
             }
         }
 
