@@ -110,17 +110,16 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     MemoryStream stream = new MemoryStream();
 
                     // Disposing the writer flushes the header and XML into the memory stream and
-                    // also closes it; GetBuffer still works on a closed MemoryStream, which is
+                    // also closes it; ToArray still works on a closed MemoryStream, which is
                     // what the encryption step relies on.
                     using (StreamWriter swriter = new StreamWriter((Stream)stream))
                     {
                         swriter.Write(header + xmlToSave);
                     }
 
-                    // GetBuffer returns the whole internal buffer, which can be longer than the
-                    // written data, so the bytes passed on may include trailing zeros past the
-                    // text.
-                    FileEncryptor.fileEncrypt(new MemoryStream(stream.GetBuffer()), this.saveImageFileDialog.FileName);
+                    // ToArray returns only the written data, so no unused buffer bytes are passed
+                    // on.
+                    FileEncryptor.fileEncrypt(new MemoryStream(stream.ToArray()), this.saveImageFileDialog.FileName);
 
                     this.log.Info(DbTranslator.Translate("Configuration encrypted as: "));
                 }
@@ -161,9 +160,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             catch (Exception ex)
             {
                 DeviceManager.instance().LogError(ex);
-                // After any failure the property tabs stay disabled until a later save succeeds or
-                // a transient mode change ends.
-                EnableControls(this.tbc_properties, false);
+                // After any failure the property tabs are enabled again so editing can continue.
+                EnableControls(this.tbc_properties, true);
 
             }
             finally
