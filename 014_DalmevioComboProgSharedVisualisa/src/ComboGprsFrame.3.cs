@@ -352,7 +352,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 if (o is DeviceChartData)
                 {
                     tmpDeviceImageData = deviceData.DeviceImageData;
-                    tmpDeviceImageData.DeviceChartData = (DeviceChartData)o;
                     if (o != null)
                     {
                         var tankSelectForm = new FuelChartControl.ChooseTank();
@@ -360,6 +359,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         tankSelectForm.Tank1Enabled = true;
                         if (tankSelectForm.ShowDialog() == DialogResult.OK)
                         {
+                            tmpDeviceImageData.DeviceChartData = (DeviceChartData)o;
                             // Tank is reset first. Each later line keeps the previous value unless
                             // its option is chosen. If more than one option is set, the last one
                             // checked, Second, wins.
@@ -391,7 +391,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // An image from a different device version is refused as a cast error. The user
                 // then also gets the translated message in the catch block.
-                if (deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(tmpDeviceImageData.ShortDeviceVersion) != 0)
+                if (deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(tmpDeviceImageData.ShortDeviceVersion) != 0)
                 {
                     throw new InvalidCastException(Encoding.GenerateEncodedAsciiString(245718));
                 }
@@ -676,6 +676,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 if (!chb_dgn_out.Checked)
                 {
                     ((ComboGprsDevice)currentDevice).SetDeviceOutput();
+                    LoadingDataInfoForm.CloseForm();
                     return;
                 }
                 else
