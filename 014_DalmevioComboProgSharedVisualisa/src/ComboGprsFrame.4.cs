@@ -144,8 +144,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             if (data.ShortDeviceVersion != null)
             {
                 // Hardware version 103 selects the GPRS image layout, and every other version uses
-                // the X25 layout. With no short version, DeviceImageData stays unset and the lines
-                // below rely on it.
+                // the X25 layout. With no short version, the X25 layout is used as well.
                 if (data.ShortDeviceVersion.HardwareVersion == 103)
                 {
                     deviceData.DeviceImageData = new ComboGprsDeviceImageData(data.ToBytes());
@@ -155,12 +154,16 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     deviceData.DeviceImageData = new ComboGprsX25DeviceImageData(data.ToBytes());
                 }
             }
+            else
+            {
+                deviceData.DeviceImageData = new ComboGprsX25DeviceImageData(data.ToBytes());
+            }
 
             // Operators cannot write to the device or read it into a file. For software type 400
             // the communication group is hidden as well.
             if (ComboProgConfiguration.CheckUserRole(ComboProgConfiguration.UserRoleType.OPERATOR) == true)
             {
-                if (data.ShortDeviceVersion.SoftwareType == 400)
+                if (data.ShortDeviceVersion != null && data.ShortDeviceVersion.SoftwareType == 400)
                 {
                     grp_comm.Visible = false;
                 }
