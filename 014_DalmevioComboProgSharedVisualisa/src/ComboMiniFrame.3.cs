@@ -66,7 +66,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // uses IndexForMini. The same combo index can therefore stand for a different
                 // option. If the selection matches no branch, KeyON and InpMode keep their loaded
                 // values.
-                if (((ComboMiniDevice)currentDevice).DeviceVersionData.GetHardwareVersion() != 141)// <100 -> Header.Version.mh !=141 => bez CAN 
+                if ((currentDevice != null ? ((ComboMiniDevice)currentDevice).DeviceVersionData.GetHardwareVersion() : deviceData.VersionData.HardwareVersion) != 141)// <100 -> Header.Version.mh !=141 => bez CAN 
                 {
                     if (this.cmb_stacyjka.SelectedIndex == KeyOnOption.Always.IndexForMini)
                     {
@@ -340,6 +340,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 this.chb_ti_wesilnik.Checked = ComboMiniEntriesData.Get(deviceData.EntriesData.ConfigSignals_Engine, InputStateEnum.Wait);
                 this.chb_ti_we2.Checked = ComboMiniEntriesData.Get(deviceData.EntriesData.ConfigSignals_Input2, InputStateEnum.Wait);
                 this.chb_alarmweniskiegozasilania.Checked = !ComboMiniEntriesData.Get(deviceData.EntriesData.ConfigSignals_LowPower, InputStateEnum.AlarmOperationDisabled);
+                this.chb_alarmwesilnik.Checked = !ComboMiniEntriesData.Get(deviceData.EntriesData.ConfigSignals_Engine, InputStateEnum.AlarmOperationDisabled);
                 this.chb_alarmwebateria.Checked = !ComboMiniEntriesData.Get(deviceData.EntriesData.ConfigSignals_InternalBattery, InputStateEnum.AlarmOperationDisabled);
                 this.chb_alarmwe2.Checked = !ComboMiniEntriesData.Get(deviceData.EntriesData.ConfigSignals_Input2, InputStateEnum.AlarmOperationDisabled);
                 // An index outside the combo's range throws. The exception is caught below, so the
