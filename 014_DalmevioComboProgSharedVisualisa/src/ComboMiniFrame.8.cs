@@ -46,20 +46,22 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     {
                         swXml.Write(banner + config);
                     }
-                    // Disposing the writer flushes its text into msXml before the buffer is taken.
-                    // GetBuffer returns the whole internal array, whose length can be larger than
-                    // the number of bytes written.
-                    FileEncryptor.fileEncrypt(new MemoryStream(msXml.GetBuffer()), saveImageFileDialog.FileName);
+                    // Disposing the writer flushes its text into msXml before the bytes are taken.
+                    // ToArray copies only the bytes written.
+                    FileEncryptor.fileEncrypt(new MemoryStream(msXml.ToArray()), saveImageFileDialog.FileName);
                 }
                 else
                 {
+                    if (File.Exists(saveImageFileDialog.FileName))
+                    {
+                        File.SetAttributes(saveImageFileDialog.FileName, File.GetAttributes(saveImageFileDialog.FileName) & ~FileAttributes.ReadOnly);
+                    }
                     using (StreamWriter sw = new StreamWriter(saveImageFileDialog.FileName))
                     {
                         sw.Write(banner + config);
                     }
                     // The file is marked read-only after writing. A later save to the same path
-                    // then fails when the writer opens it, and the catch below disables the
-                    // controls.
+                    // clears that flag before the writer opens it.
                     File.SetAttributes(saveImageFileDialog.FileName, FileAttributes.ReadOnly);
                 }
 
@@ -362,20 +364,22 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     {
                         swXml.Write(strXmlToSave);
                     }
-                    // Disposing the writer flushes its text into msXml before the buffer is taken.
-                    // GetBuffer returns the whole internal array, whose length can be larger than
-                    // the number of bytes written.
-                    FileEncryptor.fileEncrypt(new MemoryStream(msXml.GetBuffer()), saveImageFileDialog.FileName);
+                    // Disposing the writer flushes its text into msXml before the bytes are taken.
+                    // ToArray copies only the bytes written.
+                    FileEncryptor.fileEncrypt(new MemoryStream(msXml.ToArray()), saveImageFileDialog.FileName);
                 }
                 else if (tbc_properties.TabPages.Contains(tbp_comm))
                 {
+                    if (File.Exists(saveImageFileDialog.FileName))
+                    {
+                        File.SetAttributes(saveImageFileDialog.FileName, File.GetAttributes(saveImageFileDialog.FileName) & ~FileAttributes.ReadOnly);
+                    }
                     using (StreamWriter sw = new StreamWriter(saveImageFileDialog.FileName))
                     {
                         sw.Write(strXmlToSave);
                     }
                     // The file is marked read-only after writing. A later save to the same path
-                    // then fails when the writer opens it, and the catch below disables the
-                    // controls.
+                    // clears that flag before the writer opens it.
                     File.SetAttributes(saveImageFileDialog.FileName, FileAttributes.ReadOnly);
                 }
                 EnableControls(tbc_properties, true);
