@@ -379,7 +379,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             edwEntriesList.Items.Add(DbTranslator.Translate("Sterowanie zapłonem"));
             edwEntriesList.Items.Add(DbTranslator.Translate("Sterowanie zapłonem + Antena On"));
             edwEntriesList.Items.Add(DbTranslator.Translate("Sterowanie zapłonem + Antena On (bez kontroli przyspieszenia)"));
-            edwEntriesList.SelectedIndexChanged += delegate { InitEdwTimeList(); };
+            edwEntriesList.SelectedIndexChanged -= Com_SelectedIndexChanged;
+            edwEntriesList.SelectedIndexChanged += Com_SelectedIndexChanged;
             edwEntriesList.SelectedIndex = 0;
         }
 
@@ -407,6 +408,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 edwEntriesList.Items.Add("Sterowanie zapłonem + Antena On");
                 edwEntriesList.Items.Add("Sterowanie zapłonem + Antena On (bez kontroli przyspieszenia)");
             }
+            edwEntriesList.SelectedIndexChanged -= Com_SelectedIndexChanged;
             edwEntriesList.SelectedIndexChanged += Com_SelectedIndexChanged;
             edwEntriesList.SelectedIndex = 0;
         }
