@@ -1063,12 +1063,16 @@ namespace Dalmevio.Combo.Prog.Shared.Devices
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public double GetDeviceFuelVoltageDegreeByWindow(IDeviceForm iDeviceForm)
 		{
-			// Chooses the factor by window type alone. Only ComboGprsFrame gets 7.32421875, and
-			// every other window, including the motor frame, gets 2.44140625. This differs from
-			// the per-device table above, which gives ComboISRMotorDevice 1.0.
+			// Chooses the factor by window type alone. Only ComboGprsFrame gets 7.32421875, the
+			// motor frame gets the ComboISRMotorDevice factor from the per-device table, and
+			// every other window gets 2.44140625.
 			if (iDeviceForm.GetType() == typeof(ComboGprsFrame))
 			{
 				return 7.32421875;
+			}
+			if (iDeviceForm.GetType() == typeof(ComboISRMotorFrame))
+			{
+				return this.GetDeviceFuelVoltageDegreeByNumbers(typeof(ComboISRMotorDevice));
 			}
 			return 2.44140625;
 		}
