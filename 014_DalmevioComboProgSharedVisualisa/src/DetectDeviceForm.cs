@@ -124,6 +124,13 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 		/// </summary>
 		public static void CloseForm()
 		{
+			DetectDeviceForm frm = ms_frmSplash;
+			if(frm != null && frm.InvokeRequired)
+			{
+				CloseFormDelegate = new CloseFormDelegateHandler(CloseForm);
+				frm.BeginInvoke(CloseFormDelegate);
+				return;
+			}
 			lock(sync)
 			{
 				if(ms_frmSplash != null)
@@ -311,9 +318,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 					DeviceManager.instance().CurrentWindow.CloseWindow();
 				DeviceManager.instance().CurrentDevice = dev;
 				DeviceManager.instance().CurrentWindow = DeviceManager.instance().GetDeviceForm(dev);
-				DeviceManager.instance().CurrentWindow.SetDevice(dev);
 				if (DeviceManager.instance().CurrentWindow != null)
 				{
+					DeviceManager.instance().CurrentWindow.SetDevice(dev);
 					DeviceManager.instance().DeviceDetectorForm.ShowWindow(false);
 					DeviceManager.instance().CurrentWindow.ShowWindow();
 				}
@@ -361,6 +368,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 					newDeviceDetected = true;
 					GetDeviceDelegate = null;
 				}
+			}
+			catch (Exception ex)
+			{
+				log.Error("DetectNewDevice failed", ex);
 			}
 			finally
 			{
@@ -425,9 +436,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			device = null;
 			try
 			{
-				// TCP/IP links are left open. Any exception from Close is swallowed, including the
-				// one thrown when communication is already null.
-				if((communication is TCPIPComunication)==false)
+				// TCP/IP links and links still used by a device or device window are left open. Any
+				// exception from Close is swallowed, including the one thrown when communication is
+				// already null.
+				if((communication is TCPIPComunication)==false && DeviceManager.instance().CurrentDevice==null && DeviceManager.instance().CurrentWindow==null)
 					communication.Close();
 			}
 			catch {}
