@@ -510,10 +510,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
                     }
                     else
                     {
-                        double currentFuelLevel = getCurrentFuelLevel(characteristicCurve, tank2Voltage);
-                        voltageValueLabel.Text = DbTranslator.Translate(@"Voltage") + tank2Voltage.ToString("F3") + "  " + DbTranslator.Translate(@"Fuel level") + " "
+                        double tankVoltage = tankType == FuelConsts.TankType.DOUBLE ? tank1Voltage - tank2Voltage : tank2Voltage;
+                        double currentFuelLevel = getCurrentFuelLevel(characteristicCurve, tankVoltage);
+                        voltageValueLabel.Text = DbTranslator.Translate(@"Voltage") + tankVoltage.ToString("F3") + "  " + DbTranslator.Translate(@"Fuel level") + " "
                           + currentFuelLevel.ToString("F1") + " " + DbTranslator.Translate(@"l") + " ";
-                        setFuelLevelPointer(tank2Voltage, currentFuelLevel);
+                        setFuelLevelPointer(tankVoltage, currentFuelLevel);
                     }
                 }
 
