@@ -663,10 +663,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 				calibrationData.FuelMaxADC1 = (int)maxAdc;
 				calibrationData.FuelMinADC1 = (int)minAdc;
 			} else if (Tank == FuelConsts.TankType.TANK2) {
-				// Only tank 2 divides again by voltageDegree; ToFuelPointInfoList has already
-				// divided once, so tank 1 and tank 2 limits are stored on different scales.
-				calibrationData.FuelMaxADC2 = (int)(maxAdc / voltageDegree);
-				calibrationData.FuelMinADC2 = (int)(minAdc / voltageDegree);
+				// ToFuelPointInfoList has already divided by voltageDegree, so tank 1 and tank 2
+				// limits are stored on the same scale.
+				calibrationData.FuelMaxADC2 = (int)maxAdc;
+				calibrationData.FuelMinADC2 = (int)minAdc;
 			}
 			FuelUtils.WriteToDeviceImage(lst, calibrationData, Tank);
 		}
