@@ -208,8 +208,8 @@ namespace Dalmevio.Tests.ComboProg
                     Thread.Sleep(300);
                     UiCombo2Tests.Idle(w);
                     Assert.Equal(curve, Ui.Get(() => Ui.Field<DeviceData>(w, "deviceData").DeviceImageData.GetBytes(1280, 1535)));
-                    // The points typed in mV come back from the device as the steps of those voltages (2.44140625 mV a step).
-                    Assert.Equal(new[] { 204, 1843 }, Ui.Get(() => new[] { Ui.Field<DeviceData>(w, "deviceData").DeviceImageData.GetLong(226), Ui.Field<DeviceData>(w, "deviceData").DeviceImageData.GetLong(228) }));
+                    // The points typed in mV come back from the device as the nearest steps of those voltages (2.44140625 mV a step).
+                    Assert.Equal(new[] { 205, 1843 }, Ui.Get(() => new[] { Ui.Field<DeviceData>(w, "deviceData").DeviceImageData.GetLong(226), Ui.Field<DeviceData>(w, "deviceData").DeviceImageData.GetLong(228) }));
                 }
                 finally
                 {

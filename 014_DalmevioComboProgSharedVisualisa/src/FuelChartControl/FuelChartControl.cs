@@ -553,19 +553,19 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
             PointPair end = c.Points[c.Points.Count - 1];
 
 
-            int endX, beginX;
+            double endX, beginX;
             int tankMax;
-            // Voltages are rounded to whole numbers before the scale is divided out. The larger X
+            // The scale is divided out before the voltages are rounded to whole numbers. The larger X
             // is high and the smaller is low, whichever order the points were entered. With begin
-            // 4.6 and end 0.4, high becomes 5 and low becomes 0.
-            endX = end.X >= begin.X ? (int)(end.X + 0.5) : (int)(begin.X + 0.5);
-            beginX = end.X <= begin.X ? (int)(end.X + 0.5) : (int)(begin.X + 0.5);
+            // 4.6 and end 0.4 and a scale of 1, high becomes 5 and low becomes 0.
+            endX = end.X >= begin.X ? end.X : begin.X;
+            beginX = end.X <= begin.X ? end.X : begin.X;
             // == Maximum
             tankMax = (begin.Y) > end.Y ? (int)(begin.Y + 0.5) : (int)(end.Y + 0.5);
 
             // == saving voltages to image ==
-            image.SetLong(tankHighVoltageAddress, (int)((endX) / this.voltageDegree));
-            image.SetLong(tankLowVoltageAddress, (int)((beginX) / this.voltageDegree));
+            image.SetLong(tankHighVoltageAddress, (int)Math.Round((endX) / this.voltageDegree));
+            image.SetLong(tankLowVoltageAddress, (int)Math.Round((beginX) / this.voltageDegree));
 
             image.SetLong(tankMaxAddress, tankMax);
             byte[] approximatedPoints = ApproximatePointsFromCurve(c);
@@ -1030,15 +1030,15 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl
                 return;
             }
             // Yes writes the curve, No keeps recording, and Cancel ends it without writing and
-            // clears the curve with a reminder. State becomes IDLE before the answer is checked,
-            // even on No.
+            // clears the curve with a reminder. State becomes IDLE only when the recording ends,
+            // not on No.
             DialogResult res = MessageBox.Show(DbTranslator.Translate("FUELCHARTCONTROL_QUESIION_ENDCHARACTERISTIC"),DbTranslator.Translate("FUELCHARTCONTROL_QUESTION_UNFINISHED_CAPTION"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-            state = State.IDLE;
 
             if (res == DialogResult.No)
             {
                 return;
             }
+            state = State.IDLE;
             if (null != OnEndCharacteristic)
             {
                 // The host gets the elapsed time and both result lists before they are cleared
