@@ -484,9 +484,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 					{
 						chb_alarmweniskiegozasilania.Checked = true;
 					}
-					// The direction, satellite, speed and position fields are assigned inside the
-					// loop, once per input-state entry. With an empty state list they keep their
-					// previous text.
+				}
+					// The direction, satellite, speed and position fields are assigned once, after
+					// the input-state loop, so an empty state list still updates them.
 					string text = "";
 					// A direction value outside the four cases leaves the field empty.
 					switch (oCSSIMDeviceImageData.GpsKierunekPoruszaniaSie)
@@ -508,7 +508,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 					gpsLiczbaSatelitow.Text = oCSSIMDeviceImageData.GpsLiczbaSatelitow.ToString() ?? "";
 					gpsPredkosc.Text = oCSSIMDeviceImageData.GpsPredkosc;
 					gpsWspGeogr.Text = oCSSIMDeviceImageData.GpsWspolrzedneGeograficzne;
-				}
 			}
 		}
 
@@ -989,6 +988,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			}
 			catch (Exception exception)
 			{
+				tmr_status.Start();
 				DeviceManager.instance().LogError(exception);
 			}
 		}
@@ -1007,7 +1007,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 			// The cast throws if the device is not an OCSSIMDevice.
 			currentDevice = (OCSSIMDevice)dev;
 			ReadDeviceSettings();
-			if (DeviceManager.instance().CurrentDeviceChanged != null)
+			if (DeviceManager.instance().CurrentDeviceChanged != null && deviceData != null)
 			{
 				DeviceManager.instance().CurrentDeviceChanged(deviceData.DeviceVersionData);
 			}
