@@ -174,8 +174,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             nud_czasrejstracjibezzaplonu.Minimum = nud_czasrejestracjirekordow.Minimum = 2;
 
             decimal value1 = Convert.ToDecimal(im.CzasMiedzyRekordami), value2 = Convert.ToDecimal(im.CzasMiedzyRekordamiNaPostoju);
-            nud_czasrejestracjirekordow.Value = value1 > 2 ? value1 : 65535;
-            nud_czasrejstracjibezzaplonu.Value = value2 > 2 ? value2 : 65535;
+            nud_czasrejestracjirekordow.Value = value1 >= 2 ? value1 : 65535;
+            nud_czasrejstracjibezzaplonu.Value = value2 >= 2 ? value2 : 65535;
 
             chb_allow_gprs.Checked = im.ZalaczonyGPRS;
             chb_continous_gprs.Checked = im.TrybNadawaniaNocnego;
@@ -697,7 +697,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             currentDevice = (OpenComboDevice)dev;
             ReadDeviceSettings();
             
-            if(DeviceManager.instance().CurrentDeviceChanged!=null)
+            if(DeviceManager.instance().CurrentDeviceChanged!=null && deviceData != null)
                 DeviceManager.instance().CurrentDeviceChanged(deviceData.DeviceVersionData);
 
             Visible = true;
