@@ -143,6 +143,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             double xVal = data.GetAccelerationXVal();
             double yVal = data.GetAccelerationYVal();
             double zVal = data.GetAccelerationZVal();
+            if (xVal == 0 && yVal == 0 && zVal == 0)
+            {
+                return;
+            }
             float azimuth;
             float elevation;
             getSphericalCoordinates(xVal, yVal, zVal, out azimuth, out elevation);
@@ -412,13 +416,12 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         private void getSphericalCoordinates(double x, double y, double z, out float azimuth, out float elevation)
         {
             // An all-zero vector makes this length zero, so z / scRoot is NaN and both angles come
-            // out NaN. Every caller except the SuperTiltData overload returns early on a zero
-            // vector for this reason.
+            // out NaN. Every caller skips the cube update on a zero vector for this reason.
             double scRoot = Math.Sqrt(x * x + y * y + z * z);
             elevation = (float)(57.29577951308232 * Math.Acos(z / scRoot));
-            // When y is zero, -x / y is +/- infinity (or NaN when x is also zero), so Atan gives
-            // +/-90 degrees rather than throwing.
-            azimuth = (float)(57.29577951308232 * Math.Atan(-x / y));
+            // When y is zero, -x / y is +/- infinity, so Atan gives +/-90 degrees rather than
+            // throwing. When x is also zero the raw angle is taken as 0.
+            azimuth = (x == 0 && y == 0) ? 0f : (float)(57.29577951308232 * Math.Atan(-x / y));
 
             // Acos returns 0..180, and anything past 90 is shifted to a negative angle. For
             // example, 135 becomes -45, so a vector pointing below the XY plane tilts the cube the
