@@ -477,7 +477,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
 			historyState.data.Add(startTime);
 			historyState.data.Add(stopTime);
 			historyState.data.Add(UserData);
-			historyState.data.Add(allObjsDict.Values.ToList());
+			historyState.data.Add(GetClientObjData());
 			historyState.data.Add(fillingsWcfServiceAddress);
 			Dispatcher.BeginInvoke(DispatcherPriority.Input, new SendOrPostCallback(historyState.OpenObjHistory), null);
 		}
