@@ -179,7 +179,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
                             if (objData.LastRec == null || !objData.LastRec.IsDigitalInputActive(8) || (objData.LastRec.IsDigitalInputActive(8) && objData.LastRec.RecId < id2Rec[objData.ObjData.ObjId].RecId))
                                 objData.SetLastSwitchOffBeginRec(id2Rec[objData.ObjData.ObjId]);
                         }
-                        else
+                        else if (inputId == 8)
                         {
                             objData.SetLastSwitchOffBeginRec(null);
                             objData.CanUpdateLastSwitchOffBeginRec = false;
