@@ -65,7 +65,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
                 if (iWebClient.ShowDialogControl(wpfQuestionBox, new List<DialogControlResult> { DialogControlResult.Yes, DialogControlResult.No }) == DialogControlResult.Yes)
                 {
                     ShipmentConstructorData shipmentConstructorData = new ShipmentConstructorData(shipment);
-                    shipmentConstructorData.Status = WayBillStatus.FinishedUnsuccessfully;
+                    shipmentConstructorData.Status = WayBillStatus.FinishedSuccessfully;
 
                     // The change record carries the shipment id, the status-changed mask and the
                     // local time of confirmation.
