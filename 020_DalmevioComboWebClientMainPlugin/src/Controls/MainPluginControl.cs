@@ -553,13 +553,14 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
                 Mode = BindingMode.OneWay,
                 Converter = new ObjToBoolConverter()
             });
-            // This binding sets ConverterParameter but no Converter, so the raw CurrentMaxPriority
-            // value is what the binding hands to IsEnabled.
+            // CurrentMaxPriority is compared with ConverterParameter, and the result is handed to
+            // IsEnabled.
             addShipmentItemMenuItem.SetBinding(MenuItem.IsEnabledProperty, new Binding()
             {
                 Source = PointDataSource2.Instance,
                 Path = new PropertyPath("CurrentMaxPriority"),
                 Mode = BindingMode.OneWay,
+                Converter = new PriorityAtLeastConverter(),
                 ConverterParameter = (Int32)PointPriorityType.Default,
                 UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged
             });
@@ -580,6 +581,21 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
             this.mouseCursorAdjusterTimer = new System.Timers.Timer();
             this.mouseCursorAdjusterTimer.Interval = 100;
             this.mouseCursorAdjusterTimer.Elapsed += new ElapsedEventHandler(mouseCursorAdjusterTimer_Elapsed);
+        }
+
+        private class PriorityAtLeastConverter : IValueConverter
+        {
+            public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+            {
+                if (value == null || parameter == null)
+                    return false;
+                return System.Convert.ToInt32(value) >= System.Convert.ToInt32(parameter);
+            }
+
+            public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+            {
+                return Binding.DoNothing;
+            }
         }
         #endregion
 
