@@ -27,7 +27,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls {
             iWebClient.CloseControl((System.Windows.Controls.Control)ObjToolTip);
             lock (allObjsSync) {
                 // Only observed objects that have a map image are removed from the map.
-                iMapControl.RemoveMapObjects(observedObjs.Where(x => (x.MapObjectImage != null)).OfType<Map.MapWpfControlLibrary.MapObject>().ToList());
+                iMapControl.RemoveMapObjects(observedObjs.Where(x => (x.MapObjectImage != null)).Select(x => x.MapObjectImage).OfType<Map.MapWpfControlLibrary.MapObject>().ToList());
                 foreach (Combo.WebClientShared.Data.ClientObjData obj in allObjsDict.Values) {
                     // The listener is detached only where it still points at this control, so a
                     // listener set by another owner is left in place.
