@@ -64,9 +64,26 @@ namespace Dalmevio.Combo.WebClient.MainPlugin
 
             this.Loaded += FilterControl_Loaded;
 
-            // A class handler runs for every ListBoxItem in the application, not only in this
-            // control, and each new FilterControl adds one more registration.
-            EventManager.RegisterClassHandler(typeof(ListBoxItem), ListBoxItem.MouseLeftButtonDownEvent, new RoutedEventHandler(OnMouseLeftButtonDown));
+            // A class handler runs for every ListBoxItem in the application. It is registered once
+            // and passes the click on to the FilterControl that contains the item, also in a popup.
+            if (!isClassHandlerRegistered)
+            {
+                isClassHandlerRegistered = true;
+                EventManager.RegisterClassHandler(typeof(ListBoxItem), ListBoxItem.MouseLeftButtonDownEvent, new RoutedEventHandler(onListBoxItemMouseLeftButtonDown));
+            }
+        }
+
+        static bool isClassHandlerRegistered;
+
+        static void onListBoxItemMouseLeftButtonDown(object sender, RoutedEventArgs e)
+        {
+            DependencyObject current = sender as DependencyObject;
+            while (current != null && !(current is FilterControl))
+                current = LogicalTreeHelper.GetParent(current) ?? System.Windows.Media.VisualTreeHelper.GetParent(current);
+
+            var owner = current as FilterControl;
+            if (owner != null)
+                owner.OnMouseLeftButtonDown(sender, e);
         }
 
         void FilterControl_Loaded(object sender, RoutedEventArgs e)
