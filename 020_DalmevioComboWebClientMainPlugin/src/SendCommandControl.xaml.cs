@@ -66,6 +66,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin
 			gprsRadioButton.IsChecked = false;
 			smsRadioButton.IsChecked = false;
 			gsmRadioButton.IsChecked = false;
+			sendButton.IsEnabled = false;
 
 			gprsRadioButton.IsEnabled = false;
 			smsRadioButton.IsEnabled = false;
