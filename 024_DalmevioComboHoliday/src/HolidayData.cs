@@ -24,15 +24,15 @@ namespace Dalmevio.Combo.Holiday
         /// <summary>
         /// Grows the span until the count of days off inside it stops changing. Starting on a
         /// Friday with 1 working day: Fri–Sat holds 1 day off, giving 2 days. Fri–Sun holds 2,
-        /// giving 3. Fri–Mon still holds 2, so the result is Monday. fromDate counts too if it is
-        /// itself a day off.
+        /// giving 3. Fri–Mon still holds 2, so the result is Monday. fromDate itself is never
+        /// counted, even if it is a day off.
         /// </summary>
         public static DateTime AddWorkingDays(string cultureName, DateTime fromDate, int workingDays)
         {
             int actualWorkingDays = workingDays;
-            for (int interval = 0; GetHolidaysAndWeekends(cultureName, fromDate, fromDate.AddDays(actualWorkingDays)).Count > interval; )
+            for (int interval = 0; GetHolidaysAndWeekends(cultureName, fromDate.Date.AddDays(1), fromDate.AddDays(actualWorkingDays)).Count > interval; )
             {
-                interval = GetHolidaysAndWeekends(cultureName, fromDate, fromDate.AddDays(actualWorkingDays)).Count;
+                interval = GetHolidaysAndWeekends(cultureName, fromDate.Date.AddDays(1), fromDate.AddDays(actualWorkingDays)).Count;
                 actualWorkingDays = workingDays + interval;
             }
 

@@ -33,7 +33,7 @@ namespace Dalmevio.Tests.LibsB
             Assert.True(HolidayData.IsHolidayOrWeekend(Culture.POLAND, D(2024, 11, 11).AddHours(10)));
             Assert.False(HolidayData.IsHolidayOrWeekend(Culture.POLAND, D(2024, 11, 12).AddHours(10)));
             Assert.Equal(D(2024, 5, 13), HolidayData.AddWorkingDays(Culture.POLAND, D(2024, 5, 10), 1)); // Fri -> Mon
-            Assert.Equal(D(2024, 5, 7), HolidayData.AddWorkingDays(Culture.POLAND, D(2024, 5, 3), 1)); // a free fromDate counts too
+            Assert.Equal(D(2024, 5, 6), HolidayData.AddWorkingDays(Culture.POLAND, D(2024, 5, 3), 1)); // a free fromDate is not counted
             Assert.Equal(D(2024, 12, 27), HolidayData.AddWorkingDays(Culture.POLAND, D(2024, 12, 24), 1)); // over Christmas
         }
 
