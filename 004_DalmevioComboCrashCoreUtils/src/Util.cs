@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Security;
 using System.Security.Permissions;
@@ -451,7 +452,7 @@ string ret = "";
 try
 {
 // ddmm.mmmm -> dd.mmmmmm
-ret = ((decimal)((Convert.ToDouble(p.Trim().Replace('.', ',')) / 100.0))).ToString("00.000000");
+ret = ((decimal)((Convert.ToDouble(p.Trim().Replace(',', '.'), CultureInfo.InvariantCulture) / 100.0))).ToString("00.000000");
 }
 catch (Exception)
 {
