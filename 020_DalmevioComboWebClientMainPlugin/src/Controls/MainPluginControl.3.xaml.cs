@@ -276,7 +276,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
                 new System.Threading.SendOrPostCallback(delegate
                 {
                     AdditionalObjDataControl controlForClosing =
-                        allObjsDict.Values.Select(o => o.AdditionalObjDataControl)
+                        GetClientObjData().Select(o => o.AdditionalObjDataControl)
                         .FirstOrDefault(
                             a => a.SelectedRowForDetailedControl != null &&
                                 ((sender as AdditionalObjDataControl).SelectedRowForDetailedControl == null ||
@@ -347,7 +347,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
                 ObjHistoryLinkClicked.RaiseCanExecuteChanged();
                 ProgressManager.AddNewOperation(this, recLoadingOperationName, false);
                 // First throws InvalidOperationException if the ObjId is not in allObjsDict.
-                var o = allObjsDict.Values.First(
+                var o = GetClientObjData().First(
                     obj => obj.ObjData.ObjId == HistoryTimeSpanControl.ObjId);
 
                 Thread historyRecLoaderThread = null;

@@ -118,8 +118,8 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
             // becomes ".../ExpensesService.svc". The range runs from midnight today to now.
             // Without an object dictionary both lists are passed as null.
             ExpensesStarter.StartExpenses(new PluginDesktopManager(iWebClient),
-                allObjsDict != null ? allObjsDict.Values.Select(o => o.ObjData).ToList() : null,
-                allObjsDict != null ? allObjsDict.Values.Select(o => o.ObjAdditionalData).ToList() : null,
+                allObjsDict != null ? GetClientObjData().Select(o => o.ObjData).ToList() : null,
+                allObjsDict != null ? GetClientObjData().Select(o => o.ObjAdditionalData).ToList() : null,
                 LoginData,
                 clientWcfServiceAddress.Replace(@"HistoryService", @"ExpensesService"),
                 obj.ObjData.ObjId, DateTime.Now.Date, DateTime.Now, HorizontalAlignment.Center, VerticalAlignment.Center, true);
