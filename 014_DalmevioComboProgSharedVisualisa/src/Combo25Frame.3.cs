@@ -763,7 +763,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // A file whose short device version differs from the connected device is refused;
                 // the InvalidCastException leads to the "unsupported format" message in the catch
                 // below.
-                if (this.deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(deviceImageData.ShortDeviceVersion) != 0)
+                if (this.deviceData.DeviceVersionData != null && this.deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(deviceImageData.ShortDeviceVersion) != 0)
                 {
                     throw new InvalidCastException(@"Nie udało się wczytać pliku, odczytane parametry nie są kompatybilnne z wybranym urządzeniem, lub wybrano plik ze starszą wersją programu COMBO.");
                 }

@@ -465,7 +465,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     devImage = (DeviceData.DeviceImageData)serializer.Deserialize(openImageFileDialog.FileName);
                 }
                 /* device model not matched */
-                if ((deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(devImage.ShortDeviceVersion) != 0))
+                if (deviceData.DeviceVersionData != null && (deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(devImage.ShortDeviceVersion) != 0))
                 {
                     throw new InvalidCastException("Niezgodny model programatora z otwieranym plikiem !");
                 }

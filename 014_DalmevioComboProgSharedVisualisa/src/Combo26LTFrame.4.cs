@@ -273,7 +273,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                     // A file saved for a different short device version is rejected. The
                     // InvalidCastException is caught below so the translated message can be shown.
-                    if (deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(deviceImageData.ShortDeviceVersion) != 0)
+                    if (deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(deviceImageData.ShortDeviceVersion) != 0)
                     {
                         throw new InvalidCastException("Niezgodna wersja oprogramowania.");
                     }

@@ -371,7 +371,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // The file's short device version must match the connected device exactly;
                 // otherwise the image layout differs, so the load is rejected as a wrong-file cast
                 // error.
-                if (deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(image.ShortDeviceVersion) != 0)
+                if (deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(image.ShortDeviceVersion) != 0)
                 {
                     throw new InvalidCastException("Invalid device version.");
                 }

@@ -630,7 +630,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     DeviceImageData imageData = (DeviceImageData)new FileSerializer().Deserialize(this.openImageFileDialog.FileName);
                     // A file for another device version is refused. The exception is only logged
                     // by the catch below, and the current settings stay as they are.
-                    if (this.deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(imageData.ShortDeviceVersion) != 0)
+                    if (this.deviceData.DeviceVersionData != null && this.deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(imageData.ShortDeviceVersion) != 0)
                     {
                         throw new InvalidCastException("Plik zawiera konfigurację dla innej wersji urządzenia.");
                     }

@@ -824,7 +824,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 Serializer serializer = new FileSerializer();
                 did = (DeviceImageData)serializer.Deserialize(openImageFileDialog.FileName);
 
-                if (deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(did.ShortDeviceVersion) != 0)
+                if (deviceData.DeviceVersionData != null && deviceData.DeviceVersionData.GetShortDeviceVersionData().CompareTo(did.ShortDeviceVersion) != 0)
                     throw new InvalidCastException(@"Wybrane pliki z obrazem pamięci są niepoprawne");
 
                 deviceData.DeviceImageData = new ComboSTSIMDeviceImageData(deviceData.DeviceImageData.image, did.image);
