@@ -713,7 +713,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 if (objectToLoad is DeviceChartData)
                 {
                     deviceImageData = this.deviceData.DeviceImageData;
-                    deviceImageData.DeviceChartData = (DeviceChartData)objectToLoad;
 
                     if (objectToLoad != null)
                     {
@@ -726,6 +725,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         };
                         if (charactTank.ShowDialog() == DialogResult.OK)
                         {
+                            deviceImageData.DeviceChartData = (DeviceChartData)objectToLoad;
                             // Tank is reset to NONE first and then overwritten by whichever tank
                             // flag is set; if several were set the last one checked, TANK_2, wins.
                             this.fuelChartControl.Tank = FuelConsts.TankType.NONE;

@@ -50,7 +50,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         // already held in deviceData, and that image then goes through the version
                         // check below like a full image file.
                         chartData = deviceData.DeviceImageData;
-                        chartData.DeviceChartData = (DeviceChartData)oo;
 
                         if (oo != null)
                         {
@@ -62,6 +61,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                             if (tankOption.ShowDialog() == DialogResult.OK)
                             {
+                                chartData.DeviceChartData = (DeviceChartData)oo;
                                 // Tank starts as custom and each later line overrides it, so when
                                 // several boxes are set the last one wins, in the order Tank1,
                                 // Tank12, Tank2.
