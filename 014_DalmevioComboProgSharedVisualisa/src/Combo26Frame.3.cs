@@ -265,9 +265,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 tbc_properties.SelectedIndexChanged += tbc_properties_SelectedIndexChanged_Calibration;
             }
 
-            // If the dialog is cancelled here after args was non-null, the menu and tab handler
-            // leave calibration mode.
-            if (tankForm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            // If the dialog is cancelled or no tank is chosen here after args was non-null, the
+            // menu and tab handler leave calibration mode.
+            if (tankForm.ShowDialog() != System.Windows.Forms.DialogResult.OK || !(tankForm.Tank1 || tankForm.Tank12 || tankForm.Tank2))
             {
                 if (args != null)
                 {

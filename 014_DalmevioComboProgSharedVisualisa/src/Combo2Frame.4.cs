@@ -500,7 +500,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 // With arguments, every tank is offered and the form is locked for calibration.
                 // The main menu is disabled and tab changes are redirected to the calibration
-                // guard. Only fuelChartControl_OnEndCharacteristic restores them.
+                // guard. fuelChartControl_OnEndCharacteristic, or a cancelled tank choice, restores
+                // them.
                 ct.Tank2Enabled = true;
                 ct.Tank1Enabled = true;
                 ct.Tank12Enabled = true;
@@ -511,8 +512,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 tbc_properties.SelectedIndexChanged += tbc_properties_SelectedIndexChanged_Calibration;
             }
             
-            if (ct.ShowDialog() != DialogResult.OK)
+            if (ct.ShowDialog() != DialogResult.OK || !(ct.Tank1 || ct.Tank12 || ct.Tank2))
             {
+                if (args != null)
+                {
+                    menu_main.Enabled = true;
+                    tbc_properties.SelectedIndexChanged -= tbc_properties_SelectedIndexChanged_Calibration;
+                    tbc_properties.SelectedIndexChanged += tbc_properties_SelectedIndexChanged;
+                }
                 return false;
             }
             

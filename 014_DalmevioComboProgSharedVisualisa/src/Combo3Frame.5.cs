@@ -537,7 +537,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             tbc_properties.SelectedIndexChanged -= tbc_properties_SelectedIndexChanged;
             tbc_properties.SelectedIndexChanged += tbc_properties_SelectedIndexChanged_Calibration;
             chooseTankForm.Tank1Enabled = chooseTankForm.Tank2Enabled = true;
-            if (chooseTankForm.ShowDialog() != DialogResult.OK)
+            if (chooseTankForm.ShowDialog() != DialogResult.OK || !(chooseTankForm.Tank1 || chooseTankForm.Tank12 || chooseTankForm.Tank2))
             {
                 menu_main.Enabled = true;
                 tbc_properties.SelectedIndexChanged -= tbc_properties_SelectedIndexChanged_Calibration;

@@ -167,13 +167,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 ct.Tank12Enabled = true;
                 ct.Tank1Enabled = true;
                 ct.Tank2Enabled = true;
-                // The menu stays locked until OnEndCharacteristic fires.
+                // The menu stays locked until OnEndCharacteristic fires or the tank choice is
+                // cancelled.
                 menu_main.Enabled = false;
             }
 
 
-            if (ct.ShowDialog() != DialogResult.OK)
+            if (ct.ShowDialog() != DialogResult.OK || !(ct.Tank1 || ct.Tank12 || ct.Tank2))
+            {
+                if (args != null)
+                    menu_main.Enabled = true;
                 return false;
+            }
 
             // If several tanks are ticked, the first match wins in the order tank 1, tank 12, tank
             // 2.

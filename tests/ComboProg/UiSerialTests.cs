@@ -169,10 +169,11 @@ namespace Dalmevio.Tests.ComboProg
             {
                 Combo2Frame w = Detect(line);
                 FuelChartControl chart = C<FuelChartControl>(w, "fuelChartControl");
+                int cancelled = 0;
                 Ui.Dialogs[typeof(ChooseTank)] = f =>
                 {
-                    ((ChooseTank)f).Tank1 = true;
-                    f.DialogResult = DialogResult.OK;
+                    ((ChooseTank)f).Tank1 = cancelled++ > 0;
+                    f.DialogResult = cancelled > 1 ? DialogResult.OK : DialogResult.Cancel;
                 };
                 double[][] points = { new[] { 4500.0, 60.0 }, new[] { 500.0, 0.0 } };
                 int n = 0;
@@ -187,6 +188,10 @@ namespace Dalmevio.Tests.ComboProg
                 {
                     Tab(w, "tbp_calibration");
                     Assert.True(Ui.WaitFor(() => chart.Tank1Voltage == 1500 * 2.44140625), "no fuel reading");
+                    // A cancelled tank choice leaves the menu usable; the next one picks tank 1.
+                    Ui.Post(() => Ui.Call(chart, "btn_newCharacteristic_Click", chart, EventArgs.Empty));
+                    Assert.True(Ui.WaitFor(() => cancelled == 1 && !Application.OpenForms.OfType<ChooseTank>().Any()), "tank choice not cancelled");
+                    Assert.True(Ui.Get(() => Ui.Field<MenuStrip>(w, "menu_main").Enabled), "menu left locked");
                     Ui.Post(() => Ui.Call(chart, "btn_newCharacteristic_Click", chart, EventArgs.Empty));
                     Assert.True(Ui.WaitFor(() => chart.IsNewCharacteristicState), "no new characteristic");
                     Assert.Equal(Dalmevio.Combo.Prog.Utils.FuelConsts.TankType.TANK1, Ui.Get(() => chart.Tank));
