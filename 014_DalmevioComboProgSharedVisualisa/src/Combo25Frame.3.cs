@@ -387,8 +387,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 if (ip.Trim().Length > 0)
                 {
-                    // A fixed IP replaces the ordinary IP:port text with "33333" before that field
-                    // is checked later on.
+                    // A fixed IP replaces the ordinary IP:port text with "33333", and that field is
+                    // then not checked later on.
                     this.txb_apn_ipport.Text = "33333";
                     if (!Util.CzyAdresIPv4JestPoprawny(ip))
                     {
@@ -463,7 +463,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 }
 
                 ip = this.txb_apn_ipport.Text.Trim();
-                if ((!Util.CzyAdresIPv4JestPoprawny(ip)) || (ip.Length > 21))
+                if (this.txb_apn_fixedipport.Text.Trim().Length == 0 && ((!Util.CzyAdresIPv4JestPoprawny(ip)) || (ip.Length > 21)))
                 {
                     this.errorProvider.SetError(this.txb_apn_ipport, ComboDeviceMessage.Instance.ErrorIpPort);
 
