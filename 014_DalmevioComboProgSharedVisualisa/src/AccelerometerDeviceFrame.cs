@@ -261,18 +261,20 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             double xtmp = accelerations[0];
             double ytmp = accelerations[1];
             double ztmp = accelerations[2];
+            if (xtmp == 0 && ytmp == 0 && ztmp == 0)
+                return;
             // Magnitude of the acceleration vector; with it elevation is the angle from +Z.
             // Example: (0, 0, 1) gives sqr 1 and elevation 0 degrees; (1, 0, 0) gives sqr 1 and
             // elevation 90 degrees.
             double sqr = Math.Sqrt(xtmp * xtmp + ytmp * ytmp + ztmp * ztmp);
 
-            // When all three readings are 0, sqr is 0 and ztmp / sqr is NaN, so Acos returns NaN
-            // and the cube gets a NaN elevation.
+            // When all three readings are 0, sqr is 0 and ztmp / sqr is NaN, so the cube is left
+            // as it is.
             double elevationPom = Math.Acos(ztmp / sqr) * (180 / Math.PI);
             // Atan (not Atan2) keeps the result within -90..90 degrees, so opposite quadrants give
-            // the same azimuth; ytmp of 0 makes the ratio infinite and the result +/-90, or NaN
+            // the same azimuth; ytmp of 0 makes the ratio infinite and the result +/-90, or 0
             // when xtmp is also 0.
-            double azimuthPom = Math.Atan(-xtmp / ytmp) * (180 / Math.PI);
+            double azimuthPom = (xtmp == 0 && ytmp == 0) ? 0 : Math.Atan(-xtmp / ytmp) * (180 / Math.PI);
 
             cubeControl.Azimuth = (float)azimuthPom;
             cubeControl.Elevation = (float)elevationPom;
@@ -908,7 +910,6 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             {
                 // MessageBox is called from the worker thread here, not posted to the UI thread.
                 MessageBox.Show(DbTranslator.Translate("AC22F34D784A9BDEC3C3FC3D0B769B9C", null, null));
-                return;
             }
             else if(currentDevice.CancelAction == false)
             {
