@@ -434,12 +434,13 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation.FuelChartControl {
 							" "  + "[mm]".Translate();
 						setFuelLevelPointer(tank1Voltage, currentFuelLevel);
 					} else {
-						var currentFuelLevel = getCurrentFuelLevel(characteristicCurve, tank2Voltage);
-						voltageValueLabel.Text = "Voltage from tank 2:".Translate() + tank2Voltage.ToString("0.00") +
+						var tankVoltage = tankType == FuelConsts.TankType.DOUBLE ? tank1Voltage - tank2Voltage : tank2Voltage;
+						var currentFuelLevel = getCurrentFuelLevel(characteristicCurve, tankVoltage);
+						voltageValueLabel.Text = "Voltage from tank 2:".Translate() + tankVoltage.ToString("0.00") +
 							" "  + "[mV]   " +
 							"Fuel level in tank 2:".Translate() + " " + currentFuelLevel.ToString("0.00") +
 							" "  + "[mm]".Translate();
-						setFuelLevelPointer(tank2Voltage, currentFuelLevel);
+						setFuelLevelPointer(tankVoltage, currentFuelLevel);
 					}
 				}
 				SetTmpCurvePosition(baseVoltage);
