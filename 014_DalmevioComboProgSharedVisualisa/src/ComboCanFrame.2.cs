@@ -40,13 +40,13 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         private void SaveEDW(ComboCanConfigData cData)
         {
             // The branches below are tried in order, so a disabled EDW always wins. Index 6 of the
-            // impulse combo means the wave type whatever radio button is selected.
+            // impulse combo means the wave type when the high/low radio button is selected.
             if (edwEnabled.Checked == false)
             {
                 cData.EDWType = EdwType.None.ToString();
                 cData.EDWCarName = string.Empty;
             }
-            else if (edwImpulsCombo.SelectedIndex == 6)
+            else if (edwHL.Checked == true && edwImpulsCombo.SelectedIndex == 6)
             {
                 cData.EDWType = EdwType.CHL.ToString();
                 cData.EDWTollerance = 12;
