@@ -646,9 +646,16 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 tryBeginInvoke(delegate
                 {
-                    using (StreamWriter writer = new StreamWriter(saveImageFileDialog.FileName))
+                    try
                     {
-                        writer.Write(xmlToSave);
+                        using (StreamWriter writer = new StreamWriter(saveImageFileDialog.FileName))
+                        {
+                            writer.Write(xmlToSave);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        DeviceManager.instance().LogError(ex);
                     }
 
                     EnableControls(tbc_properties, true);

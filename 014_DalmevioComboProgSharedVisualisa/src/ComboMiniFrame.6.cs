@@ -150,13 +150,20 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     String xmlToSave = ((ComboMiniDevice)currentDevice).GetDeviceDataXmlString();
                     tryBeginInvoke(() =>
                     {
-                        using (FileStream fs = saveImageFileDialog.OpenFile() as FileStream)
-                        using (StreamWriter outfile = new StreamWriter(fs))
-                            outfile.Write(xmlToSave);
+                        try
+                        {
+                            using (FileStream fs = saveImageFileDialog.OpenFile() as FileStream)
+                            using (StreamWriter outfile = new StreamWriter(fs))
+                                outfile.Write(xmlToSave);
 
-                        // Re-mark the file ReadOnly after writing, so every save leaves the output
-                        // read-only.
-                        File.SetAttributes(saveImageFileDialog.FileName, FileAttributes.ReadOnly | FileAttributes.NotContentIndexed);
+                            // Re-mark the file ReadOnly after writing, so every save leaves the output
+                            // read-only.
+                            File.SetAttributes(saveImageFileDialog.FileName, FileAttributes.ReadOnly | FileAttributes.NotContentIndexed);
+                        }
+                        catch (Exception ex)
+                        {
+                            DeviceManager.instance().LogError(ex);
+                        }
                         LoadingDataInfoForm.CloseForm();
                         EnableControls(tbc_properties, true);
                         return;
@@ -167,6 +174,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             catch (Exception ex)
             {
                 DeviceManager.instance().LogError(ex);
+                EnableControls(tbc_properties, true);
+                LoadingDataInfoForm.CloseForm();
             }
         }
 
