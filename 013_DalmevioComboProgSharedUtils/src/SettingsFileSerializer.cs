@@ -80,7 +80,7 @@ namespace Dalmevio.Combo.Prog.Shared.Utils
                 xmlSer.Serialize(MS, devImageData);
 
                 // Create a File stream from the memorystream for encryption
-                Stream fIS = new MemoryStream(MS.GetBuffer());
+                Stream fIS = new MemoryStream(MS.ToArray());
 
                 // Encrypt and compress the image file
                 FileEncryptor.fileEncrypt(fIS, filename);
