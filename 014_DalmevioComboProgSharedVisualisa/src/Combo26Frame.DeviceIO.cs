@@ -446,7 +446,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
                 // The controls are read on the UI thread: each page, the mapping, EDW, fuel chart
                 // and CAN controls go into the image, which is then written to the device.
-                res = tryBeginInvoke((Action)(() => new WriteDiagIndicator { FCH = this, c2id = c2id }.SaveAll()));
+                res = tryBeginInvoke((Action)(() => new SettingsSave { frame = this, c2id = c2id }.SaveAll()));
 
                 // The write must finish on the UI thread before the controls are refreshed from
                 // the same data.

@@ -22,18 +22,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             this.readingInput = this.tbc_properties.SelectedTab == this.tbp_diagnostic && !this.rdb_dgn_output.Checked;
         }
 
-        private sealed class ReadingStatusSettings
+        private sealed class ControlsUpdate
         {
             internal void UpdateFrameControls()
             {
-                this.FCH.UpdateControls(this.data);
+                this.frame.UpdateControls(this.data);
             }
 
-            public Combo26Frame FCH;
+            public Combo26Frame frame;
             public DeviceData.DeviceData data;
         }
 
-        private sealed class VehicleDataUploadedEventHandler
+        private sealed class FuelSensorSwitch
         {
             internal void TryEnableFuelSensor()
             {
@@ -41,9 +41,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 // already be set when the device call fails.
                 try
                 {
-                    ((Combo26DeviceImageData)this.FCH.deviceData.DeviceImageData).SetPaliwo1PomiarZCanExpandera(true);
-                    if (this.FCH.currentDevice != null)
-                        ((Combo26Device)this.FCH.currentDevice).TryEnableFuelReadingFromCanExpander();
+                    ((Combo26DeviceImageData)this.frame.deviceData.DeviceImageData).SetPaliwo1PomiarZCanExpandera(true);
+                    if (this.frame.currentDevice != null)
+                        ((Combo26Device)this.frame.currentDevice).TryEnableFuelReadingFromCanExpander();
                 }
                 catch (Exception ex)
                 {
@@ -53,26 +53,26 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 
             internal void TryDisableFuelSensor()
             {
-                ((Combo26DeviceImageData)this.FCH.deviceData.DeviceImageData).SetPaliwo1PomiarZCanExpandera(false);
+                ((Combo26DeviceImageData)this.frame.deviceData.DeviceImageData).SetPaliwo1PomiarZCanExpandera(false);
                 // When blockFuelControl is set, only the image flag is cleared and the device is
                 // not told to stop fuel reading from the CAN expander.
-                if (!this.blockFuelControl && this.FCH.currentDevice != null)
-                    ((Combo26Device)this.FCH.currentDevice).TryDisableFuelReadingFromCanExpander();
+                if (!this.blockFuelControl && this.frame.currentDevice != null)
+                    ((Combo26Device)this.frame.currentDevice).TryDisableFuelReadingFromCanExpander();
             }
 
-            public Combo26Frame FCH;
+            public Combo26Frame frame;
             public bool blockFuelControl;
         }
 
-        private sealed class ValidateStatusSettings
+        private sealed class ControlsValidation
         {
             internal void Validate()
             {
-                this.ret = this.FCH.ValidateControls();
+                this.ret = this.frame.ValidateControls();
             }
 
             public bool ret;
-            public Combo26Frame FCH;
+            public Combo26Frame frame;
         }
 
         [Serializable]
@@ -101,49 +101,49 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             public static Converter<Combo26Device.DeviceInput, int> activeInputToIndex;
         }
 
-        private sealed class WriteDiagCanDoOutput
+        private sealed class StatusInit
         {
             internal void InitStatus()
             {
-                this.FCH.InitStatusAsync(this.data);
+                this.frame.InitStatusAsync(this.data);
             }
 
-            public Combo26Frame FCH;
+            public Combo26Frame frame;
             public object data;
         }
 
-        private sealed class WriteDiagIndicator
+        private sealed class SettingsSave
         {
             internal void SaveAll()
             {
                 // The four Save calls write into c2id before it is cast to did, so the mapping,
                 // EDW, fuel chart and CAN controls below add their settings on top of the page
                 // values.
-                this.FCH.SaveKomunikacja(this.c2id);
-                this.FCH.SaveWejscia(this.c2id);
-                this.FCH.SaveKonfiguracja(this.c2id);
-                this.FCH.SaveStatus(this.c2id);
+                this.frame.SaveKomunikacja(this.c2id);
+                this.frame.SaveWejscia(this.c2id);
+                this.frame.SaveKonfiguracja(this.c2id);
+                this.frame.SaveStatus(this.c2id);
                 this.did = (DeviceData.DeviceImageData)this.c2id;
-                this.FCH.entriesMapping.WriteSettings(ref this.did);
-                this.FCH.edwControl.GetEdwSettings(ref this.did);
-                this.FCH.fuelChartControl.WriteToDeviceImage(ref this.did);
-                this.FCH.canExpanderControl.GetCanExpanderData(ref this.did);
-                this.FCH.canTranslatorControl.GetCanTranslatorData(ref this.did);
+                this.frame.entriesMapping.WriteSettings(ref this.did);
+                this.frame.edwControl.GetEdwSettings(ref this.did);
+                this.frame.fuelChartControl.WriteToDeviceImage(ref this.did);
+                this.frame.canExpanderControl.GetCanExpanderData(ref this.did);
+                this.frame.canTranslatorControl.GetCanTranslatorData(ref this.did);
                 // The image is rebuilt from its own bytes, so the frame's device data gets a fresh
                 // Combo26DeviceImageData instead of the instance the save steps wrote into.
-                this.FCH.deviceData.DeviceImageData = (DeviceData.DeviceImageData)new Combo26DeviceImageData(this.did.ToBytes());
+                this.frame.deviceData.DeviceImageData = (DeviceData.DeviceImageData)new Combo26DeviceImageData(this.did.ToBytes());
                 // currentDevice is used with no null check here, unlike the fuel sensor helpers
                 // above.
-                this.FCH.currentDevice.SetDeviceData(this.FCH.deviceData);
+                this.frame.currentDevice.SetDeviceData(this.frame.deviceData);
                 // The fuel chart and CAN expander controls are pointed at the rebuilt image, so
                 // later edits go to the same object the device now holds.
-                this.FCH.fuelChartControl.DeviceImageData = this.FCH.deviceData.DeviceImageData;
-                this.FCH.canExpanderControl.SetDeviceImageData(this.FCH.deviceData.DeviceImageData);
+                this.frame.fuelChartControl.DeviceImageData = this.frame.deviceData.DeviceImageData;
+                this.frame.canExpanderControl.SetDeviceImageData(this.frame.deviceData.DeviceImageData);
             }
 
             public Combo26DeviceImageData c2id;
             public DeviceData.DeviceImageData did;
-            public Combo26Frame FCH;
+            public Combo26Frame frame;
         }
 
         private delegate void InitInputsDelegateHandler(Combo26Device.DeviceInput[] acticeInputs);
