@@ -43,7 +43,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 if (openImageFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     Serializer ser = new FileSerializer();
-                    object oo = (object)ser.Deserialize(openImageFileDialog.FileName);
+                    object oo = ser.Deserialize(openImageFileDialog.FileName);
                     if (oo is DeviceChartData)
                     {
                         // A bare chart file has no image of its own: it is attached to the image

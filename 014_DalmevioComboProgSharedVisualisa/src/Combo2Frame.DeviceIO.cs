@@ -139,27 +139,27 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override bool HandleProgramStateDemand(out object ret)
     {
-      ret = (object) null;
+      ret = null;
       if (this.state == ComboBaseForm.State.FUEL)
       {
-        ret = (object) ((Combo2Device) this.currentDevice).GetFuelStatusDeviceData();
+        ret = ((Combo2Device) this.currentDevice).GetFuelStatusDeviceData();
         return true;
       }
       if (this.state == ComboBaseForm.State.GPS_GSM)
       {
-        ret = (object) ((Combo2Device) this.currentDevice).GetGpsGsmStatus();
+        ret = ((Combo2Device) this.currentDevice).GetGpsGsmStatus();
         return true;
       }
       if (this.state == ComboBaseForm.State.PLAY)
       {
         // The play tab fetches nothing, and the sleep only paces this loop.
         Thread.Sleep(1000);
-        ret = (object) null;
+        ret = null;
         return true;
       }
       if (this.state == ComboBaseForm.State.SUPERTILT)
       {
-        ret = (object) ((Combo2Device) this.currentDevice).GetSuperTiltData();
+        ret = ((Combo2Device) this.currentDevice).GetSuperTiltData();
         return true;
       }
       if (this.state == ComboBaseForm.State.REMOTE)
@@ -167,10 +167,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         // On a remote link only a readiness ping is sent. A lost connection then shows up as
         // Connected being false on the next tick.
         this.currentDevice.IsReady();
-        ret = (object) null;
+        ret = null;
         return true;
       }
-      ret = (object) ((Combo2Device) this.currentDevice).GetStatusDeviceData();
+      ret = ((Combo2Device) this.currentDevice).GetStatusDeviceData();
       return true;
     }
 
@@ -181,7 +181,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override bool HandleUserDemand(out object ret)
     {
-      ret = (object) null;
+      ret = null;
       if (this.UserDemandState == ComboBaseForm.UserDemand.WRITE_FILE_INTO_DEVICE)
       {
         this.WriteFileIntoDevice(this.tbc_properties);
@@ -194,7 +194,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
       }
       if (this.UserDemandState == ComboBaseForm.UserDemand.READ_DEVICE)
       {
-        ret = (object) this.ReadAsyncDeviceSettings();
+        ret = this.ReadAsyncDeviceSettings();
         return true;
       }
       if (this.UserDemandState == ComboBaseForm.UserDemand.SAVE_DEVICE)
@@ -257,9 +257,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
       c2id.SetChannel1Time((int) this.nud_channel_2.Value);
       // The control holds a value in display units. Dividing by the degree gives the raw device
       // count, for example 11.5 / 0.1 gives 115.
-      c2id.SetBackupLow((int) Math.Round(Convert.ToDouble(this.nud_punktdetekcjizasilaniarezerwowego.Value) / (double) this.backUpLowDegree));
+      c2id.SetBackupLow((int) Math.Round(Convert.ToDouble(this.nud_punktdetekcjizasilaniarezerwowego.Value) / this.backUpLowDegree));
       // This value is truncated, not rounded like the others, so a result of 4.99 is stored as 4.
-      c2id.SetInputTime((int) (Convert.ToDouble(this.nud_czasreakcjinawejscia.Value) / (double) this.inputTimeDegree));
+      c2id.SetInputTime((int) (Convert.ToDouble(this.nud_czasreakcjinawejscia.Value) / this.inputTimeDegree));
       c2id.SetRecNightTime((int) this.nud_czasrejstracjibezzaplonu.Value);
       c2id.SetRecTime((int) this.nud_czasrejestracjirekordow.Value);
       // Saving the configuration always clears the super-tilt flag, whatever its earlier state.
@@ -295,8 +295,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
       c2id.SetAlarmWejsciaNapadowego(!this.chb_alarmwenapadowe.Checked);
       c2id.SetAlarmWejsciaNiskiegoZasilania(!this.chb_alarmweniskiegozasilania.Checked);
       c2id.SetAlarmWejsciaPrzedzialuLadunkowego(!this.chb_alarmweprzedzialuladunkowego.Checked);
-      c2id.SetEngine12((int) Math.Round(Convert.ToDouble(this.nud_engine12V.Value) / (double) this.engineVDegree));
-      c2id.SetEngine24((int) Math.Round(Convert.ToDouble(this.nud_engine24V.Value) / (double) this.engineVDegree));
+      c2id.SetEngine12((int) Math.Round(Convert.ToDouble(this.nud_engine12V.Value) / this.engineVDegree));
+      c2id.SetEngine24((int) Math.Round(Convert.ToDouble(this.nud_engine24V.Value) / this.engineVDegree));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
