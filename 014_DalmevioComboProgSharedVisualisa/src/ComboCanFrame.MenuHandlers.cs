@@ -290,6 +290,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     {
                         newDeviceData = null;
                         DeviceManager.instance().LogMessage(DbTranslator.Translate("dbtLoadingImageFileFormatError", null, null));
+                        EnableControls(tbc_properties, true);
                     }
 
                 }
@@ -307,8 +308,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             }
 
             // A null here means either an unsupported extension or an exception during reading. In
-            // the exception case the tabs were already re-enabled in the catch; in the
-            // unsupported-format case they stay disabled.
+            // both cases the tabs were already re-enabled.
             if (newDeviceData == null)
             {
                 return;
