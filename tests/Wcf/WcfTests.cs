@@ -19,7 +19,8 @@ using Xunit;
 
 namespace Dalmevio.Tests.Wcf
 {
-    /// <summary>The proxy test changes the program-wide default web proxy: nothing else runs beside it.</summary>
+    /// <summary>The proxy test changes the program-wide default web proxy, and the stand-in servers' hosts read the
+    /// configuration, which Mono does not read safely from two threads at once: nothing else runs beside them.</summary>
     [CollectionDefinition("Default web proxy", DisableParallelization = true)]
     public class DefaultWebProxyCollection
     {
@@ -94,6 +95,7 @@ namespace Dalmevio.Tests.Wcf
         }
     }
 
+    [Collection("Default web proxy")]
     public class StandInServiceTests : IClassFixture<WcfStandInFixture>
     {
         private readonly WcfStandInFixture servers;
