@@ -701,35 +701,35 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         {
                             try
                             {
-                            if (sender == saveCalibrationToolStripMenuItem)
-                            {
-                                #region Zapis pliku z kalibracja
+                                if (sender == saveCalibrationToolStripMenuItem)
+                                {
+                                    #region Zapis pliku z kalibracja
 
-                                Combo3DeviceData cdd = new Combo3DeviceData();
-                                CalibrationDataSource ds = new CalibrationDataSource();
-                                CalibrationData cd = fuelChartControl.DeviceData.CalibrationData;
-                                CanData canData = new CanData();
-                                canExpanderControl.GetCanExpanderData(ref cdd);
+                                    Combo3DeviceData cdd = new Combo3DeviceData();
+                                    CalibrationDataSource ds = new CalibrationDataSource();
+                                    CalibrationData cd = fuelChartControl.DeviceData.CalibrationData;
+                                    CanData canData = new CanData();
+                                    canExpanderControl.GetCanExpanderData(ref cdd);
 
-                                // The data source fields are filled with fixed values before the
-                                // calibration is converted into ds.
-                                ds.DataSource = "\\";
-                                ds.Database = "";
+                                    // The data source fields are filled with fixed values before the
+                                    // calibration is converted into ds.
+                                    ds.DataSource = "\\";
+                                    ds.Database = "";
 
-                                CalibrationDataConverter.GetSavingConverterObject()(fuelChartControl.DeviceData.CalibrationData, ref ds);
-                                XmlSerializer xmlSerializer = new XmlSerializer(ds.GetType());
-                                // The writer is closed only on success; an exception during
-                                // Serialize leaves the file open.
-                                TextWriter writer = new StreamWriter(saveImageFileDialog.FileName);
+                                    CalibrationDataConverter.GetSavingConverterObject()(fuelChartControl.DeviceData.CalibrationData, ref ds);
+                                    XmlSerializer xmlSerializer = new XmlSerializer(ds.GetType());
+                                    // The writer is closed only on success; an exception during
+                                    // Serialize leaves the file open.
+                                    TextWriter writer = new StreamWriter(saveImageFileDialog.FileName);
 
-                                xmlSerializer.Serialize(writer, ds);
-                                writer.Close();
-                                #endregion
-                            }
-                            else
-                            {
-                                canExpanderControl_OnControlClick(sender, ExpanderControleState.Save);
-                            }
+                                    xmlSerializer.Serialize(writer, ds);
+                                    writer.Close();
+                                    #endregion
+                                }
+                                else
+                                {
+                                    canExpanderControl_OnControlClick(sender, ExpanderControleState.Save);
+                                }
                             }
                             catch (Exception ex)
                             {

@@ -485,29 +485,29 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 						chb_alarmweniskiegozasilania.Checked = true;
 					}
 				}
-					// The direction, satellite, speed and position fields are assigned once, after
-					// the input-state loop, so an empty state list still updates them.
-					string text = "";
-					// A direction value outside the four cases leaves the field empty.
-					switch (oCSSIMDeviceImageData.GpsKierunekPoruszaniaSie)
-					{
-					case OCSSIMDeviceImageData.KierunekEnum.KIERUNEK_GORA:
-						text = eIOTCwgtN7fvJXNYMS.emYpxP33xAq8jO8oJ1.eopWKtZX1(369780);
-						break;
-					case OCSSIMDeviceImageData.KierunekEnum.KIERUNEK_DOL:
-						text = eIOTCwgtN7fvJXNYMS.emYpxP33xAq8jO8oJ1.eopWKtZX1(369796);
-						break;
-					case OCSSIMDeviceImageData.KierunekEnum.KIERUNEK_LEWO:
-						text = eIOTCwgtN7fvJXNYMS.emYpxP33xAq8jO8oJ1.eopWKtZX1(369812);
-						break;
-					case OCSSIMDeviceImageData.KierunekEnum.KIERUNEK_PRAWO:
-						text = eIOTCwgtN7fvJXNYMS.emYpxP33xAq8jO8oJ1.eopWKtZX1(369832);
-						break;
-					}
-					gpsKierunek.Text = text;
-					gpsLiczbaSatelitow.Text = oCSSIMDeviceImageData.GpsLiczbaSatelitow.ToString() ?? "";
-					gpsPredkosc.Text = oCSSIMDeviceImageData.GpsPredkosc;
-					gpsWspGeogr.Text = oCSSIMDeviceImageData.GpsWspolrzedneGeograficzne;
+				// The direction, satellite, speed and position fields are assigned once, after
+				// the input-state loop, so an empty state list still updates them.
+				string text = "";
+				// A direction value outside the four cases leaves the field empty.
+				switch (oCSSIMDeviceImageData.GpsKierunekPoruszaniaSie)
+				{
+				case OCSSIMDeviceImageData.KierunekEnum.KIERUNEK_GORA:
+					text = eIOTCwgtN7fvJXNYMS.emYpxP33xAq8jO8oJ1.eopWKtZX1(369780);
+					break;
+				case OCSSIMDeviceImageData.KierunekEnum.KIERUNEK_DOL:
+					text = eIOTCwgtN7fvJXNYMS.emYpxP33xAq8jO8oJ1.eopWKtZX1(369796);
+					break;
+				case OCSSIMDeviceImageData.KierunekEnum.KIERUNEK_LEWO:
+					text = eIOTCwgtN7fvJXNYMS.emYpxP33xAq8jO8oJ1.eopWKtZX1(369812);
+					break;
+				case OCSSIMDeviceImageData.KierunekEnum.KIERUNEK_PRAWO:
+					text = eIOTCwgtN7fvJXNYMS.emYpxP33xAq8jO8oJ1.eopWKtZX1(369832);
+					break;
+				}
+				gpsKierunek.Text = text;
+				gpsLiczbaSatelitow.Text = oCSSIMDeviceImageData.GpsLiczbaSatelitow.ToString() ?? "";
+				gpsPredkosc.Text = oCSSIMDeviceImageData.GpsPredkosc;
+				gpsWspGeogr.Text = oCSSIMDeviceImageData.GpsWspolrzedneGeograficzne;
 			}
 		}
 
