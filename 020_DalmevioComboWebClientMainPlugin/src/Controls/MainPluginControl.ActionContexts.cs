@@ -254,12 +254,12 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
 
 				if (!Owner.areObjsObserverd(objs))
 				{
-					// The handler is attached before the objects are added, so a last-record load
-					// triggered by adding them is not missed. Until waitForRecLoaded turns true,
-					// the loop below keeps polling.
+					// The flag is reset and the handler attached before the objects are added, so a
+					// last-record load triggered by adding them is not missed. Until
+					// waitForRecLoaded turns true, the loop below keeps polling.
+					Owner.waitForRecLoaded = false;
 					ServiceDataEngine.Instance.LastRecLoaded += Owner.findNearestObjectPoint_LastRecLoaded;
 					Owner.addObjectsToList(objs);
-					Owner.waitForRecLoaded = false;
 				}
 				else
 				{
