@@ -48,6 +48,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
             {
                 if(!ServiceDataEngine.Instance.GetObjHardwareConfigurationPropertiesData(obj))
                 {
+                     ProgressManager.RemoveOperation(this, operationName);
                      iWebClient.ShowMessage(DbTranslator.Translate("Nie udało się pobrać konfiguracji z obiektu `" + obj.ObjData.ObjName + "`"));
                      return;
                 }
@@ -57,6 +58,7 @@ namespace Dalmevio.Combo.WebClient.MainPlugin.Controls
                 descriptionControl.Tag = obj;
                 descriptionControl.Closing += new EventHandler<CloseEventArgs>(onHardwareConfigDefinitionControlNeedToClose);
                 iWebClient.ShowControl(descriptionControl, HorizontalAlignment.Center, VerticalAlignment.Center, true);
+                ProgressManager.RemoveOperation(this, operationName);
             }, false, "HardwareConfigDefinitionControl GetObjectHardwareConfiguration", DbTranslator.GetThreadCulture());
         }
 
