@@ -5,8 +5,8 @@ using System.Security.Cryptography.X509Certificates;
 namespace Dalmevio.Development.Tools.Credentials
 {
     /// <summary>
-    /// Accepts the services' own (self-issued) server certificates on https: a certificate passes when its subject is the
-    /// given name, or any certificate when the name is empty.
+    /// Accepts the services' own (self-issued) server certificates on https: a certificate passes when it is valid or its
+    /// subject is the given name; with an empty name only a valid certificate passes.
     /// </summary>
     public class PermissiveCertificatePolicy
     {
@@ -25,7 +25,7 @@ namespace Dalmevio.Development.Tools.Credentials
 
         private bool RemoteCertValidate(object sender, X509Certificate cert, X509Chain chain, SslPolicyErrors error)
         {
-            return error == SslPolicyErrors.None || string.IsNullOrEmpty(subjectName) || cert.Subject == subjectName;
+            return error == SslPolicyErrors.None || (!string.IsNullOrEmpty(subjectName) && cert.Subject == subjectName);
         }
     }
 }
