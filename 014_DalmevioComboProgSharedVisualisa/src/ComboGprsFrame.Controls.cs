@@ -543,7 +543,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
             nud_czasreakcjinawejscia.Increment = (decimal)inputTimeDegree;
 
             nud_czasrejstracjibezzaplonu.Minimum = decimal.Zero;
-            nud_czasrejstracjibezzaplonu.Maximum = new decimal(255);
+            // The maximum is 254 because 255 is read back as "not set" and would show as 1.
+            nud_czasrejstracjibezzaplonu.Maximum = new decimal(254);
 
             nud_czasrejestracjirekordow.Minimum = decimal.Zero;
             // The maximum is 254 because 255 is read back as "not set" and would show as 1.

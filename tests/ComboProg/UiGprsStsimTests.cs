@@ -94,6 +94,8 @@ namespace Dalmevio.Tests.ComboProg
                         C<NumericUpDown>(w, "nud_czasreakcjinawejscia").Value = 500;
                         C<NumericUpDown>(w, "nud_gps_sleep").Value = 45;
                         C<CheckBox>(w, "chb_alarmwedss").Checked = true;
+                        // the longest recording time without ignition the box takes
+                        C<NumericUpDown>(w, "nud_czasrejstracjibezzaplonu").Value = C<NumericUpDown>(w, "nud_czasrejstracjibezzaplonu").Maximum;
                     });
                     Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
                     Assert.True(device.WaitFor("write 0 128"), "nothing written");
@@ -111,6 +113,7 @@ namespace Dalmevio.Tests.ComboProg
                         Assert.True(C<CheckBox>(w, "chb_alarmwedss").Checked);
                         Assert.Equal(500m, C<NumericUpDown>(w, "nud_czasreakcjinawejscia").Value);
                         Assert.Equal(45m, C<NumericUpDown>(w, "nud_gps_sleep").Value);
+                        Assert.Equal(C<NumericUpDown>(w, "nud_czasrejstracjibezzaplonu").Maximum, C<NumericUpDown>(w, "nud_czasrejstracjibezzaplonu").Value);
                     });
                     UiCombo25Tests.ShowsWordsLaidOut(w);
                     UiDetectTests.CloseAndStop(w);
