@@ -27,6 +27,7 @@ namespace Dalmevio.Combo.Tachograph.WcfService
         private string serviceAddress;
         private object serviceToSync;
         private LoginData loginData;
+        private BindingType bindingType = BindingType.WS;
 
         /// <summary>
         /// Use this property rather than the field when the call must survive a faulted channel,
@@ -45,9 +46,9 @@ namespace Dalmevio.Combo.Tachograph.WcfService
                     if (client == null || State == CommunicationState.Faulted)
                     {
                         // Only the inner client of the temporary proxy is kept. Its event
-                        // subscribers and settings are discarded, and the WS binding is always
-                        // used here, whatever binding created the first client.
-                        client = CreateInstance(serviceAddress, BindingType.WS, loginData.CompanyName, loginData.UserName, loginData.Password).client;
+                        // subscribers and settings are discarded; the binding is the one that
+                        // created the first client (WS for the shared instance).
+                        client = CreateInstance(serviceAddress, bindingType, loginData.CompanyName, loginData.UserName, loginData.Password).client;
                     }
                     return client; 
                 }
@@ -143,6 +144,7 @@ namespace Dalmevio.Combo.Tachograph.WcfService
             Binding binding = ComboCustomBinding.CreateCustomBinding(bindingType, false, 5);
             TachographWcfServiceProxy instance = new TachographWcfServiceProxy();
             instance.serviceAddress = wcfServiceAddress;
+            instance.bindingType = bindingType;
             instance.loginData = new LoginData(companyName, userName, password);
             TachographWcfServiceClient client = null;
             // The endpoint path ends with the binding type name, so the service must expose a
