@@ -333,9 +333,10 @@ namespace Dalmevio.Development.ExcelPostProcessor
 
                 time = TimeSpan.Parse(buffer);
             }
-            catch
+            catch (OverflowException)
             {
-                throw;
+                // Minutes or seconds of 60 or more make no time, so the cell is left as it is.
+                return false;
             }
 
             // The elapsed time is added only on successful parses. This counter is static, so it

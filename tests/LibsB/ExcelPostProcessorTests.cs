@@ -35,7 +35,7 @@ namespace Dalmevio.Tests.LibsB
         [Fact]
         public void TimeSpanTextBecomesNumericTime()
         {
-            ISheet s = Convert(Xls(new[] { "Trip", "01:30:00", "30:15:00", "2d 03:00:00" }));
+            ISheet s = Convert(Xls(new[] { "Trip", "01:30:00", "30:15:00", "2d 03:00:00", "00:75:00" }));
             IRow row = s.GetRow(0);
             Assert.Equal(CellType.String, row.GetCell(0).CellType);
             Assert.Equal(1.5 / 24, row.GetCell(1).NumericCellValue, 9);
@@ -43,6 +43,8 @@ namespace Dalmevio.Tests.LibsB
             Assert.Equal(2.125, row.GetCell(3).NumericCellValue, 9);
             // The new style is a time format, so the number shows as a time.
             Assert.True(DateUtil.IsCellDateFormatted(row.GetCell(3)));
+            // 75 minutes make no time: that cell stays text, and the others are still converted.
+            Assert.Equal(CellType.String, row.GetCell(4).CellType);
         }
 
         [Fact]
