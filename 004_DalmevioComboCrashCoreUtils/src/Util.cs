@@ -497,10 +497,10 @@ return ret;
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static byte[] ToBytes(string hexString)
 {
-// If the length of the string is odd, then return null cause it's not going
-// to work as is.
+// If the length of the string is odd or a character is no hex digit, then return
+// null cause it's not going to work as is.
 
-if (hexString.Length % 2 != 0)
+if (hexString.Length % 2 != 0 || !Regex.IsMatch(hexString, "^[0-9A-Fa-f]*$"))
 return null;
 
 // Create an ArrayList of with all the hex characters in it. We'll use this
@@ -521,9 +521,9 @@ for (int i = 0; i < hexString.Length; i += 2)
 byte b = 0;
 byte pos = 0;
 
-pos = (byte)hexCharacters.IndexOf(hexString[i]);
+pos = (byte)hexCharacters.IndexOf(char.ToUpperInvariant(hexString[i]));
 b += (byte)((pos << 4) & 0xff);
-pos = (byte)hexCharacters.IndexOf(hexString[i + 1]);
+pos = (byte)hexCharacters.IndexOf(char.ToUpperInvariant(hexString[i + 1]));
 b += (byte)(pos & 0xf);
 
 hexBytes[i / 2] = b;

@@ -42,6 +42,8 @@ namespace Dalmevio.Tests.LibsA
             Assert.Equal("0A FF", Util.ToHexString(new byte[] { 0x0A, 0xFF }).Replace("0x", "").Trim());
             Assert.Equal(new byte[] { 0x0A, 0xFF }, Util.ToBytes(Util.ToHexStringWihtoutSeparator(new byte[] { 0x0A, 0xFF })));
             Assert.Null(Util.ToBytes("ABC"));
+            Assert.Equal(new byte[] { 0x0A, 0xFF }, Util.ToBytes("0aff"));
+            Assert.Null(Util.ToBytes("0G"));
             Assert.Equal(0, Util.CompareByteArrays(new byte[] { 1, 2 }, new byte[] { 1, 2 }));
             Assert.Equal(-1, Util.CompareByteArrays(new byte[] { 1, 2 }, new byte[] { 1, 3 }));
         }
