@@ -254,7 +254,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 object temp = new FileSerializer().Deserialize(openImageFileDialog.FileName);
 
                 // .fuel files load as bare chart data, wrapped in a fresh image. The dialog offers
-                // and preselects only tanks present in the file.
+                // and preselects only tanks present in the file; cancelled, or with no tank
+                // ticked, the window keeps what it shows. Curves of tanks not ticked are dropped,
+                // as the device windows do, so the chart shows a chosen one.
                 if (temp is DeviceChartData)
                 {
                     dat = new DeviceImageData();
@@ -268,7 +270,11 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         ct1.Tank2Enabled = ct1.Tank2 = dat.DeviceChartData.tank2 != null;
                         ct1.Tank1Enabled = ct1.Tank1 = dat.DeviceChartData.tank1 != null;
 
-                        ct1.ShowDialog();
+                        if (ct1.ShowDialog() != DialogResult.OK || !(ct1.Tank1 || ct1.Tank12 || ct1.Tank2))
+                            return;
+                        dat.DeviceChartData.tank1 = ct1.Tank1 ? dat.DeviceChartData.tank1 : null;
+                        dat.DeviceChartData.tank12 = ct1.Tank12 ? dat.DeviceChartData.tank12 : null;
+                        dat.DeviceChartData.tank2 = ct1.Tank2 ? dat.DeviceChartData.tank2 : null;
                     }
                 }
                 else if (temp is DeviceImageData)
@@ -364,7 +370,9 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
         public void OpenImage(DeviceImageData data)
         {
 
-            // Images without chart data are ignored, and the window stays as it was.
+            // Images without chart data are ignored, and the window stays as it was. A cancelled
+            // tank choice, or one with no tank ticked, opens the window without the chart; curves
+            // of tanks not ticked are dropped.
             if (data.DeviceChartData != null)
             {
                 DeviceChartData dcd = data.DeviceChartData;
@@ -375,13 +383,17 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 ct1.Tank2Enabled = ct1.Tank2 = dcd.tank2 != null;
                 ct1.Tank1Enabled = ct1.Tank1 = dcd.tank1 != null;
 
-                ct1.ShowDialog();
+                if (ct1.ShowDialog() == DialogResult.OK && (ct1.Tank1 || ct1.Tank12 || ct1.Tank2))
+                {
+                    dcd.tank1 = ct1.Tank1 ? dcd.tank1 : null;
+                    dcd.tank12 = ct1.Tank12 ? dcd.tank12 : null;
+                    dcd.tank2 = ct1.Tank2 ? dcd.tank2 : null;
+                    fuelChartControl.DeviceImageData = data;
+                    deviceData.DeviceImageData = data;
 
-                fuelChartControl.DeviceImageData = data;
-                deviceData.DeviceImageData = data;
-
-                fuelChartControl.ReadCharacteristicFromImage();
-                fuelChartControl.WriteCharacteristicToDeviceImage();
+                    fuelChartControl.ReadCharacteristicFromImage();
+                    fuelChartControl.WriteCharacteristicToDeviceImage();
+                }
 
             }
             else
