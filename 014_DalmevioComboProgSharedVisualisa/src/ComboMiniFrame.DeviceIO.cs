@@ -250,8 +250,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                     adzenieToolStripMenuItem.Visible = false;
                 }
 
-                // Here the check uses the image's SoftwareType against 141, while SetDevice
-                // compares the hardware version; each path hides the same controls.
+                // As in SetDevice, the hardware version is compared with 141; each path hides the
+                // same controls.
                 if (data.VersionData.HardwareVersion != 141)
                 {
                     //Zakładka ekspander can oraz wejścia analogowe2 nie występują dla plyty bez ekspandera can
