@@ -463,8 +463,8 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 }
                 try
                 {
-                    // The save runs later on the UI thread; a failure inside is only logged, and
-                    // in that case the loading form stays open and the controls stay disabled.
+                    // The save runs later on the UI thread; a failure inside is logged (which closes
+                    // the loading form) and the controls are enabled again.
                     tryBeginInvoke(() =>
                     {
                         try
@@ -480,6 +480,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                         catch (Exception ex)
                         {
                             DeviceManager.instance().LogError(ex);
+                            EnableControls(tbc_properties, true);
                         }
                     });
                 }

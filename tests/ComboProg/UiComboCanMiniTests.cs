@@ -181,6 +181,13 @@ namespace Dalmevio.Tests.ComboProg
             Ui.NextFile = broken;
             Ui.Post(() => Ui.Click(file, "otwórzToolStripMenuItem_Click"));
             Assert.NotNull(Ui.WaitForMessage(m => m.Contains("ComboMini") || m.Contains("end of file") || m.Contains("Unexpected")));
+            // A save that can't be written (no such folder) greys the pages, then leaves them usable.
+            int pageChanges = 0;
+            TabPage page = null;
+            Ui.Do(() => { page = C<TabControl>(file, "tbc_properties").TabPages[0]; page.EnabledChanged += (s, e) => pageChanges++; });
+            Ui.NextFile = Path.Combine(Ui.Dir, "no-such-folder", "mini.xml");
+            Ui.Post(() => Ui.Click(file, "zapiszJakoToolStripMenuItem_Click"));
+            Assert.True(Ui.WaitFor(() => pageChanges == 2 && page.Enabled && !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "pages left greyed after a failed save");
             // A cancelled Open leaves the window's pages usable.
             Ui.NextFile = null;
             Ui.Post(() => Ui.Click(file, "otwórzToolStripMenuItem_Click"));
