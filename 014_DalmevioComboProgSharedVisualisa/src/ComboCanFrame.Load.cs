@@ -263,18 +263,18 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 				this.chb_superTilt.Checked = data.AccelerationData.AccidentDetect;
 				this.chb_czujnikholowania.Checked = data.AccelerationData.TrailDetect;
 				base.trySetNumericUpDownValue(this.nud_makspred, (decimal)configData.MaxSpeed, ComboDeviceMessage.Instance.OutOfBoundsException);
-				// The trimmed EDW type decides how the EDW controls are set. Types 21, 25, 39 and
-				// 103 enable EDW, 38 disables it, and any other value also disables it.
+				// The trimmed EDW type, as SaveEDW writes it, decides how the EDW controls are set. Types
+				// CAN, H, L and CHL enable EDW, None disables it, and any other value also disables it.
 				string edwType = configData.EDWType.Trim();
-				if (!(edwType == "21"))
+				if (!(edwType == "CAN"))
 				{
-					if (!(edwType == "103"))
+					if (!(edwType == "CHL"))
 					{
-						if (!(edwType == "38"))
+						if (!(edwType == "None"))
 						{
-							if (!(edwType == "39"))
+							if (!(edwType == "L"))
 							{
-								if (!(edwType == "25"))
+								if (!(edwType == "H"))
 								{
 									this.edwEnabled.Checked = false;
 								}
@@ -308,7 +308,7 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 				}
 				else
 				{
-					// For type 21, an empty car name means a generic mode chosen from EDWCarType.
+					// For type CAN, an empty car name means a generic mode chosen from EDWCarType.
 					// Otherwise the name is matched against the car list.
 					bool flag7 = string.IsNullOrEmpty(configData.EDWCarName);
 					if (flag7)
@@ -563,14 +563,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 				int result;
 				if (flag)
 				{
-					bool flag2 = p_2.ToLower() == "decimal";
+					bool flag2 = p_2.ToLower() == "alarm edw on alarm";
 					if (flag2)
 					{
 						result = 0;
 					}
 					else
 					{
-						bool flag3 = p_2.ToLower() == "CTRL";
+						bool flag3 = p_2.ToLower() == "alarm edw on unlocked";
 						if (flag3)
 						{
 							result = 4;
@@ -586,14 +586,14 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
 					bool flag4 = p == EdwType.L.ToString();
 					if (flag4)
 					{
-						bool flag5 = p_2.ToLower() == "decimal";
+						bool flag5 = p_2.ToLower() == "alarm edw on alarm";
 						if (flag5)
 						{
 							result = 1;
 						}
 						else
 						{
-							bool flag6 = p_2.ToLower() == "CTRL";
+							bool flag6 = p_2.ToLower() == "alarm edw on unlocked";
 							if (flag6)
 							{
 								result = 5;

@@ -280,6 +280,10 @@ namespace Dalmevio.Tests.ComboProg
                     C<NumericUpDown>(w, "nud_gps_sleep").Value = 5;
                     C<CheckBox>(w, "comboFindFix").Checked = true;
                     C<CheckBox>(w, "chb_ti_wesilnik").Checked = true;
+                    // EDW on a high impulse, alarm when unlocked
+                    C<CheckBox>(w, "edwEnabled").Checked = true;
+                    C<RadioButton>(w, "edwHL").Checked = true;
+                    C<ComboBox>(w, "edwImpulsCombo").SelectedIndex = 4;
                 });
                 Request(w, "zapiszKonfiguracjeToolStripMenuItem_Click");
                 Assert.True(device.WaitFor("write 0 4", 20000), "nothing written");
@@ -290,6 +294,8 @@ namespace Dalmevio.Tests.ComboProg
                     C<NumericUpDown>(w, "nud_gps_sleep").Value = 0;
                     C<CheckBox>(w, "comboFindFix").Checked = false;
                     C<CheckBox>(w, "chb_ti_wesilnik").Checked = false;
+                    C<CheckBox>(w, "edwEnabled").Checked = false;
+                    C<ComboBox>(w, "edwImpulsCombo").SelectedIndex = 0;
                 });
                 Request(w, "odczytajKonfiguracjeToolStripMenuItem_Click");
                 Assert.True(Ui.WaitFor(() => C<NumericUpDown>(w, "nud_gps_sleep").Value == 5), "not read back");
@@ -297,6 +303,8 @@ namespace Dalmevio.Tests.ComboProg
                 {
                     Assert.True(C<CheckBox>(w, "comboFindFix").Checked);
                     Assert.True(C<CheckBox>(w, "chb_ti_wesilnik").Checked);
+                    Assert.True(C<CheckBox>(w, "edwEnabled").Checked, "EDW not read back");
+                    Assert.Equal(4, C<ComboBox>(w, "edwImpulsCombo").SelectedIndex);
                 });
                 // A command reads a tag of the configuration the device holds; the history's menu clears it.
                 Ui.Do(() => C<TextBox>(w, "txb_command").Text = "get GPSTimeToStandby");
