@@ -36,13 +36,14 @@ namespace Dalmevio.Tests.ComboProg
             new FileSerializer().Serialize(opened, image);
 
             int chosen = 0;
-            Ui.Dialogs[typeof(ChooseTank)] = f =>
+            System.Action<Form> chooseTank1 = f =>
             {
                 chosen++;
                 ((ChooseTank)f).Tank1 = true;
                 ((ChooseTank)f).Tank2 = false;
                 f.DialogResult = DialogResult.OK;
             };
+            Ui.Dialogs[typeof(ChooseTank)] = chooseTank1;
             // Main window, file tab: Open, posted in the program's culture (a click on its own
             // thread runs in it; a posted call runs in the poster's).
             DbTranslator.SetThreadCulture(ComboProgConfiguration.CURRENTCULTUREID);
@@ -69,12 +70,7 @@ namespace Dalmevio.Tests.ComboProg
             Ui.Post(() => Ui.Click(window, "otwórzToolStripMenuItem_Click"));
             Assert.True(Ui.WaitFor(() => cancelled == 1 && !Application.OpenForms.OfType<Form>().Any(f => f.Modal), 20000), "tank choice not asked");
             Ui.Do(() => Assert.Same(shown, Ui.Field<DeviceData>(window, "deviceData").DeviceImageData));
-            Ui.Dialogs[typeof(ChooseTank)] = f =>
-            {
-                chosen++;
-                ((ChooseTank)f).Tank1 = true;
-                f.DialogResult = DialogResult.OK;
-            };
+            Ui.Dialogs[typeof(ChooseTank)] = chooseTank1;
 
             // File > Save as: the window asks for the tank of the curve (its new-characteristic
             // callback) and saves the curve.
