@@ -29,10 +29,10 @@ namespace Dalmevio.Combo.Prog.Shared.Visualisation
                 ComboMiniDeviceData comboMiniDeviceData = (ComboMiniDeviceData)getCurrentDataFromForm();
 
                 // Version not set in current xml!
-                if (comboMiniDeviceData.VersionData.IsEmpty)
+                if (comboMiniDeviceData.VersionData.IsEmpty && currentDevice != null)
                 {
-                    // The version is taken from the connected device. Without a device this
-                    // throws, and the export ends in the catch below.
+                    // The version is taken from the connected device. Without a device the
+                    // configuration is exported with no version.
                     comboMiniDeviceData.VersionData.Version = currentDevice.DeviceVersionData.ToParsableString();
                 }
 
